@@ -1,0 +1,8 @@
+namespace EkipConnect.Models
+{
+    public enum ActivationMode
+    {
+		Standard = 0,
+		ByParameters = 1
+    }
+}

@@ -1,0 +1,42 @@
+using EkipConnect.Models.Breakers.Signalling.TypesEnums;
+
+namespace EkipConnect.Models.Breakers.Signalling
+{
+    /// <summary>
+    /// One alarm threshold with a value, a hysteresis band and a direction; no range checks are
+    /// applied.
+    /// </summary>
+    public class _3TThreshold : DeviceBindableBase
+    {
+        private bool _enabled;
+        private double _value;
+        private double _hysteresis;
+        private HysteresisDirection _hysteresisDirection;
+
+        #region Properties
+        public bool Enabled
+        {
+            get => _enabled;
+            set => SetProperty(ref _enabled, value);
+        }
+
+        public double Value
+        {
+            get => _value;
+            set => SetProperty(ref _value, value);
+        }
+
+        public double Hysteresis
+        {
+            get => _hysteresis;
+            set => SetProperty(ref _hysteresis, value);
+        }
+
+        public HysteresisDirection HysteresisDirection
+        {
+            get => _hysteresisDirection;
+            set => SetProperty(ref _hysteresisDirection, value);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using EkipConnect.DataAnnotation.Attributes;
+
+namespace EkipConnect.Models
+{
+    public enum CommunicationEndPoint
+    {
+        /// <summary>
+        /// The values 1, 2 and 4 are distinct bits, which allows them to be combined if needed.
+        /// </summary>
+        [DescriptionResource("Undefined")]
+        Undefined = 0,
+        [DescriptionResource("ModbusTCP")]
+        ModbusTcpModule = 1,
+        [DescriptionResource("COMHub")]
+        HubModule = 2,
+        [DescriptionResource("Link")]
+        LinkModule = 4
+    }
+}

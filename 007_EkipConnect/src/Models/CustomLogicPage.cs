@@ -1,0 +1,9 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Parameter page type for custom logic.
+    /// </summary>
+    public class CustomLogicPage : ParamsPage
+    {
+    }
+}

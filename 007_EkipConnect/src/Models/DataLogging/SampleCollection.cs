@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace EkipConnect.Models.DataLogging
+{
+	public class SampleCollection : List<Sample>
+	{
+	}
+}

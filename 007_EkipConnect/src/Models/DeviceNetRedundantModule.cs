@@ -1,0 +1,23 @@
+using System;
+using EkipConnect.Communication.EkipProtocols;
+using EkipConnect.Core.Flash;
+using EkipConnect.Services.Modbus;
+using EkipConnect.Modbus;
+using EkipConnect.Communication;
+using EkipConnect.Services.Ekip;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Same as the DeviceNet module apart from its identifier and display name.
+    /// </summary>
+    public class DeviceNetRedundantModule : DeviceNetModule
+    {
+        /// <summary>
+        /// Distinct id, so the redundant module is told apart from the single one.
+        /// </summary>
+        public override string ModuleId => "DeviceNetRedundant";
+
+        public override String Name => "Ekip COM DeviceNet Redundant";
+    }
+}

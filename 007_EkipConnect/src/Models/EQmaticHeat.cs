@@ -1,0 +1,14 @@
+namespace EkipConnect.Models
+{
+    public class EQmaticHeat : EQmaticSubDevice
+    {
+        #region Overrides
+
+        /// <summary>
+        /// Must match the id the factory uses for the Heat type.
+        /// </summary>
+        public override int SlaveId => 280;
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using EkipConnect.Helpers;
+using EkipConnect.Resources.Localization;
+using EkipConnect.Models.Testing;
+using EkipConnect.Models.Firmware;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Variant of EkipDip that differs only by its slave address.
+    /// </summary>
+    public class EkipDipM4 : EkipDip
+    {
+        #region override properties
+
+        public override int SlaveId
+        {
+            get { return 160; }
+        }
+        #endregion
+    }
+}

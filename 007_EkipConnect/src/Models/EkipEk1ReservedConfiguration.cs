@@ -1,0 +1,13 @@
+using EkipConnect.Helpers;
+using EkipConnect.ModbusMaps;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// The file name does not match this class name; look it up by the class name.
+    /// </summary>
+    public class EkipLcdReservedConfiguration : Emax2ReservedConfiguration
+    {
+
+    }
+}

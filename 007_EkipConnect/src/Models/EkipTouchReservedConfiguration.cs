@@ -1,0 +1,6 @@
+namespace EkipConnect.Models
+{
+    public class EkipTouchReservedConfiguration : Emax2ReservedConfiguration
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace EkipConnect.Models
+{
+	public enum EndianessType
+	{
+		LittleEndian = 0, 
+		BigEndian = 1 
+	}
+}

@@ -1,0 +1,12 @@
+using EkipConnect.Helpers;
+using BootProtocolInfo = EkipConnect.Services.Firmware.IBootProtocol.BootProtocolInfo;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Marker type only; FirmwarePage.ExternalModules filters the collection by this type.
+    /// </summary>
+    public class ExternalModuleUpdateInfo : UpdateInfo
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Behaves like XT7 but answers to its own bus identifier.
+    /// </summary>
+    public class FenlevioNNSFrame : XT7
+    {
+        public override int SlaveId => 187;
+    }
+}

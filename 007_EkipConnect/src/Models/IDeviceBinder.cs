@@ -1,0 +1,21 @@
+using Common;
+using EkipConnect.Configurations;
+using EkipConnect.DataAnnotation.Attributes;
+using EkipConnect.Helpers;
+using EkipConnect.Models.AssetEnumeration;
+using Modbus.Device;
+using System.Runtime.CompilerServices;
+using System.Diagnostics.Tracing;
+using Common.Diagnostics;
+using System.Xml.Serialization;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Binds a helper to a device of type T, which must derive from Device.
+    /// </summary>
+    public interface IDeviceBinder<T> where T : Device
+    {
+        void Bind(T device);
+    }
+}

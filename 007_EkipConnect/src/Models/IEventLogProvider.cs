@@ -1,0 +1,12 @@
+using EkipConnect.Configurations;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Implemented by devices that expose an event log.
+    /// </summary>
+    public interface IEventLogProvider
+    {
+        EventLogBase EventLog { get; }
+    }
+}

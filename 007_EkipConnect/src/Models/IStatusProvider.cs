@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    public interface IStatusProvider
+    {
+        /// <summary>
+        /// Status exposed by the device.
+        /// </summary>
+        Status Status { get; }
+    }
+}

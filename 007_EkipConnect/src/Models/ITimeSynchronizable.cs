@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    public interface ITimeSynchronizable
+    {
+        /// <summary>
+        /// Synchronizes the device clock.
+        /// </summary>
+        void SynchronizeTime();
+    }
+}

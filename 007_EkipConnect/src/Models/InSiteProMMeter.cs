@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Id 285 is also what the sub-device factory builds for a meter.
+    /// </summary>
+    public class InSiteProMMeter : InSiteProMSubDevice
+    {
+        public override int SlaveId => 285;
+    }
+}

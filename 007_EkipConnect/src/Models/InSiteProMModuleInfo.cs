@@ -1,0 +1,12 @@
+using EkipConnect.Attributes;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Adds nothing to the shared InSiteProM sub-device info.
+    /// </summary>
+    public class InSiteProMModuleInfo : InSiteProMSubDeviceInfo
+    {
+
+    }
+}

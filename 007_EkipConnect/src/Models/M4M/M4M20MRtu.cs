@@ -1,0 +1,12 @@
+using EkipConnect.Helpers;
+
+namespace EkipConnect.Models.M4M
+{
+    public class M4M20MRtu : M4M20
+    {
+        /// <summary>
+        /// Product identity for the RTU variant of M4M20.
+        /// </summary>
+        public override int? ProductId => (int)Product.PR_M4M20MRTU;
+    }
+}

@@ -1,0 +1,11 @@
+namespace EkipConnect.Models.M4M
+{
+    /// <summary> Modulo energia portatile M4M 20 Rogowski Modbus Rs485 Rtu </summary>
+    public class M4M20RogowskiModbusRtu : M4M20
+    {
+        /// <summary>
+        /// Product id that identifies the M4M 20 Rogowski RTU variant.
+        /// </summary>
+        public override int? ProductId => 6;
+    }
+}

@@ -1,0 +1,14 @@
+namespace EkipConnect.Models.M4M
+{
+    /// <summary>Modulo energia Ethernet M4M 2X PQ1</summary>
+    public class M4M2XEthPQ1 : M4M2XPQ
+    {
+        /// <summary>
+        /// Product id of the Ethernet PQ1 variant, which measures 25 harmonics.
+        /// </summary>
+        public override int? ProductId => 22;
+
+        private const int HARMONICS_COUNT = 25;
+        public override int HarmonicsCount => HARMONICS_COUNT;
+    }
+}

@@ -1,0 +1,14 @@
+namespace EkipConnect.Models.M4M
+{
+    internal class M4M2XRtuPQ1RBinder : M4M2XPQRBinder, IDeviceBinder<M4M2XRtuPQ1R>
+    {
+
+        /// <summary>
+        /// Hides the inherited Bind, so calls through a base-typed reference skip this method.
+        /// </summary>
+        public new void Bind(M4M2XRtuPQ1R m4m2x)
+        {
+            base.Bind(m4m2x);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EkipConnect.Models.M4M
+{
+    /// <summary> Modulo energia portatile M4M 30 Modbus Rs485 Rtu + IO </summary>
+    public class M4M30IoModbusRtu : M4M30
+    {
+        /// <summary>
+        /// Product id that identifies the M4M 30 RTU + IO variant.
+        /// </summary>
+        public override int? ProductId => 11;
+    }
+}

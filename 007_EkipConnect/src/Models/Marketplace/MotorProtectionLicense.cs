@@ -1,0 +1,26 @@
+using EkipConnect.Helpers;
+using EkipConnect.Settings.Marketplace;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace EkipConnect.Models.Marketplace
+{
+    /// <summary>
+    /// Motor Protections package. Each family subclass adds only its feature code and description.
+    /// </summary>
+    public abstract class MotorProtectionLicense : ProtectionLicense
+    {
+        public override string Name => "Motor Protections Package";
+        public override Image Image => ImageHelper.GetImageFromResources("Marketplace.VoltageProtection-32.png");
+
+        /// <summary>
+        /// Help links keyed by culture. Only en-US and zh-CN exist, and they are taken from
+        /// settings.
+        /// </summary>
+        public override IDictionary<string, string> LinkDictionary { get; } = new Dictionary<string, string>
+        {
+            { "en-US", AppSettings.Default.MotorProtection_en_US },
+            { "zh-CN", AppSettings.Default.MotorProtection_zh_CN }
+        };
+    }
+}

@@ -1,0 +1,20 @@
+using EkipConnect.Communication.EkipProtocols;
+using EkipConnect.Core.Flash;
+using System;
+using EkipConnect.Services.Modbus;
+using EkipConnect.Modbus;
+using EkipConnect.Communication;
+using EkipConnect.Services.Ekip;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Same as the Modbus RTU module apart from its identifier and display name.
+    /// </summary>
+    public class ModbusRtuRedundantModule : ModbusRtuModule
+    {
+        public override string ModuleId => "ModbusRtuRedundant";
+
+        public override String Name => "Ekip COM Modbus RTU Redundant";
+    }
+}

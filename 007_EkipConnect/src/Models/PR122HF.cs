@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Same model as PR122 except for the bus identifier it answers to.
+    /// </summary>
+    public class PR122HF : PR122
+    {
+        public override int SlaveId => 14;
+    }
+}

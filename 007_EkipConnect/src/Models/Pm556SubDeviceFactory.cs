@@ -1,0 +1,38 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Maps each Pm556 sub-device kind to a fixed device id from 268 to 272.
+    /// </summary>
+    public static class Pm556SubDeviceFactory
+    {
+        public static Pm556SubDevice Create(Pm556SubDeviceType deviceType)
+        {
+            Device subDevice;
+
+            switch (deviceType)
+            {
+                case Pm556SubDeviceType.Meter:
+                    subDevice = DeviceFactory.Build(268);
+                    break;
+                case Pm556SubDeviceType.Breaker:
+                    subDevice = DeviceFactory.Build(269);
+                    break;
+                case Pm556SubDeviceType.DigitalInput:
+                    subDevice = DeviceFactory.Build(270);
+                    break;
+                case Pm556SubDeviceType.DigitalOutput:
+                    subDevice = DeviceFactory.Build(271);
+                    break;
+                case Pm556SubDeviceType.MixedInput:
+                    subDevice = DeviceFactory.Build(272);
+                    break;
+                // Unknown kinds give null, as does a built device that is not a Pm556SubDevice.
+                default:
+                    subDevice = null;
+                    break;
+            }
+
+            return subDevice as Pm556SubDevice;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace EkipConnect.Models
+{
+    public class SSCBControlUnit : EkipTouchM4DC
+    {
+        private readonly SSCBControlUnitConfiguration _configuration = new SSCBControlUnitConfiguration();
+
+        public override int SlaveId => 111;
+
+        protected override Emax2Configuration getEmax2Configuration()
+        {
+            return _configuration;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel;
+using EkipConnect.BusinessLogic;
+using EkipConnect.Models.Service;
+
+namespace EkipConnect.Models.Service.Diana
+{
+	public class EquipmentCollection : BindingList<Equipment>
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace EkipConnect.Models.TruOne
+{
+    public abstract class TruControlBase : TruOneBase
+    {
+        protected TruControlBase()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EkipConnect.Models
+{
+    public class XT7EkipDip : EkipDip
+    {
+        public override int SlaveId => 138;
+    }
+}

@@ -1,0 +1,10 @@
+namespace EkipConnect.Models
+{
+    public class ekipProtectionI : ProtectionI
+    {
+        public ekipProtectionI()
+        {
+            _enabled = true;
+        }
+    }
+}

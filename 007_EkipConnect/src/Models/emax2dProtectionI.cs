@@ -1,0 +1,37 @@
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// Emax2d instantaneous protection. It inherits the 0.025 default time from emax2ProtectionI
+    /// and adds startup behaviour, zone selectivity and blocking conditions.
+    /// </summary>
+    public class emax2dProtectionI : emax2ProtectionI, IStartupBehaviourProvider, IZoneSelectivityProvider, IBlockOnProvider
+    {
+        #region IStartupBehaviourProvider Members
+
+        public StartupBehaviour StartupBehaviour { get; } = new StartupBehaviour();
+
+        #endregion
+
+        #region IZoneSelectivityProvider Members
+
+        public ZoneSelectivity ZoneSelectivity { get; } = new ZoneSelectivity();
+
+        #endregion
+
+        #region IBlockOnProvider Members
+
+        /// <summary>
+        /// Six entries, starting with startup, then out-of-frequency, then statuses A to D.
+        /// </summary>
+        public BlockOnStatusCollection BlockOnStatusCollection { get; } = new BlockOnStatusCollection(
+                new BlockOnStatus { Name = "BlockOnStartup" },
+                new BlockOnStatus { Name = "BlockOnOutOfFrequency" },
+                new BlockOnStatus { Name = "BlockOnProgStatusA" },
+                new BlockOnStatus { Name = "BlockOnProgStatusB" },
+                new BlockOnStatus { Name = "BlockOnProgStatusC" },
+                new BlockOnStatus { Name = "BlockOnProgStatusD" }
+                );
+
+        #endregion
+    }
+}

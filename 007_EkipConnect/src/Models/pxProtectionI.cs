@@ -1,0 +1,6 @@
+namespace EkipConnect.Models
+{
+    public class pxProtectionI : ProtectionI
+    {
+    }
+}

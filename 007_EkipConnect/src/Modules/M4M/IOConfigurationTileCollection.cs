@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace EkipConnect.Modules.M4M
+{
+    /// <summary>
+    /// A BindingList, so the bound WinForms controls pick up added tiles.
+    /// </summary>
+    public class IOConfigurationTileCollection : BindingList<IOConfigurationTile> { }
+}

@@ -1,0 +1,28 @@
+using EkipConnect.Models.CustomLogic;
+using System.Linq;
+
+namespace EkipConnect.Modules.Tools.CustomLogic
+{
+    /// <summary>
+    /// Lists the input signals the device version supports; the rows are rebuilt on each load.
+    /// </summary>
+    public class InputsViewModel : SignalsViewModel
+    {
+        private readonly SignalRowCollection _signalRows = new SignalRowCollection();
+
+        public override SignalRowCollection SignalRows => this._signalRows;
+
+        public InputsViewModel()
+        {
+        }
+
+        protected override void loadSignalsRows()
+        {
+            this._signalRows.Clear();
+            foreach (var item in Project.InfoRepository.InputSignals.Where(x => this.minVersionValid(x)))
+            {
+                this._signalRows.Add(new InputRow(item));
+            }
+        }
+    }
+}

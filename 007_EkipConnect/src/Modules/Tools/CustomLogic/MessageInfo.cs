@@ -1,0 +1,9 @@
+namespace EkipConnect.Modules.Tools.CustomLogic
+{
+    public class MessageInfo
+    {
+        public string Message { get; set; }
+
+        public MessageType Type { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace EkipConnect.Modules.Tools.CustomLogic
+{
+    public class SignalRowCollection : BindingList<SignalRow>
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using EkipConnect.Helpers;
+
+namespace EkipConnect.Modules;
+
+/// <summary>
+/// Base view model that owns its children: disposing a view model disposes every child recursively.
+/// </summary>
+public abstract class ViewModelBase : NotifyPropertyChangedBase, IDisposable
+{
+    protected ViewModelBase()
+    {
+        Children = new ViewModelBaseCollection(this);
+    }
+
+    public ViewModelBase ParentViewModel { get; set; }
+
+    public event EventHandler IsValidChanged;
+    public event EventHandler ChildrenCollectionChanged;
+
+    public string Id { get; set; }
+
+    public ViewModelBaseCollection Children { get; set; }
+
+    public virtual bool IsValid => true;
+
+    public virtual bool IsShown => false;
+
+    protected void riseChildrenCollectionChanged()
+    {
+        ChildrenCollectionChanged?.Invoke(this, EventArgs.Empty);
+    }
+
+    protected void riseIsValidChanged()
+    {
+        IsValidChanged?.Invoke(this, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// There is no finalizer, so children are disposed only when Dispose is called explicitly.
+    /// </summary>
+    public void Dispose()
+    {
+        Dispose(true);
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            foreach (var child in Children)
+            {
+                child.Dispose();
+            }
+        }
+    }
+}

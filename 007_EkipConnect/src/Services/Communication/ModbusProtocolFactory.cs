@@ -1,0 +1,30 @@
+using EkipConnect.Modbus;
+
+namespace EkipConnect.Services.Communication
+{
+    public static class ModbusProtocolFactory
+    {
+        /// <summary>
+        /// Any protocol type other than RTU or TCP gives null, so callers must check the result.
+        /// </summary>
+        public static ModbusProtocol Create(MbusProtocolType protocolType)
+        {
+            ModbusProtocol protocol = null;
+            switch (protocolType)
+            {
+                case MbusProtocolType.ModbusRtu:
+                    protocol = new ModbusRtuProtocol();
+                    break;
+                case MbusProtocolType.ModbusTcp:
+                    protocol = new ModbusTcpProtocol();
+                    break;
+                default:
+                    break;
+            }
+
+            return protocol;
+        }
+
+    }
+
+}

@@ -1,0 +1,9 @@
+using EkipConnect.Helpers;
+using System.Collections.Generic;
+
+namespace EkipConnect.Services.Logging
+{
+    public class LogRecorderCollection : List<LogRecorder>
+    {
+    }
+}

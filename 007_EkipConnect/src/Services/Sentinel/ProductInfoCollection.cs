@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace EkipConnect.Services.Sentinel
+{
+    public class ProductInfoCollection : List<ProductInfo>
+    {
+        public ProductInfoCollection()
+        {
+        }
+    }
+}

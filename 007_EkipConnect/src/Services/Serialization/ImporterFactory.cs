@@ -1,0 +1,23 @@
+using System;
+
+namespace EkipConnect.Services.Serialization
+{
+    public class ImporterFactory
+    {
+        /// <summary>
+        /// Some slave ids get a dedicated importer whatever the file format.
+        /// </summary>
+        public Importer CreateImporter(SettingFileInfo fileInfo)
+        {
+            // Dispositivi M4...
+            if (fileInfo.SlaveId == 286 || fileInfo.SlaveId == 287 || fileInfo.SlaveId == 289)
+                return new M4MImporter();
+
+            // Dispositivi con la nuova mappa
+            if (fileInfo.FormatVersion >= new Version(2, 0))
+                return new ImporterById();
+            else
+                return new ImporterByName();
+        }
+    }
+}
