@@ -58,12 +58,12 @@ namespace DSP
 			ScaleSignalClass ssc;
 			switch (op)
 			{
-				case OperationType.Integrate:
+				case OperationType.INTEGRATE:
 					isc = new IntegrateSignalClass(stream, scale, iWinLen);
 					this.integrateSignalsList.Add(isc);
 					isc.IntegrateFunction += new IntegrateSignalClass.IntegrateSignalHandler(this.IntegrateSignalFunction);
 					break;
-				case OperationType.Scale:
+				case OperationType.SCALE_BY_FACTOR:
 					ssc = new ScaleSignalClass(stream, scale);
 					this.scaleSignalsList.Add(ssc);
 					ssc.ScaleFunction+= new ScaleSignalClass.ScaleSignalHandler(ScaleSignalFunction);

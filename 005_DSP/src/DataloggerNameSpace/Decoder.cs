@@ -95,7 +95,7 @@ namespace DataloggerNameSpace
 							line.Count,
 							nLine);
 			}
-			// Index j walks streams, i walks channels; they diverge because a XorFlags channel
+			// Index j walks streams, i walks channels; they diverge because an EXPAND_DIGITAL channel
 			// feeds one stream per flag name, so stream creation in OpenFile must follow this same
 			// order.
 			while ((j < total) && (i < nMuxFactor) && (i < line.Count))
@@ -104,7 +104,7 @@ namespace DataloggerNameSpace
 				val = (short)line[i];
 				switch (channelItem.Operation)
 				{
-					case OperationType.None:
+					case OperationType.NONE:
 						Stream stream = GlobalParams.Streams.GetStream(j);
 						((int[])stream.Data)[nLine] = val;
 						j++;
@@ -112,7 +112,7 @@ namespace DataloggerNameSpace
 
 					// Bit k of the raw word goes to the k-th flag stream; e.g. val 0x0005 with
 					// three names gives true, false, true.
-					case OperationType.XorFlags:
+					case OperationType.EXPAND_DIGITAL:
 						int namesTotal = channelItem.NameListSize;
 						int namesIndex = 0;
 						k = 0;
@@ -468,12 +468,12 @@ namespace DataloggerNameSpace
                         for (; i < total; i++)
                         {
                             Pair = GlobalParams.DataLogger.GetChannel(i);
-                            if (Pair.Operation == OperationType.None)
+                            if (Pair.Operation == OperationType.NONE)
                             {
                                 stream = new Stream(Pair.GetName(0), new int[totalRows], Pair.Visible);
                                 GlobalParams.Streams.AddStream(stream);
                             }
-                            else if (Pair.Operation == OperationType.XorFlags)
+                            else if (Pair.Operation == OperationType.EXPAND_DIGITAL)
                             {
                                 int namesTotal = Pair.NameListSize;
                                 int namesIndex = 0;
@@ -512,7 +512,7 @@ namespace DataloggerNameSpace
                                             scale_factor = 910.2222F;
                                             // This slave always integrates, whatever operation the
                                             // descriptor gives this channel.
-                                            Pair.Operation = OperationType.Integrate;
+                                            Pair.Operation = OperationType.INTEGRATE;
                                         }
                                         else if ((GlobalParams.DCShuntSize == 15) && (Pair.ScaleShunt15 != 1))
                                             scale_factor = Pair.ScaleShunt15;
@@ -530,7 +530,7 @@ namespace DataloggerNameSpace
                                         }
                                         else
                                         {
-                                            if (Pair.Operation == OperationType.Scale && (GlobalParams.nSlaveId == 0x54 || GlobalParams.nSlaveId == 0x55 || GlobalParams.nSlaveId == 0x56)
+                                            if (Pair.Operation == OperationType.SCALE_BY_FACTOR && (GlobalParams.nSlaveId == 0x54 || GlobalParams.nSlaveId == 0x55 || GlobalParams.nSlaveId == 0x56)
                                                     && (GlobalParams.nSWMajor >= 2 && GlobalParams.nSWMinor >= 5))
                                             {
                                                 // Listed slaves need major at least 2 and minor at
