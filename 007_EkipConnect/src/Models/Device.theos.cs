@@ -144,8 +144,8 @@ namespace EkipConnect.Models
             {
                 if (ModbusMap == null) return CommunicationChannel.None;
                 if (ModbusMap.Protocol == null) return CommunicationChannel.None;
-                if (ModbusMap.Protocol.ProtocolType == MbusProtocolType.Tcp) return CommunicationChannel.Ethernet;
-                if (ModbusMap.Protocol.ProtocolType == MbusProtocolType.Rtu) return CommunicationChannel.Serial;
+                if (ModbusMap.Protocol.ProtocolType == MbusProtocolType.MbusTcp) return CommunicationChannel.Ethernet;
+                if (ModbusMap.Protocol.ProtocolType == MbusProtocolType.MbusRtu) return CommunicationChannel.Serial;
                 return CommunicationChannel.None;
             }
         }

@@ -84,9 +84,9 @@ namespace EkipConnect.Modules
             {
                 switch (ProtocolType)
                 {
-                    case Modbus.MbusProtocolType.MBUS_RTU:
+                    case Modbus.MbusProtocolType.MbusRtu:
                         return RtuProtocol;
-                    case Modbus.MbusProtocolType.MBUS_TCP:
+                    case Modbus.MbusProtocolType.MbusTcp:
                         return TcpProtocol;
                     default:
                         return null;

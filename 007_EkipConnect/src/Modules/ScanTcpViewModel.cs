@@ -107,7 +107,7 @@ namespace EkipConnect.Modules
             // again; otherwise only matching master ids are removed.
             if (_scanner.GratuitousArpSniff)
             {
-                return device.ModbusMap.Protocol.ProtocolType == MbusProtocolType.Ethernet;
+                return device.ModbusMap.Protocol.ProtocolType == MbusProtocolType.MbusTcp;
             }
             return base.toRemovBeforeScanFunc(device);
         }

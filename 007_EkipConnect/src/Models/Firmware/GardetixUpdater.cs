@@ -1039,7 +1039,7 @@ namespace EkipConnect.Models.Firmware
 
             var res = _port.OpenPort(protocol.PortName);
 
-            if (res != SerialErr.OK)
+            if (res != SerialErr.Success)
             {
                 Log.Error(res.ToString(), LogSender.FirmwareUpdate);
                 return false;
@@ -1049,7 +1049,7 @@ namespace EkipConnect.Models.Firmware
 
             res = _port.Config(baudrate, databit, stopbit, parity, flowctrl);
 
-            if (res != SerialErr.OK)
+            if (res != SerialErr.Success)
             {
                 Log.Error(res.ToString(), LogSender.FirmwareUpdate);
                 return false;

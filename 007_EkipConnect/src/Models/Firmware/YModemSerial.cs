@@ -111,7 +111,7 @@ namespace EkipConnect.Models.Firmware
 			// Open fails with the port error text if the port cannot be opened or configured;
 			// settings must be set before calling.
 			SerialErr err = _port.OpenPort(PortName);
-			if (err != SerialErr.OK)
+			if (err != SerialErr.Success)
 			{
 				Log.Error(err.ToString(), LogSender.FirmwareUpdate);
                 throw new System.InvalidOperationException(err.ToString());
@@ -120,7 +120,7 @@ namespace EkipConnect.Models.Firmware
             Log.Debug($"{FirmwareUpdateLocals.ConfigSerialPort} {Baudrate} {DataBits} {StopBits} {Parity} {Handshake}",
                 LogSender.FirmwareUpdate);
             err = _port.Config(Baudrate, DataBits, StopBits, Parity, Handshake);
-            if (err != SerialErr.OK)
+            if (err != SerialErr.Success)
             {
                 Log.Error(err.ToString(), LogSender.FirmwareUpdate);
                 throw new System.InvalidOperationException(err.ToString());

@@ -82,7 +82,7 @@ namespace EkipConnect.Services.Communication
 
                     MbusErr modbusErr = master.open(protocol);
 
-                    if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                    if (modbusErr != MbusErr.Success)
                         return commErr.ModbusError;
 
                     var blocks = _communicationOptimizer.GetBlocks(mapItems);
@@ -98,7 +98,7 @@ namespace EkipConnect.Services.Communication
                         // text serves both the success and the failure log.
                         itemNames = itemNames.Length > 800 ? itemNames.Substring(0, 800) + "..." : itemNames;
                         modbusErr = master.readBlock(slaveAddress, block);
-                        if (modbusErr == MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr == MbusErr.Success)
                         {
                             Log.Verbose($"ReadBlock success. Params: Items = {itemNames}.", LogSender.Communication);
                         }
@@ -113,7 +113,7 @@ namespace EkipConnect.Services.Communication
                         // tryCounter has passed MAXTRY the block loop stops. With MAXTRY = 3 the
                         // fourth failure ends the read, so later blocks keep their previous
                         // values.
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS && tryCounter++ >= maxTry)
+                        if (modbusErr != MbusErr.Success && tryCounter++ >= maxTry)
                             break;
 
                         //Fires when operation was canceled
@@ -123,13 +123,13 @@ namespace EkipConnect.Services.Communication
                         // single unreadable register does not leave the whole block without
                         // values. Item failures draw on the same tryCounter budget, so a long bad
                         // block can exhaust the retries for everything after it.
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS && block.MapItems.Count() > 0)
+                        if (modbusErr != MbusErr.Success && block.MapItems.Count() > 0)
                         {
                             //Read each item in block
                             foreach (var item in block.MapItems)
                             {
                                 modbusErr = master.readItem(slaveAddress, item);
-                                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS && tryCounter++ >= maxTry)
+                                if (modbusErr != MbusErr.Success && tryCounter++ >= maxTry)
                                     break;
 
                                 //Fires when operation was canceled
@@ -188,7 +188,7 @@ namespace EkipConnect.Services.Communication
                 }
 
                 MbusErr modbusErr = master.open(protocol);
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                     return commErr.ModbusError;
 
                 var slaveAddress = protocol.SlaveAddress;
@@ -203,7 +203,7 @@ namespace EkipConnect.Services.Communication
                     {
                         Log.Information($"OpenProgrammingSession", LogSender.Communication);
                         modbusErr = master.writeItem(slaveAddress, programming.OpenProgrammingSession.MapItem);
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr != MbusErr.Success)
                         {
                             communicationResult = commErr.ModbusError;
                             NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
@@ -220,7 +220,7 @@ namespace EkipConnect.Services.Communication
                     {
                         Log.Information($"ReadBeforeWrite. Params: Name = {item.Parent.Name}.", LogSender.Communication);
                         modbusErr = master.refreshUnmasked(slaveAddress, item);
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr != MbusErr.Success)
                         {
                             communicationResult = commErr.ModbusError;
                             NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
@@ -249,7 +249,7 @@ namespace EkipConnect.Services.Communication
                     // options.RegisterLength of -1 writes the whole item; a smaller value writes
                     // only the first N registers. Chunked items ignore this value.
                     modbusErr = master.writeItem(slaveAddress, item, options.RegisterLength);
-                    if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                    if (modbusErr != MbusErr.Success)
                     {
                         communicationResult = commErr.ModbusError;
                         NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
@@ -263,18 +263,18 @@ namespace EkipConnect.Services.Communication
                 {
                     Log.Information($"CloseProgrammingSession", LogSender.Communication);
                     modbusErr = master.writeItem(slaveAddress, programming.CloseProgrammingSession.MapItem);
-                    if (modbusErr == MbusErr.MBUS_ERR_SUCCESS && programming.ProgrammingDelay > 0)
+                    if (modbusErr == MbusErr.Success && programming.ProgrammingDelay > 0)
                     {
                         Thread.Sleep(programming.ProgrammingDelay);
                     }
-                    if ((modbusErr != MbusErr.MBUS_ERR_SUCCESS))
+                    if ((modbusErr != MbusErr.Success))
                     {
                         communicationResult = commErr.ModbusError;
                         // The abort is sent only for error codes numerically above
-                        // MBUS_ERR_PROTECTED_SESSION, excluding the invalid-parameter case, so
+                        // ProtectedSessionException, excluding the invalid-parameter case, so
                         // this depends on the order of the MbusErr values. Its own result is
                         // ignored.
-                        if (modbusErr > MbusErr.MBUS_ERR_PROTECTED_SESSION && modbusErr != MbusErr.MBUS_ERR_PROGRAM_INVALID_PARAMETER)
+                        if (modbusErr > MbusErr.ProtectedSessionException && modbusErr != MbusErr.ProgramInvalidParameterException)
                         {
                             master.writeItem(slaveAddress, programming.AbortProgrammingSession.MapItem);
                         }
@@ -282,7 +282,7 @@ namespace EkipConnect.Services.Communication
                         // and shown with its description from ProgrammingErrors, or as a raw code
                         // when it is unknown. If that read fails, the generic Modbus error is
                         // shown instead.
-                        if (modbusErr == MbusErr.MBUS_ERR_PROGRAM_INVALID_PARAMETER && programming.FailCodeVariable != null && master.readItem(slaveAddress, programming.FailCodeVariable.MapItem) == MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr == MbusErr.ProgramInvalidParameterException && programming.FailCodeVariable != null && master.readItem(slaveAddress, programming.FailCodeVariable.MapItem) == MbusErr.Success)
                         {
                             int errorCode = programming.FailCodeVariable.Value;
 
@@ -341,7 +341,7 @@ namespace EkipConnect.Services.Communication
 
                 var modbusErr = master.open(protocol);
 
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                     return commErr.ModbusError;
 
                 var slaveAddress = protocol.SlaveAddress;
@@ -352,7 +352,7 @@ namespace EkipConnect.Services.Communication
                     {
                         Log.Verbose($"ReadBeforeWrite. Params: Name = {item.Parent.Name}.", LogSender.Communication);
                         modbusErr = master.refreshUnmasked(slaveAddress, item);
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr != MbusErr.Success)
                         {
                             communicationResult = commErr.ModbusError;
                             NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
@@ -370,14 +370,14 @@ namespace EkipConnect.Services.Communication
                 // modbusErr still holds the result of the last unmasked refresh, so only a failure
                 // on the final masked item is reported again here before the block is written
                 // anyway.
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                 {
                     communicationResult = commErr.ModbusError;
                     NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
                 }
 
                 modbusErr = master.WriteMultipleRegisters(slaveAddress, address, writableMapItemsRegisters.ToArray(), registerCount);
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                 {
                     communicationResult = commErr.ModbusError;
                     NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
@@ -409,11 +409,11 @@ namespace EkipConnect.Services.Communication
                     master.setProtocol(protocol);
                 }
 
-                if (master.open(protocol) != MbusErr.MBUS_ERR_SUCCESS)
+                if (master.open(protocol) != MbusErr.Success)
                     return commErr.ModbusError;
 
                 var slaveAddress = protocol.SlaveAddress;
-                if (master.writeItem(slaveAddress, programming.OpenProgrammingSession.MapItem) != Modbus.MbusErr.MBUS_ERR_SUCCESS)
+                if (master.writeItem(slaveAddress, programming.OpenProgrammingSession.MapItem) != Modbus.MbusErr.Success)
                     return commErr.ModbusError;
             }
 
@@ -440,11 +440,11 @@ namespace EkipConnect.Services.Communication
                     master.setProtocol(protocol);
                 }
 
-                if (master.open(protocol) != MbusErr.MBUS_ERR_SUCCESS)
+                if (master.open(protocol) != MbusErr.Success)
                     return commErr.ModbusError;
 
                 var slaveAddress = protocol.SlaveAddress;
-                if (master.writeItem(slaveAddress, programming.CloseProgrammingSession.MapItem) != Modbus.MbusErr.MBUS_ERR_SUCCESS)
+                if (master.writeItem(slaveAddress, programming.CloseProgrammingSession.MapItem) != Modbus.MbusErr.Success)
                     return commErr.ModbusError;
             }
 
@@ -511,7 +511,7 @@ namespace EkipConnect.Services.Communication
 
                     var modbusErr = master.open(protocol);
 
-                    if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                    if (modbusErr != MbusErr.Success)
                         return commErr.ModbusError;
 
                     short[] buffer = new short[maxRegistersInQuery];
@@ -541,7 +541,7 @@ namespace EkipConnect.Services.Communication
                         // A failed read is only logged; the action still receives the buffer,
                         // which then holds whatever the previous query left in it.
                         modbusErr = master.ReadExtendedRegisters(protocol.SlaveAddress, fileNumber, startAddress, buffer, registersToRead - residuals);
-                        if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                        if (modbusErr != MbusErr.Success)
                         {
                             Log.Error($"Read extended registers failed. Params: Error = {modbusErr.ToDescription()}", LogSender.Communication);
                         }
@@ -553,7 +553,7 @@ namespace EkipConnect.Services.Communication
                             Log.Debug($"Sending read extended registers. Params: File = {fileNumber + 1}, Address = 0, Length = {residuals}.", LogSender.Communication);
 
                             modbusErr = master.ReadExtendedRegisters(protocol.SlaveAddress, fileNumber + 1, 0, buffer2, residuals);
-                            if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                            if (modbusErr != MbusErr.Success)
                             {
                                 Log.Debug($"Read extended registers failed. Params: {modbusErr.ToDescription()}.", LogSender.Communication);
                             }
@@ -591,6 +591,54 @@ namespace EkipConnect.Services.Communication
         }
 
         /// <summary>
+        /// Reads the device identity with Report Slave ID.
+        /// </summary>
+        /// <param name="protocol">Protocol</param>
+        /// <param name="reportSlaveId">Filled with the response and its length</param>
+        /// <returns>commErr</returns>
+        public static commErr ReportSlaveId(ModbusProtocol protocol, ReportSlaveIdInfo reportSlaveId)
+        {
+            commErr communicationResult = commErr.Success;
+
+            if (protocol == null) return commErr.PreconditionsNotSatisfied;
+
+            if (protocol.SimulationMode)
+            {
+                simulatedReportSlaveId(protocol.SimulationFilename, reportSlaveId);
+                return commErr.Success;
+            }
+
+            if (!preConditions(protocol)) return commErr.PreconditionsNotSatisfied;
+
+            var master = _masters[protocol.MasterId];
+            lock (master.Mutex)
+            {
+                if (master.needChangeProtocol(protocol))
+                {
+                    master.forceclose();
+                    master.setProtocol(protocol);
+                }
+
+                MbusErr modbusErr = master.open(protocol);
+                if (modbusErr != MbusErr.Success)
+                    return commErr.ModbusError;
+
+                int responseLength = 0;
+                modbusErr = master.ReportSlaveId(protocol.SlaveAddress, reportSlaveId.Response, ref responseLength);
+                reportSlaveId.ResponseLength = responseLength;
+                if (modbusErr != MbusErr.Success)
+                {
+                    Log.Verbose($"ReportSlaveId failed. Params: Slave = {protocol.SlaveDescription}. {modbusErr.ToDescription()}", LogSender.Communication);
+                    communicationResult = commErr.ModbusError;
+                }
+
+                master.close(protocol);
+            }
+
+            return communicationResult;
+        }
+
+        /// <summary>
         /// Custom function that sends custom dataframe ot device
         /// </summary>
         /// <param name="protocol">Protocol</param>
@@ -618,12 +666,12 @@ namespace EkipConnect.Services.Communication
                 modbusErr = master.open(protocol);
 
                
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                     return commErr.ModbusError;
                 var slaveAddress = protocol.SlaveAddress;
 
                 modbusErr = master.CustomFunction(slaveAddress, functionCode, requestData, requestLen, responseData, ref responseLen);
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                 {
                     communicationResult = commErr.ModbusError;
                 }
@@ -773,7 +821,7 @@ namespace EkipConnect.Services.Communication
 
                 MbusErr modbusErr = master.Open(protocol.ProtocolParams);
 
-                if (modbusErr == MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr == MbusErr.Success)
                 {
                     if (protocol.WaitAfterOpen > 0)
                     {
@@ -834,7 +882,7 @@ namespace EkipConnect.Services.Communication
                 item.ReadStatus = modbusErr;
             }
 
-            if (modbusErr == MbusErr.MBUS_ERR_SUCCESS)
+            if (modbusErr == MbusErr.Success)
                 block.UpdateItems();
 
             return modbusErr;
@@ -852,7 +900,7 @@ namespace EkipConnect.Services.Communication
             var registers = new short[item.Registers.Length];
             var modbusErr = master.readFunction(item.RegisterType)(slaveAddress, item.Address, registers, item.Registers.Length);
             item.ReadStatus = modbusErr;
-            if (modbusErr == MbusErr.MBUS_ERR_SUCCESS)
+            if (modbusErr == MbusErr.Success)
                 item.SetRegisters(registers);
 
             return modbusErr;
@@ -869,7 +917,7 @@ namespace EkipConnect.Services.Communication
         {
             var registers = new short[item.Registers.Length];
             var modbusErr = master.readDuringWriteFunction(item.RegisterType)(slaveAddress, item.Address, registers, item.Registers.Length);
-            if (modbusErr == MbusErr.MBUS_ERR_SUCCESS)
+            if (modbusErr == MbusErr.Success)
                 item.RefreshUnmasked(registers);
 
             return modbusErr;
@@ -881,7 +929,7 @@ namespace EkipConnect.Services.Communication
             if (mapItem.Address == 0)
                 return false;
 
-            if (programming.ProgrammingSessionType == ProgrammingSessionType.OpenProgrammingSessionAlways)
+            if (programming.ProgrammingSessionType == ProgrammingSessionType.AllVariablesWriting)
                 return true;
 
             if (programming.ProgrammingSessionType == ProgrammingSessionType.PublicVariablesWriting && !isReservedWrite(mapItem))
@@ -928,7 +976,7 @@ namespace EkipConnect.Services.Communication
         /// <returns>Mbus error code</returns>
         private static MbusErr writeItemChunks(this MbusMaster master, int slaveAddress, MapItem item)
         {
-            var modbusErr = MbusErr.MBUS_ERR_SUCCESS;
+            var modbusErr = MbusErr.Success;
             // Chunks of ChunkSize registers are written in order, and the first failing chunk
             // stops the write. Example: Length 10 with ChunkSize 4 gives writes of 4, 4 and 2.
             int chunksCount = item.Length / item.ChunkSize;
@@ -941,7 +989,7 @@ namespace EkipConnect.Services.Communication
                 short[] registers = item.Registers.SubArray(offset, length);
 
                 modbusErr = master.writeFunction(item.RegisterType)(slaveAddress, address, registers, length);
-                if (modbusErr != MbusErr.MBUS_ERR_SUCCESS)
+                if (modbusErr != MbusErr.Success)
                     return modbusErr;
             }
 

@@ -12,10 +12,10 @@ namespace EkipConnect.Services.Communication
             ModbusProtocol protocol = null;
             switch (protocolType)
             {
-                case MbusProtocolType.ModbusRtu:
+                case MbusProtocolType.MbusRtu:
                     protocol = new ModbusRtuProtocol();
                     break;
-                case MbusProtocolType.ModbusTcp:
+                case MbusProtocolType.MbusTcp:
                     protocol = new ModbusTcpProtocol();
                     break;
                 default:

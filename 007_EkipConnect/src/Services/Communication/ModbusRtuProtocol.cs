@@ -6,7 +6,7 @@ namespace EkipConnect.Services.Communication
 {
     public class ModbusRtuProtocol : ModbusProtocol
     {
-        public override MbusProtocolType ProtocolType => MbusProtocolType.RTU;
+        public override MbusProtocolType ProtocolType => MbusProtocolType.MbusRtu;
 
         public string PortName { get; set; } = "COM1";
         public int Baudrate { get; set; } = 19200;

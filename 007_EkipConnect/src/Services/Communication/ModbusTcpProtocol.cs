@@ -20,7 +20,7 @@ namespace EkipConnect.Services.Communication
         }
 
         #region Implementation ModbusProtocol
-        public override MbusProtocolType ProtocolType => MbusProtocolType.ModbusTcp;
+        public override MbusProtocolType ProtocolType => MbusProtocolType.MbusTcp;
 
         public override string ProtocolParams
         {

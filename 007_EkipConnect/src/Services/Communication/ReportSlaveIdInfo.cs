@@ -85,14 +85,14 @@ namespace EkipConnect.Services.Communication
 
         public string GetSerialNumber(EndianessType inWordEndianess)
         {
-            var bytes = inWordEndianess == EndianessType.Big ? swapBytesInWord(SerialNumberBytes) : SerialNumberBytes;
+            var bytes = inWordEndianess == EndianessType.BigEndian ? swapBytesInWord(SerialNumberBytes) : SerialNumberBytes;
             return Encoding.ASCII.GetString(bytes).Trim('\0', ' ');
         }
 
         public void SetSerialNumber(EndianessType inWordEndianess, string serialNumber)
         {
             var bytes = Encoding.ASCII.GetBytes(serialNumber);
-            if (inWordEndianess == EndianessType.Big)
+            if (inWordEndianess == EndianessType.BigEndian)
                 swapBytesInWord(bytes);
 
             System.Array.Copy(bytes, 0, Response, 6, 16);

@@ -3,5 +3,5 @@ namespace EkipConnect.Services.Communication
     /// <summary>
     /// Success is zero and default; any other value is a failure with its cause.
     /// </summary>
-    public enum commErr { Success, PreconditionsNotSatisfied, ModbusError, OpenProgrammingSessionUndefined, CloseProgrammingSessionUndefined };
+    public enum commErr { Success, PreconditionsNotSatisfied, ModbusError, OpenProgrammingSessionUndefined, CloseProgrammingSessionUndefined, CommunicationTimeout };
 }

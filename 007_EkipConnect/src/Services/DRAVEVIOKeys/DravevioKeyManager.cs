@@ -37,7 +37,7 @@ namespace EkipConnect.Services.DRAVEVIOKeys
 
         public static void RefreshData()
         {
-            CommunicationManager.CloseAllAndExecute(x => x.ProtocolType == MbusProtocolType.Rtu, refreshData);
+            CommunicationManager.CloseAllAndExecute(x => x.ProtocolType == MbusProtocolType.MbusRtu, refreshData);
         }
         private static void refreshData()
         {

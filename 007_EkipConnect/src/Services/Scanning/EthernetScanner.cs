@@ -106,6 +106,6 @@ namespace EkipConnect.Services.Scanning
         /// </summary>
         public override IEnumerable<string> MasterIdCollection => HostNameCollection.Distinct();
 
-        public override MbusProtocolType ProtocolType => MbusProtocolType.Ethernet;
+        public override MbusProtocolType ProtocolType => MbusProtocolType.MbusTcp;
     }
 }

@@ -36,7 +36,7 @@ namespace EkipConnect.Services.Scanning
         /// </summary>
         public override IEnumerable<string> MasterIdCollection => PortNameCollection.Distinct();
 
-        public override MbusProtocolType ProtocolType => MbusProtocolType.Serial;
+        public override MbusProtocolType ProtocolType => MbusProtocolType.MbusRtu;
 
         public List<string> PortNameCollection { get; protected set; }
 

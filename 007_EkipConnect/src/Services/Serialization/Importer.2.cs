@@ -73,7 +73,7 @@ namespace EkipConnect.Services.Serialization
 
                 // Only values the file read without a Modbus error are written; items that failed
                 // to read at save time are skipped at every level.
-                if (!await Task.Run(() => dstDevice.ModbusMap.Write(srcPage.Variables.Select(x => x.MapItem).Where(x => x.ReadStatus == Modbus.MbusErr.MBUS_ERR_NONE), null)).ConfigureAwait(false))
+                if (!await Task.Run(() => dstDevice.ModbusMap.Write(srcPage.Variables.Select(x => x.MapItem).Where(x => x.ReadStatus == Modbus.MbusErr.Success), null)).ConfigureAwait(false))
                 {
                     // Se la scrittura a blocco fallisce, si prova a scrivere variabile per variabile, annotando
                     // eventuali variabili che non si riesce a importare
@@ -90,7 +90,7 @@ namespace EkipConnect.Services.Serialization
                         var srcGroup = srcPage.VariableGroups.First(x => x.Id == dstGroup.Id);
                         progress.Report(new ImportProgress() { Progress = percent, Text = Log.Information(ImportExportLocals.ImportingGroup + " " + srcPage.Name + "." + srcGroup.Name, LogSender.ImportExport) });
 
-                        if (!await Task.Run(() => dstDevice.ModbusMap.Write(srcGroup.Variables.Select(x => x.MapItem).Where(x => x.ReadStatus == Modbus.MbusErr.MBUS_ERR_NONE), null)).ConfigureAwait(false))
+                        if (!await Task.Run(() => dstDevice.ModbusMap.Write(srcGroup.Variables.Select(x => x.MapItem).Where(x => x.ReadStatus == Modbus.MbusErr.Success), null)).ConfigureAwait(false))
                         {
                             progress.Report(new ImportProgress() { Progress = percent, Text = Log.Information(string.Format(ImportExportLocals.ExceptionImportingGroup, srcPage.Name, srcGroup.Name), LogSender.ImportExport) });
                             // The result turns false as soon as any group block write fails, even
@@ -107,7 +107,7 @@ namespace EkipConnect.Services.Serialization
 
                                 // The read-status check comes first so a variable with a bad saved
                                 // value is never written one by one.
-                                if (srcVariable.MapItem.ReadStatus == Modbus.MbusErr.MBUS_ERR_NONE &&
+                                if (srcVariable.MapItem.ReadStatus == Modbus.MbusErr.Success &&
                                     !await Task.Run(() => dstDevice.ModbusMap.Write(srcVariable.MapItem.SingleItemAsEnumerable(), null)).ConfigureAwait(false))
                                 {
                                     // A failed single write is only logged as a warning; the loop

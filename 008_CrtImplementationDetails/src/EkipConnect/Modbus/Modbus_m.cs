@@ -36,6 +36,16 @@ namespace EkipConnect.Modbus
         private static Action<string, int, int> _logger;
 
         /// <summary>
+        /// Hands the native side a pointer to log(); the delegate is kept in _logDelegate so it
+        /// is not collected while the native side holds the pointer.
+        /// </summary>
+        unsafe static MbusLog()
+        {
+            _logDelegate = log;
+            Module1.setLogFunction(Marshal.GetFunctionPointerForDelegate(_logDelegate));
+        }
+
+        /// <summary>
         /// Copies the native text into a managed string before the sink sees it, so the sink never
         /// holds the native pointer.
         /// </summary>
@@ -142,6 +152,17 @@ namespace EkipConnect.Modbus
         GatewayPathUnavailableException = 170,
         [Description("Gateway Target Device Failed exception response")]
         GatewayTargetFailException,
+        /// <summary>
+        /// Device exception code 12: the register is protected outside a programming session.
+        /// </summary>
+        [Description("Protected session exception response")]
+        ProtectedSessionException,
+        /// <summary>
+        /// Device exception code 13: the device refused a programmed value; its fail code tells
+        /// why.
+        /// </summary>
+        [Description("Program invalid parameter exception response")]
+        ProgramInvalidParameterException,
     }
 
     public enum MbusProtocolType
@@ -172,6 +193,176 @@ namespace EkipConnect.Modbus
             int result = Module1.writeSingleRegister(functions, slaveAddr, regAddr, regVal);
             GC.KeepAlive(this);
             return (MbusErr)result;
+        }
+
+        public unsafe MbusErr ReadHoldingRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.readMultipleRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr ReadInputRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.readInputRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr WriteMultipleRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.writeMultipleRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr ReadReservedHoldingRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.readReservedHoldingRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr ReadReservedInputRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.readReservedInputRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr WriteReservedSingleRegister(int slaveAddr, int regAddr, short regVal)
+        {
+            int result = Module1.writeReservedSingleRegister(functions, slaveAddr, regAddr, regVal);
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr WriteReservedMultipleRegisters(int slaveAddr, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.writeReservedMultipleRegisters(functions, slaveAddr, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        public unsafe MbusErr ReadExtendedRegisters(int slaveAddr, int fileNumber, int startRef, short[] regArr, int refCnt)
+        {
+            // The native side trusts refCnt, so it must not run past the array.
+            if (regArr == null || refCnt > regArr.Length)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (short* regPtr = regArr)
+            {
+                result = Module1.readExtendedRegisters(functions, slaveAddr, fileNumber, startRef, regPtr, refCnt);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        /// <summary>
+        /// Sends functionCode with the first requestLen bytes of requestData. On entry responseLen
+        /// is the room in responseData; on return it is the number of reply bytes copied there.
+        /// </summary>
+        public unsafe MbusErr CustomFunction(int slaveAddr, int functionCode, byte[] requestData, uint requestLen, byte[] responseData, ref uint responseLen)
+        {
+            if ((requestData?.Length ?? 0) < requestLen || (responseData?.Length ?? 0) < responseLen)
+            {
+                return MbusErr.IllegalArgumentError;
+            }
+            int result;
+            fixed (byte* requestPtr = requestData)
+            fixed (byte* responsePtr = responseData)
+            fixed (uint* lengthPtr = &responseLen)
+            {
+                result = Module1.customFunction(functions, slaveAddr, functionCode, requestPtr, requestLen, responsePtr, lengthPtr);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        /// <summary>
+        /// Fills bufArr with the slave's Report Slave ID data (at most bufArr.Length bytes) and
+        /// sets byteCnt to the number of bytes received.
+        /// </summary>
+        public unsafe MbusErr ReportSlaveId(int slaveAddr, byte[] bufArr, ref int byteCnt)
+        {
+            int result;
+            fixed (byte* bufPtr = bufArr)
+            fixed (int* countPtr = &byteCnt)
+            {
+                result = Module1.reportSlaveId(functions, slaveAddr, bufPtr, bufArr?.Length ?? 0, countPtr);
+            }
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool IsOpen()
+        {
+            bool result = Module1.isOpen(functions) != 0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void Close()
+        {
+            Module1.closeProtocol(functions);
+            GC.KeepAlive(this);
         }
 
         public abstract MbusErr Open(string configurationString);
@@ -340,6 +531,31 @@ namespace EkipConnect.Modbus
         public override MbusProtocolType ProtocolType => MbusProtocolType.MbusRtu;
 
         /// <summary>
+        /// Allocates the native protocol and runs its constructor in place, as SerialPort does.
+        /// </summary>
+        public unsafe MbusRtuMaster(string id)
+        {
+            MbusRtuMasterProtocol* memory = (MbusRtuMasterProtocol*)Module1.@new((uint)sizeof(MbusRtuMasterProtocol));
+            bool flag = false;
+            MbusRtuMasterProtocol* protocol;
+            try
+            {
+                protocol = (memory != null) ? Module1.MbusRtuMasterProtocol__MbusRtuMasterProtocol(memory) : null;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    Module1.delete(memory, (uint)sizeof(MbusRtuMasterProtocol));
+                }
+            }
+            _protocol = protocol;
+            _id = id;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// Produces the same five comma-separated fields that Open(string) reads, using enum names,
         /// for example "COM1,19200,8,One,Even".
         /// </summary>
@@ -371,6 +587,23 @@ namespace EkipConnect.Modbus
                 return Open(portName, baudrate, dataBits, stopBits, parity);
             }
             return MbusErr.IllegalArgumentError;
+        }
+
+        /// <summary>
+        /// The settings are kept for ConfigurationString even when the port fails to open.
+        /// </summary>
+        public unsafe MbusErr Open(string portName, int baudrate, int dataBits, StopBits stopBits, Parity parity)
+        {
+            _portName = portName;
+            _baudrate = baudrate;
+            _dataBits = dataBits;
+            _stopBits = stopBits;
+            _parity = parity;
+            IntPtr name = Marshal.StringToHGlobalAnsi(portName);
+            int result = Module1.MbusRtuMasterProtocol_openProtocol(_protocol, (sbyte*)(void*)name, baudrate, dataBits, (int)stopBits, (int)parity);
+            Marshal.FreeHGlobal(name);
+            GC.KeepAlive(this);
+            return (MbusErr)result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -450,5 +683,40 @@ namespace EkipConnect.Modbus
         public override string ConfigurationString => _hostName;
 
         public string HostName => _hostName;
+
+        public unsafe MbusTcpMaster(string id)
+        {
+            MbusTcpMasterProtocol* memory = (MbusTcpMasterProtocol*)Module1.@new((uint)sizeof(MbusTcpMasterProtocol));
+            bool flag = false;
+            MbusTcpMasterProtocol* protocol;
+            try
+            {
+                protocol = (memory != null) ? Module1.MbusTcpMasterProtocol__MbusTcpMasterProtocol(memory) : null;
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    Module1.delete(memory, (uint)sizeof(MbusTcpMasterProtocol));
+                }
+            }
+            _protocol = protocol;
+            _id = id;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The host name may end in ":port"; without it the Modbus TCP port 502 is used.
+        /// </summary>
+        public unsafe override MbusErr Open(string hostName)
+        {
+            _hostName = hostName;
+            IntPtr name = Marshal.StringToHGlobalAnsi(hostName);
+            int result = Module1.MbusTcpMasterProtocol_openProtocol(_protocol, (sbyte*)(void*)name);
+            Marshal.FreeHGlobal(name);
+            GC.KeepAlive(this);
+            return (MbusErr)result;
+        }
     }
 }

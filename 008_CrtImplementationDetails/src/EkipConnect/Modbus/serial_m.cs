@@ -77,6 +77,66 @@ namespace EkipConnect.Modbus
             }
         }
 
+        public unsafe SerialErr OpenPort(string portName)
+        {
+            IntPtr name = Marshal.StringToHGlobalAnsi(portName);
+            int result = Module1.HmSerialPort_openPort(_port, (sbyte*)(void*)name);
+            Marshal.FreeHGlobal(name);
+            GC.KeepAlive(this);
+            return (SerialErr)result;
+        }
+
+        public unsafe SerialErr Send(byte[] buffer, uint length, int timeout)
+        {
+            // The native side trusts length, so it must not run past the buffer.
+            if ((buffer?.Length ?? 0) < length)
+            {
+                return SerialErr.InvalidParameter;
+            }
+            int result;
+            fixed (byte* bufferPtr = buffer)
+            {
+                result = Module1.HmSerialPort_send(_port, bufferPtr, length, timeout);
+            }
+            GC.KeepAlive(this);
+            return (SerialErr)result;
+        }
+
+        /// <summary>
+        /// Waits up to timeout milliseconds in all for length bytes.
+        /// </summary>
+        public SerialErr Receive(byte[] buffer, uint length, int timeout)
+        {
+            uint bytesRead = 0;
+            return Receive(buffer, length, ref bytesRead, 0, 0, (uint)timeout);
+        }
+
+        /// <summary>
+        /// Ends after readTotalTimeoutMultiplier * length + readTotalTimeoutConstant milliseconds
+        /// in all, or readIntervalTimeout milliseconds (0: no limit) without a byte; bytesRead
+        /// tells how many bytes came.
+        /// </summary>
+        public unsafe SerialErr Receive(byte[] buffer, uint length, ref uint bytesRead, uint readIntervalTimeout, uint readTotalTimeoutMultiplier, uint readTotalTimeoutConstant)
+        {
+            if ((buffer?.Length ?? 0) < length)
+            {
+                return SerialErr.InvalidParameter;
+            }
+            int result;
+            fixed (byte* bufferPtr = buffer)
+            fixed (uint* bytesReadPtr = &bytesRead)
+            {
+                result = Module1.HmSerialPort_receive(_port, bufferPtr, length, bytesReadPtr, readIntervalTimeout, readTotalTimeoutMultiplier, readTotalTimeoutConstant);
+            }
+            GC.KeepAlive(this);
+            return (SerialErr)result;
+        }
+
+        public SerialErr ReceiveInMilliseconds(byte[] buffer, uint length, ref uint bytesRead, uint timeout)
+        {
+            return Receive(buffer, length, ref bytesRead, 0, 0, timeout);
+        }
+
         public unsafe void ClosePort()
         {
             Module1.HmSerialPort_close(_port);
