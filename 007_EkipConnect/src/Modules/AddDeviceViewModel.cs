@@ -11,6 +11,7 @@ using System.Linq;
 
 namespace EkipConnect.Modules
 {
+    using Settings = EkipConnect.Properties.Settings;
     public class AddDeviceViewModel : ViewModelBase
     {
         private int _slaveId;

@@ -33,6 +33,7 @@ using EkipConnect.Services.Scripting;
 
 namespace EkipConnect.Modules
 {
+    using Settings = EkipConnect.Properties.Settings;
     /// <summary>
     /// Root view model. It owns the bars and main area, drives polling of the selected device, and
     /// handles startup, shutdown and updates.

@@ -248,11 +248,11 @@ namespace EkipConnect.Modules
         }
 
         /// <summary>
-        /// OneWay forces DataSourceUpdateMode.Never, so control edits never reach the model
+        /// Two-way unless told otherwise. OneWay forces DataSourceUpdateMode.Never, so control edits never reach the model
         /// whatever updateMode is passed.
         /// </summary>
         public static void SetBinding(this IBindableComponent component, string controlPropertyName, object model,
-                                      string modelPropertyName, BindingType bindingType,
+                                      string modelPropertyName, BindingType bindingType = BindingType.TwoWay,
                                       Converter<object, object> model2ViewConverter = null,
                                       Converter<object, object> view2ModelConverter = null,
                                       DataSourceUpdateMode updateMode = DataSourceUpdateMode.OnPropertyChanged)

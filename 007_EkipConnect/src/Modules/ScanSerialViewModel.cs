@@ -10,6 +10,7 @@ using System.IO.Ports;
 
 namespace EkipConnect.Modules
 {
+    using Settings = EkipConnect.Properties.Settings;
     public class ScanSerialViewModel : ScanChannelViewModel
     {
         private readonly SerialScanner _scanner = new SerialScanner();

@@ -15,6 +15,7 @@ using EkipConnect.Modbus;
 
 namespace EkipConnect.Modules
 {
+    using Settings = EkipConnect.Properties.Settings;
     public class ScanTcpViewModel : ScanChannelViewModel
     {
         private readonly EthernetScanner _scanner = new EthernetScanner();

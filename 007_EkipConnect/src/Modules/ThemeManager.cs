@@ -12,6 +12,7 @@ using DevExpress.Utils.Drawing;
 
 namespace EkipConnect.Modules
 {
+    using Settings = EkipConnect.Properties.Settings;
     public class Theme
     {
         /// <summary>

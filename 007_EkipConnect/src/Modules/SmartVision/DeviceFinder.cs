@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 
 namespace EkipConnect.Modules.SmartVision
 {
+	using Settings = EkipConnect.Properties.Settings;
 	public class DeviceFinder 
 	{
 		private const int MAIN_DEVICE_ADDRESS = 1;

@@ -20,6 +20,7 @@ using Microsoft.ApplicationInsights.DataContracts;
 
 namespace EkipConnect.Modules.SmartVision
 {
+    using Settings = EkipConnect.Properties.Settings;
     /// <summary>
     /// Wizard step that discovers hubs on the local network and collects the chosen hub plus a
     /// 16-character password before the next step is allowed.

@@ -10,6 +10,7 @@ using EkipConnect.Services.Message;
 
 namespace EkipConnect.Modules.Tools.DataLogging
 {
+    using Settings = EkipConnect.Properties.Settings;
     public class DownloadWizardViewModel : ViewModelBase
     {
         private string _fileName;

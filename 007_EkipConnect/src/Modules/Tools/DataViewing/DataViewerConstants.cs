@@ -2,6 +2,7 @@ using EkipConnect.Properties;
 
 namespace EkipConnect.Modules.Tools.DataViewing
 {
+    using Settings = EkipConnect.Properties.Settings;
     public static class DataViewerConstants
     {
         public static string InitialPaletteName => Settings.Default.DataViewerPalette;
