@@ -38,6 +38,7 @@ namespace DevExpress.XtraEditors
 	public enum LineStyle { Solid, Dash, Dot }
 	public enum Alignment { Default, Near, Center, Far }
 	public enum BaseButtonStyle { Default }
+	public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
 	/// <summary>Common base of the stand-in controls: look and feel, style controller, tool tip and border settings.</summary>
 	[ToolboxItem(false)]

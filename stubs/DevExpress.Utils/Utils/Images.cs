@@ -66,7 +66,6 @@ namespace DevExpress.Utils
 		public void EndInit() { }
 	}
 
-	public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
 	/// <summary>The image of a button, item or label (an image, an index in Images, or an SVG image).</summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
@@ -85,7 +84,7 @@ namespace DevExpress.Utils
 		public Image DisabledImage { get; set; }
 		public bool AllowGlyphSkinning { get; set; }
 		public DefaultBoolean AllowGlyphSkinningMode { get; set; }
-		public ImageLocation Location { get; set; }
+		public DevExpress.XtraEditors.ImageLocation Location { get; set; }
 		public DevExpress.XtraEditors.ImageAlignToText ImageToTextAlignment { get; set; }
 		public int ImageToTextIndent { get; set; } = -1;
 		public string ImageUri { get; set; }
