@@ -68,11 +68,14 @@ namespace DevExpress.Diagram.Core
 		float Y { get; }
 		float Width { get; }
 		float Height { get; }
+		System.Drawing.FontFamily FontFamily { get; }
+		double FontSize { get; }
 	}
 
 	public interface IDiagramControl
 	{
 		IEnumerable<IDiagramItem> DiagramItems { get; }
+		void Select(IEnumerable<IDiagramItem> items, bool addToSelection);
 	}
 
 	/// <summary>One end of a connector being routed.</summary>
@@ -167,7 +170,9 @@ namespace DevExpress.Diagram.Core.Native
 {
 	public static class DiagramExtensionsCore
 	{
-		public static IEnumerable<IDiagramItem> Items(this IDiagramControl diagram) { return diagram.DiagramItems; }
+		public static IEnumerable<IDiagramItem> Items(IDiagramControl diagram) { return diagram.DiagramItems; }
+		/// <summary>Selects the diagram items among the given objects.</summary>
+		public static void SelectItems(IDiagramControl diagram, System.Collections.IEnumerable items, bool addToSelection = false) { diagram.Select(items.OfType<IDiagramItem>(), addToSelection); }
 	}
 }
 

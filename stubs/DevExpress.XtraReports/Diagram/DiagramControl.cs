@@ -223,6 +223,7 @@ namespace DevExpress.XtraDiagram
 		public DiagramItemCollection Items { get; }
 		public IReadOnlyList<DiagramItem> SelectedItems { get { return selection.ToList().AsReadOnly(); } }
 		IEnumerable<IDiagramItem> IDiagramControl.DiagramItems { get { return Items; } }
+		void IDiagramControl.Select(IEnumerable<IDiagramItem> items, bool addToSelection) { SelectItems(items.OfType<DiagramItem>(), addToSelection); }
 		public DiagramCommands Commands { get; }
 		public DiagramController Controller { get; }
 		public DiagramOptionsBehavior OptionsBehavior { get; } = new DiagramOptionsBehavior();

@@ -59,6 +59,8 @@ namespace DevExpress.XtraDiagram
 		public bool CanAttachConnectorEndPoint { get; set; } = true;
 		public bool AffectedByLayoutAlgorithms { get; set; } = true;
 		public DiagramShapeStyleId ThemeStyleId { get; set; }
+		FontFamily IDiagramItem.FontFamily { get { return Appearance.Font.FontFamily; } }
+		double IDiagramItem.FontSize { get { return Appearance.Font.SizeInPoints; } }
 
 		public event EventHandler PositionChanged;
 		public event EventHandler SizeChanged;
@@ -68,7 +70,8 @@ namespace DevExpress.XtraDiagram
 		protected virtual void OnSizeChanged() { SizeChanged?.Invoke(this, EventArgs.Empty); BoundsChanged?.Invoke(this, EventArgs.Empty); Diagram?.OnItemChanged(this); }
 
 		/// <summary>Where the in-place editor goes, in document coordinates.</summary>
-		public virtual RectangleF EditorBounds { get { return Bounds; } }
+		RectangleF? editorBounds;
+		public virtual RectangleF EditorBounds { get { return editorBounds ?? Bounds; } protected set { editorBounds = value; } }
 
 		public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
 		protected virtual void Dispose(bool disposing) { }

@@ -180,4 +180,3 @@ namespace DevExpress.Pdf
 	}
 }
 
-namespace DevExpress.Pdf.Native { }
