@@ -172,21 +172,21 @@ namespace DevExpress.XtraDiagram
 		protected override void InsertItem(int index, DiagramItem item)
 		{
 			base.InsertItem(index, item);
-			item.Diagram = owner;
+			item.OwnerControl = owner;
 			if (updating == 0) owner.UpdateRoute();
 		}
-		protected override void SetItem(int index, DiagramItem item) { this[index].Diagram = null; base.SetItem(index, item); item.Diagram = owner; owner.Invalidate(); }
+		protected override void SetItem(int index, DiagramItem item) { this[index].OwnerControl = null; base.SetItem(index, item); item.OwnerControl = owner; owner.Invalidate(); }
 		protected override void RemoveItem(int index)
 		{
 			var item = this[index];
 			owner.Deselect(item);
 			base.RemoveItem(index);
-			item.Diagram = null;
+			item.OwnerControl = null;
 			owner.Invalidate();
 		}
 		protected override void ClearItems()
 		{
-			foreach (var i in this) { i.Diagram = null; owner.Deselect(i); }
+			foreach (var i in this) { i.OwnerControl = null; owner.Deselect(i); }
 			base.ClearItems();
 			owner.Invalidate();
 		}

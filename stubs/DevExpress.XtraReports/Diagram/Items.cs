@@ -28,7 +28,7 @@ namespace DevExpress.XtraDiagram
 		PointFloat position;
 		SizeF size = new SizeF(100, 75);
 
-		public DiagramControl Diagram { get; internal set; }
+		internal DiagramControl OwnerControl { get; set; }
 		public DiagramAppearanceObject Appearance { get; } = new DiagramAppearanceObject();
 		public virtual PointFloat Position
 		{
@@ -45,7 +45,7 @@ namespace DevExpress.XtraDiagram
 		public float Width { get { return Size.Width; } set { Size = new SizeF(value, Size.Height); } }
 		public float Height { get { return Size.Height; } set { Size = new SizeF(Size.Width, value); } }
 		public virtual RectangleF Bounds { get { return new RectangleF(Position.X, Position.Y, Size.Width, Size.Height); } }
-		public bool IsSelected { get { return Diagram != null && Diagram.SelectedItems.Contains(this); } }
+		public bool IsSelected { get { return OwnerControl != null && OwnerControl.SelectedItems.Contains(this); } }
 		public object Tag { get; set; }
 		public virtual float Angle { get; set; }
 		public bool CanSelect { get; set; } = true;
@@ -66,8 +66,8 @@ namespace DevExpress.XtraDiagram
 		public event EventHandler SizeChanged;
 		public event EventHandler BoundsChanged;
 
-		protected virtual void OnPositionChanged() { PositionChanged?.Invoke(this, EventArgs.Empty); BoundsChanged?.Invoke(this, EventArgs.Empty); Diagram?.OnItemChanged(this); }
-		protected virtual void OnSizeChanged() { SizeChanged?.Invoke(this, EventArgs.Empty); BoundsChanged?.Invoke(this, EventArgs.Empty); Diagram?.OnItemChanged(this); }
+		protected virtual void OnPositionChanged() { PositionChanged?.Invoke(this, EventArgs.Empty); BoundsChanged?.Invoke(this, EventArgs.Empty); OwnerControl?.OnItemChanged(this); }
+		protected virtual void OnSizeChanged() { SizeChanged?.Invoke(this, EventArgs.Empty); BoundsChanged?.Invoke(this, EventArgs.Empty); OwnerControl?.OnItemChanged(this); }
 
 		/// <summary>Where the in-place editor goes, in document coordinates.</summary>
 		RectangleF? editorBounds;
@@ -88,7 +88,7 @@ namespace DevExpress.XtraDiagram
 		public virtual string Content
 		{
 			get { return content; }
-			set { if (content == value) return; content = value; ContentChanged?.Invoke(this, EventArgs.Empty); Diagram?.OnItemChanged(this); }
+			set { if (content == value) return; content = value; ContentChanged?.Invoke(this, EventArgs.Empty); OwnerControl?.OnItemChanged(this); }
 		}
 		public event EventHandler ContentChanged;
 
@@ -107,15 +107,15 @@ namespace DevExpress.XtraDiagram
 			return new PointFloat(Position.X + pts[index].X * Width, Position.Y + pts[index].Y * Height);
 		}
 
-		public IEnumerable<DiagramConnector> IncomingConnectors { get { return Diagram == null ? Enumerable.Empty<DiagramConnector>() : Diagram.Items.OfType<DiagramConnector>().Where(c => c.EndItem == this).ToList(); } }
-		public IEnumerable<DiagramConnector> OutgoingConnectors { get { return Diagram == null ? Enumerable.Empty<DiagramConnector>() : Diagram.Items.OfType<DiagramConnector>().Where(c => c.BeginItem == this).ToList(); } }
+		public IEnumerable<DiagramConnector> IncomingConnectors { get { return OwnerControl == null ? Enumerable.Empty<DiagramConnector>() : OwnerControl.Items.OfType<DiagramConnector>().Where(c => c.EndItem == this).ToList(); } }
+		public IEnumerable<DiagramConnector> OutgoingConnectors { get { return OwnerControl == null ? Enumerable.Empty<DiagramConnector>() : OwnerControl.Items.OfType<DiagramConnector>().Where(c => c.BeginItem == this).ToList(); } }
 	}
 
 	public class DiagramImage : DiagramShape
 	{
 		Image image;
 		public DiagramImage() { }
-		public virtual Image Image { get { return image; } set { image = value; Diagram?.OnItemChanged(this); } }
+		public virtual Image Image { get { return image; } set { image = value; OwnerControl?.OnItemChanged(this); } }
 		public StretchMode StretchMode { get; set; } = StretchMode.Uniform;
 		public bool AllowPlaceholder { get; set; } = true;
 		/// <summary>Sizes the item to its image's pixels.</summary>
@@ -132,8 +132,8 @@ namespace DevExpress.XtraDiagram
 		public DiagramConnector() { }
 		public DiagramConnector(IDiagramItem beginItem, IDiagramItem endItem) { BeginItem = beginItem; EndItem = endItem; }
 
-		public virtual IDiagramItem BeginItem { get { return beginItem; } set { beginItem = value; Diagram?.OnItemChanged(this); } }
-		public virtual IDiagramItem EndItem { get { return endItem; } set { endItem = value; Diagram?.OnItemChanged(this); } }
+		public virtual IDiagramItem BeginItem { get { return beginItem; } set { beginItem = value; OwnerControl?.OnItemChanged(this); } }
+		public virtual IDiagramItem EndItem { get { return endItem; } set { endItem = value; OwnerControl?.OnItemChanged(this); } }
 		public virtual int BeginItemPointIndex { get { return beginIndex; } set { beginIndex = value; } }
 		public virtual int EndItemPointIndex { get { return endIndex; } set { endIndex = value; } }
 		public virtual PointFloat BeginPoint { get { return beginPoint; } set { beginPoint = value; } }
