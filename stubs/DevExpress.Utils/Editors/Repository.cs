@@ -378,6 +378,9 @@ namespace DevExpress.XtraEditors.Repository
 			var info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
 			var edit = info != null ? info.CreateEditor() : new TextEdit();
 			edit.Properties.Assign(this);
+			// The editor's value events are also raised by this item, as for an in-place editor.
+			edit.EditValueChanged += (s, e) => RaiseEditValueChanged(s, e);
+			edit.EditValueChanging += (s, e) => RaiseEditValueChanging(s, e);
 			return edit;
 		}
 		public virtual RepositoryItem Clone()

@@ -41,6 +41,10 @@ namespace DevExpress.Utils
 		public Point ToPoint() { return Point.Round(ToPointF()); }
 		public static implicit operator PointF(PointFloat p) { return p.ToPointF(); }
 		public static implicit operator PointFloat(PointF p) { return new PointFloat(p); }
+		public static bool operator ==(PointFloat a, PointFloat b) { return a.X == b.X && a.Y == b.Y; }
+		public static bool operator !=(PointFloat a, PointFloat b) { return !(a == b); }
+		public override bool Equals(object obj) { return obj is PointFloat p && p == this; }
+		public override int GetHashCode() { return X.GetHashCode() ^ (Y.GetHashCode() * 397); }
 		public override string ToString() { return "{X=" + X + ", Y=" + Y + "}"; }
 	}
 
@@ -183,6 +187,9 @@ namespace DevExpress.Utils
 			if (!Options.UseFont && other.Options.UseFont) Font = other.Font;
 		}
 
+		public Brush GetForeBrush(Drawing.GraphicsCache cache) { return new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor); }
+		public Brush GetBackBrush(Drawing.GraphicsCache cache) { return new SolidBrush(backColor.IsEmpty ? SystemColors.Control : backColor); }
+		public Pen GetBorderPen(Drawing.GraphicsCache cache) { return new Pen(borderColor.IsEmpty ? SystemColors.ControlDark : borderColor); }
 		public void FillRectangle(Drawing.GraphicsCache cache, Rectangle r)
 		{
 			using (var b = new SolidBrush(backColor)) cache.Graphics.FillRectangle(b, r);

@@ -248,6 +248,7 @@ namespace DevExpress.Utils
 		public string ToolTip { get; set; }
 		public bool Enabled { get; set; } = true;
 		public ContextItemVisibility Visibility { get; set; }
+		public bool Visible { get; set; } = true;
 		public Padding Padding { get; set; }
 		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public ContextItemAlignmentOptions AlignmentOptions { get; } = new ContextItemAlignmentOptions();
