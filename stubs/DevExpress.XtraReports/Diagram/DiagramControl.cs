@@ -172,21 +172,21 @@ namespace DevExpress.XtraDiagram
 		protected override void InsertItem(int index, DiagramItem item)
 		{
 			base.InsertItem(index, item);
-			item.Diagram = owner;
+			item.OwnerControl = owner;
 			if (updating == 0) owner.UpdateRoute();
 		}
-		protected override void SetItem(int index, DiagramItem item) { this[index].Diagram = null; base.SetItem(index, item); item.Diagram = owner; owner.Invalidate(); }
+		protected override void SetItem(int index, DiagramItem item) { this[index].OwnerControl = null; base.SetItem(index, item); item.OwnerControl = owner; owner.Invalidate(); }
 		protected override void RemoveItem(int index)
 		{
 			var item = this[index];
 			owner.Deselect(item);
 			base.RemoveItem(index);
-			item.Diagram = null;
+			item.OwnerControl = null;
 			owner.Invalidate();
 		}
 		protected override void ClearItems()
 		{
-			foreach (var i in this) { i.Diagram = null; owner.Deselect(i); }
+			foreach (var i in this) { i.OwnerControl = null; owner.Deselect(i); }
 			base.ClearItems();
 			owner.Invalidate();
 		}
@@ -223,6 +223,7 @@ namespace DevExpress.XtraDiagram
 		public DiagramItemCollection Items { get; }
 		public IReadOnlyList<DiagramItem> SelectedItems { get { return selection.ToList().AsReadOnly(); } }
 		IEnumerable<IDiagramItem> IDiagramControl.DiagramItems { get { return Items; } }
+		void IDiagramControl.Select(IEnumerable<IDiagramItem> items, bool addToSelection) { SelectItems(items.OfType<DiagramItem>(), addToSelection); }
 		public DiagramCommands Commands { get; }
 		public DiagramController Controller { get; }
 		public DiagramOptionsBehavior OptionsBehavior { get; } = new DiagramOptionsBehavior();
