@@ -1,6 +1,5 @@
 using EkipConnect.Resources.Localization;
 using System;
-using EkipConnect.Services.Configuration;
 
 namespace EkipConnect.Modules.SmartVision
 {
