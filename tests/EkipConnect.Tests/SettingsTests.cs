@@ -1,0 +1,34 @@
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+	using Settings = EkipConnect.Properties.Settings;
+
+	public class SettingsTests
+	{
+		[Fact]
+		public void SavedSettingIsReadBackAfterReload()
+		{
+			var settings = Settings.Default;
+			var previous = settings.DataloggerLastSavedDirectory;
+			try
+			{
+				settings.DataloggerLastSavedDirectory = "/tmp/datalogs";
+				settings.ManualTcpTimeout = 750;
+				settings.Save();
+
+				settings.DataloggerLastSavedDirectory = "changed, not saved";
+				settings.Reload();
+
+				Assert.Equal("/tmp/datalogs", settings.DataloggerLastSavedDirectory);
+				Assert.Equal(750, settings.ManualTcpTimeout);
+			}
+			finally
+			{
+				settings.Reset();
+				settings.DataloggerLastSavedDirectory = previous;
+				settings.Save();
+			}
+		}
+	}
+}
