@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using EkipConnect.Resources.Localization;
+using Xunit;
+
+namespace EkipConnect.Resources.Tests
+{
+    public class LocalizationTests
+    {
+        [Fact]
+        public void SharedLocalsFormatStringTakesItsArguments()
+        {
+            // As InterfaceProtectionEmax2Display reports a failed write.
+            var text = string.Format(SharedLocals.ErrorWhileWriting, SharedLocals.Protections);
+
+            Assert.Contains(SharedLocals.Protections, text);
+            Assert.DoesNotContain("{0}", text);
+        }
+
+        [Fact]
+        public void EveryLocalsMemberFindsItsResource()
+        {
+            var classes = typeof(SharedLocals).Assembly.GetTypes()
+                .Where(t => t.Namespace == "EkipConnect.Resources.Localization" && t.Name.EndsWith("Locals"))
+                .ToList();
+            Assert.Equal(19, classes.Count);
+
+            var missing = classes
+                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static)
+                    .Where(p => p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]))
+                    .Where(p => p.GetValue(null) == null)
+                    .Select(p => t.Name + "." + p.Name))
+                .ToList();
+            Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void AttributeResourceKeysResolve()
+        {
+            // "res:" attribute values and segment names are looked up in SharedLocals by key at run time.
+            Assert.NotNull(SharedLocals.ResourceManager.GetString("AtsPresentDescription", SharedLocals.Culture));
+            Assert.NotNull(SharedLocals.ResourceManager.GetString("Open", SharedLocals.Culture));
+        }
+    }
+}
