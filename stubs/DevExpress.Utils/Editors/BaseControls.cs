@@ -84,6 +84,7 @@ namespace DevExpress.XtraEditors
 		public bool AllowHtmlTextInToolTip { get; set; }
 		public new virtual bool AutoSize { get { return base.AutoSize; } set { base.AutoSize = value; } }
 		public virtual bool IsLoading { get { return initCount > 0; } }
+		public Form ParentForm { get { return FindForm(); } }
 
 		public virtual void BeginInit() { initCount++; }
 		public virtual void EndInit() { if (initCount > 0 && --initCount == 0) OnEndInit(); }
@@ -251,7 +252,7 @@ namespace DevExpress.XtraEditors
 		public Image ContentImage { get { return ContentImageOptions.Image; } set { ContentImageOptions.Image = value; Invalidate(); } }
 		public ImageOptions ContentImageOptions { get; private set; }
 		public ContentAlignment ContentImageAlignment { get; set; } = ContentAlignment.MiddleCenter;
-		public ContentAlignment ImageLocation { get; set; }
+		public ImageLocation ImageLocation { get; set; }
 		public IStyleController StyleController { get; set; }
 		public bool AllowTouchScroll { get; set; }
 		public bool ShowCaption { get; set; }

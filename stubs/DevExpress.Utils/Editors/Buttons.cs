@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public LabelControlImageOptions ImageOptions { get; private set; }
 		public bool AllowHtmlString { get; set; }
-		public bool AllowGlyphSkinning { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public bool AutoEllipsis { get; set; }
 		public object HtmlImages { get; set; }
 		public ImageAlignToText ImageAlignToText { get; set; }
@@ -202,8 +202,8 @@ namespace DevExpress.XtraEditors
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; Invalidate(); } }
 		public object ImageList { get { return ImageOptions.Images; } set { ImageOptions.Images = value; Invalidate(); } }
 		public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; Invalidate(); } }
-		public bool AllowGlyphSkinning { get; set; }
-		public bool AllowHtmlDraw { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
+		public DefaultBoolean AllowHtmlDraw { get; set; }
 		public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); TabStop = value; } }
 		public BorderStyles ButtonStyle { get; set; }
 		public DialogResult DialogResult { get; set; }

@@ -137,10 +137,11 @@ namespace DevExpress.XtraEditors.Drawing
 			if (img != null || ee.Button.Kind != ButtonPredefines.Glyph) DrawKindImage(ee);
 			if (!string.IsNullOrEmpty(ee.Button.Caption)) DrawCaption(ee);
 		}
-		protected virtual void DrawKindImage(EditorButtonObjectInfoArgs e)
+		protected virtual void DrawKindImage(EditorButtonObjectInfoArgs e) { DrawKindImage(e, e.Bounds); }
+		protected virtual void DrawKindImage(EditorButtonObjectInfoArgs e, Rectangle r)
 		{
 			var img = e.Button.ImageOptions.GetImage();
-			var r = e.Bounds;
+			if (img != null && r != e.Bounds) { e.Graphics.DrawImage(img, r); return; }
 			if (img != null) { e.Graphics.DrawImage(img, r.X + (r.Width - img.Width) / 2, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); return; }
 			int cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
 			Point[] arrow;

@@ -60,8 +60,9 @@ namespace DevExpress.XtraEditors.Controls
 		public override string ToString() { return Description; }
 	}
 
-	public class ImageComboBoxItemCollection : ComboBoxItemCollection
+	public class ImageComboBoxItemCollection : ComboBoxItemCollection, IEnumerable<ImageComboBoxItem>
 	{
+		IEnumerator<ImageComboBoxItem> IEnumerable<ImageComboBoxItem>.GetEnumerator() { return list.Cast<ImageComboBoxItem>().GetEnumerator(); }
 		public ImageComboBoxItemCollection(RepositoryItemImageComboBox owner) : base(owner) { }
 		public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)list[index]; } set { list[index] = value; Changed(); } }
 		public int Add(ImageComboBoxItem item) { return base.Add(item); }

@@ -749,7 +749,7 @@ namespace DevExpress.XtraEditors.Repository
 		public bool ShowLabels { get; set; }
 		public bool ShowValueToolTip { get; set; }
 		public bool HighlightSelectedRange { get; set; }
-		public TrackBarHeightType Alignment { get; set; }
+		public VertAlignment Alignment { get; set; }
 		public TrackBarHeightType TrackBarHeightType { get; set; }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public TrackBarLabelCollection Labels { get; } = new TrackBarLabelCollection();
@@ -808,8 +808,7 @@ namespace DevExpress.XtraEditors.Repository
 		public PictureSizeMode SizeMode { get; set; }
 		public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
 		public bool ShowMenu { get; set; } = true;
-		public bool ShowZoomSubMenu { get; set; }
-		public DefaultBoolean ShowZoomSubMenuDefault { get; set; }
+		public DefaultBoolean ShowZoomSubMenu { get; set; }
 		public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
 		public PictureEditImageOptions InitialImageOptions { get; } = new PictureEditImageOptions();
 		public PictureEditImageOptions ErrorImageOptions { get; } = new PictureEditImageOptions();

@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors
 		public int ItemSize { get; set; } = 120;
 		public int IndentBetweenItems { get; set; } = 8;
 		public int IndentBetweenGroups { get; set; } = 16;
-		public int ItemPadding { get; set; } = 8;
+		public Padding ItemPadding { get; set; } = new Padding(8);
 		public int MaxId { get; set; }
 		public int RowCount { get; set; } = 1;
 		public int ColumnCount { get; set; }
@@ -198,8 +198,8 @@ namespace DevExpress.XtraEditors
 		public TileControlLayoutMode LayoutMode { get; set; }
 		public TileControlScrollMode ScrollMode { get; set; }
 		public TileItemCheckMode ItemCheckMode { get; set; }
-		public TileItemContentAlignment HorizontalContentAlignment { get; set; }
-		public TileItemContentAlignment VerticalContentAlignment { get; set; }
+		public HorzAlignment HorizontalContentAlignment { get; set; }
+		public VertAlignment VerticalContentAlignment { get; set; }
 		public TileItemContentShowMode ItemContentAnimation { get; set; }
 		public object Images { get; set; }
 		public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
@@ -286,7 +286,7 @@ namespace DevExpress.XtraEditors
 			using (var b = new SolidBrush(a.Options.UseBackColor ? a.BackColor : SystemColors.Highlight)) g.FillRectangle(b, r);
 			if (a.Options.UseBorderColor) using (var p = new Pen(a.BorderColor)) g.DrawRectangle(p, r.X, r.Y, r.Width - 1, r.Height - 1);
 			if (item.BackgroundImage != null) g.DrawImage(item.BackgroundImage, r);
-			var inner = Rectangle.Inflate(r, -ItemPadding, -ItemPadding);
+			var inner = new Rectangle(r.X + ItemPadding.Left, r.Y + ItemPadding.Top, Math.Max(0, r.Width - ItemPadding.Horizontal), Math.Max(0, r.Height - ItemPadding.Vertical));
 			var fore = a.Options.UseForeColor ? a.ForeColor : SystemColors.HighlightText;
 			foreach (var el in item.Elements)
 			{

@@ -62,7 +62,7 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-	public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom }
+	public enum SizeConstraintsType { Default, SupportHorzAlignment, SupportVertAlignment, Custom, Minimum }
 	public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 	public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
 	public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, AutoSize, CustomSize }
@@ -135,7 +135,9 @@ namespace DevExpress.XtraLayout
 		public bool Visible { get { return !IsHidden; } set { Visibility = LayoutVisibilityConvertor.FromBoolean(value); } }
 		/// <summary>True when the item takes no room: hidden by Visibility or collapsed.</summary>
 		public virtual bool IsHidden { get { return !LayoutVisibilityConvertor.ToBoolean(visibility); } }
-		protected virtual void OnVisibilityChanged() { }
+		protected virtual void OnVisibilityChanged() { (IsHidden ? Hidden : Shown)?.Invoke(this, EventArgs.Empty); }
+		public event EventHandler Shown;
+		public event EventHandler Hidden;
 
 		public bool TextVisible { get { return textVisible; } set { textVisible = value; Relayout(); } }
 		public Size TextSize { get; set; }
@@ -204,7 +206,7 @@ namespace DevExpress.XtraLayout
 		public LayoutControlItemImageOptions ImageOptions { get; } = new LayoutControlItemImageOptions();
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
-		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; }
+		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
 		internal override Size PreferredSize
 		{
 			get
@@ -252,6 +254,8 @@ namespace DevExpress.XtraLayout
 
 	public class LayoutItemContainer : BaseLayoutItem
 	{
+		public LayoutItemContainer() { AppearanceGroup = new AppearanceObject(); AppearanceGroup.Changed += (s, e) => Invalidate(); }
+		public AppearanceObject AppearanceGroup { get; private set; }
 		protected override Padding DefaultPadding { get { return new Padding(5); } }
 	}
 
@@ -336,11 +340,9 @@ namespace DevExpress.XtraLayout
 		{
 			Items = new LayoutGroupItemCollection(this);
 			OptionsTableLayoutGroup = new OptionsTableLayoutGroup(Relayout);
-			AppearanceGroup = new AppearanceObject(); AppearanceGroup.Changed += (s, e) => Invalidate();
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public LayoutGroupItemCollection Items { get; private set; }
-		public AppearanceObject AppearanceGroup { get; private set; }
 		public bool Expanded { get { return expanded; } set { expanded = value; UpdateControlsVisibility(); Relayout(); } }
 		public bool ExpandButtonVisible { get; set; }
 		public bool GroupBordersVisible { get { return groupBordersVisible; } set { groupBordersVisible = value; Relayout(); } }
@@ -355,7 +357,7 @@ namespace DevExpress.XtraLayout
 		public int ItemCount { get { return Items.Count; } }
 		/// <summary>Hidden, or collapsed while it has no borders to show a caption.</summary>
 		public override bool IsHidden { get { return base.IsHidden || (!expanded && !GroupBordersVisible); } }
-		protected override void OnVisibilityChanged() { UpdateControlsVisibility(); }
+		protected override void OnVisibilityChanged() { UpdateControlsVisibility(); base.OnVisibilityChanged(); }
 		internal void UpdateControlsVisibility()
 		{
 			bool show = !HiddenInTree;
@@ -402,6 +404,7 @@ namespace DevExpress.XtraLayout
 		public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Add(i); return i; }
 		public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Add(i); return i; }
 		public BaseLayoutItem AddItem(BaseLayoutItem item) { return Add(item); }
+		public LayoutControlItem AddItem(LayoutControlItem item) { Add(item); return item; }
 		public BaseLayoutItem AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType insertType) { AddCore(item, false); item.Move(baseItem, insertType); return item; }
 		public LayoutControlItem AddItem(string text, Control control, BaseLayoutItem baseItem, InsertType insertType) { var i = new LayoutControlItem { Text = text, Control = control }; AddItem(i, baseItem, insertType); return i; }
 		public LayoutControlGroup AddGroup() { var g = new LayoutControlGroup(); Add(g); return g; }
@@ -495,7 +498,7 @@ namespace DevExpress.XtraLayout
 
 	public class LayoutGroupCaptionImageOptions : ImageOptions
 	{
-		public System.Windows.Forms.Padding Padding { get; set; }
+		public Padding Padding { get; set; }
 	}
 
 	/// <summary>A group with a caption and border (unless GroupBordersVisible is false).</summary>
@@ -503,8 +506,7 @@ namespace DevExpress.XtraLayout
 	{
 		public LayoutControlGroup() { }
 		public LayoutControlGroup(LayoutControl owner) { owner?.Root.Add(this); }
-		public AppearanceObject AppearanceTabPage { get { return AppearanceTabPageCore.PageClient; } }
-		internal PageAppearance AppearanceTabPageCore { get; } = new PageAppearance();
+		public PageAppearance AppearanceTabPage { get; } = new PageAppearance();
 		public LayoutGroupCaptionImageOptions CaptionImageOptions { get; } = new LayoutGroupCaptionImageOptions();
 		public BackgroundImageOptions BackgroundImageOptions { get; } = new BackgroundImageOptions();
 		public Image BackgroundImage { get { return BackgroundImageOptions.Image; } set { BackgroundImageOptions.Image = value; } }

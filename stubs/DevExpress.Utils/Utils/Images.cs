@@ -82,8 +82,7 @@ namespace DevExpress.Utils
 		public Image HoveredImage { get; set; }
 		public Image PressedImage { get; set; }
 		public Image DisabledImage { get; set; }
-		public bool AllowGlyphSkinning { get; set; }
-		public DefaultBoolean AllowGlyphSkinningMode { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public DevExpress.XtraEditors.ImageLocation Location { get; set; }
 		public DevExpress.XtraEditors.ImageAlignToText ImageToTextAlignment { get; set; }
 		public int ImageToTextIndent { get; set; } = -1;

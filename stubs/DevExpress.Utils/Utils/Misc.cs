@@ -141,6 +141,8 @@ namespace DevExpress.Utils
 		public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
 		public FlyoutPanelBeakOptions OptionsBeakPanel { get; } = new FlyoutPanelBeakOptions();
 		public int AnimationRate { get; set; }
+		public AutoScaleMode AutoScaleMode { get; set; }
+		public new BorderStyle BorderStyle { get { return base.BorderStyle == XtraEditors.Controls.BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle; } set { base.BorderStyle = value == BorderStyle.None ? XtraEditors.Controls.BorderStyles.NoBorder : XtraEditors.Controls.BorderStyles.Simple; } }
 		public bool IsPopupOpen { get; private set; }
 		public event FlyoutPanelEventHandler Shown;
 		public event FlyoutPanelEventHandler Hidden;
@@ -307,6 +309,7 @@ namespace DevExpress.Utils.VisualEffects
 		public string Text { get; set; }
 		public BadgePaintStyle PaintStyle { get; set; }
 		public ContentAlignment Location { get; set; } = ContentAlignment.TopRight;
+		public Padding TextMargin { get; set; }
 		public Point Offset { get; set; }
 		public bool Visible { get; set; } = true;
 	}
@@ -314,6 +317,7 @@ namespace DevExpress.Utils.VisualEffects
 	{
 		public Badge() { }
 		public BadgeProperties Properties { get; } = new BadgeProperties();
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public Control TargetElement { get; set; }
 		public bool Visible { get { return Properties.Visible; } set { Properties.Visible = value; } }
 	}
