@@ -213,8 +213,9 @@ namespace DevExpress.XtraEditors
 		public TileItem SelectedItem
 		{
 			get { return selected; }
-			set { if (selected == value) return; selected = value; Invalidate(); SelectedItemChanged?.Invoke(this, new TileItemEventArgs(value)); }
+			set { if (selected == value) return; selected = value; Invalidate(); OnSelectedItemChanged(new TileItemEventArgs(value)); }
 		}
+		protected virtual void OnSelectedItemChanged(TileItemEventArgs e) { SelectedItemChanged?.Invoke(this, e); }
 		public IEnumerable<TileItem> AllItems { get { return Groups.Cast<TileGroup>().SelectMany(g => g.Items.Cast<TileItem>()); } }
 		public void BeginUpdate() { }
 		public void EndUpdate() { Invalidate(); }
