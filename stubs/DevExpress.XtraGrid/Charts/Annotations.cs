@@ -86,7 +86,7 @@ namespace DevExpress.XtraCharts
 		public Font Font { get; set; }
 		public Color TextColor { get; set; }
 		public StringAlignment TextAlignment { get; set; } = StringAlignment.Center;
-		public DefaultBoolean EnableAntialiasing { get; set; }
+		public DefaultBoolean EnableAntialiasing { get; set; } = DefaultBoolean.Default;
 	}
 
 	public class AnnotationRepository : Collection<Annotation>
@@ -155,7 +155,7 @@ namespace DevExpress.XtraCharts
 	public class BorderOptions : ChartElement
 	{
 		public Color Color { get; set; }
-		public DefaultBoolean Visibility { get; set; }
+		public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
 		public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
 		public int Thickness { get; set; } = 1;
 	}
@@ -196,7 +196,7 @@ namespace DevExpress.XtraCharts
 		public string Text { get; set; }
 		public Color TextColor { get; set; }
 		public Font Font { get; set; }
-		public DefaultBoolean EnableAntialiasing { get; set; }
+		public DefaultBoolean EnableAntialiasing { get; set; } = DefaultBoolean.Default;
 		internal RectangleF Bounds;
 	}
 

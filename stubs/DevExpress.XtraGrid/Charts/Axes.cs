@@ -106,7 +106,7 @@ namespace DevExpress.XtraCharts
 	{
 		internal Diagram Diagram;
 		internal bool IsArgumentAxis;
-		DefaultBoolean visibility;
+		DefaultBoolean visibility = DefaultBoolean.Default;
 		internal List<string> QualitativeArguments;
 
 		public AxisBase()

@@ -73,11 +73,11 @@ namespace DevExpress.XtraCharts
 		public int PaletteBaseColorNumber { get; set; }
 		public string AppearanceName { get; set; } = "";
 		public BorderOptions BorderOptions { get; } = new BorderOptions();
-		public DefaultBoolean CrosshairEnabled { get; set; }
+		public DefaultBoolean CrosshairEnabled { get; set; } = DefaultBoolean.Default;
 		public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
 		public bool RuntimeHitTesting { get; set; }
 		public object DataSource { get; set; }
-		public RectangleIndents Padding2 { get; } = new RectangleIndents();
+		public new RectangleIndents Padding { get; } = new RectangleIndents();
 
 		public event AxisRangeChangedEventHandler AxisVisualRangeChanged;
 		public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
@@ -233,21 +233,21 @@ namespace DevExpress.XtraCharts
 		}
 
 		/// <summary>Draws the whole chart into bounds.</summary>
-		internal void DrawChart(Graphics g, Rectangle bounds)
+		internal void DrawChart(Graphics g, Rectangle bounds, bool exporting = false)
 		{
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 			using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, bounds);
 			pointHits.Clear(); lineHits.Clear(); labelHits.Clear();
 			foreach (var s in Series) if (!string.IsNullOrEmpty(s.ArgumentDataMember) && (s.DataSource ?? DataSource) != null && s.Points.Count == 0) s.BindData(DataSource);
-			var area = Rectangle.Inflate(bounds, -4, -4);
+			var area = Rectangle.FromLTRB(bounds.Left + Padding.Left, bounds.Top + Padding.Top, bounds.Right - Padding.Right, bounds.Bottom - Padding.Bottom);
 			area = DrawTitles(g, area);
 			area = DrawLegend(g, area);
 			var d = Diagram;
 			if (d is XYDiagram2D xy) DrawXY(g, xy, area);
 			else if (d is RadarDiagram radar) DrawRadar(g, radar, area);
 			foreach (var a in AnnotationRepository) DrawAnnotation(g, a);
-			if (crosshairPoint.HasValue && CrosshairEnabled != DefaultBoolean.False && d is XYDiagram2D) DrawCrosshair(g, (XYDiagram2D)d, crosshairPoint.Value);
+			if (!exporting && crosshairPoint.HasValue && CrosshairEnabled != DefaultBoolean.False && d is XYDiagram2D) DrawCrosshair(g, (XYDiagram2D)d, crosshairPoint.Value);
 			if (BorderOptions.Visibility == DefaultBoolean.True)
 				using (var p = new Pen(BorderOptions.Color.IsEmpty ? Color.Gray : BorderOptions.Color)) g.DrawRectangle(p, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
 			CustomPaint?.Invoke(this, new CustomPaintEventArgs(g, bounds));

@@ -112,7 +112,7 @@ namespace DevExpress.XtraCharts
 	{
 		public Color Color { get; set; }
 		public int Thickness { get; set; } = 1;
-		public DefaultBoolean Visibility { get; set; }
+		public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
 		public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
 	}
 	public class RectangularBorder : BorderBase { }
@@ -201,9 +201,9 @@ namespace DevExpress.XtraCharts
 		public string Text { get; set; } = "";
 		public Color TextColor { get; set; }
 		public Font Font { get; set; }
-		public DefaultBoolean EnableAntialiasing { get; set; }
+		public DefaultBoolean EnableAntialiasing { get; set; } = DefaultBoolean.Default;
 		public bool Antialiasing { get; set; } = true;
-		public DefaultBoolean Visibility { get; set; }
+		public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
 		public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
 	}
 
@@ -262,7 +262,7 @@ namespace DevExpress.XtraCharts
 
 	public class Legend : ChartElementNamed
 	{
-		public DefaultBoolean Visibility { get; set; }
+		public DefaultBoolean Visibility { get; set; } = DefaultBoolean.Default;
 		public bool Visible { get { return Visibility != DefaultBoolean.False; } set { Visibility = value ? DefaultBoolean.True : DefaultBoolean.False; } }
 		public LegendMarkerMode MarkerMode { get; set; }
 		public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;

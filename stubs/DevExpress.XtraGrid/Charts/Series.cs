@@ -79,13 +79,13 @@ namespace DevExpress.XtraCharts
 	{
 		public bool Visible { get; set; }
 		public bool LineVisible { get; set; } = true;
-		public DefaultBoolean LineVisibility { get; set; }
+		public DefaultBoolean LineVisibility { get; set; } = DefaultBoolean.Default;
 		public Color LineColor { get; set; }
 		public Color TextColor { get; set; }
 		public Color BackColor { get; set; }
 		public Font Font { get; set; }
 		public string TextPattern { get; set; } = "";
-		public DefaultBoolean EnableAntialiasing { get; set; }
+		public DefaultBoolean EnableAntialiasing { get; set; } = DefaultBoolean.Default;
 		public RectangularBorder Border { get; } = new RectangularBorder();
 		public Shadow Shadow { get; } = new Shadow();
 	}
@@ -149,7 +149,7 @@ namespace DevExpress.XtraCharts
 	public class PointSeriesView : XYDiagramSeriesViewBase
 	{
 		public Marker PointMarkerOptions { get; } = new Marker();
-		public DefaultBoolean MarkerVisibility { get; set; }
+		public DefaultBoolean MarkerVisibility { get; set; } = DefaultBoolean.Default;
 		internal override SeriesLabelBase CreateLabel() { return new PointSeriesLabel(); }
 		internal override DrawOptions CreateDrawOptions(Color color) { var o = new PointDrawOptions { Color = color }; PointMarkerOptions.CopyTo(o.Marker); return o; }
 	}
@@ -180,7 +180,7 @@ namespace DevExpress.XtraCharts
 		public PolygonFillStyle FillStyle { get; } = new PolygonFillStyle();
 		public CustomBorder Border { get; } = new CustomBorder();
 		public Marker MarkerOptions { get; } = new Marker();
-		public DefaultBoolean MarkerVisibility { get; set; }
+		public DefaultBoolean MarkerVisibility { get; set; } = DefaultBoolean.Default;
 		internal override SeriesLabelBase CreateLabel() { return new AreaSeriesLabel(); }
 		internal override DrawOptions CreateDrawOptions(Color color) { return new AreaDrawOptions { Color = color }; }
 	}
@@ -212,7 +212,7 @@ namespace DevExpress.XtraCharts
 	public abstract class RadarSeriesViewBase : SeriesViewBase
 	{
 		public Marker MarkerOptions { get; } = new Marker();
-		public DefaultBoolean MarkerVisibility { get; set; }
+		public DefaultBoolean MarkerVisibility { get; set; } = DefaultBoolean.Default;
 		internal override SeriesLabelBase CreateLabel() { return new RadarPointSeriesLabel(); }
 		internal override DrawOptions CreateDrawOptions(Color color) { var o = new PointDrawOptions { Color = color }; MarkerOptions.CopyTo(o.Marker); return o; }
 	}
@@ -285,7 +285,7 @@ namespace DevExpress.XtraCharts
 			}
 		}
 		public SeriesLabelBase Label { get { return label; } set { label = value; } }
-		public DefaultBoolean LabelsVisibility { get; set; }
+		public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.Default;
 		public ScaleType ArgumentScaleType { get; set; } = ScaleType.Auto;
 		public ScaleType ValueScaleType { get; set; } = ScaleType.Numerical;
 		public string ArgumentDataMember { get; set; } = "";

@@ -166,7 +166,7 @@ namespace DevExpress.XtraGrid
 	{
 		public string AccessibleDescription { get; set; }
 		public string AccessibleName { get; set; }
-		public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+		public DefaultBoolean AllowHtmlTextInToolTip { get; set; } = DefaultBoolean.Default;
 		public AnchorStyles Anchor { get; set; }
 		public Image BackgroundImage { get; set; }
 		public ImageLayout BackgroundImageLayout { get; set; }

@@ -125,7 +125,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 	public class GridOptionsBehavior
 	{
 		public bool AllowGroupExpandAnimation { get; set; }
-		public DefaultBoolean AllowGroupExpandAnimationDefault { get; set; }
+		public DefaultBoolean AllowGroupExpandAnimationDefault { get; set; } = DefaultBoolean.Default;
 		public bool AutoSelectAllInEditor { get; set; } = true;
 		public bool Editable { get; set; } = true;
 		public EditorShowMode EditorShowMode { get; set; }
@@ -168,9 +168,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool ShowDetailButtons { get; set; } = true;
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public bool ShowGroupPanel { get; set; } = true;
-		public DefaultBoolean ShowHorizontalLines { get; set; }
+		public DefaultBoolean ShowHorizontalLines { get; set; } = DefaultBoolean.Default;
 		public bool ShowIndicator { get; set; } = true;
-		public DefaultBoolean ShowVerticalLines { get; set; }
+		public DefaultBoolean ShowVerticalLines { get; set; } = DefaultBoolean.Default;
 		public bool ColumnAutoWidth { get; set; } = true;
 	}
 

@@ -167,7 +167,7 @@ namespace DevExpress.XtraCharts.Printing
 		{
 			var size = chart.Width > 0 && chart.Height > 0 ? chart.Size : new Size(800, 600);
 			var bmp = new Bitmap(size.Width, size.Height);
-			using (var g = Graphics.FromImage(bmp)) chart.DrawChart(g, new Rectangle(Point.Empty, size));
+			using (var g = Graphics.FromImage(bmp)) chart.DrawChart(g, new Rectangle(Point.Empty, size), true);
 			return bmp;
 		}
 	}
