@@ -47,7 +47,7 @@ namespace DevExpress.XtraBars.Docking2010.Customization
                     Padding = new Padding(0, 8, 0, 0),
                 };
                 var appearance = properties.AppearanceButtons;
-                // The first command stands rightmost, as the buttons flow from the right.
+                // The buttons flow from the right, so they are added in reverse to read in the commands' order.
                 foreach (var command in commands.AsEnumerable().Reverse())
                 {
                     var button = new Button

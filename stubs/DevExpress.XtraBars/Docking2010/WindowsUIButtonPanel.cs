@@ -265,6 +265,8 @@ namespace DevExpress.XtraBars.Docking2010
                     : _hovered == button ? AppearanceButton.Hovered : AppearanceButton.Normal;
                 if (state.Options.UseBackColor)
                     using (var b = new SolidBrush(state.BackColor)) g.FillRectangle(b, r);
+                else if (state != AppearanceButton.Normal)
+                    using (var b = new SolidBrush(ControlPaint.Dark(BackColor, 0.05f))) g.FillRectangle(b, r);
                 var fore = !button.Enabled ? SystemColors.GrayText
                     : state.Options.UseForeColor ? state.ForeColor
                     : AppearanceButton.Normal.Options.UseForeColor ? AppearanceButton.Normal.ForeColor : ForeColor;

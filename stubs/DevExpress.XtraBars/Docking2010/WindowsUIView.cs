@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
     {
         readonly Dictionary<BaseDocument, Page> _implicitPages = new Dictionary<BaseDocument, Page>();
         Control _content;
-        bool _started, _validatePosted;
+        bool _started;
 
         public WindowsUIView()
         {
@@ -171,49 +171,16 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         {
             if (container != ActiveContentContainer) return;
             var group = container as PageGroup;
-            if (group != null && (ActiveDocument == null || !group.Contains(ActiveDocument)))
-            {
-                // Several edits of the items usually follow one another: the page shown is
-                // chosen again once they are over.
-                if (Host != null && Host.IsHandleCreated)
-                {
-                    if (!_validatePosted)
-                    {
-                        _validatePosted = true;
-                        Host.BeginInvoke(new Action(() =>
-                        {
-                            _validatePosted = false;
-                            if (ActiveContentContainer == group && (ActiveDocument == null || !group.Contains(ActiveDocument)))
-                                navigate(group, group.DefaultDocument);
-                        }));
-                    }
-                }
-                else
-                {
-                    ActiveDocument = group.DefaultDocument;
-                    if (ActiveDocument != null) EnsureControl(ActiveDocument);
-                }
-            }
-            _content = null;
-            forceRender();
+            // A page group that loses the page it shows goes on to its first page.
+            if (group != null && (ActiveDocument == null || !group.Contains(ActiveDocument)) && ActiveDocument != group.DefaultDocument)
+                navigate(group, group.DefaultDocument);
+            else
+                render();
         }
 
         internal void OnTilesChanged()
         {
-            if (ActiveContentContainer is TileContainer) forceRender();
-        }
-
-        void forceRender()
-        {
-            if (Host == null) return;
-            var old = _content;
-            _content = null;
-            if (old != null)
-            {
-                Host.Controls.Remove(old);
-                releaseContent(old);
-            }
-            render();
+            if (ActiveContentContainer is TileContainer) render();
         }
 
         protected internal override void OnDocumentRemoved(BaseDocument document)
@@ -432,7 +399,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
                         Font = appearance.Options.UseFont ? appearance.Font : new Font(Control.DefaultFont, d == active ? FontStyle.Bold : FontStyle.Regular),
                     };
                     if (d == active) header.Font = new Font(header.Font, FontStyle.Bold | FontStyle.Underline);
-                    header.Click += (s, e) => view.Controller.Activate(d);
+                    // The headers are rebuilt by the activation, so it runs after the click is over.
+                    header.Click += (s, e) => header.BeginInvoke(new Action(() => view.Controller.Activate(d)));
                     headers.Controls.Add(header);
                 }
                 panel.Controls.Add(headers);
@@ -644,7 +612,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (_tile.Enabled) _view.OnTileClick(_tile);
+            // The tiles are rebuilt by the activation, so it runs after the click is over.
+            if (_tile.Enabled) BeginInvoke(new Action(() => _view.OnTileClick(_tile)));
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -496,7 +496,8 @@ namespace DevExpress.XtraBars.Navigation
         internal void DrawBackground(Graphics g)
         {
             var a = CurrentAppearance();
-            var back = a.Options.UseBackColor ? a.BackColor : _owner.BackColor;
+            var back = a.Options.UseBackColor ? a.BackColor
+                : _element == _owner.SelectedElement || _pressed ? ControlPaint.Dark(_owner.BackColor, 0.05f) : _owner.BackColor;
             using (var b = new SolidBrush(back)) g.FillRectangle(b, ClientRectangle);
         }
 
