@@ -308,7 +308,7 @@ namespace EkipConnect.Models.LoadShedding
             // anything is sent, so every write below carries the values set on this instance.
             model2Device();
            
-            ProgressInfo progressInfo = new ProgressInfo() { Progress = 0.0f };
+            ProgressInfo progressInfo = new ProgressInfo() { Progress = 0 };
             // One progress step per reserved flag, then five fixed steps (general parameters,
             // warnings A and B, backup source, solar plant), then one per load and one per
             // signalling module. With four reserved flags, 8 loads and 2 modules the total is 4 +
@@ -553,7 +553,7 @@ namespace EkipConnect.Models.LoadShedding
         {
             model2Device();
 
-            ProgressInfo progressInfo = new ProgressInfo() { Progress = 0.0f };
+            ProgressInfo progressInfo = new ProgressInfo() { Progress = 0 };
             // Reserved flags, one general-parameters step, then one step per load and one per
             // signalling module. With three flags, 6 loads and 1 module the total is 11.
             int iteration = _reservedPropertyNames.Length + 1 + Loads.Count + _emax2d.SignalingModules.Count();
