@@ -35,6 +35,7 @@ namespace InstallerCustomActions.Tests
 
             Assert.All(cached, file => Assert.False(File.Exists(Path.Combine(folder, file)), file));
             Assert.True(File.Exists(Path.Combine(folder, "keep.bin")));
+            File.Delete(Path.Combine(folder, "keep.bin"));
         }
     }
 }
