@@ -272,6 +272,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnStyleControllerChanged() { base.OnStyleControllerChanged(); ApplyProperties(); }
 		protected void LayoutMaskBox()
 		{
+			if (maskBox == null) return;
 			var r = TextBounds;
 			if (Properties.ContextImage != null) { int w = Properties.ContextImage.Width + 4; if (Properties.ContextImageOptions.Alignment == ContextImageAlignment.Far) r.Width -= w; else { r.X += w; r.Width -= w; } }
 			if (maskBox.Multiline) { r.Inflate(0, -2); maskBox.Bounds = r; }
