@@ -491,14 +491,10 @@ namespace DevExpress.XtraLayout
 				if (items.Count == 0 || !g.Expanded) { l.MinH = l.MaxH = chrome.Height; }
 				else
 				{
-					var lims = items.Select(ItemLimits).ToList();
-					var design = Union(items.Select(i => i.Bounds));
-					bool stacked = items.Count > 1 && items.All(i => i.Bounds.X <= design.X + 2 && i.Bounds.Right >= design.Right - 2);
-					bool row = items.Count > 1 && items.All(i => i.Bounds.Y <= design.Y + 2 && i.Bounds.Bottom >= design.Bottom - 2);
-					if (stacked) { l.MinH = lims.Sum(x => x.MinH); l.MaxH = lims.Any(x => x.MaxH >= Unlimited) ? Unlimited : lims.Sum(x => x.MaxH); }
-					else if (row || items.Count == 1) { l.MinH = lims.Max(x => x.MinH); l.MaxH = lims.Any(x => x.MaxH >= Unlimited) ? Unlimited : lims.Max(x => x.MaxH); }
+					l = g is TabbedGroup ? ItemLimits(items[0]) : Of(items);
+					l.MinW += chrome.Width; l.MinH += chrome.Height;
+					if (l.MaxW < Unlimited) l.MaxW += chrome.Width;
 					if (l.MaxH < Unlimited) l.MaxH += chrome.Height;
-					l.MinH += chrome.Height;
 				}
 				Custom(item, ref l);
 				return l;
@@ -530,6 +526,29 @@ namespace DevExpress.XtraLayout
 			if (item.MinSize.Height > 0) l.MinH = item.MinSize.Height;
 			l.MaxW = item.MaxSize.Width > 0 ? Math.Max(item.MaxSize.Width, l.MinW) : Unlimited;
 			l.MaxH = item.MaxSize.Height > 0 ? Math.Max(item.MaxSize.Height, l.MinH) : Unlimited;
+		}
+
+		/// <summary>Limits of a set of items that tile an area: bands add up their heights, columns their widths.</summary>
+		static Limits Of(List<BaseLayoutItem> items)
+		{
+			if (items.Count == 1) return ItemLimits(items[0]);
+			var l = new Limits { MaxW = Unlimited, MaxH = Unlimited };
+			var bands = Cut(items, true);
+			bool vertical = bands.Count > 1;
+			if (!vertical) bands = Cut(items, false);
+			if (bands.Count <= 1) return l;
+			var parts = bands.Select(Of).ToList();
+			if (vertical)
+			{
+				l.MinH = parts.Sum(x => x.MinH); l.MaxH = parts.Any(x => x.MaxH >= Unlimited) ? Unlimited : parts.Sum(x => x.MaxH);
+				l.MinW = parts.Max(x => x.MinW); l.MaxW = Math.Max(l.MinW, parts.Min(x => x.MaxW));
+			}
+			else
+			{
+				l.MinW = parts.Sum(x => x.MinW); l.MaxW = parts.Any(x => x.MaxW >= Unlimited) ? Unlimited : parts.Sum(x => x.MaxW);
+				l.MinH = parts.Max(x => x.MinH); l.MaxH = Math.Max(l.MinH, parts.Min(x => x.MaxH));
+			}
+			return l;
 		}
 
 		static Rectangle Union(IEnumerable<Rectangle> rects)
@@ -566,9 +585,9 @@ namespace DevExpress.XtraLayout
 			for (int k = 0; k < n; k++)
 			{
 				d[k] = Math.Max(1, starts[k + 1] - starts[k]);
-				var lims = bands[k].Select(ItemLimits).ToList();
-				if (vertical) { mins[k] = lims.Max(x => x.MinH); maxs[k] = bands[k].Count == 1 ? lims[0].MaxH : lims.Any(x => x.MaxH >= Unlimited) && !lims.All(x => x.MaxH < Unlimited) ? Unlimited : lims.Max(x => x.MaxH); }
-				else { mins[k] = lims.Max(x => x.MinW); maxs[k] = bands[k].Count == 1 ? lims[0].MaxW : lims.All(x => x.MaxW < Unlimited) ? lims.Max(x => x.MaxW) : Unlimited; }
+				var lim = Of(bands[k]);
+				if (vertical) { mins[k] = lim.MinH; maxs[k] = lim.MaxH; }
+				else { mins[k] = lim.MinW; maxs[k] = lim.MaxW; }
 				if (maxs[k] < mins[k]) maxs[k] = mins[k];
 			}
 			var sizes = Share(vertical ? actual.Height : actual.Width, d, mins, maxs);
