@@ -418,6 +418,8 @@ namespace DevExpress.XtraEditors
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+		public event EventHandler ValueChanged;
+		protected override void OnEditValueChangedCore() { ValueChanged?.Invoke(this, EventArgs.Empty); }
 		public decimal Value
 		{
 			get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); } catch (FormatException) { return 0m; } }
