@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WidgetView: documents shown as captioned frames placed in a grid of
-// star-sized rows and columns (RowIndex, ColumnIndex and spans), laid out again on every change.
+// star-sized rows and columns (RowIndex, ColumnIndex and spans), laid out again on every change;
+// a caption's right click opens the document's command menu (Close) after PopupMenuShowing.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -211,7 +212,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     {
         int _row, _column, _rowSpan = 1, _columnSpan = 1;
 
-        public Document() { }
+        public Document()
+        {
+            CustomHeaderButtons.CollectionChanged += (s, e) => OnChanged();
+        }
 
         public Document(IContainer container) : this()
         {
@@ -226,7 +230,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
 
         public int ColumnSpan { get { return _columnSpan; } set { _columnSpan = value; OnChanged(); } }
 
-        public List<CustomHeaderButton> CustomHeaderButtons { get; } = new List<CustomHeaderButton>();
+        public ObservableCollection<CustomHeaderButton> CustomHeaderButtons { get; } = new ObservableCollection<CustomHeaderButton>();
 
         public event ButtonEventHandler CustomButtonClick;
 

@@ -178,6 +178,17 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
                 render();
         }
 
+        /// <summary>Once the container shown is removed, the view opens its root container again.</summary>
+        internal void OnContainerRemoved(IContentContainer container)
+        {
+            if (container != ActiveContentContainer) return;
+            ActiveContentContainer = null;
+            ActiveDocument = null;
+            render();
+            _started = false;
+            if (Host != null && Host.IsHandleCreated) Host.BeginInvoke(new Action(start));
+        }
+
         internal void OnTilesChanged()
         {
             if (ActiveContentContainer is TileContainer) render();
@@ -302,6 +313,20 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             base.InsertItem(index, item);
             var c = item as BaseContentContainer;
             if (c != null) c.View = _view;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            var item = this[index];
+            base.RemoveItem(index);
+            _view.OnContainerRemoved(item);
+        }
+
+        protected override void ClearItems()
+        {
+            var items = this.ToList();
+            base.ClearItems();
+            foreach (var item in items) _view.OnContainerRemoved(item);
         }
     }
 
