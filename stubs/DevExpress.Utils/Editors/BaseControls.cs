@@ -139,6 +139,9 @@ namespace DevExpress.XtraEditors
 
 	public static class AppearanceHelper
 	{
+		static readonly Bitmap measureBitmap = new Bitmap(1, 1);
+		/// <summary>A graphics for measuring text without creating a window handle (caller disposes it).</summary>
+		public static Graphics MeasureGraphics() { return Graphics.FromImage(measureBitmap); }
 		/// <summary>Copies the used colours and font of an appearance onto a control.</summary>
 		public static void Apply(Control control, AppearanceObject a)
 		{

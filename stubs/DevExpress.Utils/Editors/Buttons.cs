@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors
 
 		public override Size GetPreferredSize(Size proposed)
 		{
-			using (var g = CreateGraphics())
+			using (var g = AppearanceHelper.MeasureGraphics())
 			{
 				var img = CurrentImage;
 				bool wrap = autoSizeMode == LabelAutoSizeMode.Vertical;

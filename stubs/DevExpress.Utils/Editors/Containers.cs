@@ -105,7 +105,7 @@ namespace DevExpress.XtraTab
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
-			using (var g = CreateGraphics())
+			using (var g = AppearanceHelper.MeasureGraphics())
 			{
 				var h = Headers(g);
 				for (int i = 0; i < h.Count; i++) if (h[i].Contains(e.Location) && TabPages[i].PageEnabled) { SelectedTabPageIndex = i; return; }

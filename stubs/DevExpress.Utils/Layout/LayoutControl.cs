@@ -186,7 +186,7 @@ namespace DevExpress.XtraLayout
 			{
 				dirty = false;
 				if (!root.Placed || root.Size.IsEmpty) root.SetDesignBounds(new Rectangle(Point.Empty, root.PreferredSize.IsEmpty ? ClientSize : root.PreferredSize));
-				using (var g = CreateGraphics())
+				using (var g = AppearanceHelper.MeasureGraphics())
 					ItemArranger.Arrange(root, ClientRectangle, g, this);
 			}
 			finally { arranging = false; }
@@ -224,7 +224,8 @@ namespace DevExpress.XtraLayout
 				if (IsHiddenInTree(i)) continue;
 				if (i is TabbedGroup t)
 				{
-					var headers = ItemArranger.TabHeaders(t, CreateGraphics());
+					List<Rectangle> headers;
+					using (var mg = AppearanceHelper.MeasureGraphics()) headers = ItemArranger.TabHeaders(t, mg);
 					for (int k = 0; k < headers.Count; k++) if (headers[k].Contains(e.Location)) { t.SelectedTabPageIndex = k; return; }
 				}
 				if (i is LayoutControlGroup g && g.GroupBordersVisible)

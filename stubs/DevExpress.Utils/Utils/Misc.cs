@@ -321,7 +321,7 @@ namespace DevExpress.Utils.VisualEffects
 		public Control TargetElement { get; set; }
 		public bool Visible { get { return Properties.Visible; } set { Properties.Visible = value; } }
 	}
-	public class AdornerUIManager : Component
+	public class AdornerUIManager : Component, ISupportInitialize
 	{
 		public AdornerUIManager() { }
 		public AdornerUIManager(IContainer container) { container?.Add(this); }
