@@ -272,6 +272,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnStyleControllerChanged() { base.OnStyleControllerChanged(); ApplyProperties(); }
 		protected void LayoutMaskBox()
 		{
+			if (maskBox == null) return;
 			var r = TextBounds;
 			if (Properties.ContextImage != null) { int w = Properties.ContextImage.Width + 4; if (Properties.ContextImageOptions.Alignment == ContextImageAlignment.Far) r.Width -= w; else { r.X += w; r.Width -= w; } }
 			if (maskBox.Multiline) { r.Inflate(0, -2); maskBox.Bounds = r; }
@@ -417,6 +418,8 @@ namespace DevExpress.XtraEditors
 		public override string EditorTypeName { get { return "SpinEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+		public event EventHandler ValueChanged;
+		protected override void OnEditValueChangedCore() { ValueChanged?.Invoke(this, EventArgs.Empty); }
 		public decimal Value
 		{
 			get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); } catch (FormatException) { return 0m; } }
