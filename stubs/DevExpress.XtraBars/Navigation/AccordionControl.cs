@@ -401,6 +401,19 @@ namespace DevExpress.XtraBars.Navigation
             ResumeLayout(true);
         }
 
+        /// <summary>The height a content container needs: what a resizable content asks for, else what its controls cover.</summary>
+        static int contentHeight(AccordionContentContainer container)
+        {
+            int height = container.Height;
+            foreach (Control child in container.Controls)
+            {
+                var resizable = child as IXtraResizableControl;
+                if (resizable != null) height = Math.Max(height, resizable.MinSize.Height);
+                else if (child.Dock != DockStyle.Fill) height = Math.Max(height, child.Bottom);
+            }
+            return height;
+        }
+
         int place(AccordionControlElement element, int level, int y, int width, HashSet<Control> shown)
         {
             if (!element.Visible) return y;
@@ -427,8 +440,7 @@ namespace DevExpress.XtraBars.Navigation
             if (container != null)
             {
                 if (container.Parent != this) Controls.Add(container);
-                var content = container.Controls.Count == 1 ? container.Controls[0] as IXtraResizableControl : null;
-                int height = content != null ? Math.Max(content.MinSize.Height, container.Height) : container.Height;
+                int height = contentHeight(container);
                 container.Bounds = new Rectangle(0, y, width, height);
                 container.Visible = true;
                 shown.Add(container);

@@ -48,7 +48,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         private Bar bar1;
         private Bar bar2;
         private BarButtonItem btnDelete;
-        private PopupMenu popupMenu1;
+        private DevExpress.XtraBars.PopupMenu popupMenu1;
         private BarButtonItem btnRename;
         private BarButtonItem btnProgrammableStatus;
         private BarButtonItem btnWriteSignal;
@@ -1384,7 +1384,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             this.btnLayoutRule = new BarButtonItem();
             this.btnCopy = new BarButtonItem();
             this.btnPaste = new BarButtonItem();
-            this.popupMenu1 = new PopupMenu(this.components);
+            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
             this.bar1 = new Bar();
             this.bar2 = new Bar();
             ((ISupportInitialize)(this.layoutControl1)).BeginInit();
