@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WindowsUIView: a view that shows one content container at a time in
 // its host panel (a tile container as a flow of tiles, a page group as page headers over the active
-// document, a page as its document). Activation raises the view's and the manager's events;
-// transitions switch at once.
+// document, a page as its document). Activation raises the view's and the manager's events at once;
+// the screen follows after the current message, with no transition.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
     {
         readonly Dictionary<BaseDocument, Page> _implicitPages = new Dictionary<BaseDocument, Page>();
         Control _content;
-        bool _started;
+        bool _started, _renderPosted;
 
         public WindowsUIView()
         {
@@ -74,9 +74,12 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
         protected override void OnAttached()
         {
-            render();
-            if (Host.IsHandleCreated) start();
-            else Host.HandleCreated += (s, e) => start();
+            if (Host.IsHandleCreated)
+            {
+                start();
+                render();
+            }
+            else Host.HandleCreated += (s, e) => { start(); render(); };
         }
 
         /// <summary>With nothing activated yet, the view opens its root container when first shown.</summary>
@@ -121,8 +124,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             ActiveContentContainer = container;
             ActiveDocument = document;
             (container as PageGroup)?.Select(document as Document);
-            if (document != null) EnsureControl(document);
-            render();
+            requestRender();
 
             if (oldDocument != null && oldDocument != document)
                 DocumentDeactivated?.Invoke(this, new DocumentEventArgs(oldDocument));
@@ -138,10 +140,26 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             return true;
         }
 
+        /// <summary>
+        /// Shows the active container once the current message is handled, so that a run of
+        /// activations creates only the control of the document shown at the end.
+        /// </summary>
+        void requestRender()
+        {
+            if (Host == null || !Host.IsHandleCreated || _renderPosted) return;
+            _renderPosted = true;
+            Host.BeginInvoke(new Action(() =>
+            {
+                _renderPosted = false;
+                render();
+            }));
+        }
+
         /// <summary>Rebuilds the host's content for the active container.</summary>
         void render()
         {
-            if (Host == null) return;
+            if (Host == null || Host.IsDisposed) return;
+            if (ActiveDocument != null) EnsureControl(ActiveDocument);
             var container = ActiveContentContainer as BaseContentContainer;
             Control content = container?.CreateContent(this);
             Host.SuspendLayout();
@@ -175,7 +193,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (group != null && (ActiveDocument == null || !group.Contains(ActiveDocument)) && ActiveDocument != group.DefaultDocument)
                 navigate(group, group.DefaultDocument);
             else
-                render();
+                requestRender();
         }
 
         /// <summary>Once the container shown is removed, the view opens its root container again.</summary>
@@ -184,14 +202,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (container != ActiveContentContainer) return;
             ActiveContentContainer = null;
             ActiveDocument = null;
-            render();
+            requestRender();
             _started = false;
             if (Host != null && Host.IsHandleCreated) Host.BeginInvoke(new Action(start));
         }
 
         internal void OnTilesChanged()
         {
-            if (ActiveContentContainer is TileContainer) render();
+            if (ActiveContentContainer is TileContainer) requestRender();
         }
 
         protected internal override void OnDocumentRemoved(BaseDocument document)
@@ -424,8 +442,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
                         Font = appearance.Options.UseFont ? appearance.Font : new Font(Control.DefaultFont, d == active ? FontStyle.Bold : FontStyle.Regular),
                     };
                     if (d == active) header.Font = new Font(header.Font, FontStyle.Bold | FontStyle.Underline);
-                    // The headers are rebuilt by the activation, so it runs after the click is over.
-                    header.Click += (s, e) => header.BeginInvoke(new Action(() => view.Controller.Activate(d)));
+                    header.Click += (s, e) => view.Controller.Activate(d);
                     headers.Controls.Add(header);
                 }
                 panel.Controls.Add(headers);
@@ -637,8 +654,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            // The tiles are rebuilt by the activation, so it runs after the click is over.
-            if (_tile.Enabled) BeginInvoke(new Action(() => _view.OnTileClick(_tile)));
+            if (_tile.Enabled) _view.OnTileClick(_tile);
         }
 
         protected override void OnPaint(PaintEventArgs e)
