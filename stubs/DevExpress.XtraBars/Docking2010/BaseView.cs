@@ -123,7 +123,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
             container?.Add(this);
         }
 
-        public BaseView View { get; internal set; }
+        internal BaseView View { get; set; }
 
         string _caption;
         public string Caption

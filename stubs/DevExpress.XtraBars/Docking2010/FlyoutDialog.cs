@@ -11,7 +11,7 @@ using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 
 namespace DevExpress.XtraBars.Docking2010.Customization
 {
-    public enum TransitionAnimation { Default, Fade, Slide }
+    public enum TransitionAnimation { Fade, Slide }
 
     public class FlyoutDialog : Form
     {
@@ -123,8 +123,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
     public class FlyoutAction
     {
         public string Caption { get; set; }
-
-        public string Description { get; set; }
 
         public List<FlyoutCommand> Commands { get; } = new List<FlyoutCommand>();
     }

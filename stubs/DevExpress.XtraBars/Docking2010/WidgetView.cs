@@ -13,9 +13,9 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars.Docking2010.Views.Widget
 {
-    public enum LayoutMode { FlowLayout, StackLayout, TableLayout }
+    public enum LayoutMode { TableLayout }
 
-    public enum LengthUnitType { Pixel, Star }
+    public enum LengthUnitType { Star }
 
     public class Length
     {
@@ -166,14 +166,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
             layout();
         }
 
+        /// <summary>Shares the total among star lengths in proportion to their values.</summary>
         static int[] sizes(IList<Length> lengths, int total)
         {
-            double stars = lengths.Sum(x => x.UnitType == LengthUnitType.Star ? x.UnitValue : 0);
-            int pixels = (int)lengths.Where(x => x.UnitType == LengthUnitType.Pixel).Sum(x => x.UnitValue);
-            int rest = Math.Max(0, total - pixels);
-            return lengths.Select(x => x.UnitType == LengthUnitType.Pixel
-                ? (int)x.UnitValue
-                : stars > 0 ? (int)(rest * x.UnitValue / stars) : 0).ToArray();
+            double stars = lengths.Sum(x => x.UnitValue);
+            return lengths.Select(x => stars > 0 ? (int)(total * x.UnitValue / stars) : 0).ToArray();
         }
 
         void layout()

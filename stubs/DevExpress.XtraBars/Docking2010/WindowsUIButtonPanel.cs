@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.ButtonPanel;
 
 namespace DevExpress.XtraBars.Docking2010
 {
-    public enum ImageLocation { Default, AboveText, BeforeText, AfterText, BelowText, MiddleCenter, MiddleLeft, TopCenter }
+    public enum ImageLocation { AboveText, BeforeText, MiddleCenter, MiddleLeft, TopCenter }
 
     public class WindowsUIButtonImageOptions : ImageOptions
     {
@@ -207,7 +207,7 @@ namespace DevExpress.XtraBars.Docking2010
         static bool besideText(WindowsUIButton button)
         {
             var location = button.ImageOptions.Location;
-            return location == ImageLocation.BeforeText || location == ImageLocation.AfterText || location == ImageLocation.MiddleLeft;
+            return location == ImageLocation.BeforeText || location == ImageLocation.MiddleLeft;
         }
 
         void layoutButtons()

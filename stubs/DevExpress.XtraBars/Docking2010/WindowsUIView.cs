@@ -554,8 +554,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
         public string Name { get; set; }
 
-        public object Tag { get; set; }
-
         public IContentContainer ActivationTarget { get; set; }
 
         public bool Enabled

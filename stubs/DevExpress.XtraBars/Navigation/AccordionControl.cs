@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars.Navigation
 
     public enum ExpandElementMode { Single, Multiple }
 
-    public enum ScrollBarMode { Default, Auto, Fluent, Hidden, Overlap, Touch }
+    public enum ScrollBarMode { Auto, Fluent, Hidden, Overlap, Touch }
 
     public enum HeaderElementType { Text, Image, HeaderControl, ContextButtons }
 

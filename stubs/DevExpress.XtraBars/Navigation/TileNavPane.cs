@@ -12,7 +12,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Navigation
 {
-    public enum NavButtonAlignment { Default, Left, Right }
+    public enum NavButtonAlignment { Left, Right }
 
     public class NavButton : Component
     {
