@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 using System.Linq;
@@ -127,6 +128,7 @@ namespace EkipConnect.Modules
             }
 
             bindControl.DataBindings.Add(binding);
+            followModel(binding, model, pi.Name);
         }
 
         private static void dataBindControl(IEnumerable<Control> controls, object model, PropertyInfo pi,
@@ -164,6 +166,7 @@ namespace EkipConnect.Modules
             }
 
             bindControl.DataBindings.Add(binding);
+            followModel(binding, model, pi.Name);
         }
 
         /// <summary>
@@ -267,6 +270,21 @@ namespace EkipConnect.Modules
                 binding.Parse += (s, e) => { e.Value = view2ModelConverter(e.Value); };
 
             component.DataBindings.Add(binding);
+            followModel(binding, model, modelPropertyName);
+        }
+
+        /// <summary>
+        /// The runtime's PropertyManager may watch only "&lt;Property&gt;Changed" events (Mono does), so a
+        /// model that notifies through INotifyPropertyChanged has the binding re-read its value.
+        /// </summary>
+        private static void followModel(Binding binding, object model, string modelPropertyName)
+        {
+            if (model is INotifyPropertyChanged notifying)
+                notifying.PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == modelPropertyName && binding.IsBinding)
+                        binding.ReadValue();
+                };
         }
 
         public static void ClearBinding(this IBindableComponent component, string controlPropertyName)

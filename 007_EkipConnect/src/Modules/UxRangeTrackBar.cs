@@ -155,11 +155,11 @@ namespace EkipConnect.Modules
         protected void RaiseChanged() { EventHandler h = (EventHandler)Events[layoutInfoChanged]; if (h != null) h(this, EventArgs.Empty); }
 
 
-        public EkipConnect.Helpers.Pair<double> TopEditValue
+        public EkipConnect.Pair<double> TopEditValue
         {
             // Both scales read the same Minimum and Maximum ticks and only convert them through
             // their own thumb info, so setting either edit value also changes the other.
-            get { return new EkipConnect.Helpers.Pair<double>((double)Properties.MinTopThumbInfo.Tick2EditValue(Value.Minimum), (double)Properties.MaxTopThumbInfo.Tick2EditValue(Value.Maximum)); }
+            get { return new EkipConnect.Pair<double>((double)Properties.MinTopThumbInfo.Tick2EditValue(Value.Minimum), (double)Properties.MaxTopThumbInfo.Tick2EditValue(Value.Maximum)); }
             set
             {
                 // The new range is built from the converted ticks without ordering them, so
@@ -168,9 +168,9 @@ namespace EkipConnect.Modules
             }
         }
 
-        public EkipConnect.Helpers.Pair<double> BottomEditValue
+        public EkipConnect.Pair<double> BottomEditValue
         {
-            get { return new EkipConnect.Helpers.Pair<double>((double)Properties.MinBottomThumbInfo.Tick2EditValue(Value.Minimum), (double)Properties.MaxBottomThumbInfo.Tick2EditValue(Value.Maximum)); }
+            get { return new EkipConnect.Pair<double>((double)Properties.MinBottomThumbInfo.Tick2EditValue(Value.Minimum), (double)Properties.MaxBottomThumbInfo.Tick2EditValue(Value.Maximum)); }
             set
             {
                 Value = new TrackBarRange(Properties.MinBottomThumbInfo.EditValue2Tick(value.First), Properties.MaxBottomThumbInfo.EditValue2Tick(value.Second));
