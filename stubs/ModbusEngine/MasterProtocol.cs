@@ -70,9 +70,9 @@ namespace ModbusEngine
             {
                 do
                 {
-                    int wait = f->pollDelay - (int)(DateTime.UtcNow - _lastTransaction).TotalMilliseconds;
+                    double wait = f->pollDelay - (DateTime.UtcNow - _lastTransaction).TotalMilliseconds;
                     if (wait > 0)
-                        Thread.Sleep(wait);
+                        Thread.Sleep((int)wait);
                     tries++;
                     err = transactOnce(slaveAddr, request, counted, f->timeout, out reply);
                     _lastTransaction = DateTime.UtcNow;

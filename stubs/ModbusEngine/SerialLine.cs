@@ -1,9 +1,13 @@
 // Stand-in for the serial port layer (HmSerialPort) of the native Modbus library behind 008's
 // C++/CLI wrapper (EkipConnect.Modbus): a System.IO.Ports.SerialPort with the library's error codes
 // (008's SerialErr) and its read time-outs. Used by the RTU master and by 008's SerialPort.
+// Mono's SerialPort cannot open a pseudo-terminal (it sets the DTR line, which a pseudo-terminal
+// refuses), so a port that it fails to open but that exists as a file, such as one end of a
+// `socat pty,raw,echo=0,link=... pty,raw,echo=0,link=...` pair, is opened through libc instead.
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Runtime.InteropServices;
 
 namespace ModbusEngine
 {
@@ -20,7 +24,35 @@ namespace ModbusEngine
 
         private SerialPort _port;
 
-        public bool IsOpen => _port != null && _port.IsOpen;
+        private int _fd = -1;
+
+        public bool IsOpen => _fd >= 0 || (_port != null && _port.IsOpen);
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct pollfd
+        {
+            public int fd;
+            public short events;
+            public short revents;
+        }
+
+        [DllImport("libc", EntryPoint = "open", SetLastError = true)]
+        private static extern int sys_open(string path, int flags);
+
+        [DllImport("libc", EntryPoint = "close")]
+        private static extern int sys_close(int fd);
+
+        [DllImport("libc", EntryPoint = "read", SetLastError = true)]
+        private static extern unsafe IntPtr sys_read(int fd, byte* buffer, IntPtr count);
+
+        [DllImport("libc", EntryPoint = "write", SetLastError = true)]
+        private static extern unsafe IntPtr sys_write(int fd, byte* buffer, IntPtr count);
+
+        [DllImport("libc", EntryPoint = "poll", SetLastError = true)]
+        private static extern unsafe int sys_poll(pollfd* fds, uint count, int timeout);
+
+        [DllImport("libc", EntryPoint = "tcflush")]
+        private static extern int sys_tcflush(int fd, int queue);
 
         public int Open(string portName)
         {
@@ -41,6 +73,12 @@ namespace ModbusEngine
             {
                 return InvalidParameter;
             }
+            catch (IOException) when (File.Exists(portName))
+            {
+                // O_RDWR | O_NOCTTY
+                _fd = sys_open(portName, 0x2 | 0x100);
+                return _fd >= 0 ? Success : PortNotFound;
+            }
             catch (IOException)
             {
                 return PortNotFound;
@@ -55,6 +93,9 @@ namespace ModbusEngine
         {
             if (!IsOpen)
                 return NotOpen;
+            // A pseudo-terminal has no line settings.
+            if (_fd >= 0)
+                return Success;
             try
             {
                 _port.BaudRate = baudRate;
@@ -78,6 +119,12 @@ namespace ModbusEngine
         {
             if (!IsOpen)
                 return NotOpen;
+            if (_fd >= 0)
+            {
+                // TCIOFLUSH
+                sys_tcflush(_fd, 2);
+                return Success;
+            }
             _port.DiscardInBuffer();
             _port.DiscardOutBuffer();
             return Success;
@@ -87,6 +134,9 @@ namespace ModbusEngine
         {
             _port?.Close();
             _port = null;
+            if (_fd >= 0)
+                sys_close(_fd);
+            _fd = -1;
         }
 
         public int Send(byte[] buffer, int count, int timeout)
@@ -95,8 +145,13 @@ namespace ModbusEngine
                 return NotOpen;
             try
             {
-                _port.WriteTimeout = timeout > 0 ? timeout : SerialPort.InfiniteTimeout;
-                _port.Write(buffer, 0, count);
+                if (_fd >= 0)
+                    writeTerminal(buffer, count);
+                else
+                {
+                    _port.WriteTimeout = timeout > 0 ? timeout : SerialPort.InfiniteTimeout;
+                    _port.Write(buffer, 0, count);
+                }
                 Module1.log(1, "Serial TX " + BitConverter.ToString(buffer, 0, count).Replace('-', ' '));
                 return Success;
             }
@@ -129,8 +184,13 @@ namespace ModbusEngine
                         wait = Math.Min(wait, intervalTimeout);
                     if (wait <= 0)
                         return Timeout;
-                    _port.ReadTimeout = wait;
-                    bytesRead += _port.Read(buffer, offset + bytesRead, count - bytesRead);
+                    if (_fd >= 0)
+                        bytesRead += readTerminal(buffer, offset + bytesRead, count - bytesRead, wait);
+                    else
+                    {
+                        _port.ReadTimeout = wait;
+                        bytesRead += _port.Read(buffer, offset + bytesRead, count - bytesRead);
+                    }
                 }
                 return Success;
             }
@@ -146,6 +206,33 @@ namespace ModbusEngine
             {
                 if (bytesRead > start)
                     Module1.log(1, "Serial RX " + BitConverter.ToString(buffer, offset + start, bytesRead - start).Replace('-', ' '));
+            }
+        }
+
+        private unsafe void writeTerminal(byte[] buffer, int count)
+        {
+            fixed (byte* data = buffer)
+            {
+                for (int done = 0, n; done < count; done += n)
+                {
+                    n = (int)sys_write(_fd, data + done, (IntPtr)(count - done));
+                    if (n < 0)
+                        throw new IOException("write failed, errno " + Marshal.GetLastWin32Error());
+                }
+            }
+        }
+
+        private unsafe int readTerminal(byte[] buffer, int offset, int count, int timeout)
+        {
+            pollfd poll = new pollfd { fd = _fd, events = 1 };
+            if (sys_poll(&poll, 1, timeout) == 0)
+                throw new TimeoutException();
+            fixed (byte* data = buffer)
+            {
+                int n = (int)sys_read(_fd, data + offset, (IntPtr)count);
+                if (n <= 0)
+                    throw new IOException("read failed, errno " + Marshal.GetLastWin32Error());
+                return n;
             }
         }
     }

@@ -1,0 +1,178 @@
+// Stand-in for a protection device (trip unit, meter, gateway) that the program reads and writes
+// over Modbus: one slave address, one table of 65536 registers that keeps what is written to it,
+// and the identity given on the command line in its Report Slave ID answer. It answers the frames
+// of stubs/ModbusEngine/MasterProtocol.cs: FC 03, 04, 06, 16, 17, the reserved 0x64-0x67 (on the
+// same table), FC 20 file records (files hold zeros: nothing writes them) and custom 0x41.
+using System;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public class ModbusSlave
+    {
+        private const byte IllegalFunction = 1;
+        private const byte IllegalAddress = 2;
+        private const byte IllegalValue = 3;
+
+        private readonly short[] _registers = new short[0x10000];
+
+        public int SlaveAddress { get; set; } = 247;
+
+        /// <summary>Device type code of Report Slave ID; codes above 255 go in the extended form.</summary>
+        public int TypeCode { get; set; }
+
+        public byte RunStatus { get; set; } = 255;
+
+        public Version FirmwareVersion { get; set; } = new Version(1, 0);
+
+        public string SerialNumber { get; set; } = "";
+
+        /// <summary>The serial number is sent with the bytes of each word swapped.</summary>
+        public bool BigEndianSerial { get; set; }
+
+        /// <summary>Optional module name, sent as field code 1.</summary>
+        public string ModuleName { get; set; }
+
+        /// <summary>
+        /// Answers one request PDU; null means no answer (another slave address).
+        /// </summary>
+        public byte[] Process(int slaveAddress, byte[] pdu)
+        {
+            if (slaveAddress != SlaveAddress || pdu.Length == 0)
+                return null;
+            lock (_registers)
+            {
+                switch (pdu[0])
+                {
+                    case 0x03:
+                    case 0x04:
+                    case 0x64:
+                    case 0x65:
+                        return read(pdu);
+                    case 0x06:
+                    case 0x66:
+                        return pdu.Length != 5 ? error(pdu, IllegalValue) : write(pdu, word(pdu, 1), 1, 3);
+                    case 0x10:
+                    case 0x67:
+                        return pdu.Length < 6 || pdu[5] != word(pdu, 3) * 2 || pdu.Length != 6 + pdu[5] || word(pdu, 3) < 1 || word(pdu, 3) > 123
+                            ? error(pdu, IllegalValue) : write(pdu, word(pdu, 1), word(pdu, 3), 6);
+                    case 0x11:
+                        return counted(pdu[0], reportSlaveId());
+                    case 0x14:
+                        return readFileRecord(pdu);
+                    case 0x41:
+                        return firmwareUpdate(pdu);
+                    default:
+                        return error(pdu, IllegalFunction);
+                }
+            }
+        }
+
+        private static int word(byte[] data, int offset)
+        {
+            return data[offset] << 8 | data[offset + 1];
+        }
+
+        private static byte[] error(byte[] pdu, byte code)
+        {
+            return new byte[] { (byte)(pdu[0] | 0x80), code };
+        }
+
+        private static byte[] counted(byte functionCode, byte[] data)
+        {
+            byte[] reply = new byte[data.Length + 2];
+            reply[0] = functionCode;
+            reply[1] = (byte)data.Length;
+            data.CopyTo(reply, 2);
+            return reply;
+        }
+
+        private byte[] read(byte[] pdu)
+        {
+            if (pdu.Length != 5)
+                return error(pdu, IllegalValue);
+            int address = word(pdu, 1);
+            int count = word(pdu, 3);
+            if (count < 1 || count > 125)
+                return error(pdu, IllegalValue);
+            if (address + count > _registers.Length)
+                return error(pdu, IllegalAddress);
+            byte[] data = new byte[count * 2];
+            for (int i = 0; i < count; i++)
+            {
+                data[2 * i] = (byte)(_registers[address + i] >> 8);
+                data[2 * i + 1] = (byte)_registers[address + i];
+            }
+            return counted(pdu[0], data);
+        }
+
+        private byte[] write(byte[] pdu, int address, int count, int offset)
+        {
+            if (address + count > _registers.Length)
+                return error(pdu, IllegalAddress);
+            for (int i = 0; i < count; i++)
+            {
+                _registers[address + i] = (short)word(pdu, offset + 2 * i);
+            }
+            byte[] reply = new byte[5];
+            Array.Copy(pdu, reply, 5);
+            return reply;
+        }
+
+        private byte[] readFileRecord(byte[] pdu)
+        {
+            if (pdu.Length != 9 || pdu[1] != 7 || pdu[2] != 6)
+                return error(pdu, IllegalValue);
+            int count = word(pdu, 7);
+            if (count < 1 || count > 124)
+                return error(pdu, IllegalValue);
+            if (word(pdu, 5) + count > 0x10000)
+                return error(pdu, IllegalAddress);
+            byte[] data = new byte[2 + count * 2];
+            data[0] = (byte)(1 + count * 2);
+            data[1] = 6;
+            return counted(pdu[0], data);
+        }
+
+        /// <summary>
+        /// Custom 0x41 of the meters' firmware update: [1, interface] enables the update and
+        /// [2, 1] asks its status; both answer [0, value]. No firmware ever arrives here, so the
+        /// status stays 0 (none).
+        /// </summary>
+        private byte[] firmwareUpdate(byte[] pdu)
+        {
+            if (pdu.Length != 3 || (pdu[1] != 1 && pdu[1] != 2))
+                return error(pdu, IllegalValue);
+            return counted(pdu[0], new byte[] { 0, 0 });
+        }
+
+        /// <summary>
+        /// [0] type code, [1] run status, [2-3] firmware version, [6-21] ASCII serial number,
+        /// then an optional field: [22] code, [23] length, [24...] data.
+        /// </summary>
+        private byte[] reportSlaveId()
+        {
+            byte[] field = TypeCode > 255 ? new byte[] { (byte)(TypeCode % 256) } : ModuleName != null ? Encoding.ASCII.GetBytes(ModuleName) : null;
+            byte[] data = new byte[field == null ? 22 : Math.Min(64, 24 + field.Length)];
+            data[0] = (byte)(TypeCode > 255 ? 249 + TypeCode / 256 : TypeCode);
+            data[1] = RunStatus;
+            data[2] = (byte)FirmwareVersion.Major;
+            data[3] = (byte)FirmwareVersion.Minor;
+            byte[] serial = Encoding.ASCII.GetBytes(SerialNumber);
+            Array.Copy(serial, 0, data, 6, Math.Min(16, serial.Length));
+            for (int i = 6; BigEndianSerial && i < 22; i += 2)
+            {
+                byte b = data[i];
+                data[i] = data[i + 1];
+                data[i + 1] = b;
+            }
+            if (field != null)
+            {
+                data[22] = (byte)(TypeCode > 255 ? 2 : 1);
+                data[23] = (byte)field.Length;
+                Array.Copy(field, 0, data, 24, data.Length - 24);
+            }
+            return data;
+        }
+    }
+}

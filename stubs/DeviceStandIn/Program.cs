@@ -1,0 +1,63 @@
+// Stand-in for a device on this machine: starts a ModbusSlave with the identity given on the
+// command line, as a Modbus TCP server on 127.0.0.1 or as a Modbus RTU server on a serial port.
+//   mono DeviceStandIn.exe --port 1502 --type 130 --version 2.1 --serial SN0001
+//        [--slave 247] [--status 255] [--address 127.0.0.1] [--module "Ekip E-Hub"]
+//        [--big-endian-serial] [--rtu /tmp/ttyDEV,19200,8,One,Even]
+using System;
+using System.Net;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            var slave = new ModbusSlave();
+            int port = 502;
+            IPAddress address = IPAddress.Loopback;
+            string rtu = null;
+            try
+            {
+                for (int i = 0; i < args.Length; i++)
+                {
+                    string name = args[i];
+                    if (name == "--big-endian-serial")
+                    {
+                        slave.BigEndianSerial = true;
+                        continue;
+                    }
+                    string value = args[++i];
+                    switch (name)
+                    {
+                        case "--port": port = int.Parse(value); break;
+                        case "--address": address = IPAddress.Parse(value); break;
+                        case "--slave": slave.SlaveAddress = int.Parse(value); break;
+                        case "--type": slave.TypeCode = int.Parse(value); break;
+                        case "--status": slave.RunStatus = byte.Parse(value); break;
+                        case "--version": slave.FirmwareVersion = Version.Parse(value); break;
+                        case "--serial": slave.SerialNumber = value; break;
+                        case "--module": slave.ModuleName = value; break;
+                        case "--rtu": rtu = value; break;
+                        default: throw new ArgumentException(name);
+                    }
+                }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is IndexOutOfRangeException || ex is OverflowException)
+            {
+                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY]");
+                return 2;
+            }
+            if (rtu != null)
+            {
+                Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus RTU on {rtu}");
+                new RtuServer(slave).Run(rtu);
+                return 1;
+            }
+            port = new TcpServer(slave).Start(address, port);
+            Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus TCP on {address}:{port}");
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}
