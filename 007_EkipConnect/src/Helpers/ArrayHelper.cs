@@ -12,5 +12,15 @@ namespace EkipConnect.Helpers
                 array[i] = new T();
             return array;
         }
+
+        /// <summary>
+        /// A copy of length elements starting at offset.
+        /// </summary>
+        public static T[] SubArray<T>(this T[] array, int offset, int length)
+        {
+            var result = new T[length];
+            System.Array.Copy(array, offset, result, 0, length);
+            return result;
+        }
     }
 }

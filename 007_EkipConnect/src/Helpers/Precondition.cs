@@ -23,14 +23,23 @@ namespace EkipConnect.Helpers
         {
         }
 
-        public Precondition(string name, bool isMandatory = true, bool verifyAtBinding = false)
+        /// <summary>
+        /// rulesType names the compatibility rule the precondition checks ("Mainboard",
+        /// "Variables", "Module").
+        /// </summary>
+        public Precondition(string rulesType, bool isMandatory = true, bool verifyAtBinding = false)
         {
-            Name = name;
+            RulesType = rulesType;
             IsMandatory = isMandatory;
             VerifyAtBinding = verifyAtBinding;
         }
 
-        public string Name { get; }
+        public string RulesType { get; }
+
+        /// <summary>
+        /// The module a "Module" rule is about.
+        /// </summary>
+        public string RulesModuleId { get; private set; }
 
         /// <summary>
         /// A mandatory precondition blocks the operation; an optional one only asks the user.
@@ -75,6 +84,12 @@ namespace EkipConnect.Helpers
             return _mustBeVerified == null || _mustBeVerified(argument);
         }
 
+        public Precondition SetModuleId(string moduleId)
+        {
+            RulesModuleId = moduleId;
+            return this;
+        }
+
         public Precondition VerifiedIf(Func<bool> verifier)
         {
             _verifier = verifier;
@@ -113,7 +128,7 @@ namespace EkipConnect.Helpers
 
         public override string ToString()
         {
-            return $"{Name}: {(Verified ? "verified" : "not verified")} {Message}".Trim();
+            return $"{RulesType} {RulesModuleId}: {(Verified ? "verified" : "not verified")} {Message}".Trim();
         }
     }
 
@@ -128,7 +143,7 @@ namespace EkipConnect.Helpers
         }
 
         /// <summary>
-        /// One line per precondition with its name, outcome and message, for the trace.
+        /// One line per precondition with its rule, outcome and message, for the trace.
         /// </summary>
         public string GetLogString()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace EkipConnect.Helpers
@@ -49,9 +50,55 @@ namespace EkipConnect.Helpers
         /// <summary>
         /// Parses the hex words separated by any of the separators; empty parts are skipped.
         /// </summary>
-        public static ushort[] HexStringToWordArray(string text, char[] separators)
+        public static ushort[] HexStringToWordArray(this string text, char[] separators)
         {
             return text.Split(separators, StringSplitOptions.RemoveEmptyEntries).Select(HexStringToWord).ToArray();
+        }
+    
+        /// <summary>
+        /// The text without the characters a file name may not hold.
+        /// </summary>
+        public static string RemoveInvalidChars(this string text)
+        {
+            return new string(text.Where(x => !Path.GetInvalidFileNameChars().Contains(x)).ToArray());
+        }
+
+        /// <summary>
+        /// A non-empty text of 0 and 1 characters only.
+        /// </summary>
+        public static bool IsBitString(this string text)
+        {
+            return !string.IsNullOrEmpty(text) && text.All(x => x == '0' || x == '1');
+        }
+
+        /// <summary>
+        /// Character i sets bit i % 8 of byte i / 8, lowest bit first, as BitArray numbers them.
+        /// </summary>
+        public static byte[] BitStringToByteArray(this string text)
+        {
+            var bytes = new byte[(text.Length + 7) / 8];
+            for (var i = 0; i < text.Length; i++)
+                if (text[i] == '1')
+                    bytes[i / 8] |= (byte)(1 << (i % 8));
+            return bytes;
+        }
+
+        /// <summary>
+        /// Two hex digits a byte, left to right; a "0x" prefix and spaces are ignored, and an odd
+        /// digit count is padded with a leading 0.
+        /// </summary>
+        public static byte[] HexStringToByteArray(this string text)
+        {
+            text = text.Replace(" ", "");
+            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                text = text.Substring(2);
+            if (text.Length % 2 != 0)
+                text = "0" + text;
+
+            var bytes = new byte[text.Length / 2];
+            for (var i = 0; i < bytes.Length; i++)
+                bytes[i] = byte.Parse(text.Substring(2 * i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            return bytes;
         }
     }
 }

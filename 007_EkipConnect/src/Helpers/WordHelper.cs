@@ -4,19 +4,19 @@ namespace EkipConnect.Helpers
 {
     public static class WordHelper
     {
-        public static byte HiByte(short word)
+        public static byte HiByte(this short word)
         {
             // The & promotes to int and masks, so the sign of a negative word cannot leak into the
             // result.
             return (byte)((word & 0xFF00) >> 8);
         }
 
-        public static byte LowByte(short word)
+        public static byte LowByte(this short word)
         {
             return (byte)(word & 0x00FF);
         }
 
-        public static short ToWord(byte low, byte high)
+        public static short ToWord(this byte low, byte high)
         {
             // Values above 0x7FFF wrap to negative shorts. Example: high 0x80, low 0 gives -32768.
             return (short)((high << 8) + low);

@@ -15,7 +15,7 @@ namespace EkipConnect.Models
             Maximum = max;
         }
 
-        Helpers.Pair<T> _pair;
+        Pair<T> _pair;
 
         public T Minimum
         {
@@ -53,7 +53,7 @@ namespace EkipConnect.Models
             }
         }
 
-        public Helpers.Pair<T> Value
+        public Pair<T> Value
         {
             get
             {

@@ -381,7 +381,7 @@ namespace EkipConnect.Modules
 
         /// <summary>
         /// The segmented control works with a SelectedIndex. Format and Parse convert between that
-        /// int and the enum through Int2EnumConverter, so the segment order set up by the
+        /// int and the enum through BindingHelper, so the segment order set up by the
         /// initializer has to follow the enum's values.
         /// </summary>
         [Display(Caption = "res:MinActivationTime", Description = "res:ModuleKMinActivationTimeDescription", Warning = "res:ModuleKMinActivationTimeWarning",
@@ -389,7 +389,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime0",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 0, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime0", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime0", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime0
         {
             get
@@ -495,7 +495,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime1",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 1, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime1", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime1", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime1
         {
             get
@@ -595,7 +595,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime2",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 2, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime2", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime2", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime2
         {
             get
@@ -695,7 +695,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime3",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 3, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime3", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime3", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime3
         {
             get
@@ -796,7 +796,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime4",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 4, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime4", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime4", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime4
         {
             get
@@ -896,7 +896,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime5",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 5, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime5", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime5", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime5
         {
             get
@@ -996,7 +996,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime6",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 6, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime6", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime6", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime6
         {
             get
@@ -1096,7 +1096,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime7",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 7, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime7", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime7", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime7
         {
             get
@@ -1196,7 +1196,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime8",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 8, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime8", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime8", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime8
         {
             get
@@ -1301,7 +1301,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedMinActivationTime9",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "outputControlInitializer; parameters: 9, MinActivationTime")]
-        [Bind(ControlName = "segmentedMinActivationTime9", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(Int2EnumConverter.Enum2Int), Parse = nameof(Int2EnumConverter.Int2Enum))]
+        [Bind(ControlName = "segmentedMinActivationTime9", ControlProperty = nameof(SegmentedControl.SelectedIndex), Format = nameof(BindingHelper.Enum2Int), Parse = nameof(BindingHelper.Int2Enum))]
         public SignallingOutputMinActivationTime OutputMinActivationTime9
         {
             get
