@@ -122,7 +122,7 @@ namespace EkipConnect.Services.Notification
         private static void addToLog(NotificationOptions options)
         {
             // Success has no log level of its own and is logged as Information.
-            if (options.NotificationType == NotificationType.Info || options.NotificationType == NotificationType.Success)
+            if (options.NotificationType == NotificationType.Information || options.NotificationType == NotificationType.Success)
                 Log.Information(options.Text);
             if (options.NotificationType == NotificationType.Error)
                 Log.Error(options.Text);

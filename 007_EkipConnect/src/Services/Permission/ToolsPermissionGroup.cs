@@ -1,4 +1,3 @@
-using EkipConnect.Localization;
 using System.Text.Json.Serialization;
 
 namespace EkipConnect.Services.Permission
@@ -14,7 +13,7 @@ namespace EkipConnect.Services.Permission
         /// so it is kept out of the JSON.
         /// </summary>
         [JsonIgnore]
-        public override string Name => nameof(Resources.Tools);
+        public override string Name => nameof(Resources.Localization.SharedLocals.Tools);
 
         /// <summary>
         /// Firmware update and custom logic start as false through the bool default. All other

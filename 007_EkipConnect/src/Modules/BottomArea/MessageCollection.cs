@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace EkipConnect.Modules.BottomArea
+{
+  public class MessageCollection : BindingList<Message>
+  {
+  }
+}
