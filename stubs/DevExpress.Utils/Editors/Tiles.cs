@@ -103,6 +103,7 @@ namespace DevExpress.XtraEditors
 		public bool Visible { get { return visible; } set { visible = value; Control?.Invalidate(); } }
 		public bool Checked { get { return isChecked; } set { isChecked = value; CheckedChanged?.Invoke(this, new TileItemEventArgs(this)); Control?.Invalidate(); } }
 		public TileItemSize ItemSize { get; set; }
+		public DefaultBoolean AllowGlyphSkinning { get; set; }
 		public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
 		public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
 		public ImageOptions ImageOptions { get; } = new ImageOptions();
@@ -125,8 +126,9 @@ namespace DevExpress.XtraEditors
 	}
 
 	/// <summary>The tiles of a group.</summary>
-	public class TileItemCollection : CollectionBase
+	public class TileItemCollection : CollectionBase, IEnumerable<TileItem>
 	{
+		IEnumerator<TileItem> IEnumerable<TileItem>.GetEnumerator() { return List.Cast<TileItem>().GetEnumerator(); }
 		readonly TileGroup owner;
 		public TileItemCollection(TileGroup owner) { this.owner = owner; }
 		public TileItem this[int index] { get { return (TileItem)List[index]; } }
