@@ -121,7 +121,7 @@ namespace DevExpress.XtraLayout
 		public event EventHandler PropertiesChanged;
 
 		public void BeginInit() { initCount++; }
-		public void EndInit() { if (initCount > 0 && --initCount == 0) { AdoptTree(root); RequestLayout(); } }
+		public void EndInit() { if (initCount > 0 && --initCount == 0) { AdoptTree(root); root.UpdateControlsVisibility(); foreach (var h in hidden) HideItem(h); RequestLayout(); } }
 		public void BeginUpdate() { updateCount++; }
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RequestLayout(); }
 		public void BestFit() { RequestLayout(); }
@@ -170,7 +170,7 @@ namespace DevExpress.XtraLayout
 		}
 		internal void HideItem(BaseLayoutItem item)
 		{
-			hidden.Add(item);
+			if (!hidden.Contains(item)) hidden.Add(item);
 			if (item is LayoutControlItem ci && ci.Control != null) { if (ci.Control.Parent != this) Controls.Add(ci.Control); ci.Control.Visible = false; }
 		}
 

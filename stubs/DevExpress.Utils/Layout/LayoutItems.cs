@@ -194,6 +194,7 @@ namespace DevExpress.XtraLayout
 			{
 				control = value;
 				if (value != null && Owner != null && value.Parent != Owner) Owner.Controls.Add(value);
+				if (value != null && (IsHidden || (Parent != null && Parent.HiddenInTree))) value.Visible = false;
 				Relayout();
 			}
 		}
