@@ -9,13 +9,11 @@ using ModbusEngine;
 
 public static unsafe class Module1
 {
-    private delegate void LogFunction(sbyte* message, int level, int sender);
-
     private const int LogSenderModbus = 1;
 
     private static readonly Dictionary<int, IntPtr> _errorTexts = new Dictionary<int, IntPtr>();
 
-    private static LogFunction _logFunction;
+    private static IntPtr _logFunction;
 
     private static bool _logEnabled;
 
@@ -78,15 +76,17 @@ public static unsafe class Module1
 
     /// <summary>
     /// Registers the callback that receives log lines: a narrow C string, a level and a sender.
+    /// It is called through the pointer itself: Mono hands back the caller's own delegate type
+    /// for a pointer made from a managed delegate, so no delegate type of this side fits it.
     /// </summary>
     public static void setLogFunction(IntPtr logFunction)
     {
-        _logFunction = logFunction == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer<LogFunction>(logFunction);
+        _logFunction = logFunction;
     }
 
     internal static void log(int level, string text)
     {
-        LogFunction logFunction = _logFunction;
+        var logFunction = (delegate* unmanaged[Stdcall]<sbyte*, int, int, void>)_logFunction;
         if (!_logEnabled || logFunction == null)
             return;
         IntPtr message = Marshal.StringToHGlobalAnsi(text);

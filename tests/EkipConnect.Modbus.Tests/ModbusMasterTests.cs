@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -61,6 +62,26 @@ namespace EkipConnect.Modbus.Tests
 
             master.Close();
             Assert.False(master.IsOpen());
+        }
+
+        [Fact]
+        public void MbusLogHandsTheFramesToTheLogger()
+        {
+            var lines = new List<string>();
+            var master = open(MbusProtocolType.MbusTcp, _host, 300);
+            MbusLog.SetLogger((message, level, sender) => lines.Add($"{sender} {message}"));
+            MbusLog.Enabled = true;
+            try
+            {
+                Assert.Equal(MbusErr.Success, master.WriteSingleRegister(SLAVE, 0x10, 0x55));
+            }
+            finally
+            {
+                MbusLog.Enabled = false;
+                MbusLog.SetLogger(null);
+            }
+
+            Assert.Contains(lines, x => x.StartsWith("1 TCP TX") && x.EndsWith("F7 06 00 10 00 55"));
         }
 
         [Fact]
