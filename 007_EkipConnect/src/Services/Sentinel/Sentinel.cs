@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using SafeNet.Sentinel;
@@ -22,7 +23,15 @@ namespace EkipConnect.Services.Sentinel
         {
             get
             {
-                return ServiceController.GetServices().Any(x => x.ServiceName.Equals("hasplms"));
+                try
+                {
+                    return ServiceController.GetServices().Any(x => x.ServiceName.Equals("hasplms"));
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono outside Windows has no service manager, so there is no such service.
+                    return false;
+                }
             }
         }
         public static ServiceControllerStatus ServiceStatus
