@@ -29,7 +29,14 @@ namespace EkipConnect.Services.DRAVEVIOKeys
             get
             {
                 IntPtr pDll = IntPtr.Zero;
-                pDll = LoadLibrary("FTD2XX.DLL");
+                try
+                {
+                    pDll = LoadLibrary("FTD2XX.DLL");
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono outside Windows has no LoadLibrary, so the driver's library cannot be loaded.
+                }
 
                 return pDll != IntPtr.Zero;
             }
