@@ -2,7 +2,6 @@ using System;
 
 namespace EkipConnect.Models
 {
-    using Gateway.Signalling;
 
     /// <summary>
     /// Collegamento tra la struttura dei dati del dispositivo <see cref="EkipEHub2"/> e la mappa Modbus del dispositivo.

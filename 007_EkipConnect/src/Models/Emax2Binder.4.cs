@@ -1,6 +1,4 @@
 using EkipConnect.Models.Breakers.Signalling;
-using EkipConnectDataContext.Devices;
-using EkipConnectDataContext.Devices.Breakers.Emax2;
 using System;
 
 namespace EkipConnect.Models

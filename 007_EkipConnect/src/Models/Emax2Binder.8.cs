@@ -1,5 +1,4 @@
 using EkipConnect.Models.Modbus;
-using Upmu.Communication.Core.DeviceBinding;
 
 namespace EkipConnect.Models
 {

@@ -3,10 +3,8 @@ using EkipConnect.Configurations;
 using EkipConnect.DataAnnotation.Attributes;
 using EkipConnect.Helpers;
 using EkipConnect.Models.AssetEnumeration;
-using Modbus.Device;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.Tracing;
-using Common.Diagnostics;
 using System.Xml.Serialization;
 
 namespace EkipConnect.Models

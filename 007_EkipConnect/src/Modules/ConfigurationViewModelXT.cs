@@ -1,5 +1,4 @@
 using EkipConnect.Models;
-using EkipConnectCore.CommunicationModule;
 
 namespace EkipConnect.Modules
 {

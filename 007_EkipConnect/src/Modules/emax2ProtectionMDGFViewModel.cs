@@ -1,6 +1,5 @@
 using EkipConnect.Attributes;
 using EkipConnect.Models;
-using WCL;
 
 namespace EkipConnect.Modules
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using EkipConnect;
-using Dew.Applications;
 using Dew;
 using EkipConnect.User;
 

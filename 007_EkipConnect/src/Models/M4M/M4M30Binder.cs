@@ -1,4 +1,3 @@
- using EkipApp.DevExComponents;
 using EkipConnect.Helpers;
 
  namespace EkipConnect.Models.M4M

@@ -9,7 +9,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using DevExpress.XtraEditors;
-using Common.UI;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Serialization;
 using DevExpress.XtraBars.Navigation;

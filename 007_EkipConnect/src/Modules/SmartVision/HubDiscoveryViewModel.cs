@@ -7,8 +7,6 @@ using EkipConnect.Services.Message;
 using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Waiting;
-using Networking;
-using Networking.Discovery;
 using PcapDotNet.Core;
 using PcapDotNet.Core.Extensions;
 using PcapDotNet.Packets;

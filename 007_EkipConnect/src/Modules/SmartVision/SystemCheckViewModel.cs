@@ -5,7 +5,6 @@ using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Configuration;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Message;
-using MenuHandler;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

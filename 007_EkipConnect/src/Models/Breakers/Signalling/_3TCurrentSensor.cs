@@ -1,5 +1,4 @@
 using EkipConnect.Models.Breakers.Signalling.TypesEnums;
-using Emax2ModelLayer;
 
 namespace EkipConnect.Models.Breakers.Signalling
 {

@@ -1,7 +1,5 @@
 using EkipConnect.Attributes;
 using EkipConnect.Models.Breakers.Signalling.TypesEnums;
-using Emax2ModelLayer.Protections;
-using ProtectionSettingsType = Emax2ModelLayer.Protections.ProtectionSettingsType;
 
 namespace EkipConnect.Models.Breakers.Signalling
 {

@@ -29,8 +29,6 @@ using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Message;
 using EkipConnect.Services.Waiting;
-using Ethernet;
-using Ethernet.EKIP;
 using PcapDotNet.Packets.IpV4;
 
 namespace EkipConnect.Modules.Tools.Diagnostic {

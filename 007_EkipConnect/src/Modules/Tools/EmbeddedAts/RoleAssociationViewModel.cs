@@ -3,7 +3,6 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     using System;
     using System.ComponentModel;
     using System.Linq;
-    using SystemExt;
     using EkipConnect.Models.EmbeddedAts;
     using EkipConnect.Models;
     using System.Collections.Generic;

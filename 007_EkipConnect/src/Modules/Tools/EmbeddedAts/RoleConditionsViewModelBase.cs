@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SystemExt;
 using EkipConnect.Models.EmbeddedAts;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts

@@ -1,4 +1,3 @@
-using HES.Core.Security;
 using System;
 using System.Windows.Forms;
 
