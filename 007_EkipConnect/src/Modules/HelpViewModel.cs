@@ -1,5 +1,4 @@
 using EkipConnect.Services.Tooltip;
-using EkipConnect.Services.Update;
 
 namespace EkipConnect.Modules
 {

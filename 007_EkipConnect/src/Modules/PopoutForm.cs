@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using CefSharp;
 using DevExpress.Utils;
 using EkipConnect.Attributes;
-using EkipConnect.Services.Update;
 
 namespace EkipConnect.Modules
 {

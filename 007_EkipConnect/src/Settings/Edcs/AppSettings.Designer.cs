@@ -157,5 +157,23 @@ namespace EkipConnect.Settings.Edcs {
                 return ((bool)(this["HubConfiguratorUseUTF8DataGatheringUpload"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/smartvision/api")]
+        public string BaseAddressApiDevice {
+            get {
+                return ((string)(this["BaseAddressApiDevice"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/smartvision")]
+        public string BaseAddressWebApp {
+            get {
+                return ((string)(this["BaseAddressWebApp"]));
+            }
+        }
     }
 }
