@@ -412,7 +412,7 @@ namespace EkipConnect.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1,127.0.0.2")]
         public string ScanIpAddressCollection {
             get {
                 return ((string)(this["ScanIpAddressCollection"]));
@@ -563,6 +563,18 @@ namespace EkipConnect.Properties {
             }
             set {
                 this["ManualRtuTimeout"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("MbusTcp")]
+        public global::EkipConnect.Modbus.MbusProtocolType ManualProtocolType {
+            get {
+                return ((global::EkipConnect.Modbus.MbusProtocolType)(this["ManualProtocolType"]));
+            }
+            set {
+                this["ManualProtocolType"] = value;
             }
         }
         
