@@ -34,6 +34,17 @@ namespace DeviceStandIn
         public string ModuleName { get; set; }
 
         /// <summary>
+        /// Sets registers from address on, as the device holds them before any request.
+        /// </summary>
+        public void SetRegisters(int address, params short[] values)
+        {
+            lock (_registers)
+            {
+                Array.Copy(values, 0, _registers, address, values.Length);
+            }
+        }
+
+        /// <summary>
         /// Answers one request PDU; null means no answer (another slave address).
         /// </summary>
         public byte[] Process(int slaveAddress, byte[] pdu)

@@ -3,6 +3,10 @@
 //   mono DeviceStandIn.exe --port 1502 --type 130 --version 2.1 --serial SN0001
 //        [--slave 247] [--status 255] [--address 127.0.0.1] [--module "Ekip E-Hub"]
 //        [--big-endian-serial] [--rtu /tmp/ttyDEV,19200,8,One,Even]
+//        [--descriptor 007_EkipConnect/DeviceDescriptors/EkipTouch.xml] [--register 0x8910=7 ...]
+// --descriptor fills the registers from a device descriptor (RegisterMap); each --register sets
+// one holding register (decimal or 0x hex) before any request, e.g. a product id the program
+// reads at a fixed address.
 using System;
 using System.Net;
 using System.Threading;
@@ -17,6 +21,8 @@ namespace DeviceStandIn
             int port = 502;
             IPAddress address = IPAddress.Loopback;
             string rtu = null;
+            string descriptor = null;
+            var registers = new System.Collections.Generic.List<int[]>();
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -39,15 +45,21 @@ namespace DeviceStandIn
                         case "--serial": slave.SerialNumber = value; break;
                         case "--module": slave.ModuleName = value; break;
                         case "--rtu": rtu = value; break;
+                        case "--descriptor": descriptor = value; break;
+                        case "--register": registers.Add(Array.ConvertAll(value.Split('='), number)); break;
                         default: throw new ArgumentException(name);
                     }
                 }
             }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is IndexOutOfRangeException || ex is OverflowException)
             {
-                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY]");
+                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY] [--descriptor FILE] [--register ADDRESS=VALUE]");
                 return 2;
             }
+            if (descriptor != null)
+                RegisterMap.Load(slave, descriptor);
+            foreach (var pair in registers)
+                slave.SetRegisters(pair[0], (short)pair[1]);
             if (rtu != null)
             {
                 Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus RTU on {rtu}");
@@ -58,6 +70,12 @@ namespace DeviceStandIn
             Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus TCP on {address}:{port}");
             Thread.Sleep(Timeout.Infinite);
             return 0;
+        }
+
+        private static int number(string text)
+        {
+            return text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+                ? Convert.ToInt32(text.Substring(2), 16) : int.Parse(text);
         }
     }
 }
