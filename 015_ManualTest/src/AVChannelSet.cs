@@ -479,7 +479,7 @@ namespace ManualTest
         {
             int nIndex;
 
-            if (eType == AVChannel.AVChannelType.EnumCurrent)
+            if (eType == AVChannel.AVChannelType.AVChannelType_Current)
             {
                 for (nIndex = 0; nIndex < m_pChannels_Current.Count; nIndex++)
                 {
@@ -593,6 +593,152 @@ namespace ManualTest
                 }
             }
             return pWave;
+        }
+
+        /// <summary>
+        /// Fills the next free channel slot (slots keep the order of the calls) and makes the
+        /// channel visible with its limits, default values and nominal value. Harmonics may be set
+        /// from 0 to 100 % of the fundamental.
+        /// </summary>
+        public unsafe void addChannel(string strName, AVChannel.AVChannelType eType, double dDefaultAmplitude, double dDefaultShift, double dMinAmplitude, double dMaxAmplitude, double dNominalValue)
+        {
+            int nSlot = m_pChannels_Current.Count + m_pChannels_Voltage.Count;
+
+            if (this[strName] != null)
+                throw new ArgumentException("Channel " + strName + " already exists", "strName");
+            if (nSlot >= MAX_CHANNELS_NUMBER
+                || (eType == AVChannel.AVChannelType.AVChannelType_Current && m_pChannels_Current.Count >= MAX_CURRENT_CHANNELS_NUMBER)
+                || (eType == AVChannel.AVChannelType.AVChannelType_Voltage && m_pChannels_Voltage.Count >= MAX_VOLTAGE_CHANNELS_NUMBER))
+                throw new InvalidOperationException("No free " + (eType == AVChannel.AVChannelType.AVChannelType_Current ? "current" : "voltage") + " channel for " + strName);
+
+            AVChannel pChannel = m_pChannels[nSlot];
+            pChannel.Name = strName;
+            pChannel.Type = eType;
+            pChannel.NominalValue = dNominalValue;
+            pChannel.setMainAmplitudeMinMax(dMinAmplitude, dMaxAmplitude);
+            for (int n = 2; n < AVChannel.MAX_HARMONIC_COMPONENTS; n++)
+            {
+                pChannel.setHarmonicAmplitudeMinMax(0, 100, n);
+                pChannel.setHarmonicShiftMinMax(-360, 360, n);
+            }
+            pChannel.setDefaultValues(dDefaultAmplitude, dDefaultShift);
+            double dAmplitude = dDefaultAmplitude, dShift = dDefaultShift;
+            pChannel.setMainValues(&dAmplitude, &dShift);
+            pChannel.IsVisible = true;
+
+            m_pChannels2[strName] = pChannel;
+            if (eType == AVChannel.AVChannelType.AVChannelType_Current)
+            {
+                m_pChannels_Current.Add(pChannel);
+                m_pChannels_Current2[strName] = pChannel;
+            }
+            else
+            {
+                m_pChannels_Voltage.Add(pChannel);
+                m_pChannels_Voltage2[strName] = pChannel;
+                HasVoltages = true;
+            }
+        }
+
+        /// <summary>
+        /// A value typed or dragged by the user: the relative amplitude (Amplitude), the amplitude
+        /// in A or V (Amplitude_Absolute, divided by the nominal value) or the phase in degrees
+        /// (Phase). With SameAmplitudesForAllCurrents a current's amplitude goes to every current.
+        /// A phase change turns the other channels of the same type by as much (BalancedAt120) or
+        /// every channel (Locked); Free changes the one channel. Unknown names are ignored.
+        /// </summary>
+        public unsafe void updateDB(string strChannelName, double dValue, AVDataUpdateType eAVDataUpdateType)
+        {
+            AVChannel pChannel = this[strChannelName];
+            if (pChannel == null)
+                return;
+
+            AVDataUpdateArgs eventParam = new AVDataUpdateArgs();
+            eventParam.m_eAVDataUpdateType = eAVDataUpdateType;
+
+            if (eAVDataUpdateType == AVDataUpdateType.AVDataUpdateType_Amplitude || eAVDataUpdateType == AVDataUpdateType.AVDataUpdateType_Amplitude_Absolute)
+            {
+                double dAmplitude = dValue;
+                if (eAVDataUpdateType == AVDataUpdateType.AVDataUpdateType_Amplitude_Absolute)
+                    dAmplitude = dValue / pChannel.NominalValue;
+                ArrayList pTargets = new ArrayList();
+                if (SameAmplitudesForAllCurrents && pChannel.Type == AVChannel.AVChannelType.AVChannelType_Current)
+                    pTargets.AddRange(m_pChannels_Current);
+                else
+                    pTargets.Add(pChannel);
+                foreach (AVChannel pTarget in pTargets)
+                {
+                    double d = dAmplitude;
+                    pTarget.setMainAmplitude(&d);
+                    eventParam.m_pCollection.Add(pTarget);
+                }
+            }
+            else if (eAVDataUpdateType == AVDataUpdateType.AVDataUpdateType_Phase)
+            {
+                double dDelta = dValue - pChannel.getMainShift();
+                double d = dValue;
+                pChannel.setMainShift(&d);
+                eventParam.m_pCollection.Add(pChannel);
+                if (PhaseShiftControlMode != EnumPhaseShiftControlMode.Free)
+                {
+                    foreach (AVChannel pOther in m_pChannels)
+                    {
+                        if (pOther == pChannel || !pOther.IsVisible)
+                            continue;
+                        if (PhaseShiftControlMode == EnumPhaseShiftControlMode.BalancedAt120 && pOther.Type != pChannel.Type)
+                            continue;
+                        d = pOther.getMainShift() + dDelta;
+                        pOther.setMainShift(&d);
+                        eventParam.m_pCollection.Add(pOther);
+                    }
+                }
+            }
+            else
+            {
+                return;
+            }
+
+            raise_AVDataUpdateEvent(this, eventParam);
+        }
+
+        /// <summary>
+        /// Amplitude (relative) and phase of one channel, as the polar diagram drag and the sigma
+        /// button of the table give them.
+        /// </summary>
+        public unsafe void updateDB(string strChannelName, double dAmplitude, double dPhase, AVDataUpdateType eAVDataUpdateType)
+        {
+            AVChannel pChannel = this[strChannelName];
+            if (pChannel == null || eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase)
+                return;
+
+            pChannel.setMainValues(&dAmplitude, &dPhase);
+
+            AVDataUpdateArgs eventParam = new AVDataUpdateArgs();
+            eventParam.m_eAVDataUpdateType = eAVDataUpdateType;
+            eventParam.m_pCollection.Add(pChannel);
+            raise_AVDataUpdateEvent(this, eventParam);
+        }
+
+        /// <summary>
+        /// One harmonic (in % of the fundamental) for every channel of a group; the group is the
+        /// name of an AVChannel.AVChannelType, as the harmonics diagram names its series.
+        /// </summary>
+        public unsafe void updateDB(string strGroup, double dValue, int nHarmonic, AVDataUpdateType eAVDataUpdateType)
+        {
+            if (eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Harmonics_Group || strGroup == null
+                || !Enum.IsDefined(typeof(AVChannel.AVChannelType), strGroup))
+                return;
+            AVChannel.AVChannelType eType = (AVChannel.AVChannelType)Enum.Parse(typeof(AVChannel.AVChannelType), strGroup);
+
+            AVDataUpdateArgs eventParam = new AVDataUpdateArgs();
+            eventParam.m_eAVDataUpdateType = eAVDataUpdateType;
+            foreach (AVChannel pChannel in (eType == AVChannel.AVChannelType.AVChannelType_Current ? m_pChannels_Current : m_pChannels_Voltage))
+            {
+                double d = dValue;
+                pChannel.setHarmonicAmplitude(&d, nHarmonic);
+                eventParam.m_pCollection.Add(pChannel);
+            }
+            raise_AVDataUpdateEvent(this, eventParam);
         }
 
         public void updateDB(AVDataUpdateType eAVDataUpdateType)

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using ApplicationFrameworkDlls;
 using Common;
 
 namespace ManualTest
@@ -140,6 +139,69 @@ namespace ManualTest
 
 		private void chartControl1_MouseLeave(object sender, System.EventArgs e)
 		{
+		}
+
+		/// <summary>
+		/// One bar series for each channel type that has channels, named after the type, with a
+		/// point for every harmonic order (2..49) holding its amplitude in % of the fundamental;
+		/// a type's channels share their harmonics, so its first channel gives the values.
+		/// </summary>
+		public void setData()
+		{
+			chartControl1.Series.Clear();
+			m_pCurrentsSeries = addSeries(m_pChannelSet.getCurrentChannel(0), AVChannel.AVChannelType.AVChannelType_Current);
+			m_pVoltagesSeries = addSeries(m_pChannelSet.getVoltageChannel(0), AVChannel.AVChannelType.AVChannelType_Voltage);
+			if(chartControl1.Series.Count == 0)
+				this.Hide();
+		}
+
+		private Series addSeries(AVChannel pChannel, AVChannel.AVChannelType eType)
+		{
+			if(pChannel == null)
+				return null;
+			Series pSeries = new Series(eType.ToString(), ViewType.Bar);
+			pSeries.ArgumentScaleType = ScaleType.Numerical;
+			pSeries.ValueScaleType = ScaleType.Numerical;
+			pSeries.ShowInLegend = false;
+			pSeries.Label.Visible = false;
+			for(int n = 2; n < AVChannel.MAX_HARMONIC_COMPONENTS; n++)
+				pSeries.Points.Add(new SeriesPoint(n, new double[] { pChannel.getHarmonicAmplitude(n) }));
+			chartControl1.Series.Add(pSeries);
+			return pSeries;
+		}
+
+		/// <summary>
+		/// Harmonic updates rewrite the bars of the channels' type; other updates change no bar.
+		/// </summary>
+		public void manageAVDataUpdate(object sender, AVDataUpdateArgs e)
+		{
+			if(e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Harmonics_Group || e.m_pCollection.Count == 0)
+				return;
+			AVChannel pChannel = e.m_pCollection[0];
+			Series pSeries = pChannel.Type == AVChannel.AVChannelType.AVChannelType_Current ? m_pCurrentsSeries : m_pVoltagesSeries;
+			if(pSeries == null)
+				return;
+			foreach(SeriesPoint pPoint in pSeries.Points)
+				pPoint.Values[0] = pChannel.getHarmonicAmplitude((int)pPoint.NumericalArgument);
+			chartControl1.RefreshData();
+			chartControl1.Refresh();
+		}
+
+		/// <summary>
+		/// A drag starts on a bar: its series names the channel type and its argument the
+		/// harmonic order that MouseMove changes.
+		/// </summary>
+		private void chartControl1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			ChartHitInfo pHitInfo = chartControl1.CalcHitInfo(e.Location);
+			if(pHitInfo.SeriesPoint != null && pHitInfo.Series != null)
+			{
+				m_bDragging = true;
+				m_pDraggedSeriesPoint = pHitInfo.SeriesPoint;
+				m_pDraggedSeries = (Series)pHitInfo.Series;
+				m_strDraggedSeriesType = m_pDraggedSeries.Name;
+				m_nDraggedHarmonicComponent = (int)m_pDraggedSeriesPoint.NumericalArgument;
+			}
 		}
 
 		private void general_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -238,10 +238,10 @@ namespace ManualTest
             AVChannel channel = null;
             Series series = null;
             SeriesPoint point = null;
-            // Value-type updates (All, absolute amplitude, amplitude and phase, phase) take the
+            // Value-type updates (amplitude, absolute amplitude, amplitude and phase, phase) take the
             // else branch and redraw the data. Hover and visibility updates are handled here
             // without refreshing the data.
-            if ((((e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_All) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude_Absolute)) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase)) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Phase))
+            if ((((e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude_Absolute)) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase)) && (e.m_eAVDataUpdateType != AVDataUpdateType.AVDataUpdateType_Phase))
             {
                 if (e.m_eAVDataUpdateType == AVDataUpdateType.AVDataUpdateType_Hover)
                 {

@@ -387,6 +387,8 @@ namespace ManualTest
             // entries, so calling setData twice leaves stale rows in m_pDirectChannel_Rows. The
             // dictionary entries keyed by name are overwritten.
             dataGridView1.Rows.Clear();
+            // Mono raises CellValueChanged for the values that Rows.Add puts in; they are no user edits.
+            m_bIgnoreCellUpdate = true;
 
             for( int i = 0; i < AVChannelSet.MAX_CHANNELS_NUMBER; ++i ) // all channels
             {
@@ -421,6 +423,7 @@ namespace ManualTest
                     m_pDirectChannel_Channels2[m_pChannelSet[i].Name] = m_pChannelSet[i];
                 }
             }
+            m_bIgnoreCellUpdate = false;
             // Limits are set only for columns that are shown. The cast assumes columns 2, 4 and 6
             // hold numeric up-down cells.
             for (int i = 0; i < m_pDirectChannel_Rows.Count; ++i)

@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using FeedbackDialogNamespace;
-using ManualTest.ManualTest;
 
 
 namespace ManualTest
@@ -59,13 +58,14 @@ namespace ManualTest
 			// Only the controls that belong to the device type receive updates. The DC table and
 			// bar chart are fed below, and the AC plots, polar and harmonics controls are never
 			// touched for a DC device.
-			if (m_eDeviceType == DeviceTypeEnum.AVDevice)
+			if (m_eDeviceType == DeviceTypeEnum.acDevice)
             {
 				m_avPolarControl.manageAVDataUpdate(sender, e);
 				m_avTableControl.manageAVDataUpdate(sender, e);
 				m_avPlotControlCurrent.manageAVDataUpdate(sender, e);
 				m_avPlotControlVoltage.manageAVDataUpdate(sender, e);
-				m_avHarmonicsControl.manageAVDataUpdate(sender, e);
+				if (m_pChannelSet.HasHarmonics)
+					m_avHarmonicsControl.manageAVDataUpdate(sender, e);
 			}
 			else if (m_eDeviceType == DeviceTypeEnum.dcDevice)
             {
@@ -75,7 +75,7 @@ namespace ManualTest
         }
         public void addChannel(string strName, AVChannel.AVChannelType eType, double dDefaultAmplitude, double dDefaultShift, double dMaxAmplitude, double dNominalValue)
         {
-			if (m_eDeviceType == DeviceTypeEnum.AVDevice)
+			if (m_eDeviceType == DeviceTypeEnum.acDevice)
             {
 				m_pChannelSet.addChannel(strName, eType, dDefaultAmplitude, dDefaultShift, 0, dMaxAmplitude, dNominalValue);
 			}
@@ -90,7 +90,7 @@ namespace ManualTest
 
         public void setData()
         {
-			if (m_eDeviceType == DeviceTypeEnum.AVDevice)
+			if (m_eDeviceType == DeviceTypeEnum.acDevice)
             {
 				m_avTableControl.setData();
 				m_avPlotControlCurrent.setData();
@@ -120,7 +120,7 @@ namespace ManualTest
 
         public void updateSettings()
         {
-			if (m_eDeviceType == DeviceTypeEnum.AVDevice)
+			if (m_eDeviceType == DeviceTypeEnum.acDevice)
             {
 				m_avTableControl.updateSettings();
 				m_avPolarControl.updateSettings();
@@ -284,7 +284,7 @@ namespace ManualTest
             m_pFeedbackDialog.ResetDialog();
             m_pFeedbackDialog.Prompt = str;
             // Only Cancel is offered, so the user can just acknowledge the message str.
-            m_pFeedbackDialog.FeedbackDialogButtons = eFeedbackDialogButtons.CancelOnly;
+            m_pFeedbackDialog.FeedbackDialogButtons = eFeedbackDialogButtons.Cancel;
         }
         #region Events
         public event EventHandler OnStartButtonPressed;

@@ -25,7 +25,7 @@ namespace DevExpress.Utils
 		internal Images(ImageCollection owner) { this.owner = owner; }
 		public int Count { get { return List.Count; } }
 		public Image this[int index] { get { return index >= 0 && index < List.Count ? List[index] : null; } }
-		public Image this[string key] { get { int i = Keys.IndexOf(key); return i < 0 ? null : List[i]; } }
+		public Image this[string key] { get { int i = Keys.IndexOf(key); return i < 0 || i >= List.Count ? null : List[i]; } }
 		public int Add(Image image) { return Add(image, ""); }
 		public int Add(Image image, string key) { List.Add(image); Keys.Add(key ?? ""); owner.OnChanged(); return List.Count - 1; }
 		public void AddRange(Image[] images) { foreach (var i in images) Add(i); }

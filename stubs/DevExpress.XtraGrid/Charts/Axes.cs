@@ -33,12 +33,12 @@ namespace DevExpress.XtraCharts
 		public object MinValue
 		{
 			get { return ExplicitMin ?? (object)MinValueInternal; }
-			set { min = value; auto = false; Changed(); }
+			set { min = ScaleValue(value); auto = false; Changed(); }
 		}
 		public object MaxValue
 		{
 			get { return ExplicitMax ?? (object)MaxValueInternal; }
-			set { max = value; auto = false; Changed(); }
+			set { max = ScaleValue(value); auto = false; Changed(); }
 		}
 		public double MinValueInternal
 		{
@@ -61,9 +61,18 @@ namespace DevExpress.XtraCharts
 			set { MaxValue = ChartValue.Parse(value); }
 		}
 
+		/// <summary>Range values as the axis keeps them: text read as a number or date, numbers as double.</summary>
+		static object ScaleValue(object value)
+		{
+			if (value is string text) return ChartValue.Parse(text);
+			if (value is IConvertible && !(value is DateTime) && !(value is bool)) return Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+			return value;
+		}
+
 		public void SetMinMaxValues(object minValue, object maxValue)
 		{
-			min = minValue; max = maxValue; auto = false;
+			min = ScaleValue(minValue); max = ScaleValue(maxValue);
+			auto = false;
 			Changed();
 		}
 
