@@ -26,7 +26,7 @@ namespace AutomaticTest
         Voltage = 1,
     };
 
-    public partial class AutomaticTestForm : System.Windows.Forms.Control
+    public partial class AutomaticTestForm : System.Windows.Forms.UserControl
     {
         private TestStateEnum m_eTestState;
         private int m_testIndex;
@@ -186,6 +186,29 @@ namespace AutomaticTest
                     atBarChart1.MaxVoltageScale = maxVoltage;
                 }
             }
+        }
+
+        private double maxTestCurrent()
+        {
+            return maxTestAmplitude(ePhasorType.Current);
+        }
+
+        private double maxTestVoltage()
+        {
+            return maxTestAmplitude(ePhasorType.Voltage);
+        }
+
+        /// <summary>
+        /// Largest amplitude, either sign, of the phasors of one type over all tests; 0 when none.
+        /// </summary>
+        private double maxTestAmplitude(ePhasorType type)
+        {
+            double max = 0;
+            foreach (Dictionary<string, Fasore> test in m_automaticTestList)
+                foreach (Fasore phasor in test.Values)
+                    if (phasor.Type == type && Math.Abs(phasor.Amplitude) > max)
+                        max = Math.Abs(phasor.Amplitude);
+            return max;
         }
 
         /// <summary>
