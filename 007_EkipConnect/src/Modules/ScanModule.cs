@@ -2,7 +2,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraLayout;
-using EkipConnect.Controls;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules;
@@ -11,7 +10,6 @@ using EkipConnect.Services.Communication;
 using EkipConnect.Services.Message;
 using EkipConnect.Services.Parsing;
 using EkipConnect.Services.Scripting;
-using EkipConnect.Views;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules
