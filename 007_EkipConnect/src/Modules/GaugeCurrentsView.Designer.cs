@@ -5,7 +5,6 @@ using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraLayout;
-using EkipConnect.Controls;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraLayout;
-using EkipConnect.Controls;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules;

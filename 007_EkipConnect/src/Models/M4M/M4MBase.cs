@@ -1,4 +1,3 @@
-using EkipConnect.Controls;
 using EkipConnect.Helpers;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Modbus.RTU;
