@@ -15,6 +15,7 @@ namespace EkipConnect.Tests
 			{
 				settings.DataloggerLastSavedDirectory = "/tmp/datalogs";
 				settings.ManualTcpTimeout = 750;
+				settings.ManualProtocolType = EkipConnect.Modbus.MbusProtocolType.MbusTcp;
 				settings.Save();
 
 				settings.DataloggerLastSavedDirectory = "changed, not saved";
@@ -22,6 +23,7 @@ namespace EkipConnect.Tests
 
 				Assert.Equal("/tmp/datalogs", settings.DataloggerLastSavedDirectory);
 				Assert.Equal(750, settings.ManualTcpTimeout);
+				Assert.Equal(EkipConnect.Modbus.MbusProtocolType.MbusTcp, settings.ManualProtocolType);
 			}
 			finally
 			{

@@ -66,9 +66,11 @@ namespace DevExpress.XtraLayout
 	}
 
 	/// <summary>Hosts controls in layout items and arranges them.</summary>
-	public class LayoutControl : ContainerControl, ISupportInitialize, IStyleController, ISupportLookAndFeel
+	public class LayoutControl : ContainerControl, ISupportInitialize, IStyleController, ISupportLookAndFeel, IXtraResizableControl
 	{
 		LayoutControlGroup root;
+		Size lastMinSize;
+		EventHandler resizableChanged;
 		int initCount, updateCount;
 		bool dirty, arranging;
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
@@ -119,6 +121,12 @@ namespace DevExpress.XtraLayout
 		AppearanceObject IStyleController.AppearanceDropDownHeader { get { return Appearance.ControlDropDownHeader; } }
 		BorderStyles IStyleController.BorderStyle { get { return BorderStyles.Default; } }
 		public event EventHandler PropertiesChanged;
+
+		// IXtraResizableControl: a host (a layout item, an accordion's content) gives this control the size its items need.
+		bool IXtraResizableControl.IsCaptionVisible { get { return false; } }
+		Size IXtraResizableControl.MinSize { get { return root == null ? Size.Empty : ItemArranger.MinSize(root); } }
+		Size IXtraResizableControl.MaxSize { get { return Size.Empty; } }
+		event EventHandler IXtraResizableControl.Changed { add { resizableChanged += value; } remove { resizableChanged -= value; } }
 
 		public void BeginInit() { initCount++; }
 		public void EndInit() { if (initCount > 0 && --initCount == 0) { AdoptTree(root); root.UpdateControlsVisibility(); foreach (var h in hidden) HideItem(h); RequestLayout(); } }
@@ -191,6 +199,8 @@ namespace DevExpress.XtraLayout
 			}
 			finally { arranging = false; }
 			Invalidate();
+			var min = ((IXtraResizableControl)this).MinSize;
+			if (min != lastMinSize) { lastMinSize = min; resizableChanged?.Invoke(this, EventArgs.Empty); }
 		}
 
 		public LayoutHitInfo CalcHitInfo(Point p)
@@ -346,6 +356,9 @@ namespace DevExpress.XtraLayout
 	{
 		const int Unlimited = int.MaxValue / 4;
 		struct Limits { public int MinW, MaxW, MinH, MaxH; }
+
+		/// <summary>The least size the visible items of a group need.</summary>
+		public static Size MinSize(LayoutGroup group) { var l = ItemLimits(group); return new Size(l.MinW, l.MinH); }
 
 		public static void Arrange(LayoutGroup group, Rectangle outer, Graphics g, LayoutControl owner)
 		{

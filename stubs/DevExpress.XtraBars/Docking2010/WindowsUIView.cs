@@ -720,7 +720,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
     public class TileProperties
     {
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public bool AllowGlyphSkinning { get; set; }
         public DefaultBoolean AllowCheck { get; set; }
         public TileItemSize ItemSize { get; set; }
     }

@@ -30,8 +30,6 @@ namespace DevExpress.XtraBars.Navigation
             set { _itemSize = value; Control?.Invalidate(); }
         }
 
-        public bool AllowGlyphSkinning { get; set; }
-
         public TileBarDropDownOptions DropDownOptions { get; } = new TileBarDropDownOptions();
     }
 
