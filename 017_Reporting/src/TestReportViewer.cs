@@ -228,6 +228,50 @@ namespace Reporting
 			return null;
 		}
 
+		/// <summary>
+		/// Applies FilterExpression to the report's rows and shows the report again. filteredTestType
+		/// keeps the test type that all remaining tests share, empty when they differ.
+		/// </summary>
+		private void filterData()
+		{
+			if (m_joinTable == null)
+				return;
+			m_joinTable.DefaultView.RowFilter = m_filterExpression;
+			DataTable types = m_joinTable.DefaultView.ToTable(true, "TestType");
+			filteredTestType = types.Rows.Count == 1 ? types.Rows[0]["TestType"].ToString() : "";
+			reportViewer1.LocalReport.DisplayName = displayName();
+			reportViewer1.RefreshReport();
+		}
+
+		/// <summary>
+		/// Name of the report, also the file name proposed on export.
+		/// </summary>
+		private string displayName()
+		{
+			return string.IsNullOrEmpty(filteredTestType) ? "TestReport" : "TestReport_" + filteredTestType;
+		}
+
+		/// <summary>
+		/// Parameters of the main report: it is shown, not printed.
+		/// </summary>
+		private ReportParameter[] getReportParameters()
+		{
+			return new ReportParameter[] { new ReportParameter("parRenderingReport", "False", false) };
+		}
+
+		/// <summary>
+		/// Parameters of the detail report of one test: its id and the frequency of its signals.
+		/// </summary>
+		private ReportParameter[] getSubreportParameters(string testId, double frequency)
+		{
+			return new ReportParameter[]
+			{
+				new ReportParameter("parTestId", testId, false),
+				new ReportParameter("parFrequency", frequency.ToString(System.Globalization.CultureInfo.InvariantCulture), false),
+				new ReportParameter("parRenderingReport", "False", false)
+			};
+		}
+
 		public void RefreshData()
 		{
 			initTestReport();
