@@ -1,6 +1,10 @@
 namespace EkipConnect.Settings.Marketplace {
     
     
+    /// <summary>
+    /// Marketplace product and home pages, opened in the browser; the addresses point at this
+    /// machine (see the README).
+    /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     internal sealed class AppSettings : global::System.Configuration.ApplicationSettingsBase {
@@ -15,7 +19,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/embedded-ats-main" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/embedded-ats-main" +
             "-gen-for-ekip?language=en_US")]
         public string AtsMainGenOpen_en_US {
             get {
@@ -25,7 +29,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/embedded-a" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/embedded-a" +
             "ts-main-gen-for-ekip?language=zh_CN")]
         public string AtsMainGenOpen_zh_CN {
             get {
@@ -35,7 +39,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/embedded-ats-main" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/embedded-ats-main" +
             "-tie-main-for-ekip?language=en_US")]
         public string AtsMainTieMainClosed_en_US {
             get {
@@ -45,7 +49,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/embedded-a" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/embedded-a" +
             "ts-main-tie-main-for-ekip?language=zh_CN")]
         public string AtsMainTieMainClosed_zh_CN {
             get {
@@ -55,7 +59,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/adaptive-load-shedd" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/adaptive-load-shedd" +
             "ing-for-ekip?language=en_US")]
         public string LoadSheddingAdaptive_en_US {
             get {
@@ -65,7 +69,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/adaptive-lo" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/adaptive-lo" +
             "ad-shedding-for-ekip?language=zh_CN")]
         public string LoadSheddingAdaptive_zh_CN {
             get {
@@ -75,7 +79,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/data-logger-for-ekip" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/data-logger-for-ekip" +
             "?language=en_US")]
         public string DataLogger_en_US {
             get {
@@ -85,7 +89,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/data-logger" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/data-logger" +
             "-for-ekip?language=zh_CN")]
         public string DataLogger_zh_CN {
             get {
@@ -95,7 +99,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/measuring-package-f" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/measuring-package-f" +
             "or-ekip?language=en_US")]
         public string Measuring_en_US {
             get {
@@ -105,7 +109,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/measuring-pac" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/measuring-pac" +
             "kage-for-ekip?language=zh_CN")]
         public string Measuring_zh_CN {
             get {
@@ -115,7 +119,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/network-analyzer-f" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/network-analyzer-f" +
             "or-ekip?language=en_US")]
         public string NetworkAnalyzer_en_US {
             get {
@@ -125,7 +129,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/network-ana" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/network-ana" +
             "lyzer-for-ekip?language=zh_CN")]
         public string NetworkAnalyzer_zh_CN {
             get {
@@ -135,7 +139,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/adaptive-protection" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/adaptive-protection" +
             "-for-ekip?language=en_US")]
         public string AdaptiveProtection_en_US {
             get {
@@ -145,7 +149,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/adaptive-pro" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/adaptive-pro" +
             "tection-for-ekip?language=zh_CN")]
         public string AdaptiveProtection_zh_CN {
             get {
@@ -155,7 +159,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/advanced-voltage-p" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/advanced-voltage-p" +
             "rotection-for-ekip?language=en_US")]
         public string AdvancedVoltageProtection_en_US {
             get {
@@ -165,7 +169,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/advanced-v" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/advanced-v" +
             "oltage-protection-for-ekip?language=zh_CN")]
         public string AdvancedVoltageProtection_zh_CN {
             get {
@@ -175,7 +179,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/power-controller-fo" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/power-controller-fo" +
             "r-ekip?language=en_US")]
         public string EkipPowerController_en_US {
             get {
@@ -185,7 +189,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/power-contr" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/power-contr" +
             "oller-for-ekip?language=zh_CN")]
         public string EkipPowerController_zh_CN {
             get {
@@ -195,7 +199,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/frequency-protecti" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/frequency-protecti" +
             "on-for-ekip?language=en_US")]
         public string FrequencyProtection_en_US {
             get {
@@ -205,7 +209,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/frequency-p" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/frequency-p" +
             "rotection-for-ekip?language=zh_CN")]
         public string FrequencyProtection_zh_CN {
             get {
@@ -215,7 +219,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/generator-protecti" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/generator-protecti" +
             "on-for-ekip?language=en_US")]
         public string GeneratorProtection_en_US {
             get {
@@ -225,7 +229,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/generator-p" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/generator-p" +
             "rotection-for-ekip?language=zh_CN")]
         public string GeneratorProtection_zh_CN {
             get {
@@ -235,7 +239,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/ips-interface-pro" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/ips-interface-pro" +
             "tection-for-ekip?language=en_US")]
         public string IpsProtection_en_US {
             get {
@@ -245,7 +249,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/ips-interf" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/ips-interf" +
             "ace-protection-for-ekip?language=zh_CN")]
         public string IpsProtection_zh_CN {
             get {
@@ -255,7 +259,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/monitor-to-protect" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/monitor-to-protect" +
             "-for-ekip?language=en_US")]
         public string MonitorToProtect_en_US {
             get {
@@ -265,7 +269,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/monitor-to-" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/monitor-to-" +
             "protect-for-ekip?language=zh_CN")]
         public string MonitorToProtect_zh_CN {
             get {
@@ -275,7 +279,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/motor-protection-f" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/motor-protection-f" +
             "or-ekip?language=en_US")]
         public string MotorProtection_en_US {
             get {
@@ -285,7 +289,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/motor-prote" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/motor-prote" +
             "ction-for-ekip?language=zh_CN")]
         public string MotorProtection_zh_CN {
             get {
@@ -295,7 +299,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/power-protection-f" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/power-protection-f" +
             "or-ekip?language=en_US")]
         public string PowerProtection_en_US {
             get {
@@ -305,7 +309,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/power-prote" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/power-prote" +
             "ction-for-ekip?language=zh_CN")]
         public string PowerProtection_zh_CN {
             get {
@@ -315,7 +319,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/rocof-protection-" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/rocof-protection-" +
             "for-ekip?language=en_US")]
         public string RocofProtection_en_US {
             get {
@@ -325,7 +329,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/rocof-prote" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/rocof-prote" +
             "ction-for-ekip?language=zh_CN")]
         public string RocofProtection_zh_CN {
             get {
@@ -335,7 +339,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/products/electrification/voltage-protectio" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/voltage-protectio" +
             "n-for-ekip?language=en_US")]
         public string VoltageProtection_en_US {
             get {
@@ -345,7 +349,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/products/electrification/voltage-pr" +
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/products/electrification/voltage-pr" +
             "otection-for-ekip?language=zh_CN")]
         public string VoltageProtection_zh_CN {
             get {
@@ -355,7 +359,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace.vendor.example/s/?language=en_US")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/?language=en_US")]
         public string MarketplaceHome_en_US {
             get {
                 return ((string)(this["MarketplaceHome_en_US"]));
@@ -364,7 +368,7 @@ namespace EkipConnect.Settings.Marketplace {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://marketplace-cn.vendor.example/s/?language=zh_CN")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5080/s/?language=zh_CN")]
         public string MarketplaceHome_zh_CN {
             get {
                 return ((string)(this["MarketplaceHome_zh_CN"]));

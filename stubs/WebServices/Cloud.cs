@@ -1,0 +1,92 @@
+// Stand-in for the cloud behind provisioning (Services/SmartVision/SmartVisionApi at the Edcs
+// BaseAddressApiDevice setting, here /smartvision/api, and its web app at BaseAddressWebApp,
+// /smartvision) and for the hub publishing service that Modules/SmartVision/HubConfigurator calls at
+// the host root (/publishers/...).
+// - GET /smartvision/api/plants: the signed-in user's plants (SmartVisionApi.CheckToken): none are
+//   kept here; a token from the cloud sign-in (SignIn.cs) gets 200, any other 401.
+// - POST /publishers/uploaddatagathering and uploaddatagatheringv2: keeps a hub's data gathering
+//   file (base64 of its UTF-8 text) under its serial number and password, and answers it back.
+// - POST /publishers/getdatagathering: the kept file, base64, for the hub's serial and password.
+// - POST /publishers/newconfiguration and getdatapublish: a hub's publishing configuration holds the
+//   credentials of a cloud message hub; this stand-in runs none, so it issues none (404).
+using System;
+using System.Collections.Concurrent;
+using System.Text.Json;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace WebServices
+{
+    public static class Cloud
+    {
+        private sealed class Hub
+        {
+            public string Password;
+            public string DataGathering;
+        }
+
+        private static readonly ConcurrentDictionary<string, Hub> _hubs = new ConcurrentDictionary<string, Hub>();
+
+        public static void Map(WebApplication app, Tokens tokens)
+        {
+            app.MapGet("/smartvision", () => Results.Content(
+                "<html><body><h3>Cloud web app (stand-in)</h3><p>No plants are kept here.</p>" +
+                "<p><a href=\"/smartvision/auth/ekipconnect/\">Sign in</a></p></body></html>", "text/html"));
+
+            app.MapGet("/smartvision/api/plants", (HttpContext c) =>
+                tokens.Check(Tokens.Bearer(c.Request), Tokens.SmartVisionAudience) != null
+                    ? Results.Json(Array.Empty<object>())
+                    : Results.Unauthorized());
+
+            app.MapPost("/publishers/uploaddatagathering", (JsonElement body) => upload(body));
+            app.MapPost("/publishers/uploaddatagatheringv2", (JsonElement body) => upload(body));
+
+            app.MapPost("/publishers/getdatagathering", (HttpContext c, JsonElement body) =>
+            {
+                if (tokens.Check(Tokens.Bearer(c.Request), Tokens.SmartVisionAudience) == null)
+                    return Results.Unauthorized();
+                if (!_hubs.TryGetValue(text(body, "hubSn"), out Hub hub) || hub.DataGathering == null)
+                    return text404("No data gathering file is kept for this hub.");
+                return hub.Password == text(body, "password")
+                    ? Results.Text(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(hub.DataGathering)))
+                    : Results.Unauthorized();
+            });
+
+            app.MapPost("/publishers/newconfiguration", () =>
+                text404("No publishing configuration: this cloud stand-in runs no message hub."));
+            app.MapPost("/publishers/getdatapublish", () =>
+                text404("No publishing configuration: this cloud stand-in runs no message hub."));
+        }
+
+        private static IResult upload(JsonElement body)
+        {
+            string serial = text(body, "serialNumber");
+            string password = text(body, "password");
+            string data;
+            try
+            {
+                data = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text(body, "dataGathering") ?? ""));
+            }
+            catch (FormatException)
+            {
+                return Results.Text("dataGathering is not base64.", "text/plain", null, StatusCodes.Status400BadRequest);
+            }
+            if (string.IsNullOrEmpty(serial) || string.IsNullOrEmpty(data))
+                return Results.Text("serialNumber and dataGathering are required.", "text/plain", null, StatusCodes.Status400BadRequest);
+
+            // The first upload of a hub sets its password; later ones must give the same.
+            var hub = _hubs.GetOrAdd(serial, _ => new Hub { Password = password });
+            if (hub.Password != password)
+                return Results.Unauthorized();
+            hub.DataGathering = data;
+            return Results.Text(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(data)));
+        }
+
+        private static IResult text404(string message) => Results.Text(message, "text/plain", null, StatusCodes.Status404NotFound);
+
+        private static string text(JsonElement body, string name) =>
+            body.ValueKind == JsonValueKind.Object && body.TryGetProperty(name, out JsonElement value) && value.ValueKind == JsonValueKind.String
+                ? value.GetString()
+                : null;
+    }
+}
