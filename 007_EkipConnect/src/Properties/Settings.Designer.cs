@@ -604,18 +604,6 @@ namespace EkipConnect.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("MbusRtu")]
-        public global::EkipConnect.Modbus.MbusProtocolType ManualProtocolType {
-            get {
-                return ((global::EkipConnect.Modbus.MbusProtocolType)(this["ManualProtocolType"]));
-            }
-            set {
-                this["ManualProtocolType"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string DeviceReplacePreservedSettingsSlaveID73 {
             get {
