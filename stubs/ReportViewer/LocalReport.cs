@@ -62,22 +62,27 @@ namespace Microsoft.Reporting.WinForms
 		public string ReportEmbeddedResource { get; set; }
 		public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
 
-		/// <summary>The definition from ReportPath, or else from the program's embedded resource of that name.</summary>
+		/// <summary>
+		/// The definition from ReportPath; when that file is missing (or no path is set), from the embedded resource whose
+		/// name ends with ReportEmbeddedResource in the loaded assemblies (a test host runs from another folder).
+		/// </summary>
 		internal override XElement Definition()
 		{
-			string source = !string.IsNullOrEmpty(ReportPath) ? ReportPath : ReportEmbeddedResource;
+			string path = string.IsNullOrEmpty(ReportPath) ? null : (Path.DirectorySeparatorChar == '\\' ? ReportPath : ReportPath.Replace('\\', '/'));
+			string source = path ?? ReportEmbeddedResource;
 			if (source == null) return null;
 			if (definition != null && loadedFrom == source) return definition;
-			if (!string.IsNullOrEmpty(ReportPath))
+			if (path != null && (File.Exists(path) || string.IsNullOrEmpty(ReportEmbeddedResource)))
 			{
-				definition = XDocument.Load(Path.DirectorySeparatorChar == '\\' ? ReportPath : ReportPath.Replace('\\', '/')).Root;
+				definition = XDocument.Load(path).Root;
 			}
 			else
 			{
-				var asm = Assembly.GetEntryAssembly();
-				var name = asm.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith(ReportEmbeddedResource, StringComparison.OrdinalIgnoreCase));
-				if (name == null) throw new FileNotFoundException("No report definition " + ReportEmbeddedResource);
-				using (var s = asm.GetManifestResourceStream(name)) definition = XDocument.Load(s).Root;
+				var found = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+					.SelectMany(a => a.GetManifestResourceNames().Where(n => n.EndsWith(ReportEmbeddedResource, StringComparison.OrdinalIgnoreCase)).Select(n => new { a, n }))
+					.FirstOrDefault();
+				if (found == null) throw new FileNotFoundException("No report definition " + source);
+				using (var s = found.a.GetManifestResourceStream(found.n)) definition = XDocument.Load(s).Root;
 			}
 			loadedFrom = source;
 			return definition;

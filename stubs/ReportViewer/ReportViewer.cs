@@ -103,7 +103,7 @@ namespace Microsoft.Reporting.WinForms
 		void OpenDrillthrough(RenderedCell cell)
 		{
 			string dir = Path.GetDirectoryName((report.ReportPath ?? "").Replace('\\', Path.DirectorySeparatorChar));
-			var target = new LocalReport { ReportPath = Path.Combine(dir ?? "", cell.DrillReport + ".rdlc"), DisplayName = cell.DrillReport };
+			var target = new LocalReport { ReportPath = Path.Combine(dir ?? "", cell.DrillReport + ".rdlc"), ReportEmbeddedResource = cell.DrillReport + ".rdlc", DisplayName = cell.DrillReport };
 			target.SetParameters(cell.DrillParameters.Select(p => new ReportParameter(p.Key, p.Value)));
 			var e = new DrillthroughEventArgs(cell.DrillReport, target);
 			Drillthrough?.Invoke(this, e);

@@ -1,0 +1,106 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using ManualTest;
+using Xunit;
+
+namespace ManualTest.Tests
+{
+    public class ChannelSetTests
+    {
+        static AVChannelSet ThreePhases(double il3Amplitude)
+        {
+            var set = new AVChannelSet { SameAmplitudesForAllCurrents = false };
+            set.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 0, 2, 100);
+            set.addChannel("IL2", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 240, 0, 2, 100);
+            set.addChannel("IL3", AVChannel.AVChannelType.AVChannelType_Current, il3Amplitude, 120, 0, 2, 100);
+            set.addChannel("IN", AVChannel.AVChannelType.AVChannelType_Current, 0.0, 0, 0, 2, 100);
+            return set;
+        }
+
+        [Fact]
+        public void GetWaveGivesSamplesOfTheFundamentalAndItsHarmonics()
+        {
+            var set = ThreePhases(1.0);
+            set.updateDB("IL1", 90.0, AVDataUpdateType.AVDataUpdateType_Phase);
+            var il1 = set["IL1"];
+            // 4.8 kHz at 50 Hz: 96 samples a period; peak 1 In * sqrt(2) / 0.01.
+            int[] wave = set.getWave(il1, 96, 0.01);
+            Assert.Equal(141, wave[0]);
+            Assert.Equal(0, wave[24]);
+            Assert.Equal(-141, wave[48]);
+            Assert.Equal(122, wave[8]);
+
+            set.updateDB(AVChannel.AVChannelType.AVChannelType_Current.ToString(), 10.0, 3, AVDataUpdateType.AVDataUpdateType_Harmonics_Group);
+            Assert.Equal(10.0, set["IN"].getHarmonicAmplitude(3));
+            // 30 degrees into the period the 3rd harmonic (10 %, no shift of its own) is at its peak.
+            Assert.Equal(136, set.getWave(il1, 9, 0.01)[8]);
+
+            set.FrequencyNominal = 0;
+            Assert.Equal(new[] { 100, 100 }, set.getWave(il1, 2, 0.01));
+        }
+
+        [Fact]
+        public void SettingsRulesSpreadAmplitudeAndPhaseEdits()
+        {
+            var set = ThreePhases(1.0);
+            set.SameAmplitudesForAllCurrents = true;
+            set.updateDB("IL2", 150.0, AVDataUpdateType.AVDataUpdateType_Amplitude_Absolute);
+            Assert.All(new[] { "IL1", "IL2", "IL3", "IN" }, n => Assert.Equal(1.5, set[n].getMainAmplitude()));
+            set.updateDB("IL1", 5.0, AVDataUpdateType.AVDataUpdateType_Amplitude);
+            Assert.Equal(2.0, set["IL3"].getMainAmplitude());
+
+            set.updateDB("IL1", 30.0, AVDataUpdateType.AVDataUpdateType_Phase);
+            Assert.Equal(270.0, set["IL2"].getMainShift());
+            set.PhaseShiftControlMode = AVChannelSet.EnumPhaseShiftControlMode.Free;
+            set.updateDB("IL1", 0.0, AVDataUpdateType.AVDataUpdateType_Phase);
+            Assert.Equal(270.0, set["IL2"].getMainShift());
+        }
+
+        [Fact]
+        public void ChannelsBeyondTheSlotsOrTwiceNamedAreRefusedAndUnknownNamesIgnored()
+        {
+            var set = ThreePhases(1.0);
+            Assert.Throws<ArgumentException>(() => set.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1, 0, 0, 2, 100));
+            set.addChannel("I5", AVChannel.AVChannelType.AVChannelType_Current, 1, 0, 0, 2, 100);
+            var e = Assert.Throws<InvalidOperationException>(() => set.addChannel("I6", AVChannel.AVChannelType.AVChannelType_Current, 1, 0, 0, 2, 100));
+            Assert.Contains("I6", e.Message);
+            int events = 0;
+            set.AVDataUpdateEvent += (s, a) => events++;
+            set.updateDB("XX", 1.0, AVDataUpdateType.AVDataUpdateType_Amplitude);
+            Assert.Equal(0, events);
+        }
+
+        static void Sigma(AVTableControl table, int row)
+        {
+            var grid = (DataGridView)table.Controls.Find("dataGridView1", true)[0];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(8, row) });
+        }
+
+        [Fact]
+        public void SigmaButtonSetsTheChannelAgainstTheOtherCurrentsOnlyBeyondThePhases()
+        {
+            var set = ThreePhases(0.5);
+            var table = new AVTableControl(ref set);
+            set.AVDataUpdateEvent += table.manageAVDataUpdate;
+            table.setData();
+
+            Sigma(table, 3);
+            double re = 0, im = 0;
+            foreach (var n in new[] { "IL1", "IL2", "IL3", "IN" })
+            {
+                re += set[n].getMainAmplitude() * Math.Cos(set[n].getMainShift() * Math.PI / 180);
+                im += set[n].getMainAmplitude() * Math.Sin(set[n].getMainShift() * Math.PI / 180);
+            }
+            Assert.Equal(0.5, set["IN"].getMainAmplitude(), 2);
+            Assert.True(Math.Abs(re) < 0.01 && Math.Abs(im) < 0.01);
+            var grid = (DataGridView)table.Controls.Find("dataGridView1", true)[0];
+            Assert.Equal(0.5, Convert.ToDouble(grid.Rows[3].Cells[2].Value), 2);
+
+            Sigma(table, 0);
+            Assert.Equal(1.0, set["IL1"].getMainAmplitude());
+            Assert.Equal(0.0, set["IL1"].getMainShift());
+        }
+    }
+}
