@@ -43,6 +43,7 @@ namespace ReportExample
 			xml = Path.Combine(dir, "TestData.xml");
 			pdf = Path.Combine(dir, "TestReport.pdf");
 			MakeDatabase().WriteXml(xml);
+			File.Delete(pdf);
 
 			var form = new Form { Text = "Test report example", Size = new Size(900, 600) };
 			var report = new FormTestReport { Dock = DockStyle.Fill };
