@@ -102,5 +102,24 @@ namespace ManualTest.Tests
             Assert.Equal(1.0, set["IL1"].getMainAmplitude());
             Assert.Equal(0.0, set["IL1"].getMainShift());
         }
+        [Fact]
+        public void SettingsDialogAppliesItsChoicesToTheViews()
+        {
+            var form = new ManualTestForm(DeviceTypeEnum.acDevice);
+            form.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 2, 100);
+            form.setData();
+            using (var dlg = new SettingsDialog(form))
+            {
+                dlg.Show();
+                ((CheckBox)dlg.Controls.Find("checkBoxShowShiftColumn", true)[0]).Checked = false;
+                ((RadioButton)dlg.Controls.Find("radioButtonPhaseShift_Free", true)[0]).Checked = true;
+                ((Button)dlg.Controls.Find("buttonApply", true)[0]).PerformClick();
+            }
+            Assert.False(form.ChannelSet.ShowShiftColumn);
+            Assert.Equal(AVChannelSet.EnumPhaseShiftControlMode.Free, form.ChannelSet.PhaseShiftControlMode);
+            var grid = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
+            Assert.False(grid.Columns[6].Visible);
+            Assert.True(grid.Columns[2].Visible);
+        }
     }
 }
