@@ -10,10 +10,31 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+	[TypeConverter(typeof(ImageCollectionStreamerConverter))]
 	public class ImageCollectionStreamer
 	{
 		internal readonly List<Image> Images = new List<Image>();
 		public ImageCollectionStreamer(IComponent owner) { }
+	}
+
+	/// <summary>Reads a designer's ImageStream kept in a .resx, in this stand-in's own format: a PNG strip of square images.</summary>
+	public class ImageCollectionStreamerConverter : TypeConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{
+			return sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+		{
+			if (!(value is byte[] bytes)) return base.ConvertFrom(context, culture, value);
+			var streamer = new ImageCollectionStreamer(null);
+			using (var stream = new MemoryStream(bytes))
+			using (var strip = new Bitmap(stream))
+				for (int x = 0; x + strip.Height <= strip.Width; x += strip.Height)
+					streamer.Images.Add(strip.Clone(new Rectangle(x, 0, strip.Height, strip.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb));
+			return streamer;
+		}
 	}
 
 	/// <summary>The images of a collection; names can be given to each.</summary>
