@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using EkipConnect;
+using EkipConnect.Modules;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+	public class ShellTests
+	{
+		/// <summary>
+		/// The main window, made as Program.Main makes it, opens on the Scan page.
+		/// </summary>
+		[Fact]
+		public void MainFormOpensOnTheScanPage()
+		{
+			Exception failure = null;
+			Type shownModule = null;
+			var thread = new Thread(() =>
+			{
+				try
+				{
+					Program.UiContext = new WindowsFormsSynchronizationContext();
+					SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+					using (var form = new MainForm())
+					{
+						Program.MainForm = form;
+						form.Show();
+						Application.DoEvents();
+						shownModule = descendants(form).OfType<ModuleBase>().Single(x => x.Parent != null).GetType();
+						form.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					failure = ex;
+				}
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+
+			Assert.Null(failure);
+			Assert.Equal(typeof(ScanView), shownModule);
+		}
+
+		private static IEnumerable<Control> descendants(Control control)
+		{
+			foreach (Control child in control.Controls)
+			{
+				yield return child;
+				foreach (var grandChild in descendants(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+	}
+}
