@@ -11,6 +11,11 @@ namespace EkipConnect.Modules
     /// </summary>
     public class RightPaneContainer : XtraUserControl
     {
+        /// <summary>
+        /// As DialogService.RIGHT_PANE_PADDING.
+        /// </summary>
+        private const int PADDING = 10;
+
         private Control _control;
         private PanelControl panelHeader;
         private LabelControl labelCaption;
@@ -76,13 +81,13 @@ namespace EkipConnect.Modules
             panelHeader.Dock = DockStyle.Top;
             panelHeader.Height = 50;
             panelHeader.Name = "panelHeader";
-            panelHeader.Padding = new Padding(Services.Dialogs.DialogService.RIGHT_PANE_PADDING, 10, Services.Dialogs.DialogService.RIGHT_PANE_PADDING, 10);
+            panelHeader.Padding = new Padding(PADDING, 10, PADDING, 10);
             panelHeader.Controls.Add(labelCaption);
             panelHeader.Controls.Add(labelClose);
             panelContent.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             panelContent.Dock = DockStyle.Fill;
             panelContent.Name = "panelContent";
-            panelContent.Padding = new Padding(Services.Dialogs.DialogService.RIGHT_PANE_PADDING);
+            panelContent.Padding = new Padding(PADDING);
             Controls.Add(panelContent);
             Controls.Add(panelHeader);
             BackColor = Theme.RightPaneColor;
