@@ -9,7 +9,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraMap;
-using EkipConnect.Controls.Comtrade;
 using EkipConnect.Helpers;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraDiagram;

@@ -6,16 +6,12 @@ using DevExpress.Utils.MVVM;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using EkipConnect.Helpers;
-using EkipConnect.Json.Error;
-using EkipConnect.Memory;
 using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services;
 using EkipConnect.Services.Notification;
-using EkipConnect.Services.Notification.PopupTimer;
 using EkipConnect.Services.Profiling;
-using EkipConnect.Services.Repositories;
 
 namespace EkipConnect.Modules.Tools.InterfaceProtection
 {
