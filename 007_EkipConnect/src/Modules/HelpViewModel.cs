@@ -7,7 +7,7 @@ namespace EkipConnect.Modules
     /// </summary>
     public class HelpViewModel : ViewModelBase
     {
-        const string defaultPageAddress = "https://docs.example/clever-manual?disableAppBar=true";
+        private static string defaultPageAddress => Properties.Settings.Default.ManualAddress;
 
         private PopoutForm _popOutForm;
         private string _pageAddress;
@@ -78,8 +78,9 @@ namespace EkipConnect.Modules
             }
         }
 
-        public void PopOutForm(string pageAddress = defaultPageAddress)
+        public void PopOutForm(string pageAddress = null)
         {
+            pageAddress = pageAddress ?? defaultPageAddress;
             if (HasPopoutForm)
             {
                 // Only one pop-out is kept at a time: the previous one is closed before a new one

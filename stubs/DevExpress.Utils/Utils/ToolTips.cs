@@ -147,13 +147,21 @@ namespace DevExpress.Utils
 		public bool KeepWhileHovered { get; set; }
 		public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 		public event EventHandler<ToolTipControllerShowEventArgs> BeforeShow;
+		/// <summary>A click on the control while its tip shows a link (&lt;href=...&gt;) follows that link.</summary>
+		public event EventHandler<DevExpress.XtraEditors.HyperlinkClickEventArgs> HyperlinkClick;
+		string shownText;
 
 		/// <summary>Watches the mouse over a control (controls with a ToolTipController property call this).</summary>
 		public void AddClientControl(Control control)
 		{
 			if (control == null || !controls.Add(control)) return;
 			control.MouseMove += OnMouseMove;
-			control.MouseLeave += (s, e) => { lastObject = null; tip.Hide(control); };
+			control.MouseLeave += (s, e) => { lastObject = null; shownText = null; tip.Hide(control); };
+			control.MouseClick += (s, e) =>
+			{
+				var m = System.Text.RegularExpressions.Regex.Match(shownText ?? "", "<href=([^>]*)>(.*?)</href>");
+				if (m.Success) HyperlinkClick?.Invoke(this, new DevExpress.XtraEditors.HyperlinkClickEventArgs { Link = m.Groups[1].Value, Text = m.Groups[2].Value });
+			};
 		}
 		public void RemoveClientControl(Control control)
 		{
@@ -179,6 +187,7 @@ namespace DevExpress.Utils
 			var show = new ToolTipControllerShowEventArgs { ToolTip = text, Title = title, SelectedControl = control };
 			BeforeShow?.Invoke(this, show);
 			tip.ToolTipTitle = show.Title ?? "";
+			shownText = show.ToolTip;
 			if (string.IsNullOrEmpty(show.ToolTip)) tip.Hide(control); else tip.Show(show.ToolTip, control, location);
 		}
 

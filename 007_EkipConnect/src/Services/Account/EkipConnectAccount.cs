@@ -18,12 +18,14 @@ namespace EkipConnect.Services.Account
             set { Properties.Settings.Default.AuthenticationJwtToken = value; Properties.Settings.Default.Save(); }
         }
 
+        private static string baseAddress => Properties.Settings.Default.BaseAddressAuthService.TrimEnd('/');
+
         public bool Login()
         {
             var loginViewModel = new LoginViewModel()
             {
-                StartUrl = new System.Uri("https://auth-service.example"),
-                EndUrl = new System.Uri("https://auth-service.example/full-logged-in")
+                StartUrl = new System.Uri(baseAddress),
+                EndUrl = new System.Uri($"{baseAddress}/full-logged-in")
             };
             return login(loginViewModel);
         }
@@ -35,7 +37,7 @@ namespace EkipConnect.Services.Account
 
             var logoutViewModel = new LogoutViewModel()
             {
-                LogoutUrl = "https://auth-service.example/auth/logout",
+                LogoutUrl = $"{baseAddress}/auth/logout",
                 EndHostAddress = new System.Uri("https://login.microsoftonline.com")
             };
             logout(logoutViewModel);

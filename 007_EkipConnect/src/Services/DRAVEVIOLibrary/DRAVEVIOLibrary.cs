@@ -127,17 +127,17 @@ namespace EkipConnect.Services.DRAVEVIOLibrary
     }
     public static class DRAVEVIOLibrary
     {
-        private const string ekipConnectZipQuery = @"https://library.example/Download.aspx?DocumentID=1SDC20011X3000&LanguageCode=en&DocumentPartId=&Action=printURL";
+        private static string ekipConnectZipQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC20011X3000&LanguageCode=en&DocumentPartId=&Action=printURL";
 
-        private const string ekipConnectTitleQuery = @"https://library.example/Download.aspx?DocumentID=1SDC20011X3000&LanguageCode=en&DocumentPartId=&Action=printTitle";
+        private static string ekipConnectTitleQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC20011X3000&LanguageCode=en&DocumentPartId=&Action=printTitle";
 
-        private const string gardetixFirmwareZipQuery = @"https://library.example/Download.aspx?DocumentID=1SDC200011X0030&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
+        private static string gardetixFirmwareZipQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC200011X0030&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
 
-        private const string gardetixAlternativeFirmwareZipQuery = @"https://library.example/Download.aspx?DocumentID=1SDC200011X0040&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
+        private static string gardetixAlternativeFirmwareZipQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC200011X0040&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
 
-        private const string vittuoneFirmwareZipQuery = @"https://library.example/Download.aspx?DocumentID=1SDC200011X0100&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
+        private static string vittuoneFirmwareZipQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC200011X0100&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
 
-        private const string finlandFirmwareZipQuery = @"https://library.example/Download.aspx?DocumentID=1SDC200011X0050&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
+        private static string finlandFirmwareZipQuery => Properties.Settings.Default.BaseAddressLibrary.TrimEnd('/') + @"/Download.aspx?DocumentID=1SDC200011X0050&LanguageCode=en&DocumentPartId=&Action=PrintUrl";
 
         public static string EkipConnectZipUrl { get; private set; } = null;
         public static Version EkipConnectVersion { get; private set; } = null;
