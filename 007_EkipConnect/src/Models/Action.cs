@@ -4,7 +4,6 @@ using System.Linq;
 using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 using EkipConnect.Properties;
-using EkipConnect.Resources.Helpers;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Logging;
 

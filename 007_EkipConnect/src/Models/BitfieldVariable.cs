@@ -31,7 +31,7 @@ namespace EkipConnect.Models
                 // LittleEndian
                 MapItem.Registers.SelectMany(x => BitConverter.GetBytes(x)) :
                 // BigEndian
-                MapItem.Registers.Reverse().SelectMany(x => BitConverter.GetBytes(x))).ToArray();
+                Enumerable.Reverse(MapItem.Registers).SelectMany(x => BitConverter.GetBytes(x))).ToArray();
 
             var bitArray = new BitArray(data);
 

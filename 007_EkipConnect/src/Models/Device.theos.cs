@@ -496,7 +496,7 @@ namespace EkipConnect.Models
                 ok = ModbusMap.Read(readMapItems.Union(readVariableMapItems1)) && ok;
 
                 // read registers for variables pollType==pollWhenValid
-                var pollVariableMapItems2 = pollVariables.Where(x => x.PollType == PollType.PollWhenValid && x.Valid).Select(x => x.MapItem);
+                var pollVariableMapItems2 = pollVariables.Where(x => x.PollType == PollType.PollIfValid && x.Valid).Select(x => x.MapItem);
                 var readVariableMapItems2 = pollVariableMapItems2.Where(x => firstPoll || x.Access == AccessType.ReadOnly);
                 ok = ModbusMap.Read(readVariableMapItems2) && ok;
 

@@ -70,7 +70,7 @@ namespace EkipConnect.Models
                 Winking = winkRule.Verified;
             }
 
-            // A map without BUS_STATUS gives Undefined, which is distinct from Unarmed.
+            // A map without BUS_STATUS gives Undefined, which is distinct from Local.
             var busRule = RuleGroup.GetRuleByTag("BUS_STATUS");
             if (busRule == null)
             {
@@ -79,8 +79,8 @@ namespace EkipConnect.Models
             }
             
             BusStatus = busRule.Verified ?
-                BreakerBusStatus.Armed :
-                BreakerBusStatus.Unarmed;
+                BreakerBusStatus.Remote :
+                BreakerBusStatus.Local;
             return success;
         }
 

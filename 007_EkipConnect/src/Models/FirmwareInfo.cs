@@ -1,4 +1,3 @@
-using EkipConnect.Services.Firmware;
 using System;
 using System.Collections.Generic;
 using System.Linq;

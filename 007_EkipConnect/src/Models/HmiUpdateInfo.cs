@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using BootProtocolInfo = EkipConnect.Services.Firmware.IBootProtocol.BootProtocolInfo;
 
 namespace EkipConnect.Models
 {

@@ -365,7 +365,12 @@ namespace EkipConnect.Models
         AllowRead = 0x01,
         AllowWrite = 0x02,
         ForceWrite = 0x04,
-        Inherit = 0x80
+        Inherit = 0x80,
+        // The descriptor's export and fwupdate values (NONE, RO, RW, RW+; anything else is Undefined).
+        ReadOnly = AllowRead,
+        ReadWrite = AllowRead | AllowWrite,
+        PlusReadWrite = AllowRead | AllowWrite | ForceWrite,
+        Undefined = Inherit
     }
 
     /// <summary>

@@ -6,11 +6,6 @@ using System.Threading;
 
 namespace EkipConnect.Models
 {
-    /// <summary>
-    /// Raised on the UI thread after each poll function run, carrying the boolean result.
-    /// </summary>
-    public delegate void PollFunctionCompletedHandler(object sender, PollFunctionCompletedEventArgs e);
-
     public class PollFunctionCompletedEventArgs
     {
         public PollFunctionCompletedEventArgs(bool result)

@@ -1,4 +1,3 @@
-using EkipConnect.Services.Firmware;
 using System.Collections.ObjectModel;
 using EkipConnect.Helpers;
 

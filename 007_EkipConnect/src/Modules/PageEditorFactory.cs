@@ -975,12 +975,12 @@ namespace EkipConnect.Modules
         {
             var control = new DateEditSync();
 
-            control.Properties.Mask.EditMask = variable.Format == DateTimeFormat.Full
+            control.Properties.Mask.EditMask = variable.Format == DateTimeFormat.DateAndTime
                 ? "dd MMMM yyyy HH:mm:ss"
                 : (variable.Format == DateTimeFormat.DateOnly ? "dd MMMM yyyy" : "HH:mm:ss");
             // Calendar time editing is enabled for the full and time-only formats and disabled for
             // date-only.
-            control.Properties.CalendarTimeEditing = variable.Format == DateTimeFormat.Full ||
+            control.Properties.CalendarTimeEditing = variable.Format == DateTimeFormat.DateAndTime ||
                 variable.Format == DateTimeFormat.TimeOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             control.Properties.AllowMouseWheel = false;
 

@@ -2400,9 +2400,9 @@ namespace EkipConnect.Services.Parsing
 
             //datetimeformat
             if (xdatetime.Element("datetimeformat") != null)
-                variable.Format = (xdatetime.Element("datetimeformat").Value == "FORMAT_ONLY_DATE" ? DateTimeFormat.OnlyDate :
-                                    xdatetime.Element("datetimeformat").Value == "FORMAT_ONLY_TIME" ? DateTimeFormat.OnlyTime :
-                                    DateTimeFormat.DateTime);
+                variable.Format = (xdatetime.Element("datetimeformat").Value == "FORMAT_ONLY_DATE" ? DateTimeFormat.DateOnly :
+                                    xdatetime.Element("datetimeformat").Value == "FORMAT_ONLY_TIME" ? DateTimeFormat.TimeOnly :
+                                    DateTimeFormat.DateAndTime);
 
             //registro
             if (xdatetime.Element("usemilliseconds") != null)

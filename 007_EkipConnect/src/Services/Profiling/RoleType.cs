@@ -14,6 +14,13 @@ namespace EkipConnect.Services.Profiling
         /// </summary>
         None = 0x0,
 
+        /// <summary>
+        /// No protection of its own: a map node with it takes its parent's.
+        /// </summary>
+        Unspecified = None,
+
+        Undefined = None,
+
         [Image(Path = @"Users.User-64.png")]
         [DisplayResource("UserDisplay", "Resources")]
         [DescriptionResource("UserDescription", "Resources")]

@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using EkipConnect.Helpers;
+
+namespace EkipConnect.Models
+{
+    /// <summary>
+    /// The simulation export of a connected device (Tools, Import/Export).
+    /// </summary>
+    public static class SimulationExport
+    {
+        /// <summary>
+        /// Reads every page of the device and saves what was read as a simulation of it.
+        /// </summary>
+        public static async Task ExportFile(this SimulationSerializer serializer, Device device, string filename, IProgress<ProgressInfo> progress)
+        {
+            var simulated = new SimulatedDevice { SlaveId = device.SlaveId };
+            var pages = device.ModbusMap.Pages.ToList();
+            for (var i = 0; i < pages.Count; i++)
+            {
+                var page = pages[i];
+                progress?.Report(new ProgressInfo { Progress = i * 100 / Math.Max(pages.Count, 1), Description = page.Name });
+                await Task.Run(() => page.Read()).ConfigureAwait(false);
+                foreach (var mapItem in page.Variables.Select(x => x.MapItem))
+                    copy(mapItem, simulated);
+            }
+
+            foreach (var mapItem in device.ModbusMap.DeviceInfo.VariableGroup.Variables.Select(x => x.MapItem)
+                .Concat(device.ModbusMap.Identification.VariableGroup.Variables.Select(x => x.MapItem)))
+                copy(mapItem, simulated);
+
+            serializer.Serialize(simulated, filename);
+            progress?.Report(new ProgressInfo { Progress = 100 });
+        }
+
+        private static void copy(MapItem mapItem, SimulatedDevice simulated)
+        {
+            for (var j = 0; j < mapItem.Length && mapItem.Address + j < SimulatedDevice.RegisterCount; j++)
+                simulated.ModbusMap[mapItem.Address + j] = mapItem.DeviceRegisters[j];
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EkipConnect.Models
+{
+    public class UnsignedVariable : NumberVariable
+    {
+        protected override bool Signed => false;
+    }
+}
