@@ -1,4 +1,3 @@
-using EkipConnect.Language;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 

@@ -1,6 +1,5 @@
 namespace EkipConnect.Models.CustomLogic
 {
-    using Core.Resources.Translations;
 
     /// <summary>
     /// Class for storing memory occupation

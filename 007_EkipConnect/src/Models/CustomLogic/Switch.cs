@@ -1,7 +1,7 @@
 namespace EkipConnect.Models.CustomLogic
 {
     /// <summary>
-    /// Two-pin element whose On/Off state raises change notification through SetProperty.
+    /// Two-pin element whose Open/Closed state raises change notification through SetProperty.
     /// </summary>
     public class Switch : Bipole
     {
@@ -23,11 +23,11 @@ namespace EkipConnect.Models.CustomLogic
         }
 
         /// <summary>
-        /// Flips On to Off; any other state, including the default, becomes On.
+        /// Flips Closed to Open; any other state, including the default, becomes Closed.
         /// </summary>
         public void Toggle()
         {
-            Status = Status == SwitchStatus.On ? SwitchStatus.Off : SwitchStatus.On;
+            Status = Status == SwitchStatus.Closed ? SwitchStatus.Open : SwitchStatus.Closed;
         }
     }
 }

@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using EkipConnect.Helpers;
+using EkipConnect.Models.Breakers.Signalling;
+using EkipConnect.Models.CustomLogic;
+using EkipConnect.Models.Signalling;
+using EkipConnect.Modules.Tools.CustomLogic;
+using Xunit;
+
+namespace EkipConnect.Tools.Tests
+{
+    /// <summary>
+    /// Puts the test device's descriptor (with a custom_logic section) among the custom device
+    /// descriptors for the tests of this class, and takes it away after.
+    /// </summary>
+    public class CustomLogicDescriptor : IDisposable
+    {
+        public const string DeviceId = "CL-TEST";
+        private readonly string _path = Path.Combine(PathHelper.DeviceDescriptorCustomPath, "tools-tests-custom-logic.xml");
+
+        public CustomLogicDescriptor()
+        {
+            Directory.CreateDirectory(PathHelper.DeviceDescriptorCustomPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CustomLogicDevice.xml"), _path, true);
+        }
+
+        public void Dispose() => File.Delete(_path);
+    }
+
+    public class CustomLogicTests : IClassFixture<CustomLogicDescriptor>, IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "tools-tests-" + Guid.NewGuid());
+
+        public CustomLogicTests()
+        {
+            Directory.CreateDirectory(_folder);
+        }
+
+        public void Dispose() => Directory.Delete(_folder, true);
+
+        /// <summary>
+        /// DI1 AND NOT PSA, delayed 500 ms on, drives Q1; PSA's programmable status and Q1's
+        /// physical output are set, DI1 has an alias.
+        /// </summary>
+        private static Project newProject()
+        {
+            var project = new Project(CustomLogicDescriptor.DeviceId) { Name = "Feeder" };
+            var rule = new Rule { Name = "Trip lamp" };
+            project.Rules.Add(rule);
+            var repository = project.InfoRepository;
+
+            var di1 = CustomLogicModelFactory.CreateNode(repository.InputSignals.First(x => x.Mnemonic == "DI1"));
+            var psa = CustomLogicModelFactory.CreateNode(repository.InputSignals.First(x => x.Mnemonic == "PSA"));
+            var and = (Operator)CustomLogicModelFactory.CreateNode(repository.Operators.First(x => x.Name == "AND"));
+            var delay = (Operator)CustomLogicModelFactory.CreateNode(repository.Operators.First(x => x.Name == "Delay"));
+            var q1 = CustomLogicModelFactory.CreateNode(repository.OutputSignals.First(x => x.Mnemonic == "Q1"));
+            foreach (var node in new[] { di1, psa, and, delay, q1 })
+                rule.Nodes.Add(node);
+
+            rule.Connections.Add(new Connection { BeginPin = di1.OutputPin, EndPin = and.InputPins[0] });
+            rule.Connections.Add(new Connection { BeginPin = psa.OutputPin, EndPin = and.InputPins[1] });
+            and.InputPins[1].Negated = true;
+            rule.Connections.Add(new Connection { BeginPin = and.OutputPin, EndPin = delay.InputPins[0] });
+            rule.Connections.Add(new Connection { BeginPin = delay.OutputPin, EndPin = q1.InputPins[0] });
+            delay.Properties["On"].Value = 500;
+
+            ((Signal)di1).Alias = "Door";
+            var status = project.ProjectSettings.ProgrammableStatusSettings.Single();
+            status.Trigger = "0x0001";
+            status.DelayOn = 1.5;
+            status.Set = true;
+            var output = project.ProjectSettings.PhysicalOutputSettings.Single();
+            output.DigitalOutputFullName = project.DeviceInfo.DigitalOutputsForCustomLogic.Single().FullName;
+            output.ContactType = ContactType.NormallyClosed;
+            output.Set = true;
+            return project;
+        }
+
+        [Fact]
+        public void ProjectSavesLoadsAndCompilesToTheSameProgram()
+        {
+            var system = new SystemProject { Name = "Plant", FolderPath = Path.Combine(_folder, "Plant") };
+            var project = newProject();
+            system.Projects.Add(project);
+            var program = project.GetProgram();
+
+            Assert.Equal("DI1 A1 PSA A2! AND D1 DON:1F4 DLY SET_Q1", program);
+            Assert.Equal("Signalling module", project.Resources.Single().Label);
+            Assert.True(CustomLogicFile.Save(system));
+
+            var loaded = CustomLogicFile.Open(Path.Combine(_folder, "Plant.cl"));
+
+            var reloaded = loaded.Projects.Single();
+            Assert.Equal("Feeder", reloaded.Name);
+            Assert.Equal(project.Id, reloaded.Id);
+            Assert.Equal(program, reloaded.GetProgram());
+            Assert.Equal("Door", reloaded.InfoRepository.InputSignals.First(x => x.Mnemonic == "DI1").Alias);
+            var status = reloaded.ProjectSettings.ProgrammableStatusSettings.Single();
+            Assert.True(status.Set);
+            Assert.Equal("0x0001", status.Trigger);
+            Assert.Equal(1.5, status.DelayOn);
+            var output = reloaded.ProjectSettings.PhysicalOutputSettings.Single();
+            Assert.True(output.Set);
+            Assert.Equal("K51 Output 1", output.DigitalOutputFullName);
+            Assert.Equal(ContactType.NormallyClosed, output.ContactType);
+            Assert.Equal(500, reloaded.Rules.Single().Nodes.OfType<DelayOperator>().Single().DelayOn);
+        }
+
+        [Fact]
+        public void UploadedProgramDownloadsBackIntoRules()
+        {
+            var device = new FakeCustomLogicDevice();
+            var project = newProject();
+            ProjectCompiler.UploadLogic(project, device, null, CancellationToken.None);
+            ProjectSerializer.UploadSettings(project, device, null, CancellationToken.None);
+
+            var other = new Project(CustomLogicDescriptor.DeviceId);
+            ProjectCompiler.DownloadLogic(other, device, null, CancellationToken.None);
+            ProjectSerializer.DownloadSettings(other, device, null, CancellationToken.None);
+
+            Assert.Equal("DI1 A1 PSA A2! AND D1 DON:1F4 DLY SET_Q1", device.Program);
+            var rule = other.Rules.Single();
+            Assert.Equal(5, rule.Nodes.Count);
+            Assert.Equal(4, rule.Connections.Count);
+            Assert.True(rule.Nodes.OfType<AndOperator>().Single().InputPins[1].Negated);
+            Assert.Equal(device.Program, other.GetProgram());
+            Assert.Equal(9, rule.InstructionCount);
+            Assert.Equal("K51 Output 1", other.ProjectSettings.PhysicalOutputSettings.Single().DigitalOutputFullName);
+            Assert.Equal("0x0001", other.ProjectSettings.ProgrammableStatusSettings.Single().Trigger);
+        }
+
+        [Fact]
+        public void SimulatedRuleFollowsItsInputs()
+        {
+            var project = newProject();
+            var rule = project.Rules.Single();
+            var and = rule.Nodes.OfType<AndOperator>().Single();
+            var di1 = rule.Nodes.OfType<InputSignal>().First(x => x.Mnemonic == "DI1");
+            var psa = rule.Nodes.OfType<InputSignal>().First(x => x.Mnemonic == "PSA");
+
+            di1.Value = true;
+            Assert.True(and.Value);
+            psa.Value = true;
+            Assert.False(and.Value);
+        }
+
+        [Fact]
+        public void ProgramWithAnUnknownInstructionIsRejected()
+        {
+            var project = newProject();
+
+            Assert.Throws<InvalidDataException>(() => project.SetProgram("DI1 A1 XYZ"));
+            Assert.Throws<InvalidDataException>(() => project.SetProgram("A1 AND SET_Q1"));
+            Assert.Equal("Trip lamp", project.Rules.Single().Name);
+        }
+
+        [Fact]
+        public void ProjectOfADeviceWithoutCustomLogicIsRejected()
+        {
+            var xproject = ProjectSerializer.ProjectToXml(newProject());
+            xproject.Element("device_id").Value = "NO-SUCH-DEVICE";
+
+            Assert.Throws<InvalidDataException>(() => ProjectSerializer.xmlToProject(xproject));
+        }
+
+        private class FakeCustomLogicDevice : ICustomLogicProvider
+        {
+            public string Program;
+            public string Settings;
+            public DigitalInputCollection DigitalInputs => null;
+            public DigitalOutputCollection DigitalOutputs => null;
+            public bool CustomLogicAvailable => true;
+            public bool CustomLogicEnabled { get; set; }
+            public string DownloadSettings(IProgress<LoadProgress> progress, CancellationToken token) => Settings;
+            public void UploadSettings(string xml, IProgress<LoadProgress> progress, CancellationToken token) => Settings = xml;
+            public string DownloadPlcProgram(IProgress<LoadProgress> progress, CancellationToken token) => Program;
+            public void UploadPlcProgram(string xml, IProgress<LoadProgress> progress, CancellationToken token) => Program = xml;
+        }
+    }
+}
