@@ -1,18 +1,11 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models.Breakers.Signalling;
-using EkipConnect.Models.Commands.UpTrip;
-using EkipConnect.Models.Commands.UpTripComm;
-using EkipConnect.Models.Commands.UpTripComm.InterventionCommands;
-using EkipConnect.Models.Commands.UpTripComm.ProtectionsCommands;
-using EkipConnect.Models.Commands.UpTripComm.SignallingCommands;
-using EkipConnect.Models.Commands.UpTripComm.SignallingCommands.PreSignaling;
 using EkipConnect.Models.Signalling;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Commands = EkipConnect.Models.Commands.UpTripCommV2;
 
 namespace EkipConnect.Models.InterfaceProtection
 {

@@ -217,7 +217,7 @@ namespace EkipConnect.Models.InterfaceProtection
         /// <summary>
         /// Accesso al modulo Synchrocheck del dispositivo
         /// </summary>
-        protected EkipConnect.Models.Breakers.Synchrocheck synchrocheck
+        protected Synchrocheck synchrocheck
         {
             get
             {

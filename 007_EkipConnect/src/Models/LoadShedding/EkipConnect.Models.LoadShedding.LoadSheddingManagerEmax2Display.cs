@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EkipConnect.Helpers;
 using EkipConnect.Models.LoadControl;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Services.Imaging;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Reporting;
 

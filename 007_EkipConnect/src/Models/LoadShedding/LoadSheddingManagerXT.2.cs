@@ -1,8 +1,6 @@
 using EkipConnect.Helpers;
-using EkipConnect.Models.Breakers.Monitoring;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.LoadControl;
-using EkipConnect.Models.NetworkGraph;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Logging;
 using System;

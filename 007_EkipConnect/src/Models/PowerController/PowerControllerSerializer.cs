@@ -2,7 +2,6 @@ using EkipConnect.Helpers;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.LoadControl;
 using EkipConnect.Models.Signalling;
-using EkipConnect.Models.Units;
 using System;
 using System.Linq;
 using System.Text;

@@ -1,7 +1,5 @@
 using System.Linq;
 using EkipConnect.Helpers;
-using EkipConnect.Modbus.Entities;
-using EkipConnect.Modbus.Map;
 
 namespace EkipConnect.Models.Testing
 {
