@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 using EkipConnect.Models;
 using EkipConnect.Models.M4M;
-using EkipConnect.Models.Sylk;
 using EkipConnect.Services.Logging;
 using EkipConnect.Resources.Localization;
 
