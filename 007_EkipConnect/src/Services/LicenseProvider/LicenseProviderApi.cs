@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
-using EkipConnect.ApplicationManager;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Resources;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using EkipConnect.BusinessLogic;
 
 namespace EkipConnect.Models.Service.Diana
 {

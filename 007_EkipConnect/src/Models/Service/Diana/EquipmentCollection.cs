@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using EkipConnect.BusinessLogic;
 using EkipConnect.Models.Service;
 
 namespace EkipConnect.Models.Service.Diana
