@@ -2,8 +2,7 @@
 // BaseAddressApiDevice setting, here /smartvision/api, and its web app at BaseAddressWebApp,
 // /smartvision) and for the hub publishing service that Modules/SmartVision/HubConfigurator calls at
 // the host root (/publishers/...).
-// - GET /smartvision/api/plants: the signed-in user's plants (SmartVisionApi.CheckToken): none are
-//   kept here; a token from the cloud sign-in (SignIn.cs) gets 200, any other 401.
+// - /smartvision/api/plants...: the plants and maintenance records (Plants.cs).
 // - POST /publishers/uploaddatagathering and uploaddatagatheringv2: keeps a hub's data gathering
 //   file (base64 of its UTF-8 text) under its serial number and password, and answers it back.
 // - POST /publishers/getdatagathering: the kept file, base64, for the hub's serial and password.
@@ -30,13 +29,8 @@ namespace WebServices
         public static void Map(WebApplication app, Tokens tokens)
         {
             app.MapGet("/smartvision", () => Results.Content(
-                "<html><body><h3>Cloud web app (stand-in)</h3><p>No plants are kept here.</p>" +
+                "<html><body><h3>Cloud web app (stand-in)</h3><p><a href=\"/smartvision/plants\">Plants</a></p>" +
                 "<p><a href=\"/smartvision/auth/ekipconnect/\">Sign in</a></p></body></html>", "text/html"));
-
-            app.MapGet("/smartvision/api/plants", (HttpContext c) =>
-                tokens.Check(Tokens.Bearer(c.Request), Tokens.SmartVisionAudience) != null
-                    ? Results.Json(Array.Empty<object>())
-                    : Results.Unauthorized());
 
             app.MapPost("/publishers/uploaddatagathering", (JsonElement body) => upload(body));
             app.MapPost("/publishers/uploaddatagatheringv2", (JsonElement body) => upload(body));

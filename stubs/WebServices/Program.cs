@@ -1,6 +1,6 @@
 // Stand-in for the web services the program calls, all in one process on 127.0.0.1 (port 5080 unless
 // --port says otherwise): the sign-in sites (SignIn.cs), the role manager with the licence provider
-// and the notification manager (RoleManager.cs), the cloud API (Cloud.cs), and the update and
+// and the notification manager (RoleManager.cs), the cloud API (Cloud.cs, Plants.cs), and the update and
 // document site, the manual and the marketplace pages (Library.cs).
 //
 //   dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll --user NAME --password PASSWORD
@@ -91,6 +91,7 @@ namespace WebServices
             LicenseProvider.Map(app);
             NotificationManager.Map(app, options);
             Cloud.Map(app, tokens);
+            Plants.Map(app, tokens);
             Library.Map(app, options);
 
             app.Run();

@@ -4,7 +4,6 @@ using EkipConnect.Models.Marketplace;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Account;
 using EkipConnect.Services.LicenseProvider;
-using EkipConnect.Services.Manager;
 using EkipConnect.Services.Message;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Telemetering;

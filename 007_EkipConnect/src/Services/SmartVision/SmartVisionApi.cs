@@ -15,7 +15,7 @@ namespace EkipConnect.Services.SmartVision
     /// sign-in state and the token check are here; the plant, device and maintenance calls are not
     /// written yet.
     /// </summary>
-    public static class SmartVisionApi
+    public static partial class SmartVisionApi
     {
         static SmartVisionApi()
         {

@@ -1,6 +1,5 @@
 using EkipConnect.Models.Service.Diana;
 using EkipConnect.Services.SmartVision;
-using EkipConnect.ViewModels;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -83,9 +82,9 @@ namespace EkipConnect.Modules.Service.Diana
                 if (deviceMaintenance.InSync && deviceMaintenance.UploadStatus != MaintenanceUploadStatus.Completed)
                 {
                     var result = await SmartVisionApi.GetMaintenanceUploadStatus(deviceMaintenance.PlantId, deviceMaintenance.Rmo, deviceMaintenance.SapId).ConfigureAwait(true);
-                    // A None result leaves the stored status and local file untouched, so an empty
+                    // An Unknown result leaves the stored status and local file untouched, so an empty
                     // online answer never overwrites a known status.
-                    if (result != MaintenanceUploadStatus.None)
+                    if (result != MaintenanceUploadStatus.Unknown)
                     {
                         deviceMaintenance.UploadStatus = result;
                         // Saves right after each change, so devices updated before a failed call

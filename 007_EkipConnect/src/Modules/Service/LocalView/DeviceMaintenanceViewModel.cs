@@ -1,6 +1,5 @@
 using EkipConnect.Models.Service.Diana;
 using EkipConnect.Services.Logging;
-using EkipConnect.Services.Network;
 
 namespace EkipConnect.Modules.Service.LocalView
 {

@@ -1,12 +1,10 @@
 using System.Windows.Forms;
 using EkipConnect.Models.Service.Diana;
-using EkipConnect.Services.Network;
 using DevExpress.XtraBars;
 using System.Threading.Tasks;
 using System.Net;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Helpers;
-using EkipConnect.Models.Service.Diana.Request;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.LocalView;
 

@@ -1,6 +1,5 @@
 using System.Net;
 using EkipConnect.Models.Service.Diana;
-using EkipConnect.Services.Network;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using System.Threading.Tasks;

@@ -36,7 +36,7 @@ namespace EkipConnect.Modules.Service.LocalView
 
         public override string Title
         {
-            get { return $@"<color={Helpers.ColorHelper.HexConverter(Services.Theming.ThemeManager.Theme.Color)}>Local View</color>"; }
+            get { return $@"<color={Helpers.ColorHelper.HexConverter(ThemeManager.Theme.Color)}>Local View</color>"; }
         }
 
         public override string Description

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Linq;
+using EkipConnect.Models.Service.Diana;
+using Xunit;
+
+namespace EkipConnect.Service.Tests
+{
+    /// <summary>
+    /// A maintenance record is kept on disk as the plant's plant.xml and one folder per device
+    /// record, and read back grouped by its RMO.
+    /// </summary>
+    public class MaintenanceRecordTests : IDisposable
+    {
+        private readonly string _user = "test-" + Guid.NewGuid().ToString("N");
+
+        public MaintenanceRecordTests()
+        {
+            SerializationManager.Username = _user;
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(SerializationManager.DianaPath))
+                Directory.Delete(SerializationManager.DianaPath, true);
+        }
+
+        [Fact]
+        public void A_plant_with_a_maintenance_is_written_and_read_back()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            maintenance.DeviceMaintenances.Add(new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) });
+            maintenance.DeviceMaintenances.Add(new DeviceMaintenance { EquipmentId = "E2", SerialNumber = "SN200", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 2, 1) });
+
+            SerializationManager.WriteLocal(maintenance, false);
+
+            var read = SerializationManager.ReadLocalPlants(false).Single();
+            Assert.Equal("North Substation", read.Name);
+            var readMaintenance = read.Maintenances.Single();
+            Assert.Equal(maintenance.RMO, readMaintenance.RMO);
+            Assert.Same(read, readMaintenance.Plant);
+            Assert.Equal(new[] { "SN100", "SN200" }, readMaintenance.DeviceMaintenances.Select(x => x.SerialNumber).OrderBy(x => x));
+            // The earliest device record dates the maintenance.
+            Assert.Equal(new DateTime(2026, 2, 1), readMaintenance.StartDate);
+        }
+
+        [Fact]
+        public void A_maintenance_with_an_uploaded_record_can_no_longer_be_deleted()
+        {
+            var maintenance = new Maintenance();
+            var record = new DeviceMaintenance();
+            maintenance.DeviceMaintenances.Add(record);
+            Assert.True(maintenance.AllowDelete);
+            Assert.True(maintenance.AllowUpload);
+
+            record.InSync = true;
+
+            Assert.False(maintenance.AllowDelete);
+            Assert.False(maintenance.AllowUpload);
+        }
+    }
+}
