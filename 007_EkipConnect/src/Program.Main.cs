@@ -33,9 +33,9 @@ namespace EkipConnect
             Application.ThreadException += (s, e) => NotifyException(e.Exception);
             AppDomain.CurrentDomain.UnhandledException += (s, e) => NotifyException(e.ExceptionObject as Exception);
 
+            // The main window makes itself Program.MainForm as it is built.
             using (var mainForm = new MainForm())
             {
-                MainForm = mainForm;
                 Application.Run(mainForm);
             }
         }

@@ -27,7 +27,6 @@ namespace EkipConnect.Tests
 					SynchronizationContext.SetSynchronizationContext(Program.UiContext);
 					using (var form = new MainForm())
 					{
-						Program.MainForm = form;
 						form.Show();
 						Application.DoEvents();
 						shownModule = descendants(form).OfType<ModuleBase>().Single(x => x.Parent != null).GetType();

@@ -22,6 +22,10 @@ namespace EkipConnect.Modules
 
         public MainForm()
         {
+            // The dialog, message and notification services take the main window as their owner
+            // the first time they are used, which may already happen while the window is built.
+            Program.MainForm = this;
+
             // Init sets the culture, so it runs before the localized controls are built.
             _viewModel = new ApplicationViewModel();
             _viewModel.Init();
