@@ -17,8 +17,13 @@ namespace EkipConnect
         [STAThread]
         public static void Main()
         {
+            // Styles, text rendering and the exception mode are fixed once a control exists, and
+            // the synchronization context below makes one.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => NotifyException(e.Exception);
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => NotifyException(e.ExceptionObject as Exception);
 
             // The first thing that may log is the main form's view model, so the context is in
             // place before it is created.
@@ -28,10 +33,6 @@ namespace EkipConnect
             // The program's own skins, so that ThemeManager's SetSkinStyle finds them by name.
             SkinManager.Default.RegisterAssembly(typeof(EkipConnect3Skins).Assembly);
             SkinManager.EnableFormSkins();
-
-            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-            Application.ThreadException += (s, e) => NotifyException(e.Exception);
-            AppDomain.CurrentDomain.UnhandledException += (s, e) => NotifyException(e.ExceptionObject as Exception);
 
             // The main window makes itself Program.MainForm as it is built.
             using (var mainForm = new MainForm())
