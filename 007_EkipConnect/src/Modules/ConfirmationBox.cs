@@ -68,8 +68,20 @@ namespace EkipConnect.Modules
             set
             {
                 _buttonsType = value;
-                button2.Visible = value == ConfirmationBoxButtonsType.OkCancel || value == ConfirmationBoxButtonsType.YesNo;
+                button2.Visible = hasTwoButtons;
+                placeButtons();
             }
+        }
+
+        private bool hasTwoButtons => _buttonsType == ConfirmationBoxButtonsType.OkCancel || _buttonsType == ConfirmationBoxButtonsType.YesNo;
+
+        /// <summary>
+        /// Right-aligned: button 2, when there is one, at the right edge and button 1 beside it.
+        /// </summary>
+        private void placeButtons()
+        {
+            button2.Location = new Point(panelButtons.Width - button2.Width, 4);
+            button1.Location = new Point(hasTwoButtons ? button2.Left - button1.Width - 8 : panelButtons.Width - button1.Width, 4);
         }
 
         public ConfirmationBoxImageType ImageType
@@ -163,11 +175,7 @@ namespace EkipConnect.Modules
             button2.Name = "button2";
             panelButtons.Controls.Add(button1);
             panelButtons.Controls.Add(button2);
-            panelButtons.Resize += (s, e) =>
-            {
-                button2.Location = new Point(panelButtons.Width - button2.Width, 4);
-                button1.Location = new Point(button2.Visible ? button2.Left - button1.Width - 8 : panelButtons.Width - button1.Width, 4);
-            };
+            panelButtons.Resize += (s, e) => placeButtons();
             Controls.Add(panelButtons);
             Controls.Add(pictureImage);
             ResumeLayout(false);
