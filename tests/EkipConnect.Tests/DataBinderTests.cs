@@ -1,4 +1,8 @@
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 using EkipConnect.Modules;
 using Xunit;
@@ -11,6 +15,7 @@ namespace EkipConnect.Tests
 		{
 			private string _hostName;
 
+			[Display(GroupName = "grpConnection", Caption = "Host", ControlType = typeof(TextEdit), ControlName = "txtHostName", BindToProperty = "Text")]
 			public string HostName
 			{
 				get => _hostName;
@@ -53,6 +58,30 @@ namespace EkipConnect.Tests
 				text.Text = "b";
 
 				Assert.Equal("a", model.HostName);
+			}
+		}
+
+		[Fact]
+		public void DisplayAttributesBuildAnEditorThatBindsToTheModel()
+		{
+			// As the module views do: LayoutBuilder fills the named groups, then DataBinder binds by attribute.
+			var model = new Model { HostName = "127.0.0.1" };
+			using (var form = new Form())
+			{
+				var layout = new LayoutControl { Dock = DockStyle.Fill };
+				form.Controls.Add(layout);
+				var group = layout.Root.AddGroup("Connection");
+				group.Name = "grpConnection";
+				form.Show();
+
+				LayoutBuilder.Build(new LayoutGroup[] { group }, model);
+				DataBinder.Bind(layout.GetAllControls(), model);
+
+				var edit = layout.GetAllControls().OfType<TextEdit>().Single(x => x.Name == "txtHostName");
+				Assert.Equal("127.0.0.1", edit.Text);
+
+				edit.Text = "192.168.1.5";
+				Assert.Equal("192.168.1.5", model.HostName);
 			}
 		}
 	}

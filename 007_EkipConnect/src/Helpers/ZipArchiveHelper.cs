@@ -21,7 +21,7 @@ namespace EkipConnect.Helpers
         /// without preserveFolders the entries' folders are dropped and all files land in the
         /// folder itself.
         /// </summary>
-        public static void ExtractFilesToDirectory(ZipArchive archive, string destinationDirectory, bool preserveFolders)
+        public static void ExtractFilesToDirectory(this ZipArchive archive, string destinationDirectory, bool preserveFolders)
         {
             foreach (var entry in archive.Entries)
             {

@@ -10,7 +10,7 @@ using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Resources.Localization;
 using System;
-using static EkipConnect.Helpers.DataBinder;
+using static EkipConnect.Modules.DataBinder;
 using DevExpress.XtraLayout.Utils;
 
 namespace EkipConnect.Modules.SmartVision
