@@ -3,8 +3,8 @@ using System.Threading;
 namespace EkipConnect.Helpers
 {
     /// <summary>
-    /// What a progress dialog shows while a task runs: the percentage and texts of the last
-    /// ProgressInfo reported, and whether the task may be cancelled through CancellationTokenSource.
+    /// What a progress dialog or bar shows: a percentage with a caption and a description, and
+    /// whether the running work may be cancelled through CancellationTokenSource.
     /// </summary>
     public class ProgressViewModel : NotifyPropertyChangedBase
     {
@@ -40,7 +40,7 @@ namespace EkipConnect.Helpers
         public CancellationTokenSource CancellationTokenSource { get; set; }
 
         /// <summary>
-        /// Back to the start before the model is shown for another task.
+        /// Back to the start, ready for the next run.
         /// </summary>
         public void Reset()
         {
