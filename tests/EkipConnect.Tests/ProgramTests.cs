@@ -1,0 +1,186 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EkipConnect.Helpers;
+using EkipConnect.Modules;
+using EkipConnect.Modules.Options;
+using EkipConnect.Modules.RightBar;
+using EkipConnect.Resources.Localization;
+using EkipConnect.Services.Notification;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+	using Settings = EkipConnect.Properties.Settings;
+
+	/// <summary>
+	/// The program's own jobs: options, sign-in, notifications and the update check, each through
+	/// the view or view model the program shows, against sites the tests run.
+	/// </summary>
+	public class ProgramTests
+	{
+		private static void waitFor(Func<bool> condition)
+		{
+			var watch = Stopwatch.StartNew();
+			while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.True(condition());
+		}
+
+		/// <summary>
+		/// Shows the dialog, closing it after 20 s so that a dialog that never ends fails the test.
+		/// </summary>
+		private static DialogResult showDialog(Form dialog)
+		{
+			using (var timer = new System.Windows.Forms.Timer { Interval = 20000 })
+			{
+				timer.Tick += (s, e) => { timer.Stop(); dialog.Close(); };
+				timer.Start();
+				return dialog.ShowDialog();
+			}
+		}
+
+		private static T find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+		[Fact]
+		public void OptionsChangedAreSavedAndShownAgainAfterARestart()
+		{
+			try
+			{
+				using (var options = new OptionsControl())
+				{
+					var tcp = options.Pages.OfType<TcpScanOptions>().Single();
+					find<CheckEdit>(tcp, "chkUseRange").Checked = true;
+					find<TextEdit>(tcp, "txtRangeFirst").Text = "127.0.0.1";
+					find<TextEdit>(tcp, "txtRangeLast").Text = "127.0.0.3";
+					find<SpinEdit>(tcp, "spinTimeout").Value = 1500;
+					var general = options.Pages.OfType<GeneralOptions>().Single();
+					find<ComboBoxEdit>(general, "cmbLanguage").SelectedIndex = 1;
+					options.SaveOptions();
+					Assert.Contains("next start", find<LabelControl>(options, "lblSaved").Text);
+				}
+
+				Settings.Default.Reload();
+				Assert.Equal(1500, Settings.Default.TcpTimeout);
+				Assert.Equal("zh-CN", Settings.Default.Culture);
+				Assert.Equal(new[] { "127.0.0.1", "127.0.0.2", "127.0.0.3" }, SettingsHelper.HostNameCollection);
+
+				using (var options = new OptionsControl())
+				{
+					var tcp = options.Pages.OfType<TcpScanOptions>().Single();
+					Assert.Equal("127.0.0.3", find<TextEdit>(tcp, "txtRangeLast").Text);
+					Assert.Equal(1500m, find<SpinEdit>(tcp, "spinTimeout").Value);
+				}
+			}
+			finally
+			{
+				Settings.Default.Reset();
+				Settings.Default.Save();
+			}
+		}
+
+		[Fact]
+		public void SignInEndsWithTheTokenOfTheEndPage()
+		{
+			using (var site = new LocalSite(request => request.Url.AbsolutePath == "/"
+				? LocalSite.Redirect("/full-logged-in?token=header.payload.signature")
+				: LocalSite.Text(request.Url.AbsolutePath == "/full-logged-in" ? "header.payload.signature" : "", request.Url.AbsolutePath == "/full-logged-in" ? 200 : 404)))
+			{
+				var viewModel = new LoginViewModel { StartUrl = new Uri(site.BaseAddress + "/"), EndUrl = new Uri(site.BaseAddress + "/full-logged-in") };
+				using (var dialog = new LoginDialog { ViewModel = viewModel })
+				{
+					Assert.Equal(DialogResult.OK, showDialog(dialog));
+				}
+				Assert.Equal("header.payload.signature", viewModel.Token);
+
+				var plain = new LoginViewModel { StartUrl = viewModel.StartUrl, EndUrl = viewModel.EndUrl, IsTokenPlainText = true };
+				using (var dialog = new LoginDialog { ViewModel = plain })
+				{
+					Assert.Equal(DialogResult.OK, showDialog(dialog));
+				}
+				Assert.Equal("header.payload.signature", plain.Token);
+			}
+		}
+
+		[Fact]
+		public void SignInSiteOutOfReachEndsWithItsReason()
+		{
+			string address;
+			using (var site = new LocalSite(request => LocalSite.Text("")))
+			{
+				address = site.BaseAddress;
+			}
+			var viewModel = new LoginViewModel { StartUrl = new Uri(address + "/"), EndUrl = new Uri(address + "/full-logged-in") };
+			using (var dialog = new LoginDialog { ViewModel = viewModel })
+			{
+				Assert.Equal(DialogResult.Cancel, showDialog(dialog));
+			}
+			Assert.Null(viewModel.Token);
+			Assert.Contains(address, viewModel.Message);
+		}
+
+		[Fact]
+		public void UpdateCheckAnswersUpToDateWhenTheLibraryHasNoNewerVersion()
+		{
+			using (var site = new LocalSite(request => request.Url.AbsolutePath == "/Download.aspx" && request.QueryString["Action"] == "printTitle"
+				? LocalSite.Text("EkipConnect 0.0.0")
+				: LocalSite.Text("", 404)))
+			{
+				Settings.Default["BaseAddressLibrary"] = site.BaseAddress;
+				try
+				{
+					var viewModel = new DownloadEkipConnectViewModel();
+					viewModel.CheckForUpdate();
+					waitFor(() => viewModel.Description == SharedLocals.RightBarUpToDate);
+					Assert.True(viewModel.CheckVisible);
+					Assert.False(viewModel.DownloadVisible);
+				}
+				finally
+				{
+					Settings.Default.Reload();
+				}
+			}
+		}
+
+		[Fact]
+		public void NotificationFromTheNotificationManagerIsShownAndMarkedRead()
+		{
+			string json = "[{\"id\":\"n-42\",\"topic\":{\"id\":\"general\",\"name\":\"General\"},\"title\":\"Maintenance\",\"body\":\"Service on Sunday.\"," +
+				$"\"validityStartDate\":\"{DateTime.UtcNow.AddHours(-1):yyyy-MM-ddTHH:mm:ssZ}\",\"validityEndDate\":\"{DateTime.UtcNow.AddDays(1):yyyy-MM-ddTHH:mm:ssZ}\"," +
+				"\"targets\":[{\"id\":\"t-1\",\"type\":\"All\",\"value\":\"\"}]}]";
+			using (var site = new LocalSite(request => request.Url.AbsolutePath.EndsWith("/notifications/applications/YOUR_APP_ID") ? LocalSite.Text(json) : LocalSite.Text("", 404)))
+			{
+				Program.UiContext = new SynchronizationContext();
+				global::EkipConnect.Settings.DigitalManager.AppSettings.Default["BaseAddressNotificationManager"] = site.BaseAddress + "/notificationmanager/";
+				try
+				{
+					NotificationManager.Initialize();
+					using (var viewModel = new NotificationsViewModel())
+					using (var control = new NotificationsControl { ViewModel = viewModel })
+					{
+						waitFor(() => viewModel.Notifications.Length == 1);
+						var item = viewModel.Notifications[0];
+						Assert.Equal("Maintenance", item.Title);
+						Assert.Equal(1, viewModel.UnreadCount);
+
+						viewModel.Acknowledge(item);
+						Assert.Equal(0, viewModel.UnreadCount);
+						Settings.Default.Reload();
+						Assert.Contains("n-42", Settings.Default.AcknolwledgeNotifications);
+					}
+				}
+				finally
+				{
+					Settings.Default.Reset();
+					Settings.Default.Save();
+				}
+			}
+		}
+	}
+}
