@@ -175,7 +175,7 @@ namespace EkipConnect.Modules
         /// Returns 0 when the property has no MaxLength attribute. A null PropertyInfo, for example
         /// from a renamed property, makes the attribute lookup throw.
         /// </summary>
-        private int getMaxLength(PropertyInfo pi)
+        private int getMaxLength(System.Reflection.PropertyInfo pi)
         {
             var attr = (MaxLengthAttribute)Attribute.GetCustomAttribute(pi, typeof(MaxLengthAttribute));
 
@@ -199,10 +199,10 @@ namespace EkipConnect.Modules
                 DialogService.ShowFlyoutDialog(DialogType.NewRole, viewModel);
 
                 // Any result other than Success or Fail, such as a cancel, shows no notification.
-                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Success)
+                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Ok)
                     NotificationService.ShowNotification(EkipConnect.Resources.Localization.SharedLocals.RoleRequestSuccess, NotificationType.Success);
 
-                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Fail)
+                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Error)
                     NotificationService.ShowNotification(EkipConnect.Resources.Localization.SharedLocals.RoleRequestFail, NotificationType.Error);
 
                 // The right pane is hidden whatever the outcome.
@@ -222,10 +222,10 @@ namespace EkipConnect.Modules
 
                 DialogService.ShowFlyoutDialog(DialogType.RenewRole, viewModel);
 
-                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Success)
+                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Ok)
                     NotificationService.ShowNotification(EkipConnect.Resources.Localization.SharedLocals.RoleRequestSuccess, NotificationType.Success);
 
-                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Fail)
+                if (viewModel.Result == EkipConnect.Modules.Profiling.RoleRequestResult.Error)
                     NotificationService.ShowNotification(EkipConnect.Resources.Localization.SharedLocals.RoleRequestFail, NotificationType.Error);
 
                 DialogService.HideRightPane();

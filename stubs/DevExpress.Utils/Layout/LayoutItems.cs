@@ -278,6 +278,7 @@ namespace DevExpress.XtraLayout
 		public RowDefinition() { }
 		public RowDefinition(SizeType sizeType) { this.sizeType = sizeType; }
 		public RowDefinition(double height, SizeType sizeType) { this.height = height; this.sizeType = sizeType; }
+		public RowDefinition(SizeType sizeType, double height) : this(height, sizeType) { }
 		public SizeType SizeType { get { return sizeType; } set { sizeType = value; Changed?.Invoke(); } }
 		public double Height { get { return height; } set { height = value; Changed?.Invoke(); } }
 	}

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using EkipConnect.Services.DigitalManaging;
-using EkipConnect.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

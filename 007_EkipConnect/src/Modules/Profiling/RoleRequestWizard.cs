@@ -1,4 +1,5 @@
 using EkipConnect.Helpers;
+using EkipConnect.Services.Profiling;
 using System;
 using System.ComponentModel;
 using System.Drawing;
