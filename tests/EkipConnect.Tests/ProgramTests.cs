@@ -148,38 +148,92 @@ namespace EkipConnect.Tests
 			}
 		}
 
+		private static readonly string notificationJson = "[{\"id\":\"n-42\",\"topic\":{\"id\":\"general\",\"name\":\"General\"},\"title\":\"Maintenance\",\"body\":\"Service on Sunday.\"," +
+			$"\"validityStartDate\":\"{DateTime.UtcNow.AddHours(-1):yyyy-MM-ddTHH:mm:ssZ}\",\"validityEndDate\":\"{DateTime.UtcNow.AddDays(1):yyyy-MM-ddTHH:mm:ssZ}\"," +
+			"\"targets\":[{\"id\":\"t-1\",\"type\":\"All\",\"value\":\"\"}]}]";
+
+		private static string lastRoleRequest;
+
+		/// <summary>
+		/// The role and notification managers the tests run: the program takes their addresses
+		/// once, at its first call, so one site serves every test of this class.
+		/// </summary>
+		private static readonly LocalSite cloud = startCloud();
+
+		private static LocalSite startCloud()
+		{
+			var site = new LocalSite(request =>
+			{
+				if (request.Url.AbsolutePath == "/notificationmanager/api/v2/notifications/applications/YOUR_APP_ID")
+					return LocalSite.Text(notificationJson);
+				if (request.HttpMethod == "POST" && request.Url.AbsolutePath.StartsWith("/rolemanager/api/v2/roleRequests/applications/YOUR_APP_ID/roles/"))
+				{
+					using (var reader = new System.IO.StreamReader(request.InputStream))
+						lastRoleRequest = request.Url.AbsolutePath + " " + reader.ReadToEnd();
+					return LocalSite.Text("{}");
+				}
+				return LocalSite.Text("", 404);
+			});
+			global::EkipConnect.Settings.DigitalManager.AppSettings.Default["BaseAddressNotificationManager"] = site.BaseAddress + "/notificationmanager/";
+			global::EkipConnect.Settings.DigitalManager.AppSettings.Default["BaseAddressRoleManager"] = site.BaseAddress + "/rolemanager/";
+			return site;
+		}
+
 		[Fact]
 		public void NotificationFromTheNotificationManagerIsShownAndMarkedRead()
 		{
-			string json = "[{\"id\":\"n-42\",\"topic\":{\"id\":\"general\",\"name\":\"General\"},\"title\":\"Maintenance\",\"body\":\"Service on Sunday.\"," +
-				$"\"validityStartDate\":\"{DateTime.UtcNow.AddHours(-1):yyyy-MM-ddTHH:mm:ssZ}\",\"validityEndDate\":\"{DateTime.UtcNow.AddDays(1):yyyy-MM-ddTHH:mm:ssZ}\"," +
-				"\"targets\":[{\"id\":\"t-1\",\"type\":\"All\",\"value\":\"\"}]}]";
-			using (var site = new LocalSite(request => request.Url.AbsolutePath.EndsWith("/notifications/applications/YOUR_APP_ID") ? LocalSite.Text(json) : LocalSite.Text("", 404)))
+			Assert.NotNull(cloud);
+			Program.UiContext = new SynchronizationContext();
+			try
 			{
-				Program.UiContext = new SynchronizationContext();
-				global::EkipConnect.Settings.DigitalManager.AppSettings.Default["BaseAddressNotificationManager"] = site.BaseAddress + "/notificationmanager/";
-				try
+				NotificationManager.Initialize();
+				using (var viewModel = new NotificationsViewModel())
+				using (var control = new NotificationsControl { ViewModel = viewModel })
 				{
-					NotificationManager.Initialize();
-					using (var viewModel = new NotificationsViewModel())
-					using (var control = new NotificationsControl { ViewModel = viewModel })
-					{
-						waitFor(() => viewModel.Notifications.Length == 1);
-						var item = viewModel.Notifications[0];
-						Assert.Equal("Maintenance", item.Title);
-						Assert.Equal(1, viewModel.UnreadCount);
+					waitFor(() => viewModel.Notifications.Length == 1);
+					var item = viewModel.Notifications[0];
+					Assert.Equal("Maintenance", item.Title);
+					Assert.Equal(1, viewModel.UnreadCount);
 
-						viewModel.Acknowledge(item);
-						Assert.Equal(0, viewModel.UnreadCount);
-						Settings.Default.Reload();
-						Assert.Contains("n-42", Settings.Default.AcknolwledgeNotifications);
-					}
+					viewModel.Acknowledge(item);
+					Assert.Equal(0, viewModel.UnreadCount);
+					Settings.Default.Reload();
+					Assert.Contains("n-42", Settings.Default.AcknolwledgeNotifications);
 				}
-				finally
-				{
-					Settings.Default.Reset();
-					Settings.Default.Save();
-				}
+			}
+			finally
+			{
+				Settings.Default.Reset();
+				Settings.Default.Save();
+			}
+		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task RoleRequestIsSentOnlyWhenEveryFieldIsValid()
+		{
+			Assert.NotNull(cloud);
+			using (var viewModel = new EkipConnect.Modules.Profiling.RoleRequestWizardViewModel())
+			{
+				var request = viewModel.RoleRequest;
+				request.Email = "user@example.com";
+				request.Name = "Ada";
+				request.Surname = "Lovelace";
+				request.Company = "Plant Ltd";
+				request.Address = "1 Main Street";
+				request.Country = "IT";
+				request.Phone = "+39 02 1234";
+				request.RoleId = "service-role";
+				request.DeviceFamilies = "Emax2";
+
+				Assert.False(viewModel.IsPropertyValid("RequestReason"));
+				Assert.NotEmpty(viewModel.GetPropertyErrors("RequestReason"));
+				Assert.False(await viewModel.TryRequestRole());
+				Assert.Null(lastRoleRequest);
+
+				request.RequestReason = "Commissioning";
+				Assert.True(await viewModel.TryRequestRole());
+				Assert.StartsWith("/rolemanager/api/v2/roleRequests/applications/YOUR_APP_ID/roles/service-role ", lastRoleRequest);
+				Assert.Contains("\"company\":\"Plant Ltd\"", lastRoleRequest);
 			}
 		}
 	}
