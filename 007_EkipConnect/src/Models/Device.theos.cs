@@ -171,9 +171,9 @@ namespace EkipConnect.Models
 
         public BaseConfiguration Configuration => getBaseConfiguration();
 
-        public BaseInformation ReservedInformation => getBaseInformation();
+        public BaseInformation ReservedInformation => getBaseReservedInformation();
 
-        public BaseConfiguration ReservedConfiguration => getBaseConfiguration();
+        public BaseConfiguration ReservedConfiguration => getBaseReservedConfiguration();
 
         public virtual Image SmallImage => null;
         public virtual Image LargeImage => null;
