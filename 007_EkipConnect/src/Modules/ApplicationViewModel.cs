@@ -121,6 +121,9 @@ namespace EkipConnect.Modules
                 Settings.Default.NeedUpgrade = false;
                 Settings.Default.Save();
             }
+            // Under Mono a Save stores the settings never set as empty values, which the next
+            // start reads back in place of their defaults.
+            forceSettingValues();
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using DevExpress.XtraEditors;
 using EkipConnect.Resources.Localization;
@@ -33,8 +32,8 @@ namespace EkipConnect.Modules.Options
         public override void LoadOptions()
         {
             cmbLanguage.Properties.Items.Clear();
-            cmbLanguage.Properties.Items.AddRange(_cultureNames.Select(x => new CultureInfo(x)).ToArray());
-            cmbLanguage.SelectedItem = cmbLanguage.Properties.Items.Cast<CultureInfo>().FirstOrDefault(x => x.Name == Settings.Default.Culture);
+            cmbLanguage.Properties.Items.AddRange(_cultureNames);
+            cmbLanguage.SelectedItem = Settings.Default.Culture;
 
             cmbTheme.Properties.Items.Clear();
             cmbTheme.Properties.Items.AddRange(ThemeManager.Themes.Select(x => x.Name).ToArray());
@@ -47,9 +46,9 @@ namespace EkipConnect.Modules.Options
 
         public override void SaveOptions()
         {
-            if (cmbLanguage.SelectedItem is CultureInfo culture && culture.Name != Settings.Default.Culture)
+            if (cmbLanguage.SelectedItem is string culture && culture != Settings.Default.Culture)
             {
-                Settings.Default.Culture = culture.Name;
+                Settings.Default.Culture = culture;
                 RestartNeeded = true;
             }
             if (cmbTheme.SelectedItem is string theme)
