@@ -1,0 +1,55 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using EkipConnect.Models;
+using EkipConnect.Models.TruOne;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// A TruONE LCD switch (type code 171) made by the device factory, its map parsed from the
+    /// shipped descriptor and bound by the TruOne binders, read from and written to a simulation file.
+    /// </summary>
+    public class TruOneFamilyTests
+    {
+        private static string descriptor => File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "TruOneLcd.xml"));
+
+        [Fact]
+        public void TruOneLcd_BuiltFromItsDescriptor_ReadsAndWritesThroughItsModel()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var file = Path.Combine(Path.GetTempPath(), "ekip-truone-" + Guid.NewGuid() + ".xml");
+            try
+            {
+                var simulated = new SimulatedDevice { SlaveId = 171 };
+                simulated.ModbusMap[8224] = 630;
+                simulated.ModbusMap[8225] = 4;
+                new SimulationSerializer().Serialize(simulated, file);
+                var protocol = new ModbusTcpProtocol { HostName = "simulated", SimulationMode = true, SimulationFilename = file };
+
+                // As DeviceFactory.Build does, with the descriptor text taken from the build output.
+                var device = Assert.IsType<TruOneLcd>(DeviceFactory.Create(171, protocol));
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(descriptor);
+                device.BindModbusMap();
+                Assert.Same(device.Information, ((Device)device).Information);
+
+                Assert.True(device.Information.ReadProperties());
+                Assert.Equal(630, device.Information.NominalCurrent);
+                Assert.Equal(4, device.Information.PoleNumber);
+
+                device.ReservedConfiguration.NominalCurrent = 800;
+                Assert.True(device.ReservedConfiguration.WriteProperty(nameof(TruOneReservedConfiguration.NominalCurrent)));
+                Assert.Equal(800, new SimulationSerializer().Deserialize(file).ModbusMap[8459]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
