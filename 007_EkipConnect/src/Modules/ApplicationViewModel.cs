@@ -15,7 +15,6 @@ using EkipConnect.Models;
 using EkipConnect.Modules.BottomArea;
 using EkipConnect.Modules.RightBar;
 using EkipConnect.Modules.Tools.Diagnostic;
-using EkipConnect.Modules.Tools.EmbeddedAts;
 using EkipConnect.Modbus;
 using EkipConnect.Properties;
 using EkipConnect.Resources.Localization;

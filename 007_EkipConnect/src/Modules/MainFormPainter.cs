@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Paint;
 using DevExpress.Skins.XtraForm;
-using EkipConnect.Resources.Properties;
 using System.Drawing;
 
 namespace EkipConnect.Modules

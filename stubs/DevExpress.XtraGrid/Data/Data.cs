@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace DevExpress.Data
@@ -104,7 +105,8 @@ namespace DevExpress.Data.Filtering
 {
 	/// <summary>
 	/// Evaluates one expression of the criteria language for a row: [Name] reads a column, + - * / % and
-	/// comparisons work on numbers, And / Or / Not on booleans, and the Math and Logical functions are offered.
+	/// comparisons work on numbers, And / Or / Not on booleans, In (list) on values, and the Math, Logical and
+	/// Contains functions are offered. A quote inside a text literal is doubled, as the criteria language writes it.
 	/// </summary>
 	public class ExpressionEvaluator
 	{
@@ -123,7 +125,7 @@ namespace DevExpress.Data.Filtering
 		{
 			try
 			{
-				var e = new NCalc.Expression(expression, NCalc.ExpressionOptions.IgnoreCaseAtBuiltInFunctions);
+				var e = new NCalc.Expression(ToNCalc(expression), NCalc.ExpressionOptions.IgnoreCaseAtBuiltInFunctions);
 				return e.HasErrors() ? e.Error?.Message : null;
 			}
 			catch (Exception ex) { return ex.Message; }
@@ -133,10 +135,26 @@ namespace DevExpress.Data.Filtering
 		public object Evaluate(Func<string, object> getColumn)
 		{
 			var context = new NCalc.ExpressionContext { Functions = handlers };
-			var e = new NCalc.Expression(expression, context);
+			var e = new NCalc.Expression(ToNCalc(expression), context);
 			e.Options = NCalc.ExpressionOptions.IgnoreCaseAtBuiltInFunctions;
 			e.EvaluateParameter += (name, args) => args.Result = getColumn(name);
 			return e.Evaluate();
+		}
+
+		/// <summary>Text literals as NCalc reads them: a doubled quote becomes \', a backslash \\.</summary>
+		static string ToNCalc(string criteria)
+		{
+			var sb = new StringBuilder(criteria.Length);
+			bool inText = false;
+			for (int i = 0; i < criteria.Length; i++)
+			{
+				char c = criteria[i];
+				if (c == '\'' && inText && i + 1 < criteria.Length && criteria[i + 1] == '\'') { sb.Append("\\'"); i++; continue; }
+				if (c == '\'') inText = !inText;
+				else if (c == '\\' && inText) { sb.Append("\\\\"); continue; }
+				sb.Append(c);
+			}
+			return sb.ToString();
 		}
 
 		static double D(NCalc.Handlers.FunctionData d, int i) { return Convert.ToDouble(d.Evaluate(i), CultureInfo.InvariantCulture); }
@@ -153,6 +171,7 @@ namespace DevExpress.Data.Filtering
 				} },
 			{ "IsNull", d => d.Count == 1 ? (object)(d.Evaluate(0) == null) : d.Evaluate(0) ?? d.Evaluate(1) },
 			{ "IsNullOrEmpty", d => string.IsNullOrEmpty(Convert.ToString(d.Evaluate(0))) },
+			{ "Contains", d => Convert.ToString(d.Evaluate(0)).IndexOf(Convert.ToString(d.Evaluate(1)), StringComparison.CurrentCultureIgnoreCase) >= 0 },
 			{ "Power", d => Math.Pow(D(d, 0), D(d, 1)) },
 			{ "Log", d => d.Count == 1 ? Math.Log(D(d, 0)) : Math.Log(D(d, 0), D(d, 1)) },
 			{ "Atn", d => Math.Atan(D(d, 0)) },

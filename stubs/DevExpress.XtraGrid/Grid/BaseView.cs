@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid views' common base (DevExpress.XtraGrid.Views.Base): the data controller that
-// reads the grid's data source, filters rows (CustomRowFilter), sorts them (SortInfo, CustomColumnSort), computes
+// reads the grid's data source, filters rows (ActiveFilterString, CustomRowFilter), sorts them (SortInfo, CustomColumnSort), computes
 // unbound columns (UnboundExpression or CustomUnboundColumnData), keeps the focused row, and the view events.
 using System;
 using System.Collections.Generic;
@@ -193,6 +193,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		List<int> rows = new List<int>();
 		int focusedRowHandle = InvalidRowHandle;
 		readonly Dictionary<GridColumn, ExpressionEvaluator> evaluators = new Dictionary<GridColumn, ExpressionEvaluator>();
+		string activeFilterString = "";
+		ExpressionEvaluator activeFilter;
 
 		public ColumnView()
 		{
@@ -219,6 +221,35 @@ namespace DevExpress.XtraGrid.Views.Base
 		public event EventHandler HiddenEditor;
 		public event EventHandler RowCountChanged;
 		public event EventHandler ColumnFilterChanged;
+
+		/// <summary>The criteria that each row must meet to be shown, e.g. "[Kind] In ('A','B') And Contains([Text], 'x')";
+		/// empty shows every row.</summary>
+		public string ActiveFilterString
+		{
+			get { return activeFilterString; }
+			set
+			{
+				activeFilterString = value ?? "";
+				activeFilter = activeFilterString.Length == 0 ? null : new ExpressionEvaluator(activeFilterString);
+				RebuildRows();
+				ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+
+		bool MeetsFilter(int listSourceRowIndex)
+		{
+			if (activeFilter == null) return true;
+			try
+			{
+				// Enum values compare with the names the criteria's text literals give.
+				return Convert.ToBoolean(activeFilter.Evaluate(name =>
+				{
+					var value = GetListSourceRowCellValue(listSourceRowIndex, name);
+					return value is Enum ? value.ToString() : value;
+				}));
+			}
+			catch (Exception) { return false; }
+		}
 
 		public IEnumerable<GridColumn> VisibleColumns
 		{
@@ -255,7 +286,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				for (int i = 0; i < source.Count; i++)
 				{
-					var args = new RowFilterEventArgs(i, true);
+					var args = new RowFilterEventArgs(i, MeetsFilter(i));
 					CustomRowFilter?.Invoke(this, args);
 					if (args.Visible) rows.Add(i);
 				}
