@@ -1,10 +1,15 @@
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using EkipConnect.Modules.BottomArea;
 using Xunit;
 
 namespace EkipConnect.Tests
 {
 	using Settings = EkipConnect.Properties.Settings;
+	using Message = EkipConnect.Modules.BottomArea.Message;
 
 	public class ShellServicesTests
 	{
@@ -54,6 +59,42 @@ namespace EkipConnect.Tests
 			viewModel.FilterText = "port's";
 
 			Assert.Equal("[MessageType] In ('Warning','Info') And Contains([Description], 'port''s')", viewModel.ActiveFilterString);
+		}
+
+		/// <summary>
+		/// The message list shows only the messages of the levels switched on whose text holds the
+		/// filter text, in any letter case, and all of them again when every switch is on.
+		/// </summary>
+		[Fact]
+		public void MessageListShowsWhatTheFilterKeeps()
+		{
+			var viewModel = new MessageListViewModel();
+			viewModel.Messages.Add(new Message { MessageType = MessageType.Error, Description = "Port's closed" });
+			viewModel.Messages.Add(new Message { MessageType = MessageType.Warning, Description = "port's busy" });
+			viewModel.Messages.Add(new Message { MessageType = MessageType.Info, Description = "port's open" });
+			viewModel.Messages.Add(new Message { MessageType = MessageType.Warning, Description = "Scan started" });
+			using (var form = new Form())
+			{
+				var view = new MessageListView();
+				form.Controls.Add(view);
+				form.Show();
+				view.ViewModel = viewModel;
+				var gridView = (GridView)view.Controls.OfType<GridControl>().Single().MainView;
+				Assert.Equal(4, gridView.RowCount);
+
+				viewModel.ShowErrors = false;
+				viewModel.FilterText = "PORT'S";
+				Assert.Equal(new[] { "port's busy", "port's open" },
+					Enumerable.Range(0, gridView.RowCount).Select(i => (string)gridView.GetRowCellValue(i, nameof(Message.Description))));
+
+				viewModel.ShowWarnings = false;
+				viewModel.ShowMessages = false;
+				Assert.Equal(0, gridView.RowCount);
+
+				viewModel.ShowErrors = viewModel.ShowWarnings = viewModel.ShowMessages = true;
+				viewModel.FilterText = null;
+				Assert.Equal(4, gridView.RowCount);
+			}
 		}
 	}
 }
