@@ -46,7 +46,7 @@ namespace EkipConnect.Modules
             }
             else if (device is Models.M4M.M4MBase)
             {
-                return new M4M.DashboardViewModel(device as Models.M4M.M4MBase)
+                return new M4M.ViewModels.DashboardViewModel(device as Models.M4M.M4MBase)
                 {
                     Id = "Dashboard"
                 };
