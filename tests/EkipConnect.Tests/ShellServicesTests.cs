@@ -80,7 +80,8 @@ namespace EkipConnect.Tests
 				form.Show();
 				view.ViewModel = viewModel;
 				var gridView = (GridView)view.Controls.OfType<GridControl>().Single().MainView;
-				Assert.Equal(4, gridView.RowCount);
+				// The list also takes what the program logs meanwhile, so all of it is shown unfiltered.
+				Assert.Equal(viewModel.Messages.Count, gridView.RowCount);
 
 				viewModel.ShowErrors = false;
 				viewModel.FilterText = "PORT'S";
@@ -93,7 +94,7 @@ namespace EkipConnect.Tests
 
 				viewModel.ShowErrors = viewModel.ShowWarnings = viewModel.ShowMessages = true;
 				viewModel.FilterText = null;
-				Assert.Equal(4, gridView.RowCount);
+				Assert.Equal(viewModel.Messages.Count, gridView.RowCount);
 			}
 		}
 	}
