@@ -202,7 +202,7 @@ namespace EkipConnect.Models.DataViewer
 
             double[] RCBackward = new double[signal.MaxNumSamples];
             signal.Samples.Take(signal.MaxNumSamples).ToArray().CopyTo(RCBackward, 0);
-            RCBackward = RCBackward.Reverse().ToArray();
+            RCBackward = RCBackward.AsEnumerable().Reverse().ToArray();
 
             int numSamplesFlat;
             int numPeriodsInsignal = signal.Samples.Length / signal.SamplesInPeriod;
@@ -241,7 +241,7 @@ namespace EkipConnect.Models.DataViewer
             }
 
             RCBackward = Math.RemoveStartingMean(RCBackward, numSamplesFlat);
-            RCBackward = RCBackward.Reverse().ToArray();
+            RCBackward = RCBackward.AsEnumerable().Reverse().ToArray();
 
             #endregion
 
@@ -268,7 +268,7 @@ namespace EkipConnect.Models.DataViewer
             {
                 // The backward trace is searched in reverse from the end. The index found is then
                 // mapped back to forward time.
-                SignalTransition transition = getTransition(RCBackward.Reverse().ToArray(), signal.FlatEnd, signal);
+                SignalTransition transition = getTransition(RCBackward.AsEnumerable().Reverse().ToArray(), signal.FlatEnd, signal);
 
                 if (transition != null)
                 {
@@ -387,10 +387,10 @@ namespace EkipConnect.Models.DataViewer
 
                     double[] RCBackwardSpan = new double[(int)numSpans];
                     samples.Skip(start - (int)numSpans).Take((int)numSpans).ToArray().CopyTo(RCBackwardSpan, 0);
-                    RCBackwardSpan = RCBackwardSpan.Reverse().ToArray();
+                    RCBackwardSpan = RCBackwardSpan.AsEnumerable().Reverse().ToArray();
                     RCBackwardSpan = Math.Integrate(RCBackwardSpan, signal.SamplingFrequency, 0.0);
                     RCBackwardSpan = Math.Scale(RCBackwardSpan, -1.0 * signal.ScaleFactor);
-                    RCBackwardSpan = RCBackwardSpan.Reverse().ToArray();
+                    RCBackwardSpan = RCBackwardSpan.AsEnumerable().Reverse().ToArray();
 
                     for (int j = 0; j < numSpans; j++)
                     {

@@ -4,6 +4,7 @@ using EkipConnect.Services.Profiling;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
 using static EkipConnect.Models.DataLogging.HeaderInfo;
 
 namespace EkipConnect.Models.DataViewer

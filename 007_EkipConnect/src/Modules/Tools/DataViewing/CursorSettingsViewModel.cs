@@ -1,4 +1,3 @@
-using EkipConnect.Helpers.Analysis;
 using System;
 using System.Collections.Generic;
 using System.Linq;

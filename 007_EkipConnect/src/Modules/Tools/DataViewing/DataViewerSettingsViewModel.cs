@@ -1,4 +1,3 @@
-using EkipConnect.Helpers.Analysis;
 
 namespace EkipConnect.Modules.Tools.DataViewing
 {

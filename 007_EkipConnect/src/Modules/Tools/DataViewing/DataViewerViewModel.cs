@@ -1,7 +1,6 @@
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.Analysis;
 using EkipConnect.Models.DataViewer;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Message;

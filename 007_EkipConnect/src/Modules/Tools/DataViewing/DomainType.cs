@@ -1,0 +1,8 @@
+namespace EkipConnect.Modules.Tools.DataViewing
+{
+    public enum DomainType
+    {
+        Time,
+        Frequency
+    }
+}
