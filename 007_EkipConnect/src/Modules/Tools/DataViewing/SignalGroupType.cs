@@ -10,6 +10,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
         Voltage,
         Raw,
         Composite,
-        Digital
+        Digital,
+        Undefined
     }
 }

@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using System.Linq;
+
+namespace EkipConnect.Modules.Tools.DataViewing
+{
+    /// <summary>
+    /// The signals of a domain; the string indexer finds one by name, null when there is none.
+    /// </summary>
+    public class SignalViewModelCollection : BindingList<SignalViewModelBase>
+    {
+        public SignalViewModelBase this[string name] => this.FirstOrDefault(x => x.Name == name);
+    }
+}
