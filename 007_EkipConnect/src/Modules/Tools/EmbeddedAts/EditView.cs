@@ -1,0 +1,84 @@
+using System.Windows.Forms;
+
+namespace EkipConnect.Modules.Tools.EmbeddedAts
+{
+    /// <summary>
+    /// Edit page: the template's settings, a breaker chooser for each role, and the save and back
+    /// commands.
+    /// </summary>
+    public class EditView : ChildView
+    {
+        private readonly Label _titleLabel = new Label { Dock = DockStyle.Top, Height = 40 };
+        private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
+        private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+        private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        private EditViewModel _viewModel;
+
+        public EditView()
+        {
+            Controls.Add(_settingsGrid);
+            Controls.Add(_rolesPanel);
+            Controls.Add(_titleLabel);
+            Controls.Add(_commandsPanel);
+            addCommand("Save as...", () => _viewModel.SaveAs());
+            addCommand("Save", () => _viewModel.Save());
+            addCommand("Back", () => _viewModel.Back());
+        }
+
+        public EditViewModel ViewModel
+        {
+            get => _viewModel;
+            set
+            {
+                if (_viewModel != value)
+                {
+                    _viewModel = value;
+                    if (_viewModel != null)
+                        _viewModel.TemplateChanged += (s, e) => InitView();
+                    InitView();
+                }
+            }
+        }
+
+        public override void InitView()
+        {
+            _rolesPanel.Controls.Clear();
+            _titleLabel.Text = _viewModel?.Template?.Name;
+            _settingsGrid.SelectedObject = _viewModel?.TemplateViewModel;
+            if (_viewModel == null)
+                return;
+
+            foreach (RoleAssociationViewModel association in _viewModel.RoleAssociations)
+            {
+                var comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
+                fillBreakers(comboBox, association);
+                association.AvailableBreakersChanged += (s, e) => fillBreakers(comboBox, association);
+                comboBox.SelectedIndexChanged += (s, e) =>
+                    association.ChangeSerialNumber(comboBox.SelectedIndex <= 0 ? null : (string)comboBox.SelectedItem);
+                _rolesPanel.Controls.Add(new Label { Text = association.Role.Name, AutoSize = true });
+                _rolesPanel.Controls.Add(comboBox);
+            }
+        }
+
+        /// <summary>
+        /// The first entry is empty and clears the role's breaker.
+        /// </summary>
+        private static void fillBreakers(ComboBox comboBox, RoleAssociationViewModel association)
+        {
+            comboBox.Items.Clear();
+            comboBox.Items.Add(string.Empty);
+            foreach (var breaker in association.AvailableBreakers)
+                comboBox.Items.Add(breaker.SerialNumber);
+            if (association.BreakerSerialNumber != null && !comboBox.Items.Contains(association.BreakerSerialNumber))
+                comboBox.Items.Add(association.BreakerSerialNumber);
+            comboBox.SelectedItem = association.BreakerSerialNumber ?? string.Empty;
+        }
+
+        private void addCommand(string text, System.Action action)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += (s, e) => { if (_viewModel != null) action(); };
+            _commandsPanel.Controls.Add(button);
+        }
+    }
+}
