@@ -2,10 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils.Animation;
 using DevExpress.XtraEditors;
-using EkipConnect.Modules.Tools.LoadShedding.AdaptiveLoadShedding;
-using EkipConnect.Modules.Tools.LoadShedding.BasicLoadShedding;
-using EkipConnect.Modules.Tools.LoadShedding.PredictiveLoadShedding;
-using EkipConnect.Modules.Tools.LoadShedding.SupervisingLoadShedding;
 
 namespace EkipConnect.Modules.Tools.LoadShedding
 {

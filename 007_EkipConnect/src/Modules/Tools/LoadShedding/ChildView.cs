@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+using EkipConnect.Resources.Localization;
+
+namespace EkipConnect.Modules.Tools.LoadShedding
+{
+    /// <summary>
+    /// A page of the load shedding tool. LoadSheddingView calls OnLoad after the page is docked;
+    /// configurator pages share the load list and the commands built here.
+    /// </summary>
+    public class ChildView : UserControl
+    {
+        protected readonly FlowLayoutPanel commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        protected readonly DataGridView loadsGrid = new DataGridView
+        {
+            Dock = DockStyle.Fill,
+            AllowUserToAddRows = false,
+            AllowUserToDeleteRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+            MultiSelect = false
+        };
+
+        public ChildView()
+        {
+            Controls.Add(loadsGrid);
+            Controls.Add(commandsPanel);
+        }
+
+        public virtual void OnLoad()
+        {
+        }
+
+        protected Button addCommand(string text, Action action)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += (s, e) => action();
+            commandsPanel.Controls.Add(button);
+            return button;
+        }
+
+        /// <summary>
+        /// The grid shows the fifteen load slots; the commands act on the configuration and on the
+        /// selected load, and the configurator panel shows while the view model asks for it.
+        /// </summary>
+        protected void bindConfigurator(ConfiguratorViewModel viewModel, Control configurator)
+        {
+            loadsGrid.DataSource = viewModel.Loads;
+            loadsGrid.SelectionChanged += (s, e) =>
+                viewModel.SelectedLoad = loadsGrid.CurrentRow?.DataBoundItem as LoadControl.LoadViewModel;
+
+            var enabledCheck = new CheckBox { Text = SharedLocals.Enabled, AutoSize = true };
+            enabledCheck.DataBindings.Add(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled), false, DataSourceUpdateMode.OnPropertyChanged);
+            commandsPanel.Controls.Add(enabledCheck);
+
+            addCommand("+", viewModel.AddLoad);
+            addCommand("-", () => viewModel.RemoveLoad(viewModel.SelectedLoad));
+            addCommand("...", () => viewModel.ShowLoadSettings(viewModel.SelectedLoad));
+            addCommand(SharedLocals.SaveReport, viewModel.ShowReport);
+            addCommand("Save", viewModel.SaveProject);
+            var transferButton = addCommand(SharedLocals.Transfer, async () => await viewModel.Transfer());
+            transferButton.DataBindings.Add(nameof(Button.Enabled), viewModel, nameof(viewModel.TransferEnabled), false, DataSourceUpdateMode.Never);
+
+            configurator.Dock = DockStyle.Right;
+            configurator.Width = 420;
+            configurator.DataBindings.Add(nameof(Visible), viewModel, nameof(viewModel.ConfiguratorVisible), false, DataSourceUpdateMode.Never);
+            Controls.Add(configurator);
+        }
+    }
+}
