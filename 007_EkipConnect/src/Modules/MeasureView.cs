@@ -1,0 +1,124 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraBars.Docking2010.Views.Widget;
+using EkipConnect.Helpers;
+using EkipConnect.Modules._3T;
+
+namespace EkipConnect.Modules
+{
+    /// <summary>
+    /// Measures tile of the monitoring area: one widget per child panel of the view model, placed
+    /// on a table by the child's row, column and spans.
+    /// </summary>
+    public class MeasureView : ThemedControl
+    {
+        private MeasuresViewModelBase _viewModel;
+        private IContainer components;
+        private DocumentManager documentManager1;
+        private WidgetView widgetView1;
+
+        public MeasureView()
+        {
+            InitializeComponent();
+        }
+
+        public MeasuresViewModelBase ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                if (_viewModel != value)
+                {
+                    _viewModel = value;
+                    onSetViewModel();
+                }
+            }
+        }
+
+        private void onSetViewModel()
+        {
+            widgetView1.Documents.Clear();
+            widgetView1.Rows.Clear();
+            widgetView1.Columns.Clear();
+            if (_viewModel == null)
+                return;
+            var children = _viewModel.Children.OfType<MeasuresChildViewModel>().ToList();
+            // The table is as large as the furthest span of the children, one star unit a cell.
+            var rows = children.Select(x => x.RowIndex + System.Math.Max(1, x.RowSpan)).DefaultIfEmpty(1).Max();
+            var columns = children.Select(x => x.ColumnIndex + System.Math.Max(1, x.ColumnSpan)).DefaultIfEmpty(1).Max();
+            for (var i = 0; i < rows; i++)
+                widgetView1.Rows.Add(new RowDefinition());
+            for (var i = 0; i < columns; i++)
+                widgetView1.Columns.Add(new ColumnDefinition());
+            foreach (var child in children)
+            {
+                var doc = (Document)widgetView1.AddDocument(createControl(child));
+                doc.Caption = child.Caption;
+                doc.RowIndex = child.RowIndex;
+                doc.ColumnIndex = child.ColumnIndex;
+                doc.RowSpan = System.Math.Max(1, child.RowSpan);
+                doc.ColumnSpan = System.Math.Max(1, child.ColumnSpan);
+            }
+        }
+
+        /// <summary>
+        /// The panels that have a view of their own get it; any other panel lists its values.
+        /// </summary>
+        private Control createControl(MeasuresChildViewModel viewModel)
+        {
+            if (viewModel is _3T1MeasuresViewModel)
+                return new _3T1View() { ViewModel = viewModel as _3T1MeasuresViewModel };
+            if (viewModel is _3T2MeasuresViewModel)
+                return new _3T2View() { ViewModel = viewModel as _3T2MeasuresViewModel };
+            if (viewModel is MeasureValueViewModel)
+                return new MeasureValueView() { ViewModel = viewModel as MeasureValueViewModel };
+            return createValueList(viewModel);
+        }
+
+        /// <summary>
+        /// A read-only property list of the panel, refreshed whenever the panel reports a change.
+        /// </summary>
+        internal static Control createValueList(ViewModelBase viewModel)
+        {
+            var grid = new PropertyGrid()
+            {
+                SelectedObject = viewModel,
+                HelpVisible = false,
+                ToolbarVisible = false,
+                PropertySort = PropertySort.NoSort,
+                Enabled = false
+            };
+            viewModel.PropertyChanged += (s, e) =>
+            {
+                if (!grid.IsDisposed)
+                    grid.InvokeOnUiThreadIfRequired(grid.Refresh);
+            };
+            return grid;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            documentManager1 = new DocumentManager(components);
+            widgetView1 = new WidgetView(components);
+            documentManager1.ContainerControl = this;
+            documentManager1.View = widgetView1;
+            documentManager1.ViewCollection.AddRange(new DevExpress.XtraBars.Docking2010.Views.BaseView[] { widgetView1 });
+            widgetView1.DocumentProperties.AllowClose = false;
+            widgetView1.DocumentProperties.AllowMaximize = false;
+            widgetView1.DocumentSpacing = 20;
+            widgetView1.LayoutMode = LayoutMode.TableLayout;
+            Name = "MeasureView";
+            Size = new System.Drawing.Size(900, 600);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                components?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
