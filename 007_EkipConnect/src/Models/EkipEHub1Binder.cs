@@ -1,5 +1,3 @@
-using EkipConnect.Models.Gateway.Bit;
-using EkipConnect.Models.Gateway.General;
 using EkipConnect.Models.Gateway.Signalling;
 using EkipConnect.Protocol;
 using EkipConnect.Utils;

@@ -1,3 +1,4 @@
+using EkipConnect.Models.Gateway.Signalling;
 using System;
 
 namespace EkipConnect.Models
