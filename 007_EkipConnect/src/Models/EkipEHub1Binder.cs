@@ -1,6 +1,4 @@
 using EkipConnect.Models.Gateway.Signalling;
-using EkipConnect.Protocol;
-using EkipConnect.Utils;
 using System;
 
 namespace EkipConnect.Models
