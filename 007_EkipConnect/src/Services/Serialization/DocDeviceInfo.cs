@@ -12,7 +12,17 @@ namespace EkipConnect.Services.Serialization
         public List<DocProtectionInfo> Protections { get; } = new List<DocProtectionInfo>();
     }
 
-    public class DocDeviceInfoCollection : List<DocDeviceInfo> { }
+    /// <summary>
+    /// BindingList, so the import wizard's filter page hears when the view model refills it.
+    /// </summary>
+    public class DocDeviceInfoCollection : System.ComponentModel.BindingList<DocDeviceInfo>
+    {
+        public void AddRange(IEnumerable<DocDeviceInfo> items)
+        {
+            foreach (DocDeviceInfo item in items)
+                Add(item);
+        }
+    }
 
     /// <summary>
     /// One protection of a DOC design; a null setting is absent from the file and leaves the

@@ -20,7 +20,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
         /// Starts as Cancel so a wizard closed before any download reports that outcome rather than
         /// success or error.
         /// </summary>
-        private CompletionInfo _completionInfo = new CompletionInfo(kind: CompletionKind.Cancel);
+        private CompletionInfo _completionInfo = new CompletionInfo(completionKind: CompletionKind.Cancel);
 
         private CancellationTokenSource _cts;
 
@@ -143,15 +143,15 @@ namespace EkipConnect.Modules.Tools.DataLogging
                 // Serialize runs only after Download finishes without throwing, so a stopped or
                 // failed download never writes the file.
                 Channel.Serialize(_fileName);
-                _completionInfo = new CompletionInfo(kind: CompletionKind.Success);
+                _completionInfo = new CompletionInfo(completionKind: CompletionKind.Success);
             }
             catch (OperationCanceledException)
             {
-                _completionInfo = new CompletionInfo(kind: CompletionKind.Stop);
+                _completionInfo = new CompletionInfo(completionKind: CompletionKind.Stopped);
             }
             catch (Exception ex)
             {
-                _completionInfo = new CompletionInfo(kind: CompletionKind.Error, message: ex.Message);
+                _completionInfo = new CompletionInfo(completionKind: CompletionKind.Error, message: ex.Message);
             }
         }
 

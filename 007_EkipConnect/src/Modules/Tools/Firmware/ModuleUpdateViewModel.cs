@@ -586,7 +586,7 @@ namespace EkipConnect.Modules.Tools.Firmware
 
                 // A finished run with any warning is reported as Warnings rather than Success; the
                 // warnings list is read after the update returns.
-                _completionInfo.CompletionKind = _updater.Warnings.Any() ? CompletionKind.Warnings : CompletionKind.Success;
+                _completionInfo.CompletionKind = _updater.Warnings.Any() ? CompletionKind.Warning : CompletionKind.Success;
                 _completionInfo.Message = _updater.Warnings.Any() ? FirmwareUpdateLocals.CompletedWithWarnings : FirmwareUpdateLocals.CompletedSuccess;
                 _completionInfo.ShowWarningsVisible = _updater.Warnings.Any();
             }
