@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace EkipConnect.Modules.Service.Diana
+{
+    /// <summary>
+    /// One device's maintenance: its title, the general information page and Save.
+    /// </summary>
+    public class DeviceMaintenanceView : DianaChildView
+    {
+        private readonly Label _lblTitle = new Label { Dock = DockStyle.Top, Height = 24 };
+        private readonly GeneralInfoView _generalInfoView = new GeneralInfoView { Dock = DockStyle.Fill };
+        private readonly Button _btnSave = new Button { Text = "Save", Dock = DockStyle.Bottom };
+        private DeviceMaintenanceViewModel _viewModel;
+
+        public DeviceMaintenanceView()
+        {
+            Controls.Add(_generalInfoView);
+            Controls.Add(_btnSave);
+            Controls.Add(_lblTitle);
+            _btnSave.Click += (s, e) => _viewModel?.Save();
+        }
+
+        public DeviceMaintenanceViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                _viewModel = value;
+                if (_viewModel != null)
+                {
+                    _generalInfoView.ViewModel = _viewModel.GeneralInfo;
+                    _viewModel.DeviceMaintenanceChanged += (s, e) => _lblTitle.Text = _viewModel.Title;
+                }
+            }
+        }
+
+        protected override void OnLoadedChanged()
+        {
+            _generalInfoView.Loaded = Loaded;
+        }
+    }
+}
