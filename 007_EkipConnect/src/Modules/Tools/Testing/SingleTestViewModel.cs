@@ -206,7 +206,7 @@ namespace EkipConnect.Modules.Tools.Testing
                 NavigateTo("TestReport");
             };
 
-            DialogService.ShowFlyoutDialog(DialogType.TestProgress, model, startTestFunction: model.StartTest);
+            DialogService.ShowFlyoutDialog(DialogType.TestProgress, model, shownTask: model.StartTest);
         }
 
         #endregion
