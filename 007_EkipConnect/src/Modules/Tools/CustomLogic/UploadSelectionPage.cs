@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Padding = System.Windows.Forms.Padding;
 
 namespace EkipConnect.Modules.Tools.CustomLogic
 {
