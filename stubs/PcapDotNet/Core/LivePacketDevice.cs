@@ -46,7 +46,10 @@ namespace PcapDotNet.Core
                 Mode = attributes.HasFlag(PacketDeviceOpenAttributes.Promiscuous) ? DeviceModes.Promiscuous : DeviceModes.None,
                 ReadTimeout = readTimeout
             });
-            return new PacketCommunicator(_device);
+            // libpcap on Linux may block past its read timeout while no packet arrives at all, so
+            // the session polls without blocking and keeps the timeout itself.
+            _device.NonBlockingMode = true;
+            return new PacketCommunicator(_device, readTimeout);
         }
     }
 
@@ -70,10 +73,12 @@ namespace PcapDotNet.Core
     public class PacketCommunicator : IDisposable
     {
         private readonly LibPcapLiveDevice _device;
+        private readonly int _readTimeout;
 
-        internal PacketCommunicator(LibPcapLiveDevice device)
+        internal PacketCommunicator(LibPcapLiveDevice device, int readTimeout)
         {
             _device = device;
+            _readTimeout = readTimeout;
         }
 
         /// <summary>
@@ -88,7 +93,11 @@ namespace PcapDotNet.Core
         {
             packet = null;
             PacketCapture capture;
-            switch (_device.GetNextPacket(out capture))
+            DateTime deadline = DateTime.UtcNow.AddMilliseconds(_readTimeout);
+            GetPacketStatus status;
+            while ((status = _device.GetNextPacket(out capture)) == GetPacketStatus.ReadTimeout && DateTime.UtcNow < deadline)
+                System.Threading.Thread.Sleep(10);
+            switch (status)
             {
                 case GetPacketStatus.PacketRead:
                     packet = new Packet(capture.GetPacket());
