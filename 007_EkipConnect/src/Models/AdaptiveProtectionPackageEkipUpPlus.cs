@@ -1,6 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.Settings.License;
-using EkipConnect.Settings.UI;
 
 namespace EkipConnect.Models {
   /// <summary>

@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.Models.SoftwarePackages.Events;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.LicenseProvider;
 using EkipConnect.Settings.Ats;

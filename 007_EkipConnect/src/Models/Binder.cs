@@ -409,6 +409,20 @@ namespace EkipConnect.Models
             model.DeviceBindings.Add(new VariableBinding(propertyName, bindingName, var) { String2Property = device2Model, Property2String = model2Device });
         }
         /// <summary>
+        /// Sets binding between the model property and the device variable, logging invalid input when log is true.
+        /// </summary>
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, bool log)
+        {
+            SetBinding(model, propertyName, var, null, log);
+        }
+        /// <summary>
+        /// Sets binding between the model property and the device rule, logging invalid input when log is true.
+        /// </summary>
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Rule rule, bool log)
+        {
+            SetBinding(model, propertyName, rule, null, log);
+        }
+        /// <summary>
         /// Sets binding between the model method and the device action.
         /// Action will be invoked when <see cref="DeviceBindableBase.ReadBindableCollection(IEnumerable{DeviceBindableBase}, ReadOptions, Func{DeviceBinding, bool})"/> 
         /// and <see cref="DeviceBindableBase.WriteBindableCollection(IEnumerable{DeviceBindableBase}, WriteOptions)"/> methods are called.

@@ -1,8 +1,3 @@
-using EkipConnect.Models.Communication;
-using EkipConnect.Models.Monitoring;
-using EkipConnect.Services.Eventing;
-using EkipConnect.Services.Utility;
-using EkipConnect.UserInterface;
 using System.Net.Sockets;
 using System.Windows.Forms;
 

@@ -409,7 +409,7 @@ namespace EkipConnect.Models
             });
         }
 
-        public static Func<object, string> IntProperty2String(String unit)
+        public static Func<object, string> IntProperty2String(String unit = null)
         {
             // The unit is appended after a single space. With unit "V", the value 5 becomes "5 V",
             // and String2IntProperty reads it back through FirstWord.

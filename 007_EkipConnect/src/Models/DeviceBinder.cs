@@ -3,8 +3,6 @@ namespace EkipConnect.Models
     using System;
     using System.Linq;
 
-    using EkipConnect.Core.Data.Binding;
-    using EkipConnect.Data.Binding;
     using EkipConnect.Models.DataLogging;
     using EkipConnect.Models.Firmware;
 

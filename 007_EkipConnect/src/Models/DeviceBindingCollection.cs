@@ -2,7 +2,6 @@ namespace EkipConnect.Models
 {
     using System.ComponentModel;
 
-    using EkipConnect.Data.Binding;
 
     /// <summary>
     /// Binding list that sets each binding's Parent to the owner given at construction.

@@ -478,7 +478,7 @@ namespace EkipConnect.Models
 			mapItem.Length = ProductIdLength;
 			mapItem.Address = ProductIdAddress;
 			mapItem.RegisterType = ProductIdRegisterType;
-			Read(protocol, mapItem);
+			protocol.Read(mapItem);
 
 			// The converter sees mapItem.Registers exactly as they stand after Read. The M4M
 			// converters index element 0, so an empty array throws IndexOutOfRangeException.

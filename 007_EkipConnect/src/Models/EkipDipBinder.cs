@@ -1,5 +1,3 @@
-using EkipConnect.DataAccess.LLPPEEntities;
-using EkipConnect.DataAccess.ModbusEntities;
 
 namespace EkipConnect.Models
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using EkipConnect.Helpers;
-using EkipConnect.ModbusMaps;
 using EkipConnect.Modbus;
 using EkipConnect.Services.Message;
 

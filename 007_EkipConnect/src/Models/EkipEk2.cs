@@ -1,9 +1,7 @@
 using EkipConnect.Helpers;
-using EkipConnect.ModbusMaps;
 using EkipConnect.Modbus;
 using EkipConnect.Models.LoadShedding;
 using EkipConnect.Services.Message;
-using EkipConnect.Services.Registry.Licensing;
 using EkipConnect.Services.Sentinel;
 using EkipConnect.Settings.Ats;
 

@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.ModbusMaps;
 
 namespace EkipConnect.Models
 {

@@ -1,6 +1,3 @@
-using EkipConnect.Core.Helpers;
-using EkipConnect.DataAccess.LLPPEEntities;
-using EkipConnect.DataAccess.ModbusEntities;
 
 namespace EkipConnect.Models
 {

@@ -1,8 +1,4 @@
-using EkipConnect.Models.Country;
 using EkipConnect.Models.Measure;
-using EkipConnect.Models.Protections;
-using EkipConnect.Protocol;
-using EkipConnect.Utils;
 using MODBUS = global::EkipConnect.Protocol.Modbus;
 
 namespace EkipConnect.Models

@@ -1,9 +1,3 @@
-using EkipConnect.Core.Helpers;
-using EkipConnect.DataAccess.LLPPEEntities;
-using EkipConnect.DataAccess.ModbusEntities;
-using EkipConnect.Emax2;
-using EkipConnect.HelperClasses;
-using EkipConnect.Utils;
 
 namespace EkipConnect.Models
 {

@@ -1,7 +1,3 @@
-using EkipConnect.Core.Helpers;
-using EkipConnect.DataAccess.LLPPEEntities;
-using EkipConnect.DataAccess.ModbusEntities;
-using EkipConnect.Emax2.BindingEntities;
 
 namespace EkipConnect.Models
 {

@@ -1,14 +1,4 @@
-using EkipConnect.Common.Models;
-using EkipConnect.Models.Breakers.General;
-using EkipConnect.Models.Breakers.Protections;
 using EkipConnect.Models.Breakers.Signalling;
-using EkipConnect.Models.InterfaceProtection.General;
-using EkipConnect.Models.InterfaceProtection.Protections;
-using EkipConnect.Models.Protections;
-using EkipConnect.Models.Protections.ESFData;
-using EkipConnect.Models.Protections.GOOSE;
-using EkipConnect.Protocol;
-using EkipConnect.Utils;
 using MODBUS = global::EkipConnect.Protocol.Modbus;
 
 namespace EkipConnect.Models

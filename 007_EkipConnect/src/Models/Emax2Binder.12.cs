@@ -1,5 +1,4 @@
 using System;
-using EkipConnect.Core.Framework;
 using Range = DevExpress.Spreadsheet.Range;
 
 namespace EkipConnect.Models

@@ -1,4 +1,3 @@
-using EkipConnect.Models.Breakers.AlarmsStatus;
 using EkipConnect.Models.Breakers.Signalling;
 namespace EkipConnect.Models
 {

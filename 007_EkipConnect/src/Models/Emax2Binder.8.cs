@@ -1,4 +1,3 @@
-using EkipConnect.Models.Modbus;
 
 namespace EkipConnect.Models
 {

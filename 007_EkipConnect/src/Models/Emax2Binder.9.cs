@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EkipConnect.Lib.Variables;
 
 
 namespace EkipConnect.Models

@@ -1,4 +1,3 @@
-using EkipConnect.Models.FinalUsers;
 
 using System;
 using System.ComponentModel;

@@ -1,11 +1,8 @@
-using EkipConnect.Presenters;
 using System;
 using System.Windows;
 using System.Linq;
 using EkipConnect.Models;
 using EkipConnect.Properties;
-using EkipConnect.Utilities;
-using EkipConnect.WPF;
 
 namespace EkipConnect.Models
 {

@@ -1,10 +1,5 @@
 using EkipConnect.Resources;
 using EkipConnect.Models.Breakers.Signalling;
-using EkipConnect.Models.Breakers.Settings;
-using EkipConnect.Models.Breakers.Measures;
-using EkipConnect.Models.Breakers.ProtectionAlarms;
-using EkipConnect.Models.Breakers.ProtectionPickups;
-using EkipConnect.Models.Breakers.WarningAlarms;
 using EkipConnect.Models.Breakers.Configuration;
 
 namespace EkipConnect.Models

@@ -1,6 +1,4 @@
 using System;
-using EkipConnect.Model.Settings;
-using EkipConnect.Protocol;
 
 namespace EkipConnect.Models
 {

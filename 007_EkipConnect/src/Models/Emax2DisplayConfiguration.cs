@@ -1,4 +1,3 @@
-using EkipConnect.Models.FinalUsers;
 
 
 namespace EkipConnect.Models

@@ -1,4 +1,3 @@
-using EkipConnect.Core.Enum;
 using EkipConnect.Helpers;
 using EkipConnect.Services;
 

@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.Settings.License;
 
 namespace EkipConnect.Models {
   /// <summary>

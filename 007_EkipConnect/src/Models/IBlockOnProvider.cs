@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.Models.AssetEnumeration;
 
 namespace EkipConnect.Models
 {

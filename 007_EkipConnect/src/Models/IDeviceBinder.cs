@@ -1,8 +1,6 @@
 using Common;
-using EkipConnect.Configurations;
 using EkipConnect.DataAnnotation.Attributes;
 using EkipConnect.Helpers;
-using EkipConnect.Models.AssetEnumeration;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.Tracing;
 using System.Xml.Serialization;

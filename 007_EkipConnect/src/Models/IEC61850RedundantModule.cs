@@ -1,10 +1,5 @@
 using System;
-using EkipConnect.Communication.EkipProtocols;
-using EkipConnect.Core.Flash;
-using EkipConnect.Services.Modbus;
 using EkipConnect.Modbus;
-using EkipConnect.Communication;
-using EkipConnect.Services.Ekip;
 
 namespace EkipConnect.Models
 {

@@ -1,4 +1,3 @@
-using EkipConnect.Configurations;
 
 namespace EkipConnect.Models
 {

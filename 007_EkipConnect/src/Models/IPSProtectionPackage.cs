@@ -1,4 +1,3 @@
-using EkipConnect.Foundation;
 
 namespace EkipConnect.Models {
   /// <summary>

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using EkipConnect.Models.Common;
 
 #endregion
 

@@ -1,10 +1,5 @@
-using EkipConnect.Communication.EkipProtocols;
-using EkipConnect.Core.Flash;
 using System;
-using EkipConnect.Services.Modbus;
 using EkipConnect.Modbus;
-using EkipConnect.Communication;
-using EkipConnect.Services.Ekip;
 
 namespace EkipConnect.Models
 {

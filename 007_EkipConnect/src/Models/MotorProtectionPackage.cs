@@ -1,6 +1,5 @@
 #region
 
-using EkipConnect.Foundation;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using EkipConnect.Foundation;
 using EkipConnect.Helpers;
 
 namespace EkipConnect.Models {

@@ -1,6 +1,5 @@
 #region
 
-using EkipConnect.Settings.NetworkAnalyzer;
 
 #endregion
 

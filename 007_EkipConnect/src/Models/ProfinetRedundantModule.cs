@@ -1,7 +1,3 @@
-using EkipConnect.Communication.EkipProtocols;
-using EkipConnect.Core.Flash;
-using EkipConnect.Communication;
-using EkipConnect.Services.Modbus;
 using System;
 using EkipConnect.Modbus;
 

@@ -1,9 +1,6 @@
 using Dew.Math;
-using EkipConnect.Configurations;
 using EkipConnect.Helpers;
-using EkipConnect.Models.AssetEnumeration;
 using System.Xml.Serialization;
-using static EkipConnect.Models.AssetEnumeration.AssetEnumerationCommon;
 
 namespace EkipConnect.Models
 {

@@ -1,7 +1,6 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models.DataLogging;
 using EkipConnect.Models.Firmware;
-using EkipConnect.ModbusMaps;
 using EkipConnect.Modules;
 using EkipConnect.Services.Message;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using EkipConnect.Protocol;
-using EkipConnect.Utils;
 using MODBUS= global::EkipConnect.Protocol.Modbus;
 namespace EkipConnect.Models
 {

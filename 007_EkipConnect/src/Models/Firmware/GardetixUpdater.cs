@@ -7,7 +7,6 @@ namespace EkipConnect.Models.Firmware
     using EkipConnect.Services.Encrypting;
     using EkipConnect.Services.Logging;
     using EkipConnect.Services.Parsing;
-    using EkipConnect.Services.Protocols;
     using System;
     using System.Collections.Generic;
     using System.IO;

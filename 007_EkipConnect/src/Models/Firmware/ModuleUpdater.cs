@@ -1,5 +1,4 @@
 using EkipConnect.Attributes;
-using EkipConnect.Converters;
 using EkipConnect.Helpers;
 using EkipConnect.Properties;
 using EkipConnect.Resources.Localization;

@@ -8,7 +8,6 @@ using System.Linq;
 
 using EkipConnect.Helpers;
 using EkipConnect.Models;
-using EkipConnect.Models.People;
 using EkipConnect.Helpers.Functions;
 using EkipConnect.Resources;
 using EkipConnect.Resources.Localization;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using Dew.Math;
-using EkipConnect.Services.Settings;
 using Newtonsoft.Json;
 using System;
 

@@ -1,4 +1,3 @@
-using EkipConnect.Models.Interfaces;
 using System.Linq;
 
 namespace EkipConnect.Models.Breakers.Signalling

@@ -1,4 +1,3 @@
-using EkipConnect.Models.Interfaces;
 
 namespace EkipConnect.Models.Breakers.Signalling
 {

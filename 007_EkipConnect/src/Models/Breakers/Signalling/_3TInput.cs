@@ -1,5 +1,4 @@
 using EkipConnect.Attributes;
-using EkipConnect.Models.Breakers.Signalling.TypesEnums;
 
 namespace EkipConnect.Models.Breakers.Signalling
 {

@@ -1,4 +1,3 @@
-using EkipConnect.Models.Breakers.Signalling.TypesEnums;
 
 namespace EkipConnect.Models.Breakers.Signalling
 {
