@@ -27,6 +27,7 @@ namespace EkipConnect.Models
 
     public class ActionGroupCollection : DeviceDataCollection<ActionGroup>
     {
+        public ActionGroup GetActionGroupByName(string name) => this.FirstOrDefault(x => x.Name == name);
     }
 
     public class ActionCollection : DeviceDataCollection<Action>

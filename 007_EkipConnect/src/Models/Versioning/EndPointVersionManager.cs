@@ -65,7 +65,7 @@ namespace EkipConnect.Models.Versioning
                             ResourceType = rule["resourceType"]?.Value<string>(),
                             Endpoint = rule["endpoint"]?.Value<string>(),
                             IsRequired = rule["isRequired"]?.Value<bool>() ?? false
-                        })
+                        }).ToList()
                     }).ToList();
                 }
             }
