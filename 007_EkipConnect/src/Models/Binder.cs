@@ -361,14 +361,15 @@ namespace EkipConnect.Models
         /// <param name="var">Variable</param>
         /// <param name="bindingName">Unique binding name</param>
         /// </summary>
-        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, string bindingName = null, bool log = true)
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, string bindingName = null, bool log = true, bool isOneWay = false)
         {
             // Invalid input is only logged when log is true; either way no binding is added.
             if (!checkParameters(model, propertyName, var, log))
             {
                 return;
             }
-            model.DeviceBindings.Add(new VariableBinding(propertyName, bindingName, var));
+            // A one-way binding only reads the variable into the property; writes skip it.
+            model.DeviceBindings.Add(new VariableBinding(propertyName, bindingName, var) { IsOneWay = isOneWay });
         }
 
         /// <summary>
@@ -449,8 +450,9 @@ namespace EkipConnect.Models
         /// <param name="propertyName">Property name</param>
         /// <param name="rule">Action represented by the <see cref="Rule"/></param>
         /// <param name="rule2PropertyConverter">Converter from the device action value to the model property</param>
+        /// <param name="isOneWay">A rule binding only ever reads, so it is one-way either way</param>
         /// </summary>
-        public static void SetBinding(this DeviceBindableBase model, string propertyName, Rule rule, Converter<bool, bool> rule2PropertyConverter = null, bool log = true)
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Rule rule, Converter<bool, bool> rule2PropertyConverter = null, bool log = true, bool isOneWay = true)
         {
             if (!checkParameters(model, propertyName, rule, log))
             {

@@ -264,9 +264,10 @@ namespace EkipConnect.Models
             var success = true;
 
             //Propagate bindings to variable data, if:
-            //1. Bindings are not in sync
-            //2. WriteOutOfSyncOnly - is not checked
-            var vbs = variableBindings.Where(x => !x.InSync || !writeOptions.WriteOutOfSyncOnly).ToArray();
+            //1. Bindings are not one-way
+            //2. Bindings are not in sync
+            //3. WriteOutOfSyncOnly - is not checked
+            var vbs = variableBindings.Where(x => !x.IsOneWay && (!x.InSync || !writeOptions.WriteOutOfSyncOnly)).ToArray();
             foreach (var vb in vbs)
                 if (!vb.InSync)
                     vb.SyncVariable();

@@ -1,5 +1,3 @@
-using EkipConnect.Models.Measure;
-using MODBUS = global::EkipConnect.Protocol.Modbus;
 
 namespace EkipConnect.Models
 {

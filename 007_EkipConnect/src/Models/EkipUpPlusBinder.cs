@@ -1,5 +1,4 @@
 using EkipConnect.Models.Breakers.Signalling;
-using MODBUS = global::EkipConnect.Protocol.Modbus;
 
 namespace EkipConnect.Models
 {

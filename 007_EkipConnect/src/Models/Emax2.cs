@@ -1,5 +1,6 @@
 using System.Linq;
 using EkipConnect.Models.Breakers.Signalling;
+using EkipConnect.Models.Firmware;
 
 namespace EkipConnect.Models
 {
@@ -8,8 +9,10 @@ namespace EkipConnect.Models
     /// this order: modules, measures, protections, warnings, status; each unit overrides the
     /// hooks it needs and hands its own information and configuration objects to the getters.
     /// </summary>
-    public abstract class Emax2 : Breaker, IMeasureProvider, IStatusProvider, IModuleProvider, IEventLogProvider, ITripHistoryProvider, IProgrammableStatusProvider, IFunctionProvider
+    public abstract class Emax2 : Breaker, IMeasureProvider, IStatusProvider, IModuleProvider, IEventLogProvider, ITripHistoryProvider, IProgrammableStatusProvider, IFunctionProvider, IFirmwareUpdatable
     {
+        private FirmwareUpdater _emax2Updater;
+
         /// <summary>
         /// Status bits every unit has, by kind; the binders bind them by name.
         /// </summary>
@@ -37,6 +40,8 @@ namespace EkipConnect.Models
             initWarnings();
             initStatus();
         }
+
+        public virtual FirmwareUpdater FirmwareUpdater => _emax2Updater ?? (_emax2Updater = new Emax2Updater(this));
 
         public Emax2Measures MeasureCollection { get; protected set; }
 

@@ -32,43 +32,43 @@ namespace EkipConnect.Models
             pxProtectionI i = _pr122.ProtectionSets["SetA"].Protections["I"] as pxProtectionI;
             pxProtectionG g = _pr122.ProtectionSets["SetA"].Protections["G"] as pxProtectionG;
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+            DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionS"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+            DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionI"));
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.IsValid),
+            DeviceBindingHelper.SetBinding(g, nameof(g.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionG"));
             #region Protection L
             // Threshold is bound twice, once to the plain register and once to the IEC255
             // register. The third argument names the model property that receives each variable,
             // so the two bindings stay apart.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThreshold"),
                                                   nameof(l.TripThreshold));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThresholdIEC255"),
                                                   nameof(l.TripThresholdIEC255));
 
             // Time follows the same pattern as Threshold: one binding for the plain register and
             // one for the IEC255 register, each with its own target name.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTime"),
                                                   nameof(l.TripTime));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTimeIEC255"),
                                                   nameof(l.TripTimeIEC255));
 
             // The curve type has separate IEC and UL registers. Both are bound to CurveType, each
             // tagged with its own property name.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
+            DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
                                                   _map.GetVariableById("SettingsA.ProtectionL.CurveTypeIEC"),
                                                   nameof(l.CurveTypeIEC));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
+            DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
                                                   _map.GetVariableById("SettingsA.ProtectionL.CurveTypeUL"),
                                                   nameof(l.CurveTypeUL));
             #endregion
@@ -76,89 +76,89 @@ namespace EkipConnect.Models
             #region Protection S
             // The S threshold has one register per curve shape (t=k and I2t=k). The literal tags
             // must match the map ids exactly, including the "=" character.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdt=k"),
                                                   "TripThresholdt=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdI2t=k"),
                                                   "TripThresholdI2t=k");
 
             // The S time has four registers, one for each curve shape and IEC or UL pairing. Each
             // is tagged with the text that follows "ProtectionS." in its id.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=kIEC"),
                                                   "TripTimet=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=kUL"),
                                                   "TripTimet=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=kUL"),
                                                   "TripTimeI2t=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=kIEC"),
                                                   "TripTimeI2t=kIEC");
 
             // Status drives Enabled directly, with no tag, because S has only one status register.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionS.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
+            DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionS.CurveType"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("SettingsA.ProtectionI.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("SettingsA.ProtectionI.Status"));    
             #endregion
 
             #region Protection G                      
             // The G threshold is split by curve shape and by v205 or notv205. That makes four
             // registers, each tagged with its id suffix.
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                         _map.GetVariableById("SettingsA.ProtectionG.TripThresholdt=kv205"),
                                         "TripThresholdt=kv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdt=knotv205"),
                                                   "TripThresholdt=knotv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdI2t=kv205"),
                                                   "TripThresholdI2t=kv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdI2t=knotv205"),
                                                   "TripThresholdI2t=knotv205");
 
             // The G time uses the same four curve-shape and IEC or UL registers as S. Only the
             // "ProtectionG" prefix differs.
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimet=kIEC"),
                                                   "TripTimet=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimet=kUL"),
                                                   "TripTimet=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimeI2t=kUL"),
                                                   "TripTimeI2t=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimeI2t=kIEC"),
                                                   "TripTimeI2t=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Enabled),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionG.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.CurveType),
+            DeviceBindingHelper.SetBinding(g, nameof(g.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionG.CurveType")); 
             #endregion
         }

@@ -21,19 +21,19 @@ namespace EkipConnect.Models
             pxProtectionS s = _pr122vf.ProtectionSets["SetA"].Protections["S"] as pxProtectionS;
             pxProtectionI i = _pr122vf.ProtectionSets["SetA"].Protections["I"] as pxProtectionI;
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+            DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionS"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+            DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionI"));
 
             #region Protection L
             // L gets one threshold register and one time register. Each is still tagged with its
             // model property name, unlike the DC units.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThreshold"),
                                                   nameof(l.TripThreshold));
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTime"),
                                                   nameof(l.TripTime));
             #endregion
@@ -41,35 +41,35 @@ namespace EkipConnect.Models
             #region Protection S
             // The S threshold and time are split by curve shape only (t=k and I2t=k). There is no
             // IEC or UL pairing.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdt=k"),
                                                   "TripThresholdt=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdI2t=k"),
                                                   "TripThresholdI2t=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=k"),
                                                   "TripTimet=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=k"),
                                                   "TripTimeI2t=k");
 
             // S status and curve type each have a single register.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionS.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
+            DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionS.CurveType"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("SettingsA.ProtectionI.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("SettingsA.ProtectionI.Status"));
             #endregion
 
@@ -86,8 +86,8 @@ namespace EkipConnect.Models
             {
                 DeviceBinder.Bind1ChannelDataLogger(dataLogger, dataLoggerPage);
                 // The PR120V and PR120LV variables both feed headerInfo.NominalVoltage.
-                Helpers.DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120VNominalVoltage"));
-                Helpers.DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120LVNominalVoltage"));
+                DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120VNominalVoltage"));
+                DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120LVNominalVoltage"));
             }
         }
     }

@@ -23,40 +23,40 @@ namespace EkipConnect.Models
             pxProtectionI i = _pr123.ProtectionSets["SetA"].Protections["I"] as pxProtectionI;
             pxProtectionG g = _pr123.ProtectionSets["SetA"].Protections["G"] as pxProtectionG;
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+            DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionS"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+            DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionI"));
 
             // G has its own validity rule, alongside S and I.
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.IsValid),
+            DeviceBindingHelper.SetBinding(g, nameof(g.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionG"));
 
             #region Protection L
             // The L threshold, time and curve type each bind two registers (plain or IEC255, and
             // IEC or UL). The third argument names the receiving model property.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThreshold"),
                                                   nameof(l.TripThreshold));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThresholdIEC255"),
                                                   nameof(l.TripThresholdIEC255));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTime"),
                                                   nameof(l.TripTime));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTimeIEC255"),
                                                   nameof(l.TripTimeIEC255));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
+            DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
                                                   _map.GetVariableById("SettingsA.ProtectionL.CurveTypeIEC"),
                                                   nameof(l.CurveTypeIEC));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
+            DeviceBindingHelper.SetBinding(l, nameof(l.CurveType),
                                                   _map.GetVariableById("SettingsA.ProtectionL.CurveTypeUL"),
                                                   nameof(l.CurveTypeUL));
             #endregion
@@ -64,85 +64,85 @@ namespace EkipConnect.Models
             #region Protection S
             // The S threshold uses t=k and I2t=k registers. The literal tags must match the id
             // suffixes.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdt=k"),
                                                   "TripThresholdt=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdI2t=k"),
                                                   "TripThresholdI2t=k");
 
             // The S time has four registers: t=k and I2t=k, each in IEC and UL forms.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=kIEC"),
                                                   "TripTimet=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=kUL"),
                                                   "TripTimet=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=kUL"),
                                                   "TripTimeI2t=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=kIEC"),
                                                   "TripTimeI2t=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionS.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
+            DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionS.CurveType"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("SettingsA.ProtectionI.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("SettingsA.ProtectionI.Status"));
             #endregion
 
             #region Protection G                      
             // The G threshold has four registers, combining t=k or I2t=k with v205 or notv205.
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                         _map.GetVariableById("SettingsA.ProtectionG.TripThresholdt=kv205"),
                                         "TripThresholdt=kv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdt=knotv205"),
                                                   "TripThresholdt=knotv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdI2t=kv205"),
                                                   "TripThresholdI2t=kv205");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripThresholdI2t=knotv205"),
                                                   "TripThresholdI2t=knotv205");
 
             // The G time mirrors the four S time registers under the ProtectionG prefix.
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimet=kIEC"),
                                                   "TripTimet=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimet=kUL"),
                                                   "TripTimet=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimeI2t=kUL"),
                                                   "TripTimeI2t=kUL");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Time),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionG.TripTimeI2t=kIEC"),
                                                   "TripTimeI2t=kIEC");
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.Enabled),
+            DeviceBindingHelper.SetBinding(g, nameof(g.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionG.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(g, nameof(g.CurveType),
+            DeviceBindingHelper.SetBinding(g, nameof(g.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionG.CurveType"));
             #endregion
         }

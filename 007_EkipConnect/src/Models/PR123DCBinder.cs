@@ -21,52 +21,52 @@ namespace EkipConnect.Models
             pxProtectionS s = _pr123dc.ProtectionSets["SetA"].Protections["S"] as pxProtectionS;
             pxProtectionI i = _pr123dc.ProtectionSets["SetA"].Protections["I"] as pxProtectionI;
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+            DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionS"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+            DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                    _map.GetValidityRuleById("SettingsA.ProtectionI"));
 
             #region Protection L
             // L has single untagged threshold and time registers.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionL.TripTime"));
             #endregion
 
             #region Protection S
             // The S threshold and time are split only by curve shape, each tagged with its id
             // suffix.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdt=k"),
                                                   "TripThresholdt=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripThresholdI2t=k"),
                                                   "TripThresholdI2t=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimet=k"),
                                                   "TripTimet=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("SettingsA.ProtectionS.TripTimeI2t=k"),
                                                   "TripTimeI2t=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("SettingsA.ProtectionS.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
+            DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
                                                    _map.GetVariableById("SettingsA.ProtectionS.CurveType"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("SettingsA.ProtectionI.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("SettingsA.ProtectionI.Status"));
             #endregion
         }
@@ -83,8 +83,8 @@ namespace EkipConnect.Models
                 DeviceBinder.Bind1ChannelDataLogger(dataLogger, dataLoggerPage);
                 // Two page variables, PR120V and PR120LV, are bound to the same NominalVoltage
                 // property.
-                Helpers.DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120VNominalVoltage"));
-                Helpers.DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120LVNominalVoltage"));
+                DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120VNominalVoltage"));
+                DeviceBindingHelper.SetBinding(headerInfo, nameof(headerInfo.NominalVoltage), dataLoggerPage.FindVariableById("PR120LVNominalVoltage"));
             }
         }
     }

@@ -23,43 +23,43 @@ namespace EkipConnect.Models
             // itself.
             if (_map.GetValidityRuleById("Settings.ProtectionS") != null)
             {
-                Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+                DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                        _map.GetValidityRuleById("Settings.ProtectionS"));
             }
 
             if (_map.GetValidityRuleById("Settings.ProtectionI") != null)
             {
-                Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+                DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                        _map.GetValidityRuleById("Settings.ProtectionI"));
             }
 
             #region Protection L
             // This map uses plain Threshold and Time ids with no curve-shape variants, so no tags
             // are passed.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("Settings.ProtectionL.Threshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("Settings.ProtectionL.Time"));
             #endregion
 
             #region Protection S
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("Settings.ProtectionS.Threshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("Settings.ProtectionS.Time"));
 
             // S has a status register but no curve-type register here.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("Settings.ProtectionS.Status"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("Settings.ProtectionI.Threshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("Settings.ProtectionI.Status"));
             #endregion
         }

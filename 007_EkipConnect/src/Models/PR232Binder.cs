@@ -19,53 +19,53 @@ namespace EkipConnect.Models
             pxProtectionI i = _pr232.ProtectionSets["SetA"].Protections["I"] as pxProtectionI;
 
             // Unlike the PR231, the validity rules are bound without a null check.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
+            DeviceBindingHelper.SetBinding(s, nameof(s.IsValid),
                                                    _map.GetValidityRuleById("Settings.ProtectionS"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
+            DeviceBindingHelper.SetBinding(i, nameof(i.IsValid),
                                                    _map.GetValidityRuleById("Settings.ProtectionI"));
 
             #region Protection L
             // L uses the TripThreshold and TripTime ids. The PR231 uses Threshold and Time for the
             // same protection.
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Threshold),
                                                   _map.GetVariableById("Settings.ProtectionL.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(l, nameof(l.Time),
+            DeviceBindingHelper.SetBinding(l, nameof(l.Time),
                                                   _map.GetVariableById("Settings.ProtectionL.TripTime"));
             #endregion
 
             #region Protection S
             // The S threshold and time are split by curve shape (t=k and I2t=k), each tagged with
             // its id suffix.
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("Settings.ProtectionS.TripThresholdt=k"),
                                                   "TripThresholdt=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Threshold),
                                                   _map.GetVariableById("Settings.ProtectionS.TripThresholdI2t=k"),
                                                   "TripThresholdI2t=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("Settings.ProtectionS.TripTimet=k"),
                                                   "TripTimet=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Time),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Time),
                                                   _map.GetVariableById("Settings.ProtectionS.TripTimeI2t=k"),
                                                   "TripTimeI2t=k");
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
+            DeviceBindingHelper.SetBinding(s, nameof(s.Enabled),
                                                    _map.GetVariableById("Settings.ProtectionS.Status"));
 
-            Helpers.DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
+            DeviceBindingHelper.SetBinding(s, nameof(s.CurveType),
                                                    _map.GetVariableById("Settings.ProtectionS.CurveType"));
             #endregion
 
             #region Protection I
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Threshold),
                                                     _map.GetVariableById("Settings.ProtectionI.TripThreshold"));
 
-            Helpers.DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
+            DeviceBindingHelper.SetBinding(i, nameof(i.Enabled),
                                                     _map.GetVariableById("Settings.ProtectionI.Status"));
             #endregion
         }

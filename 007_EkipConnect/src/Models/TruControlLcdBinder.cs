@@ -6,7 +6,7 @@ namespace EkipConnect.Models
     public class TruControlLcdBinder : TruControlBinder, IDeviceBinder<TruOne.TruControlLcd>
     {
         private TruOne.TruControlLcd _truControlLcd;
-        private Modbus.ModbusMap _map;
+        private ModbusMap _map;
 
         public new void Bind(TruOne.TruControlLcd truControlLcd)
         {

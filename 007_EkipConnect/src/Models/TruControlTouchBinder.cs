@@ -6,7 +6,7 @@ namespace EkipConnect.Models
     public class TruControlTouchBinder : TruControlBinder, IDeviceBinder<TruOne.TruControlTouch>
     {
         private TruOne.TruControlTouch _truControlTouch;
-        private Modbus.ModbusMap _map;
+        private ModbusMap _map;
 
         public new void Bind(TruOne.TruControlTouch truControlTouch)
         {

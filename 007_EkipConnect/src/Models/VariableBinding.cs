@@ -32,6 +32,11 @@ namespace EkipConnect.Models
 
         public Variable Variable { get; private set; }
 
+        /// <summary>
+        /// Set for a binding that only reads the device; writing the parent leaves it out.
+        /// </summary>
+        public bool IsOneWay { get; set; }
+
         public Func<int, object> RawValue2Property { get; set; }
         public Func<string, object> String2Property { get; set; }
 

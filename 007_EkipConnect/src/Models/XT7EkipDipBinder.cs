@@ -1,4 +1,3 @@
-using MODBUS= global::EkipConnect.Protocol.Modbus;
 namespace EkipConnect.Models
 {
     /// <summary>

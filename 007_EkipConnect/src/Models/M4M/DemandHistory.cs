@@ -1,5 +1,4 @@
 using EkipConnect.Helpers;
-using EkipConnect.Modbus.RTU;
 using EkipConnect.Resources;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Communication;

@@ -1,4 +1,3 @@
-using EkipConnect.Models.MPRO;
 
 namespace EkipConnect.Models.M4M
 {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using EkipConnect.Helpers;
-using EkipConnect.Models.MPRO;
 
 namespace EkipConnect.Models.M4M
 {

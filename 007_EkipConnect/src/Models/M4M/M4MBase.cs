@@ -1,6 +1,5 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models.Firmware;
-using EkipConnect.Modbus.RTU;
 using EkipConnect.Resources;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Communication;

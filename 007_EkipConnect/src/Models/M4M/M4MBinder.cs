@@ -1,6 +1,4 @@
 using System;
-using EkipConnect.Infrastructure.Devices;
-using EkipConnect.Infrastructure.Modbus;
 using EkipConnect.Models.Firmware;
 
 namespace EkipConnect.Models.M4M

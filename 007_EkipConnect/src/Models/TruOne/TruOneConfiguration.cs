@@ -1,7 +1,4 @@
-using EkipConnect.Models.Core;
 using EkipConnect.Models.Signalling;
-using EkipConnect.Models.TruOne.TruOneDigitalIO;
-using EkipConnect.Models.Variables.Factory;
 using System;
 using System.Linq;
 using System.Reflection;
