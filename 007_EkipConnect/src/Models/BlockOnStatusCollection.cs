@@ -16,6 +16,10 @@ namespace EkipConnect.Models
             }
         }
 
+        public BlockOnStatusCollection(params BlockOnStatus[] blocks) : this((IEnumerable<BlockOnStatus>)blocks)
+        {
+        }
+
         protected override string GetKeyForItem(BlockOnStatus item)
         {
             return item.Name;

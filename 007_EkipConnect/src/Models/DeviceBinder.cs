@@ -84,16 +84,16 @@ namespace EkipConnect.Models
             }
 
             // Commands
-            updater.SetBinding(nameof(updater.EnableCalibration), page.FindActionById("enableCalibration"));
-            updater.SetBinding(nameof(updater.DisableCalibration), page.FindActionById("disableCalibration"));
+            updater.SetBinding(nameof(GardetixUpdater.EnableCalibration), page.FindActionById("enableCalibration"));
+            updater.SetBinding(nameof(GardetixUpdater.DisableCalibration), page.FindActionById("disableCalibration"));
 
-            updater.SetBinding(nameof(updater.BeforeEnterBootCommand), page.FindActionById("beforeEnterBoot"));
-            updater.SetBinding(nameof(updater.AfterExitBootCommand), page.FindActionById("afterExitBoot"));
-            updater.SetBinding(nameof(updater.SetLocalMode), page.FindActionById("writeLocal"));
-            updater.SetBinding(nameof(updater.EnableCanBus), page.FindActionById("enableCanBus"));
+            updater.SetBinding(nameof(GardetixUpdater.BeforeEnterBootCommand), page.FindActionById("beforeEnterBoot"));
+            updater.SetBinding(nameof(GardetixUpdater.AfterExitBootCommand), page.FindActionById("afterExitBoot"));
+            updater.SetBinding(nameof(GardetixUpdater.SetLocalMode), page.FindActionById("writeLocal"));
+            updater.SetBinding(nameof(GardetixUpdater.EnableCanBus), page.FindActionById("enableCanBus"));
 
-            updater.SetBinding(nameof(updater.CalibrationEnabled), page.FindRuleById("calibrationEnabled"));
-            updater.SetBinding(nameof(updater.DigitalSign), page.FindVariableById("digitalSign"));
+            updater.SetBinding(nameof(GardetixUpdater.CalibrationEnabled), page.FindRuleById("calibrationEnabled"));
+            updater.SetBinding(nameof(GardetixUpdater.DigitalSign), page.FindVariableById("digitalSign"));
         }
 
         /// <summary>

@@ -81,6 +81,11 @@ namespace EkipConnect.Models
         /// </summary>
         public DigitalOutputCollection DigitalOutputs => new DigitalOutputCollection(Modules.OfType<SignallingModule>().SelectMany(x => x.DigitalOutputs));
 
+        /// <summary>
+        /// The signalling modules among the unit's modules.
+        /// </summary>
+        public SignallingModuleCollection SignalingModules => new SignallingModuleCollection(Modules.OfType<SignallingModule>().ToList());
+
         protected abstract Emax2Information getEmax2Information();
 
         protected abstract Emax2Configuration getEmax2Configuration();

@@ -1,3 +1,4 @@
+using System;
 using EkipConnect.Models.Breakers.Signalling;
 
 namespace EkipConnect.Models.LoadControl
@@ -19,7 +20,6 @@ namespace EkipConnect.Models.LoadControl
         private LoadControllerType _loadControllerType;
         private double _nominalPower;
         private StatusSignalsConfigurationType _statusSignalsConfiguration;
-        private OutputSignalSource _outputSignalSource;
 
         public Load(ILoadController loadController, string id)
         {
@@ -115,11 +115,11 @@ namespace EkipConnect.Models.LoadControl
             set => SetProperty(ref _statusSignalsConfiguration, value);
         }
 
-        public OutputSignalSource OutputSignalSource
-        {
-            get => _outputSignalSource;
-            set => SetProperty(ref _outputSignalSource, value);
-        }
+        /// <summary>
+        /// The signal source that drives this load's command outputs: the load command of the
+        /// same name as the id (Load1 to Load15).
+        /// </summary>
+        public int OutputSignalSource => (int)(LoadCommandType)Enum.Parse(typeof(LoadCommandType), Id);
 
         public BindableRange<int> ReconnectionTime { get; }
 
@@ -150,7 +150,6 @@ namespace EkipConnect.Models.LoadControl
             target.LoadControllerType = source.LoadControllerType;
             target.NominalPower = source.NominalPower;
             target.StatusSignalsConfiguration = source.StatusSignalsConfiguration;
-            target.OutputSignalSource = source.OutputSignalSource;
             target.ReconnectionTime.Value = source.ReconnectionTime.Value;
             target.DisconnectionTime.Value = source.DisconnectionTime.Value;
             target.TimeWindow.Value = source.TimeWindow.Value;

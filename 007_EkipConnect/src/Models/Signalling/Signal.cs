@@ -6,6 +6,7 @@ namespace EkipConnect.Models.Signalling
     public abstract class Signal : DeviceBindableBase
     {
         private string _name;
+        private bool _busy;
 
         protected Signal(Module parentModule)
         {
@@ -23,6 +24,21 @@ namespace EkipConnect.Models.Signalling
         {
             get => _name;
             set => SetProperty(ref _name, value);
+        }
+
+        /// <summary>
+        /// Module and signal name, e.g. "2K1 I11": the name the load and interface protection
+        /// settings store and the input and output id tables describe.
+        /// </summary>
+        public string FullName => $"{ParentModule?.Name} {Name}";
+
+        /// <summary>
+        /// Set while a function (load, interface protection) already uses the signal.
+        /// </summary>
+        public bool Busy
+        {
+            get => _busy;
+            set => SetProperty(ref _busy, value);
         }
     }
 }
