@@ -137,10 +137,10 @@ namespace EkipConnect.Models
             // Startup and zone selectivity are bound on the D protection's own sub-objects,
             // DirectionalStartupBehaviour and DirectionalZoneSelectivity. These carry forward and
             // backward values.
-            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupSettings.Time), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupTime"));
-            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupSettings.ThresholdBackward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupThresholdBWD"));
-            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupSettings.ThresholdForward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupThresholdFWD"));
-            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupSettings.Enabled), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupEnable"));
+            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupBehaviour.Time), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupTime"));
+            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupBehaviour.ThresholdBackward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupThresholdBWD"));
+            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupBehaviour.ThresholdForward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupThresholdFWD"));
+            DeviceBindingHelper.SetBinding(setADThreshold.DirectionalStartupBehaviour, nameof(DirectionalStartupBehaviour.Enabled), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.StartupEnable"));
             DeviceBindingHelper.SetBinding(setADThreshold.DirectionalZoneSelectivity, nameof(DirectionalZoneSelectivity.TimeBackward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.ZoneSelectivityTimeBWD"));
             DeviceBindingHelper.SetBinding(setADThreshold.DirectionalZoneSelectivity, nameof(DirectionalZoneSelectivity.TimeForward), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.ZoneSelectivityTimeFWD"));
             DeviceBindingHelper.SetBinding(setADThreshold.DirectionalZoneSelectivity, nameof(DirectionalZoneSelectivity.Type), _map.GetVariableById("SettingsA.DirectionalOvercurrentProtectionDANSI6768.ZoneSelectivityType"));

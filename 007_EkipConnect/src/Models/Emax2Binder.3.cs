@@ -289,46 +289,46 @@ namespace EkipConnect.Models
 
             // Module validity comes from a validity rule rather than a variable, and it is bound
             // directly without negation, unlike the history entries.
-            DeviceBindingHelper.SetBinding(module, nameof(EkipModule.IsValid), this._map.GetValidityRuleById("EkipSignalling2K1"));
+            DeviceBindingHelper.SetBinding(module, nameof(Breakers.Signalling.SignallingModule.IsValid), this._map.GetValidityRuleById("EkipSignalling2K1"));
             // Index 0 is input I11 and index 1 is I12. DigitalInputs must therefore hold at least
             // two entries. Delay and polarity are settings, while Status is read from the Status
             // group.
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(EkipDigitalInput.Delay), this._map.GetVariableById("EkipSignalling2K1.InputI11.Delay"));
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(EkipDigitalInput.Polarity), this._map.GetVariableById("EkipSignalling2K1.InputI11.Polarity"));
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(EkipDigitalInput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.InputI11"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(Breakers.Signalling.DigitalInput.Delay), this._map.GetVariableById("EkipSignalling2K1.InputI11.Delay"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(Breakers.Signalling.DigitalInput.Polarity), this._map.GetVariableById("EkipSignalling2K1.InputI11.Polarity"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[0], nameof(Breakers.Signalling.DigitalInput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.InputI11"));
 
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(EkipDigitalInput.Delay), this._map.GetVariableById("EkipSignalling2K1.InputI12.Delay"));
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(EkipDigitalInput.Polarity), this._map.GetVariableById("EkipSignalling2K1.InputI12.Polarity"));
-            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(EkipDigitalInput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.InputI12"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(Breakers.Signalling.DigitalInput.Delay), this._map.GetVariableById("EkipSignalling2K1.InputI12.Delay"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(Breakers.Signalling.DigitalInput.Polarity), this._map.GetVariableById("EkipSignalling2K1.InputI12.Polarity"));
+            DeviceBindingHelper.SetBinding(module.DigitalInputs[1], nameof(Breakers.Signalling.DigitalInput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.InputI12"));
 
             // Index 0 is output O11 and index 1 is O12, so DigitalOutputs needs at least two
             // entries. The five settings come from the output's own group, and Status comes from
             // the Status group.
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.MinActivationTime), this._map.GetVariableById("EkipSignalling2K1.OutputO11.MinActivationTime"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.Delay), this._map.GetVariableById("EkipSignalling2K1.OutputO11.Delay"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.SignalSource), this._map.GetVariableById("EkipSignalling2K1.OutputO11.SignalSource"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.Latched), this._map.GetVariableById("EkipSignalling2K1.OutputO11.Latched"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.ContactType), this._map.GetVariableById("EkipSignalling2K1.OutputO11.ContactType"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(EkipDigitalOutput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.OutputO11"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.MinActivationTime), this._map.GetVariableById("EkipSignalling2K1.OutputO11.MinActivationTime"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.Delay), this._map.GetVariableById("EkipSignalling2K1.OutputO11.Delay"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.SignalSource), this._map.GetVariableById("EkipSignalling2K1.OutputO11.SignalSource"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.Latched), this._map.GetVariableById("EkipSignalling2K1.OutputO11.Latched"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.ContactType), this._map.GetVariableById("EkipSignalling2K1.OutputO11.ContactType"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[0], nameof(Breakers.Signalling.DigitalOutput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.OutputO11"));
 
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.MinActivationTime), this._map.GetVariableById("EkipSignalling2K1.OutputO12.MinActivationTime"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.Delay), this._map.GetVariableById("EkipSignalling2K1.OutputO12.Delay"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.SignalSource), this._map.GetVariableById("EkipSignalling2K1.OutputO12.SignalSource"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.Latched), this._map.GetVariableById("EkipSignalling2K1.OutputO12.Latched"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.ContactType), this._map.GetVariableById("EkipSignalling2K1.OutputO12.ContactType"));
-            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(EkipDigitalOutput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.OutputO12"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.MinActivationTime), this._map.GetVariableById("EkipSignalling2K1.OutputO12.MinActivationTime"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.Delay), this._map.GetVariableById("EkipSignalling2K1.OutputO12.Delay"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.SignalSource), this._map.GetVariableById("EkipSignalling2K1.OutputO12.SignalSource"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.Latched), this._map.GetVariableById("EkipSignalling2K1.OutputO12.Latched"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.ContactType), this._map.GetVariableById("EkipSignalling2K1.OutputO12.ContactType"));
+            DeviceBindingHelper.SetBinding(module.DigitalOutputs[1], nameof(Breakers.Signalling.DigitalOutput.Status), this._map.GetVariableById("EkipSignalling2K1.Status.OutputO12"));
 
             // These are identification data from the module's Information group: hardware, boot
             // and software versions and the serial number.
-            DeviceBindingHelper.SetBinding(module, nameof(ExpansionModuleBase.HardwareVersion), this._map.GetVariableById("EkipSignalling2K1.Information.HWVersion"));
-            DeviceBindingHelper.SetBinding(module, nameof(ExpansionModuleBase.BootVersion), this._map.GetVariableById("EkipSignalling2K1.Information.BootVersion"));
-            DeviceBindingHelper.SetBinding(module, nameof(ExpansionModuleBase.SoftwareVersion), this._map.GetVariableById("EkipSignalling2K1.Information.SWVersion"));
-            DeviceBindingHelper.SetBinding(module, nameof(ExpansionModuleBase.SerialNumber), this._map.GetVariableById("EkipSignalling2K1.Information.SerialNumber"));
+            DeviceBindingHelper.SetBinding(module, nameof(Module.HardwareVersion), this._map.GetVariableById("EkipSignalling2K1.Information.HWVersion"));
+            DeviceBindingHelper.SetBinding(module, nameof(Module.BootVersion), this._map.GetVariableById("EkipSignalling2K1.Information.BootVersion"));
+            DeviceBindingHelper.SetBinding(module, nameof(Module.SoftwareVersion), this._map.GetVariableById("EkipSignalling2K1.Information.SWVersion"));
+            DeviceBindingHelper.SetBinding(module, nameof(Module.SerialNumber), this._map.GetVariableById("EkipSignalling2K1.Information.SerialNumber"));
 
             // Autotest and SignalReset are bound to actions, not variables, so setting them issues
             // a command to the module.
-            DeviceBindingHelper.SetBinding(module, nameof(EkipModule.Autotest), this._map.GetActionById("EkipSignalling2K1.Commands.StartAutotest"));
-            DeviceBindingHelper.SetBinding(module, nameof(EkipModule.SignalReset), this._map.GetActionById("EkipSignalling2K1.Commands.SignReset"));
+            DeviceBindingHelper.SetBinding(module, nameof(Breakers.Signalling.SignallingModule.Autotest), this._map.GetActionById("EkipSignalling2K1.Commands.StartAutotest"));
+            DeviceBindingHelper.SetBinding(module, nameof(Breakers.Signalling.SignallingModule.SignalReset), this._map.GetActionById("EkipSignalling2K1.Commands.SignReset"));
         }
     }
 }

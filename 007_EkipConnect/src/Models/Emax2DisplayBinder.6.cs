@@ -19,11 +19,11 @@ namespace EkipConnect.Models
 
             DeviceBindingHelper.SetBinding(
                 fs.Functions["SecondI"],
-                nameof(Emax2Models.SecondI.Delay),
+                nameof(Function.Delay),
                 this._map.GetVariableById("SettingsA.SecondI.DelayOn"));
             DeviceBindingHelper.SetBinding(
                 fs.Functions["SecondI"],
-                nameof(Emax2Models.SecondI.Trigger),
+                nameof(Function.Trigger),
                 this._map.GetVariableById("SettingsA.SecondI.Function"));
         }
 
@@ -79,33 +79,33 @@ namespace EkipConnect.Models
                     //reconnect Ton
                     DeviceBindingHelper.SetBinding(
                         loadTimings,
-                        nameof(LoadTimings.Minimum),
+                        nameof(BindableRange<int>.Minimum),
                         loadVarGroup.FindVariableById("loadTOnMin" + i));
                     //disconnect Toff
                     DeviceBindingHelper.SetBinding(
                         loadStats,
-                        nameof(LoadTimings.Maximum),
+                        nameof(BindableRange<int>.Maximum),
                         loadVarGroup.FindVariableById("loadTOffMax" + i));
                     DeviceBindingHelper.SetBinding(
                         loadStats,
-                        nameof(LoadTimings.Minimum),
+                        nameof(BindableRange<int>.Minimum),
                         loadVarGroup.FindVariableById("loadTOffMin" + i));
                     //time window
                     DeviceBindingHelper.SetBinding(
                         loadTimeWindow,
-                        nameof(LoadTimeWindow.Maximum),
+                        nameof(BindableRange<int>.Maximum),
                         loadVarGroup.FindVariableById("loadTimeWinTo" + i));
                     DeviceBindingHelper.SetBinding(
                         loadTimeWindow,
-                        nameof(LoadTimeWindow.Minimum),
+                        nameof(BindableRange<int>.Minimum),
                         loadVarGroup.FindVariableById("loadTimeWinFrom" + i));
                     DeviceBindingHelper.SetBinding(
                         load.FirstStatusSignal,
-                        nameof(LoadStatusSignal.InputId),
+                        nameof(LoadControl.LoadStatusSignal.InputId),
                         loadVarGroup.FindVariableById("loadFirstInput" + i));
                     DeviceBindingHelper.SetBinding(
                         load.SecondStatusSignal,
-                        nameof(LoadStatusSignal.InputId),
+                        nameof(LoadControl.LoadStatusSignal.InputId),
                         loadVarGroup.FindVariableById("loadSecondInput" + i));
                     DeviceBindingHelper.SetBinding(
                         load,

@@ -305,6 +305,11 @@ namespace EkipConnect.Models
         {
             ExecuteAction("EnergyCountersReset");
         }
+
+        public void CurrentMinMaxReset()
+        {
+            ExecuteAction("CurrentMinMaxReset");
+        }
     }
     /// <summary>
     /// Base current measures, including the MinCurrent and MaxCurrent entries the derived class

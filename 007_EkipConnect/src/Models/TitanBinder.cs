@@ -156,10 +156,10 @@ namespace EkipConnect.Models
 
             // Reset commands are bound as actions on the collection itself, not on a single
             // measure.
-            DeviceBindingHelper.SetBinding(measures, nameof(TitanMeasureCollection.VoltageMinMaxReset),
+            DeviceBindingHelper.SetBinding(measures, nameof(Emax2dMeasures.VoltageMinMaxReset),
                 _map.GetActionById("OtherMeasures.Commands.VMinMaxReset"));
 
-            DeviceBindingHelper.SetBinding(measures, nameof(TitanMeasureCollection.EnergyCountersReset),
+            DeviceBindingHelper.SetBinding(measures, nameof(Emax2dMeasures.EnergyCountersReset),
                 _map.GetActionById("Measures.Commands.ECountersReset"));
 
             // LoadProfileTime0 to LoadProfileTime3 follow the order of the four timer register
@@ -173,7 +173,7 @@ namespace EkipConnect.Models
             DeviceBindingHelper.SetBinding(measures["LoadProfileTime3"], nameof(Measure.Value),
                 _map.GetVariableById("OtherMeasures.LoadProfileTimers.90%In"));
 
-            DeviceBindingHelper.SetBinding(measures, nameof(TitanMeasureCollection.CurrentMinMaxReset),
+            DeviceBindingHelper.SetBinding(measures, nameof(Emax2dMeasures.CurrentMinMaxReset),
                 _map.GetActionById("OtherMeasures.Commands.IMinMaxReset"));
         }
 
