@@ -93,6 +93,11 @@ namespace EkipConnect.Models
         /// Adds items one by one; a duplicate Id throws part way through, leaving the earlier
         /// packages added.
         /// </summary>
+        public void AddRange(params SoftwarePackage[] items)
+        {
+            AddRange((System.Collections.Generic.IEnumerable<SoftwarePackage>)items);
+        }
+
         public void AddRange(System.Collections.Generic.IEnumerable<SoftwarePackage> items)
         {
             System.Collections.Generic.IEnumerator<SoftwarePackage> enumerator = items.GetEnumerator();

@@ -73,6 +73,11 @@ namespace EkipConnect.Models
         /// Throws on a null sequence. Modules are added one at a time, so a duplicate partway
         /// through throws and leaves the earlier ones added.
         /// </summary>
+        public void AddRange(params Module[] modules)
+        {
+            AddRange((IEnumerable<Module>)modules);
+        }
+
         public void AddRange(IEnumerable<Module> modules)
         {
             if (modules == null)

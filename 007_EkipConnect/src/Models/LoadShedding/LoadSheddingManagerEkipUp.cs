@@ -26,7 +26,7 @@ namespace EkipConnect.Models.LoadShedding
             var preconditions = new PreconditionCollection
             {
                 new Precondition(true).VerifiedIf(() => information.TripUnitType == "Ekip Protect" || information.TripUnitType == "Ekip Protect+" || information.TripUnitType == "Ekip Control+").IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Protect", "Ekip Protect+", "Ekip Control+"))),
-                new Precondition(true).VerifiedIf(() => information.MeasuringModuleType != MeasuringModuleType.NotPresent).IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModuleNotPresent, SharedLocals.Measuring, SharedLocals.LoadShedding)),
+                new Precondition(true).VerifiedIf(() => information.MeasuringModuleType != MeasuringModuleType.None).IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModuleNotPresent, SharedLocals.Measuring, SharedLocals.LoadShedding)),
                 new Precondition(true).VerifiedIf(() =>
                 {
                     // Version text that cannot be parsed fails the check. "2" and "24" give 2.24,

@@ -129,12 +129,12 @@ namespace EkipConnect.Models.LoadShedding
             // Sets A and B always get the same values, so the limits apply whichever protection
             // set is active. Both thresholds trigger on a falling frequency.
             setA_FrequencyWarning.FirstEnabled = setB_FrequencyWarning.FirstEnabled = true;
-            setA_FrequencyWarning.FirstDirection = setB_FrequencyWarning.FirstDirection = FrequencyWarningDirection.Down;
+            setA_FrequencyWarning.FirstDirection = setB_FrequencyWarning.FirstDirection = FrequencyWarningDirection.UnderFrequency;
             // The first threshold comes from FrequencyFirstLimit and the second from
             // FrequencyBackupLimit, so the defaults give 0.95 then 0.93.
             setA_FrequencyWarning.FirstThreshold = setB_FrequencyWarning.FirstThreshold = FrequencyFirstLimit;
             setA_FrequencyWarning.SecondEnabled = setB_FrequencyWarning.SecondEnabled = true;
-            setA_FrequencyWarning.SecondDirection = setB_FrequencyWarning.SecondDirection = FrequencyWarningDirection.Down;
+            setA_FrequencyWarning.SecondDirection = setB_FrequencyWarning.SecondDirection = FrequencyWarningDirection.UnderFrequency;
             setA_FrequencyWarning.SecondThreshold = setB_FrequencyWarning.SecondThreshold = FrequencyBackupLimit;
         }
 
