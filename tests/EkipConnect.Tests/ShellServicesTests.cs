@@ -63,7 +63,7 @@ namespace EkipConnect.Tests
 
 		/// <summary>
 		/// The message list shows only the messages of the levels switched on whose text holds the
-		/// filter text, in any letter case, and all of them again when every switch is on.
+		/// filter text, in any letter case, and all of them (the log may have added more) when every switch is on.
 		/// </summary>
 		[Fact]
 		public void MessageListShowsWhatTheFilterKeeps()
@@ -80,7 +80,7 @@ namespace EkipConnect.Tests
 				form.Show();
 				view.ViewModel = viewModel;
 				var gridView = (GridView)view.Controls.OfType<GridControl>().Single().MainView;
-				Assert.Equal(4, gridView.RowCount);
+				Assert.Equal(viewModel.Messages.Count, gridView.RowCount);
 
 				viewModel.ShowErrors = false;
 				viewModel.FilterText = "PORT'S";
@@ -93,7 +93,7 @@ namespace EkipConnect.Tests
 
 				viewModel.ShowErrors = viewModel.ShowWarnings = viewModel.ShowMessages = true;
 				viewModel.FilterText = null;
-				Assert.Equal(4, gridView.RowCount);
+				Assert.Equal(viewModel.Messages.Count, gridView.RowCount);
 			}
 		}
 	}
