@@ -360,8 +360,11 @@ namespace EkipConnect.Models
         /// <param name="propertyName">Property name</param>
         /// <param name="var">Variable</param>
         /// <param name="bindingName">Unique binding name</param>
+        /// <param name="mapperRequired">When true, the binding is kept only if a converter pair
+        /// between the variable and the property type exists, so the variable is never written
+        /// from a property it cannot map</param>
         /// </summary>
-        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, string bindingName = null, bool log = true, bool isOneWay = false)
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, string bindingName = null, bool log = true, bool isOneWay = false, bool mapperRequired = false)
         {
             // Invalid input is only logged when log is true; either way no binding is added.
             if (!checkParameters(model, propertyName, var, log))
@@ -369,7 +372,19 @@ namespace EkipConnect.Models
                 return;
             }
             // A one-way binding only reads the variable into the property; writes skip it.
-            model.DeviceBindings.Add(new VariableBinding(propertyName, bindingName, var) { IsOneWay = isOneWay });
+            var binding = new VariableBinding(propertyName, bindingName, var) { IsOneWay = isOneWay };
+            // Adding the binding sets its parent, which asks the converter factory for converters.
+            model.DeviceBindings.Add(binding);
+            if (mapperRequired &&
+                !(binding.RawValue2Property != null && binding.Property2RawValue != null ||
+                  binding.String2Property != null && binding.Property2String != null))
+            {
+                model.DeviceBindings.Remove(binding);
+                if (log)
+                {
+                    DeviceBindingHelper.log(model.GetType().Name + "." + propertyName + " has no converter for " + var.GetType().Name + ".");
+                }
+            }
         }
 
         /// <summary>
@@ -401,7 +416,7 @@ namespace EkipConnect.Models
         /// <param name="model2Device">Converter from the model to the device</param>
         /// <param name="bindingName">Unique binding name</param>
         /// </summary>
-        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, Func<string, object> device2Model, Func<object, string> model2Device, string bindingName = null)
+        public static void SetBinding(this DeviceBindableBase model, string propertyName, Variable var, Func<string, object> device2Model, Func<object, string> model2Device = null, string bindingName = null)
         {
             if (!checkParameters(model, propertyName, var, true))
             {
@@ -430,8 +445,10 @@ namespace EkipConnect.Models
         /// <param name="model">Model</param>
         /// <param name="methodName">Method name</param>
         /// <param name="action">Delegate that wrapps the action</param>
+        /// <param name="mapperRequired">An action calls the method with no value to convert, so
+        /// it always has what it needs</param>
         /// </summary>
-        public static void SetBinding(this DeviceBindableBase model, string methodName, Action action, bool log = true)
+        public static void SetBinding(this DeviceBindableBase model, string methodName, Action action, bool log = true, bool mapperRequired = false)
         {
             // The action delegate is passed as device data here, so a null action is rejected as
             // null device data.

@@ -330,7 +330,7 @@ namespace EkipConnect.Models.M4M
         public bool ReadChannelAllHistory(ObisMeasure channelToRead, IProgress<ProgressInfo> progress, CancellationToken token)
         {
             // A channel that is not present counts as a successful read with nothing to load.
-            if (channelToRead == ObisMeasure.NotPresent)
+            if (channelToRead == ObisMeasure.Unknown)
                 return true;
 
             // converto da index a index all'interno del vettore ordinatoIndexes
@@ -346,7 +346,7 @@ namespace EkipConnect.Models.M4M
 
         public bool ReadChannelRecentHistory(ObisMeasure channelToRead, IProgress<ProgressInfo> progress, CancellationToken token)
         {
-            if (channelToRead == ObisMeasure.NotPresent)
+            if (channelToRead == ObisMeasure.Unknown)
                 return true;
 
             // converto da index a index all'interno del vettore ordinatoIndexes

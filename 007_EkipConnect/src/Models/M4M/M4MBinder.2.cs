@@ -30,6 +30,54 @@ namespace EkipConnect.Models.M4M
         #endregion Public Methods
     }
 
+    public class M4M20EthernetBinder : M4M20Binder, IDeviceBinder<M4M20Ethernet>
+    {
+        #region Public Methods
+
+        public void Bind(M4M20Ethernet m4m20)
+        {
+            base.Bind(m4m20);
+        }
+
+        #endregion Public Methods
+    }
+
+    public class M4M20IoModbusRtuBinder : M4M20Binder, IDeviceBinder<M4M20IoModbusRtu>
+    {
+        #region Public Methods
+
+        public void Bind(M4M20IoModbusRtu m4m20)
+        {
+            base.Bind(m4m20);
+        }
+
+        #endregion Public Methods
+    }
+
+    public class M4M20MEthernetBinder : M4M20Binder, IDeviceBinder<M4M20MEthernet>
+    {
+        #region Public Methods
+
+        public void Bind(M4M20MEthernet m4m20)
+        {
+            base.Bind(m4m20);
+        }
+
+        #endregion Public Methods
+    }
+
+    public class M4M20MRtuBinder : M4M20Binder, IDeviceBinder<M4M20MRtu>
+    {
+        #region Public Methods
+
+        public void Bind(M4M20MRtu m4m20)
+        {
+            base.Bind(m4m20);
+        }
+
+        #endregion Public Methods
+    }
+
     /// <summary>
     /// Same pattern for the M4M30 family: Bind forwards to M4M30Binder.Bind with the concrete
     /// model, adding no steps of its own.
@@ -75,6 +123,30 @@ namespace EkipConnect.Models.M4M
         #region Public Methods
 
         public void Bind(M4M30RogowskiModbusRtu m4m30)
+        {
+            base.Bind(m4m30);
+        }
+
+        #endregion Public Methods
+    }
+
+    public class M4M30MEthernetBinder : M4M30Binder, IDeviceBinder<M4M30MEthernet>
+    {
+        #region Public Methods
+
+        public void Bind(M4M30MEthernet m4m30)
+        {
+            base.Bind(m4m30);
+        }
+
+        #endregion Public Methods
+    }
+
+    public class M4M30MRtuBinder : M4M30Binder, IDeviceBinder<M4M30MRtu>
+    {
+        #region Public Methods
+
+        public void Bind(M4M30MRtu m4m30)
         {
             base.Bind(m4m30);
         }

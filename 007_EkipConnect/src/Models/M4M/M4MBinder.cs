@@ -441,199 +441,199 @@ namespace EkipConnect.Models.M4M
         {
             var status = _m4m.Status;
 
-            DeviceBindingHelper.SetBinding(status.Bits["AuditLogFull"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["AuditLogFull"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.AuditLogFull"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["FWCRC"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["FWCRC"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.FwCRCError"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["DataStorage"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["DataStorage"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.ErrorInTheDataStorageArea"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["RAMMem"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["RAMMem"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.RAMMemError"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["HWAnalogCircuit1"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["HWAnalogCircuit1"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.HardwareProblemWithAnalogCircuit1"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["HWAnalogCircuit2"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["HWAnalogCircuit2"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.HardwareProblemWithAnalogCircuit2"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["HWRTC"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["HWRTC"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Errors.HardwareProblemWithRTC"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["U1Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["U1Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.U1Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["U2Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["U2Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.U2Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["U3Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["U3Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.U3Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Power1Negative"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Power1Negative"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.PowerOnLine1LessThan0"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Power2Negative"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Power2Negative"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.PowerOnLine2LessThan0"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Power3Negative"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Power3Negative"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.PowerOnLine3LessThan0"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["PowerTotNegative"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["PowerTotNegative"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.TotalPowerLessThan0"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["FrequencyOutOfLimit"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["FrequencyOutOfLimit"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.FrequencyOutOfTheMeteringLimit"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["DateNotSet"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["DateNotSet"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.DateNotSet"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["TimeNotSet"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["TimeNotSet"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.TimeNotSet"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["U2Connected"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["U2Connected"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.U2ConnectedForSinglePhaseWiresSetup"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["U3Connected"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["U3Connected"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.U3ConnectedForSinglePhaseWiresSetup"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["I1Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["I1Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.I1Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["I2Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["I2Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.I2Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["I3Missing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["I3Missing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.I3Missing"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["I2Connected"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["I2Connected"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.I2ConnectedForSinglePhaseWiresSetup"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["I3Connected"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["I3Connected"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.I3ConnectedForSinglePhaseWiresSetup"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["INMissing"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["INMissing"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.INMissingFor4WiresConnection"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["INConnected"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["INConnected"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.INConnectedInNon4WiresConnection"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Phase1ToN"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Phase1ToN"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Phase1ConnectedToNeutral"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Phase2ToN"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Phase2ToN"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Phase2ConnectedToNeutral"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Phase3ToN"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Phase3ToN"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Phase3ConnectedToNeutral"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse1Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse1Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse1Merged"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse2Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse2Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse2Merged"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse3Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse3Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse3Merged"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse4Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse4Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse4Merged"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse5Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse5Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse5Merged"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["Pulse6Merged"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["Pulse6Merged"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Warnings.Pulse6Merged"), mapperRequired: true);
 
             // There are 25 simple alarm flags and 4 complex alarm flags. The complex alarm flags
             // are bound whether or not complex alarms are allowed, unlike the complex alarm
             // settings in bindIO.
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm1"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm1"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm1"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm2"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm2"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm2"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm3"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm3"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm3"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm4"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm4"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm4"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm5"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm5"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm5"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm6"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm6"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm6"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm7"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm7"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm7"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm8"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm8"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm8"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm9"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm9"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm9"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm10"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm10"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm10"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm11"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm11"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm11"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm12"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm12"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm12"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm13"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm13"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm13"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm14"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm14"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm14"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm15"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm15"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm15"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm16"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm16"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm16"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm17"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm17"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm17"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm18"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm18"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm18"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm19"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm19"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm19"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm20"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm20"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm20"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm21"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm21"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm21"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm22"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm22"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm22"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm23"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm23"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm23"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm24"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm24"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm24"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm25"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["SimpleAlarm25"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfSimpleAlarm25"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm1"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm1"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfComplexAlarm1"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm2"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm2"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfComplexAlarm2"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm3"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm3"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfComplexAlarm3"), mapperRequired: true);
 
-            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm4"], nameof(BitStatusRegister.IsOn),
+            DeviceBindingHelper.SetBinding(status.Bits["ComplexAlarm4"], nameof(StatusBit.IsOn),
             _map.GetVariableById("Status.Alarms.NotificationOfComplexAlarm4"), mapperRequired: true);
         }
     }
