@@ -455,7 +455,7 @@ namespace EkipConnect.Models
             });
         }
 
-        public static Func<object, string> DoubleProperty2String(String unit, int precision)
+        public static Func<object, string> DoubleProperty2String(String unit, int precision = 0)
         {
             // The doubled braces leave a literal placeholder. Precision 2 with unit "A" gives
             // "{0:F2} A", and 3.14159 then formats as "3.14 A".

@@ -14,6 +14,8 @@ namespace EkipConnect.Models
     public class PageCollection : DeviceDataCollection<Page>
     {
         public Page GetPageByName(string name) => this.FirstOrDefault(x => x.Name == name);
+
+        public Page GetPageById(string id) => this[id];
     }
 
     public class VariableGroupCollection : DeviceDataCollection<VariableGroup>

@@ -95,7 +95,7 @@ namespace EkipConnect.Models
         /// </summary>
         public void BuildSubDevices()
         {
-            DeviceBindingHelper.ReadBindableCollection<EQmaticSubDeviceInfo>(_subDeviceInfoCollection, null, null);
+            DeviceBindingHelper.ReadBindableCollection(_subDeviceInfoCollection, null, null);
 
             // Cleared first so that calling this again does not add duplicate sub-meters.
             _subDeviceCollection.Clear();

@@ -61,10 +61,8 @@ namespace EkipConnect.Models
             // Informazioni sullo stato della trasmissione dati
             DeviceBindingHelper.SetBinding(information, "NumberOfPublishSuccess", _map.GetVariableById("Information.PublishStatus.NumberOfPublishSuccess"));
             DeviceBindingHelper.SetBinding(information, "NumberOfPublishFailed", _map.GetVariableById("Information.PublishStatus.NumberOfPublishFailed"));
-            // Here the binding targets the "PublishTimeAvailable" property of the variable rather
-            // than its default value, so LastPublishTime follows whether a publish time is
-            // available.
-            DeviceBindingHelper.SetBinding(information, "LastPublishTime", _map.GetVariableById("Information.PublishStatus.LastPublishTimeAvailable"), bindingPropertyName: "PublishTimeAvailable");
+            // As on the E-Hub 1, this binding is named "PublishTimeAvailable".
+            DeviceBindingHelper.SetBinding(information, "LastPublishTime", _map.GetVariableById("Information.PublishStatus.LastPublishTimeAvailable"), bindingName: "PublishTimeAvailable");
             DeviceBindingHelper.SetBinding(information, "LastPublishErrorCode", _map.GetVariableById("Information.PublishStatus.LastPublishErrorCode"));
 
             // Informazioni sugli aggiornamenti di firmware

@@ -305,11 +305,11 @@ namespace EkipConnect.Models
                         return SignallingOutputStatus.Unknown;
                 }
                     
-            });
+            }, null);
             // This reads the same register as Status but is true only for the raw value 3. A raw 2
             // therefore shows Status as Unknown while StatusUnknown stays false, so the two
             // properties must not be assumed to agree.
-            DeviceBindingHelper.SetBinding(module.DigitalOutput, "StatusUnknown", _map.GetVariableById("EkipCI.Status.OutputStatus"), x => (int)x == 3);
+            DeviceBindingHelper.SetBinding(module.DigitalOutput, "StatusUnknown", _map.GetVariableById("EkipCI.Status.OutputStatus"), x => (int)x == 3, null);
             DeviceBindingHelper.SetBinding(module, "PT100ConnectionError", _map.GetVariableById("EkipCI.ModuleStatus.PT10001ConnectionError"));
             DeviceBindingHelper.SetBinding(module, "CalibrationInProgress", _map.GetVariableById("EkipCI.ModuleStatus.CalibrationInProgress"));
             DeviceBindingHelper.SetBinding(module, "CalibrationIsOk", _map.GetVariableById("EkipCI.ModuleStatus.Calibration"));

@@ -276,10 +276,10 @@ namespace EkipConnect.Models
             DeviceBindingHelper.SetBinding(status.Bits["YOYCTestUnitAlarm"], nameof(StatusBit.IsOn), _map.GetVariableById("WarningAlarms.OtherWarningsAlarms.YO_YCTestUnitAlarm"));
 
             //Valori multipli
-            DeviceBindingHelper.SetBinding(status.MultiValues["CBPosition"], nameof(DeviceBindableBase.Value), _map.GetVariableById("Status.Global.CBPosition"));
+            DeviceBindingHelper.SetBinding(status.MultiValues["CBPosition"], nameof(StatusMultiValue.Value), _map.GetVariableById("Status.Global.CBPosition"));
             // Multi-state entries bind the Value property, not IsOn. Binding IsOn here would carry
             // only an on/off view of a value that has more than two states.
-            DeviceBindingHelper.SetBinding(status.MultiValues["ProgrammingSource"], nameof(DeviceBindableBase.Value), _map.GetVariableById("Status.ProgrammingStatus.ProgrammingSource"));
+            DeviceBindingHelper.SetBinding(status.MultiValues["ProgrammingSource"], nameof(StatusMultiValue.Value), _map.GetVariableById("Status.ProgrammingStatus.ProgrammingSource"));
 
         }
         #endregion

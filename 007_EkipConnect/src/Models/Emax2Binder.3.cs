@@ -157,7 +157,7 @@ namespace EkipConnect.Models
             DeviceBindingHelper.SetBinding(measures["LoadProfileTime3"], nameof(Measure.Value), this._map.GetVariableById("OtherMeasures.LoadProfileTimers.90%In"));
             // CurrentMinMaxReset is bound to an action. It is a command that resets the current
             // min/max values, not a stored value.
-            DeviceBindingHelper.SetBinding(measures, nameof(MeasureCollectionBase.CurrentMinMaxReset), this._map.GetActionById("OtherMeasures.Commands.IMinMaxReset"));
+            DeviceBindingHelper.SetBinding(measures, nameof(Emax2Measures.CurrentMinMaxReset), this._map.GetActionById("OtherMeasures.Commands.IMinMaxReset"));
         }
 
         /// <summary>

@@ -161,10 +161,10 @@ namespace EkipConnect.Models
             DeviceBindingHelper.SetBinding(_10K2, nameof(_10K2.SerialNumber), _map.GetVariableById("EkipSignalling10K2.Information.SerialNumber"), isOneWay: true);
 
             // HINT: Commands
-            DeviceBindingHelper.SetBinding(_10K2, nameof(_10K2.Autotest), _map.GetActionById("EkipSignalling10K2.Commands.StartAutotest"), isOneWay: true);
+            DeviceBindingHelper.SetBinding(_10K2, nameof(_10K2.Autotest), _map.GetActionById("EkipSignalling10K2.Commands.StartAutotest"));
             // The model member is SignalReset but the map id is shortened to SignReset. Searching
             // for one name will not find the other.
-            DeviceBindingHelper.SetBinding(_10K2, nameof(_10K2.SignalReset), _map.GetActionById("EkipSignalling10K2.Commands.SignReset"), isOneWay: true);
+            DeviceBindingHelper.SetBinding(_10K2, nameof(_10K2.SignalReset), _map.GetActionById("EkipSignalling10K2.Commands.SignReset"));
 
 
 

@@ -552,7 +552,7 @@ namespace EkipConnect.Models
 
         protected virtual void bindNetworkAnalyzer()
         {
-            DeviceBindingHelper.SetBinding(this._emax2d.NetworkAnalyzer, nameof(EkipConnect.Models.NetworkAnalyzer.NetworkAnalyzerBase.Enabled),
+            DeviceBindingHelper.SetBinding(this._emax2d.NetworkAnalyzer, nameof(EkipConnect.Models.NetworkAnalysis.NetworkAnalyzer.Enabled),
                 this._map.GetVariableById("NetworkAnalyzerParameters.GeneralParametersConfiguration.NetworkAnalyzerEnable"));
         }
     }

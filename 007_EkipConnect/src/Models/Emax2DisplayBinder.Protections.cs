@@ -1024,15 +1024,12 @@ namespace EkipConnect.Models
                 "Enabled",
                 _map.GetVariableById("OtherSettingsA.ActiveUnderpowerProtectionUPANSI32LF.BlockOnProgStatusD"));
 
-            // nameof yields only the final member name, "Time". Taking it through OP rather than
-            // UP still names the Time property of UP.StartupBehaviour.
-            DeviceBindingHelper.SetBinding(UP.StartupBehaviour, nameof(OP.StartupBehaviour.Time),
+            DeviceBindingHelper.SetBinding(UP.StartupBehaviour, nameof(UP.StartupBehaviour.Time),
                 _map.GetVariableById("OtherSettingsA.ActiveUnderpowerProtectionUPANSI32LF.StartupTime"));
 
-            // This also resolves to "Enabled" on UP.StartupBehaviour, whatever the OP prefix says.
             // The register id here is EnableStartUpThreshold, not the StartupEnable name the other
             // protections use. No startup Threshold is bound for UP.
-            DeviceBindingHelper.SetBinding(UP.StartupBehaviour, nameof(OP.StartupBehaviour.Enabled),
+            DeviceBindingHelper.SetBinding(UP.StartupBehaviour, nameof(UP.StartupBehaviour.Enabled),
                 _map.GetVariableById("OtherSettingsA.ActiveUnderpowerProtectionUPANSI32LF.EnableStartUpThreshold"));
 
             DeviceBindingHelper.SetBinding(UP,

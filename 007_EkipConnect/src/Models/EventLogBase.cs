@@ -9,13 +9,14 @@ namespace EkipConnect.Models
     public abstract class EventLogBase : DeviceBindableBase
     {
         protected readonly EventInfoCollection _eventInfos = new EventInfoCollection();
+        protected readonly ObservableCollection<DeviceEvent> _events = new ObservableCollection<DeviceEvent>();
 
         protected EventLogBase(Device device)
         {
             ParentDevice = device;
         }
 
-        public ObservableCollection<DeviceEvent> Events { get; } = new ObservableCollection<DeviceEvent>();
+        public ObservableCollection<DeviceEvent> Events => _events;
 
         public EventInfoCollection EventInfos => _eventInfos;
     }

@@ -80,7 +80,7 @@ namespace EkipConnect.Models
             {
                 var info = _subDeviceInfoCollection[i];
 
-                if (info.SubDeviceType == Models.SubDeviceType.NotPresent)
+                if (info.SubDeviceType == Pm556SubDeviceType.None)
                 {
                     continue;
                 }

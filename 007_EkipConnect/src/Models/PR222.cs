@@ -84,7 +84,7 @@ namespace EkipConnect.Models
             var ti = new TripInfo();
 
             // Validity is read again on every call before a set is chosen.
-            ProtectionSets.ForEach(x => x.ReadValidity());
+            foreach (var set in ProtectionSets) set.ReadValidity();
 
             if (!ProtectionSets.Any(x => x.IsValid))
                 return ti;
@@ -102,7 +102,7 @@ namespace EkipConnect.Models
 
                 // A half-rated neutral doubles the amplitude (x100/50). For example, 3 becomes 6
                 // before the thresholds are compared.
-                if (signalName == "INe" && Configuration.NeutralSelection == PR222NeutralSelection.Half)
+                if (signalName == "INe" && Configuration.NeutralSelection == NeutralSelectionType.FiftyPercent)
                     amplitude = amplitude * 100 / 50;
 
                 // instantaeneous 
@@ -119,7 +119,7 @@ namespace EkipConnect.Models
                     int dt = (int)(ps_.Time * 1000);
                     // Inverse curve: t = dt*64/I², with dt used as is above 8. For example, dt =
                     // 100 at I = 4 gives 400 ms.
-                    ti.TripTime = ps_.CurveType == pxProtectionCurvePoint2CurveType.Dt ? dt :
+                    ti.TripTime = ps_.CurveType == SCurveType.tConst ? dt :
                                   amplitude > 8 ? dt : (int)(dt * 64 / (amplitude * amplitude));
                 }
                 // L & I2 protection - long delay
@@ -140,7 +140,7 @@ namespace EkipConnect.Models
                 ti.TrippedProtectionName = "G";
                 int dt = (int)(pg.Time * 1000);
                 // The inverse curve is 2000*Ith²/I² ms, never below the set time dt.
-                ti.TripTime = pg.CurveType == pxProtectionCurvePoint2CurveType.Dt ? dt : (int)(2000 * pg.Threshold * pg.Threshold / (amplitude * amplitude));
+                ti.TripTime = pg.CurveType == GCurveType.tConst ? dt : (int)(2000 * pg.Threshold * pg.Threshold / (amplitude * amplitude));
                 if (ti.TripTime < dt)
                     ti.TripTime = dt;
             }

@@ -36,6 +36,8 @@ namespace EkipConnect.Models
 
         public Variable FindVariableById(string id) => Variables.FirstOrDefault(x => x.Id == id);
 
+        public ActionGroup FindActionGroupById(string id) => ActionGroups.FirstOrDefault(x => x.Id == id);
+
         public Action FindActionById(string id) => ActionGroups.SelectMany(x => x.Actions).FirstOrDefault(x => x.Id == id);
 
         public Action FindActionByName(string name) => ActionGroups.SelectMany(x => x.Actions).FirstOrDefault(x => x.Name == name);

@@ -7,6 +7,13 @@ namespace EkipConnect.Models
     /// </summary>
     public class ProtectionOV : VariableTimeProtection
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdMaxV219 = nameof(ThresholdMaxV219);
+        public const string ThresholdMinV220 = nameof(ThresholdMinV220);
+        #endregion
         public ProtectionOV()
         {
             // Voltage kind is set here and inherited unchanged by ProtectionOV2.

@@ -7,6 +7,15 @@ namespace EkipConnect.Models
     /// </summary>
     public class ProtectionUF : VariableTimeProtection
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdMaxV219 = nameof(ThresholdMaxV219);
+        public const string ThresholdMinV220 = nameof(ThresholdMinV220);
+        public const string TimeMaxV219 = nameof(TimeMaxV219);
+        public const string TimeMinV220 = nameof(TimeMinV220);
+        #endregion
         public ProtectionUF()
         {
             // Frequency kind, shared with OF and ROCOF.

@@ -7,6 +7,13 @@ namespace EkipConnect.Models
     /// </summary>
     public class ProtectionUV : VariableTimeProtection
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdMaxV219 = nameof(ThresholdMaxV219);
+        public const string ThresholdMinV220 = nameof(ThresholdMinV220);
+        #endregion
         public ProtectionUV()
         {
             // Voltage kind, inherited unchanged by ProtectionUV2.

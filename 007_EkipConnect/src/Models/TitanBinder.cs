@@ -445,9 +445,9 @@ namespace EkipConnect.Models
         /// </summary>
         protected override void bindCustomLogic()
         {
-            DeviceBindingHelper.SetBinding(_titan.CustomLogic, nameof(CustomLogic.CustomLogicEnabled),
+            DeviceBindingHelper.SetBinding(_titan.CustomLogic, nameof(Emax2CustomLogic.CustomLogicEnabled),
                 _map.GetVariableById("ReservedUnitConfig.ProtectionsEnabled.PLCCustomLogic"));
-            DeviceBindingHelper.SetBinding(_titan.CustomLogic, nameof(CustomLogic.IsValid),
+            DeviceBindingHelper.SetBinding(_titan.CustomLogic, nameof(Emax2CustomLogic.IsValid),
                 _map.GetValidityRuleById("CustomLogic"));
         }
         /// <summary>

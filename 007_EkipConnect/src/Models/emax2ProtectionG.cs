@@ -8,6 +8,17 @@ namespace EkipConnect.Models
     /// </summary>
     public class emax2ProtectionG : ProtectionG, ITripEnableProvider, IPrealarmProvider
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdTConst = nameof(ThresholdTConst);
+        public const string ThresholdI2tConst = nameof(ThresholdI2tConst);
+        public const string TimeTConstUL = nameof(TimeTConstUL);
+        public const string TimeTConstIEC = nameof(TimeTConstIEC);
+        public const string TimeI2tConstUL = nameof(TimeI2tConstUL);
+        public const string TimeI2tConstIEC = nameof(TimeI2tConstIEC);
+        #endregion
         #region private fields
         private GCurveType _curveType;
         private bool _tripEnabled;
@@ -42,7 +53,7 @@ namespace EkipConnect.Models
         {
             if (I < Threshold)
                 return Protection.INFINITE_TIME;
-            if (CurveType == GCurveType.Definite)
+            if (CurveType == GCurveType.tConst)
                 return Time;
 
             // Inverse curve t = 2 / (I/Threshold)². For example, I = 2×Threshold gives 2/4 = 0.5

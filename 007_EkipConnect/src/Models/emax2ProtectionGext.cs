@@ -9,6 +9,17 @@ namespace EkipConnect.Models
     /// </summary>
     public class emax2ProtectionGext : ProtectionGext, ITripEnableProvider, IPrealarmProvider, IStartupBehaviourProvider, IZoneSelectivityProvider, IBlockOnProvider
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdTConst = nameof(ThresholdTConst);
+        public const string ThresholdI2tConst = nameof(ThresholdI2tConst);
+        public const string TimeTConstUL = nameof(TimeTConstUL);
+        public const string TimeTConstIEC = nameof(TimeTConstIEC);
+        public const string TimeI2tConstUL = nameof(TimeI2tConstUL);
+        public const string TimeI2tConstIEC = nameof(TimeI2tConstIEC);
+        #endregion
 
         private GCurveType _curveType;
         private double _prealarmThreshold;

@@ -8,6 +8,17 @@ namespace EkipConnect.Models
     /// </summary>
     public class emax2ProtectionL : ProtectionL, IPrealarmProvider, IThermalMemoryProvider
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdI2tConst = nameof(ThresholdI2tConst);
+        public const string ThresholdOtherCurves = nameof(ThresholdOtherCurves);
+        public const string TimeI2tConst = nameof(TimeI2tConst);
+        public const string TimeOtherCurves = nameof(TimeOtherCurves);
+        public const string CurveUL = nameof(CurveUL);
+        public const string CurveIEC = nameof(CurveIEC);
+        #endregion
         #region private fields
         protected Emax2LCurveType _curveType;
         private double _prealarmThreshold;

@@ -8,6 +8,17 @@ namespace EkipConnect.Models
     /// </summary>
     public class emax2ProtectionS : ProtectionS, ITripEnableProvider, IThermalMemoryProvider
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdTConst = nameof(ThresholdTConst);
+        public const string ThresholdI2tConst = nameof(ThresholdI2tConst);
+        public const string TimeTConstUL = nameof(TimeTConstUL);
+        public const string TimeTConstIEC = nameof(TimeTConstIEC);
+        public const string TimeI2tConstUL = nameof(TimeI2tConstUL);
+        public const string TimeI2tConstIEC = nameof(TimeI2tConstIEC);
+        #endregion
         #region private fields
         private SCurveType _curveType;
         private bool _tripEnabled;
@@ -43,7 +54,7 @@ namespace EkipConnect.Models
             if (I < Threshold)
                 return Protection.INFINITE_TIME;
 
-            if (CurveType == SCurveType.Definite)
+            if (CurveType == SCurveType.tConst)
                 return Time;
             // The inverse curve uses raw I, not I/Threshold: t = 100×Time/I². For example, Time
             // 0.1 and I = 5 gives 10/25 = 0.4 s.

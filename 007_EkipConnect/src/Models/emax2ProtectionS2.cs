@@ -8,6 +8,14 @@ namespace EkipConnect.Models
     /// </summary>
     public class emax2ProtectionS2 : ProtectionS2, ITripEnableProvider, IThermalMemoryProvider, IStartupBehaviourProvider, IZoneSelectivityProvider, IBlockOnProvider
     {
+        #region binding names
+        /// <summary>
+        /// Names of the bindings that feed one property from several registers, one per curve or range.
+        /// </summary>
+        public const string ThresholdTConst = nameof(ThresholdTConst);
+        public const string TimeTConstUL = nameof(TimeTConstUL);
+        public const string TimeTConstIEC = nameof(TimeTConstIEC);
+        #endregion
 
         private bool _tripEnabled;
         private bool _thermalMemory;

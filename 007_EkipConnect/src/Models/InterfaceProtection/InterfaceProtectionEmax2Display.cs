@@ -1567,7 +1567,7 @@ namespace EkipConnect.Models.InterfaceProtection
             setA_RV.ResetTime = setB_RV.ResetTime = ResetTime59V0;
             setA_59Vi.Threshold = setB_59Vi.Threshold = Threshold59Vi;
             setA_27Vd.Threshold = setB_27Vd.Threshold = Threshold27Vd;
-            setA_27Vd.Direction = setB_27Vd.Direction = PositiveSequenceDirection.GreaterThan;
+            setA_27Vd.Direction = setB_27Vd.Direction = PositiveSequenceDirection.Overvoltage;
             setA_59S1.Threshold = setB_59S1.Threshold = Threshold59S1;
             // 59S1 always gets time 3 in both sets. The Time59S1 read in device2Model is not
             // written back.

@@ -223,7 +223,7 @@ namespace EkipConnect.Models.LoadShedding
             if (Adaptive.SolarPlant.Present)
             {
                 group4.ShowImage = true;
-                group4.Image = ImageProvider.GetSolarPowerChart(Adaptive.SolarPlant.SolarPowerPoints.Select(x => new KeyValuePair<DateTime, double>(x.Time, x.Value)).ToArray());
+                group4.Image = ImageProvider.GetSolarPowerChart(Adaptive.SolarPlant.SolarPowerPoints.Select(x => new KeyValuePair<DateTime, double>(x.Time, (double)x.Value)).ToArray());
                 group4.ImageCaption = "ESTIMATED ANNUAL SOLAR PEAK POWER [kW]";
                 group4.Items.Add(new ValueReportItem() { Name = SharedLocals.NominalPower, Value = $"{Adaptive.SolarPlant.NominalPower} kW" });
                 group4.Items.Add(new ValueReportItem() { Name = SharedLocals.Location, Value = $"Latitude {Adaptive.SolarPlant.Location.Latitude}°, Longitude {Adaptive.SolarPlant.Location.Longitude}°" });

@@ -84,10 +84,10 @@ namespace EkipConnect.Models.LoadShedding
 		/// </summary>
 		private int getBaseFromPoints(TimePoint[] points)
 		{
-			if (points.Any(x => x.Value != 0))
+			if (points.Any(x => (double)x.Value != 0))
 			{
-				TimeSpan first = points.FirstOrDefault(x => x.Value != 0).Time;
-				TimeSpan last = points.LastOrDefault(x => x.Value != 0).Time;
+				DateTime first = points.FirstOrDefault(x => (double)x.Value != 0).Time;
+				DateTime last = points.LastOrDefault(x => (double)x.Value != 0).Time;
 				TimeSpan length = last - first;
 				return (int)Math.Round(length.TotalMinutes / 6);
 			}
