@@ -52,9 +52,21 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string AdditionalCrcNotBound {
+            get {
+                return ResourceManager.GetString("AdditionalCrcNotBound", resourceCulture);
+            }
+        }
+        
         public static string AfterBootCmdNotBound {
             get {
                 return ResourceManager.GetString("AfterBootCmdNotBound", resourceCulture);
+            }
+        }
+        
+        public static string AfterExitCmd {
+            get {
+                return ResourceManager.GetString("AfterExitCmd", resourceCulture);
             }
         }
         
@@ -103,6 +115,18 @@ namespace EkipConnect.Resources.Localization {
         public static string CbStatusWarn {
             get {
                 return ResourceManager.GetString("CbStatusWarn", resourceCulture);
+            }
+        }
+        
+        public static string CheckAdditionalCrc {
+            get {
+                return ResourceManager.GetString("CheckAdditionalCrc", resourceCulture);
+            }
+        }
+        
+        public static string CheckCrc {
+            get {
+                return ResourceManager.GetString("CheckCrc", resourceCulture);
             }
         }
         
@@ -178,6 +202,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string CrcNotBound {
+            get {
+                return ResourceManager.GetString("CrcNotBound", resourceCulture);
+            }
+        }
+        
         public static string CrcNotPresent {
             get {
                 return ResourceManager.GetString("CrcNotPresent", resourceCulture);
@@ -193,6 +223,12 @@ namespace EkipConnect.Resources.Localization {
         public static string DigitalSignNotAllowed {
             get {
                 return ResourceManager.GetString("DigitalSignNotAllowed", resourceCulture);
+            }
+        }
+        
+        public static string DisableCal {
+            get {
+                return ResourceManager.GetString("DisableCal", resourceCulture);
             }
         }
         
@@ -490,9 +526,33 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string ModuleInvalidAdditionalChecksum {
+            get {
+                return ResourceManager.GetString("ModuleInvalidAdditionalChecksum", resourceCulture);
+            }
+        }
+        
+        public static string ModuleInvalidChecksum {
+            get {
+                return ResourceManager.GetString("ModuleInvalidChecksum", resourceCulture);
+            }
+        }
+        
         public static string ModuleUpdateDone {
             get {
                 return ResourceManager.GetString("ModuleUpdateDone", resourceCulture);
+            }
+        }
+        
+        public static string NoAdditionalCrcInFile {
+            get {
+                return ResourceManager.GetString("NoAdditionalCrcInFile", resourceCulture);
+            }
+        }
+        
+        public static string NoCrcInFile {
+            get {
+                return ResourceManager.GetString("NoCrcInFile", resourceCulture);
             }
         }
         
@@ -691,6 +751,12 @@ namespace EkipConnect.Resources.Localization {
         public static string TimingWarn {
             get {
                 return ResourceManager.GetString("TimingWarn", resourceCulture);
+            }
+        }
+        
+        public static string TryReadingCrc {
+            get {
+                return ResourceManager.GetString("TryReadingCrc", resourceCulture);
             }
         }
         

@@ -19,6 +19,8 @@ namespace EkipConnect.Models
     public class VariableGroupCollection : DeviceDataCollection<VariableGroup>
     {
         public VariableGroup GetVariableGroupByName(string name) => this.FirstOrDefault(x => x.Name == name);
+
+        public VariableGroup GetVariableGroupById(string id) => this[id];
     }
 
     public class VariableCollection : DeviceDataCollection<Variable>

@@ -9,9 +9,9 @@ namespace EkipConnect.Models
     /// when nothing matches. The reads and writes go through the owning ModbusMap and report
     /// whether the communication succeeded.
     /// </summary>
-    public abstract class Page : DeviceData
+    public class Page : DeviceData
     {
-        protected Page()
+        public Page()
         {
             VariableGroups = new VariableGroupCollection();
             ActionGroups = new ActionGroupCollection();

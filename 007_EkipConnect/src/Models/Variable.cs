@@ -111,6 +111,16 @@ namespace EkipConnect.Models
             }
         }
 
+        /// <summary>
+        /// Copies these registers into destination's, as far as the shorter of the two goes.
+        /// </summary>
+        public void CopyRegisterTo(Variable destination)
+        {
+            Array.Copy(Registers, destination.Registers, Math.Min(Registers.Length, destination.Registers.Length));
+            destination.OnPropertyChanged(nameof(Value));
+            destination.OnPropertyChanged(nameof(Display));
+        }
+
         public event EventHandler ValueChanged;
 
         protected abstract string registers2Display();
@@ -152,6 +162,11 @@ namespace EkipConnect.Models
                 InSync = true;
             return success;
         }
+
+        /// <summary>
+        /// Without force, registers that hold what was last read or written are not written again.
+        /// </summary>
+        public bool Write(CommunicationOptions options, bool force) => (!force && InSync) || Write(options);
 
         #endregion
 

@@ -196,13 +196,13 @@ namespace EkipConnect.Models.Firmware
             // never the "before" one. Actions that have already run are skipped because their
             // status is no longer Waiting.
             SaveSettingsAction saveAfterAction = _updateActions.OfType<SaveSettingsAction>().FirstOrDefault(x => x.Filename == _filenameAfter);
-            if (saveAfterAction != null && saveAfterAction.Status == TaskStatuses.Waiting)
+            if (saveAfterAction != null && saveAfterAction.Status == UpdateActionStatus.Todo)
                 await saveAfterAction.Execute(CancellationToken.None).ConfigureAwait(false);
 
             // The comparison runs after the "after" backup so that it has both files to compare.
             // It uses no cancellation token, so it cannot be stopped once started.
             CompareSettingsAction compareSettingsAction = _updateActions.OfType<CompareSettingsAction>().FirstOrDefault();
-            if (compareSettingsAction != null && compareSettingsAction.Status == TaskStatuses.Waiting)
+            if (compareSettingsAction != null && compareSettingsAction.Status == UpdateActionStatus.Todo)
                 await compareSettingsAction.Execute(CancellationToken.None).ConfigureAwait(false);
         }
 

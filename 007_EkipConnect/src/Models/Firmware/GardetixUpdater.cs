@@ -1324,7 +1324,7 @@ namespace EkipConnect.Models.Firmware
                 clearWarnings();
 
                 Log.Information(FirmwareUpdate, LogSender.FirmwareUpdate);
-                Log.Information("Ekip Connect " + Application.ProductVersion, LogSender.FirmwareUpdate);
+                Log.Information("Ekip Connect " + System.Windows.Forms.Application.ProductVersion, LogSender.FirmwareUpdate);
                 Log.Information($"{SharedLocals.Device}= {_device.Name}", LogSender.FirmwareUpdate);
                 Log.Information($"{DeviceDescriptor} = {DeviceDescriptorManager.GetValidFileName(_device.SlaveId)}", LogSender.FirmwareUpdate);
 
@@ -1362,7 +1362,7 @@ namespace EkipConnect.Models.Firmware
                 clearWarnings();
 
                 Log.Information(SystemUpdate, LogSender.FirmwareUpdate);
-                Log.Information("Ekip Connect " + Application.ProductVersion, LogSender.FirmwareUpdate);
+                Log.Information("Ekip Connect " + System.Windows.Forms.Application.ProductVersion, LogSender.FirmwareUpdate);
                 Log.Information($"{SharedLocals.Device} = {_device.Name}", LogSender.FirmwareUpdate);
                 Log.Information($"{DeviceDescriptor} = {DeviceDescriptorManager.GetValidFileName(_device.SlaveId)}", LogSender.FirmwareUpdate);
                 foreach (var module in ModuleUpdaterCollection.Where(x => x.IsValid && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
@@ -1468,9 +1468,9 @@ namespace EkipConnect.Models.Firmware
                 // Reads the version as _vXX_YY_ZZ after the last "_v", for example
                 // "name_v01_02_03.hex" gives 1.2.3. If that fails it tries _vXX_YY with _00 added.
                 // Substring throws when fewer characters follow "_v".
-                if (!Version.TryParse(fileName.Substring(fileName.LastIndexOf($"_v") + $"_v".Length, $"xx_yy_zz".Length).Replace("_", "."), out v))
+                if (!System.Version.TryParse(fileName.Substring(fileName.LastIndexOf($"_v") + $"_v".Length, $"xx_yy_zz".Length).Replace("_", "."), out v))
                 {
-                    if (!Version.TryParse((fileName.Substring(fileName.LastIndexOf($"_v") + $"_v".Length, $"xx_yy".Length) + $"_00").Replace("_", "."), out v))
+                    if (!System.Version.TryParse((fileName.Substring(fileName.LastIndexOf($"_v") + $"_v".Length, $"xx_yy".Length) + $"_00").Replace("_", "."), out v))
                     {
                         return null;
                     }

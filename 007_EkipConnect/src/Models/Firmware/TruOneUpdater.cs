@@ -57,8 +57,8 @@ namespace EkipConnect.Models.Firmware
         {
             // Either of the two device commands is enough; the update is refused only when neither
             // is bound.
-            if (!IsMethodBound(nameof(_device.BeforeEnterBootCommand)) &&
-                !IsMethodBound(nameof(_device.EnableCalibration)))
+            if (!IsMethodBound(nameof(BeforeEnterBootCommand)) &&
+                !IsMethodBound(nameof(EnableCalibration)))
                 throw new InvalidOperationException(FirmwareUpdateLocals.EnterBootCmdNotBound);
 
             if (!ModuleUpdaterCollection.Contains(options.ModuleName))

@@ -16,6 +16,10 @@ namespace EkipConnect.Services.LicenseProvider
         /// <summary>
         /// Licenza attiva
         /// </summary>
-        Active
+        Active,
+        /// <summary>
+        /// Subscription not yet claimed by a device
+        /// </summary>
+        Unclaimed
     }
 }

@@ -41,6 +41,15 @@ namespace EkipConnect.Services.SmartVision
         }
 
         /// <summary>
+        /// Asks an application of the service for its information at endpoint, a full address or
+        /// one under the service's; only the status tells whether it answers.
+        /// </summary>
+        public static Task<HttpStatusCode> GetAppInfo(string endpoint)
+        {
+            return send(HttpMethod.Get, endpoint, null, null);
+        }
+
+        /// <summary>
         /// Asks the service for the user's plants with the token: OK for a valid token,
         /// Unauthorized for one the service refuses.
         /// </summary>
