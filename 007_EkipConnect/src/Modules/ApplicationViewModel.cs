@@ -358,7 +358,7 @@ namespace EkipConnect.Modules
                     });
 
                     DownloadEkipConnectProgressViewModel viewModel = new DownloadEkipConnectProgressViewModel();
-                    DialogService.ShowFlyoutDialog(DialogType.DownloadEkipConnect, viewModel, content: null, commands: null, viewModel.Download, true);
+                    DialogService.ShowFlyoutDialog(DialogType.DownloadEkipConnect, viewModel, caption: null, commands: null, viewModel.Download, true);
                     // Raised after the download dialog returns, whatever the download outcome.
                     DownloadCompleted?.Invoke(this, EventArgs.Empty);
                 }

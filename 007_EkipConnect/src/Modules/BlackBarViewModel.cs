@@ -239,14 +239,14 @@ public class BlackBarViewModel : ViewModelBase, IPollable
         // property changes are ignored.
         if (e.PropertyName == nameof(Device.TagName) ||
             e.PropertyName == nameof(IBreaker.BreakerType) ||
-            e.PropertyName == nameof(Device.TripUnitType))
+            e.PropertyName == nameof(DeviceInfo.TripUnitType))
         {
             updateDeviceInfo();
         }
 
         // A trip unit change can alter the available views, so navigation is rebuilt as well as
         // the texts.
-        if (e.PropertyName == nameof(Device.TripUnitType))
+        if (e.PropertyName == nameof(DeviceInfo.TripUnitType))
         {
             loadNavigationInfos();
         }
@@ -260,8 +260,8 @@ public class BlackBarViewModel : ViewModelBase, IPollable
         // BarInfoFactory may return null or fewer than two entries; missing lines become null.
         DeviceInfo1 = barInfo is { Length: > 0 } ? barInfo[0] : null;
         DeviceInfo2 = barInfo is { Length: > 1 } ? barInfo[1] : null;
-        // With no device the LED shows Normal.
-        DeviceStatus = _device != null ? _device.LedStatus : LedStatus.Normal;
+        // With no device the LED shows Idle.
+        DeviceStatus = _device != null ? _device.LedStatus : LedStatus.Idle;
     }
 
     private void updateVisibility()

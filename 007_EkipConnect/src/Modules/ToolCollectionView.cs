@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
-using EkipConnect.Drawing;
 using EkipConnect.Helpers;
 using EkipConnect.Modules.Tools;
 using EkipConnect.Services.Telemetering;

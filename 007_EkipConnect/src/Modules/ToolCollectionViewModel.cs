@@ -97,7 +97,7 @@ namespace EkipConnect.Modules
             });
             // This tool's view model and view are MainViewModel and MainView inside the
             // EmbeddedAts namespace.
-            Children.Add(new MainViewModel()
+            Children.Add(new Tools.EmbeddedAts.MainViewModel()
             {
                 Id = "EmbeddedAts",
                 Name = SharedLocals.EmbeddedAts,
