@@ -204,8 +204,8 @@ namespace EkipConnect.Modules
         {
             if (device == null) return null;
 
-            // An endpoint of NONE leaves the cell blank instead of showing its description.
-            if (device.CommunicationEndPoint != CommunicationEndPoint.NONE)
+            // An Undefined endpoint leaves the cell blank instead of showing its description.
+            if (device.CommunicationEndPoint != CommunicationEndPoint.Undefined)
             {
                 return device.CommunicationEndPoint.ToDescription();
             }

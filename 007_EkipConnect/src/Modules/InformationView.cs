@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
-using EkipConnect.MVVM.ViewModels;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules

@@ -86,7 +86,7 @@ namespace EkipConnect.Modules
 
 		#region ModuleBase implementation
 
-		public override string Caption { get { return Localization.SharedLocals.Monitoring; } }
+		public override string Caption { get { return SharedLocals.Monitoring; } }
 
 		#endregion
 
@@ -257,7 +257,7 @@ namespace EkipConnect.Modules
 		{
 			// Bound after buildView, so the tiles already exist when the initial SelectedId
 			// arrives.
-			this.DataBinder.SetBinding(this, nameof(SelectedId), _viewModel, nameof(_viewModel.SelectedId), BindingType.TwoWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+			DataBinder.SetBinding(this, nameof(SelectedId), _viewModel, nameof(_viewModel.SelectedId), BindingType.TwoWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 		}
 
 		/// <summary>

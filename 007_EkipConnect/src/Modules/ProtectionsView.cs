@@ -66,7 +66,7 @@ namespace EkipConnect.Modules
 
 		#region ModuleBase properties
 
-		public override string Caption { get { return Localization.SharedLocals.Protections; } }
+		public override string Caption { get { return SharedLocals.Protections; } }
 
 		#endregion
 
