@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using EkipConnect;
-using Dew;
-using EkipConnect.User;
 
 namespace EkipConnect.Modules
 {
