@@ -19,7 +19,7 @@ namespace EkipConnect.Modules
         /// <summary>
         /// Passing null or an empty set of allowed kinds means that every event kind is shown.
         /// </summary>
-        public WidgetEventTabViewModel(IEventLogProvider eventLogProvider, IEnumerable<EventKind> allowEventKinds)
+        public WidgetEventTabViewModel(IEventLogProvider eventLogProvider, params EventKind[] allowEventKinds)
         {
             _eventLogProvider = eventLogProvider;
             if (allowEventKinds != null)

@@ -93,7 +93,7 @@ namespace EkipConnect.Modules
          get { return null; }
       }
 
-      public override Action ButtonAction
+      public override System.Action ButtonAction
       {
          get { return null; }
       }
@@ -103,73 +103,73 @@ namespace EkipConnect.Modules
          get { return _firstSegmentCaption; }
          // SetProperty notifies only when the value actually changes, so writing the same text
          // again triggers no redraw.
-         set { SetProperty(ref _firstSegmentCaption, value, () => FirstSegmentCaption); }
+         set { SetProperty(ref _firstSegmentCaption, value); }
       }
 
       public string SecondSegmentCaption
       {
          get { return _secondSegmentCaption; }
-         set { SetProperty(ref _secondSegmentCaption, value, () => SecondSegmentCaption); }
+         set { SetProperty(ref _secondSegmentCaption, value); }
       }
 
       public string ThirdSegmentCaption
       {
          get { return _thirdSegmentCaption; }
-         set { SetProperty(ref _thirdSegmentCaption, value, () => ThirdSegmentCaption); }
+         set { SetProperty(ref _thirdSegmentCaption, value); }
       }
 
       public string FourthSegmentCaption
       {
          get { return _fourthSegmentCaption; }
-         set { SetProperty(ref _fourthSegmentCaption, value, () => FourthSegmentCaption); }
+         set { SetProperty(ref _fourthSegmentCaption, value); }
       }
 
       public string FirstSegmentText
       {
          get { return _firstSegmentText; }
-         set { SetProperty(ref _firstSegmentText, value, () => FirstSegmentText); }
+         set { SetProperty(ref _firstSegmentText, value); }
       }
 
       public string SecondSegmentText
       {
          get { return _secondSegmentText; }
-         set { SetProperty(ref _secondSegmentText, value, () => SecondSegmentText); }
+         set { SetProperty(ref _secondSegmentText, value); }
       }
 
       public string ThirdSegmentText
       {
          get { return _thirdSegmentText; }
-         set { SetProperty(ref _thirdSegmentText, value, () => ThirdSegmentText); }
+         set { SetProperty(ref _thirdSegmentText, value); }
       }
 
       public string FourthSegmentText
       {
          get { return _fourthSegmentText; }
-         set { SetProperty(ref _fourthSegmentText, value, () => FourthSegmentText); }
+         set { SetProperty(ref _fourthSegmentText, value); }
       }
 
       public Image FirstSegmentImage
       {
          get { return _firstSegmentImage; }
-         set { SetProperty(ref _firstSegmentImage, value, () => FirstSegmentImage); }
+         set { SetProperty(ref _firstSegmentImage, value); }
       }
 
       public Image SecondSegmentImage
       {
          get { return _secondSegmentImage; }
-         set { SetProperty(ref _secondSegmentImage, value, () => SecondSegmentImage); }
+         set { SetProperty(ref _secondSegmentImage, value); }
       }
 
       public Image ThirdSegmentImage
       {
          get { return _thirdSegmentImage; }
-         set { SetProperty(ref _thirdSegmentImage, value, () => ThirdSegmentImage); }
+         set { SetProperty(ref _thirdSegmentImage, value); }
       }
 
       public Image FourthSegmentImage
       {
          get { return _fourthSegmentImage; }
-         set { SetProperty(ref _fourthSegmentImage, value, () => FourthSegmentImage); }
+         set { SetProperty(ref _fourthSegmentImage, value); }
       }
 
       public WidgetStatusOptionsView OptionsView
