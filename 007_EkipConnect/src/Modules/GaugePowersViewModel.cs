@@ -1,6 +1,5 @@
 using EkipConnect.Models;
 using EkipConnect.Services.Logging;
-using EkipConnect.Views;
 
 namespace EkipConnect.Modules
 {

@@ -1,4 +1,3 @@
-using EkipConnect.Views;
 using EkipConnect.Models;
 using EkipConnect.Helpers;
 

@@ -124,7 +124,7 @@ namespace EkipConnect.Modules
                 control = new GaugePowerView{Dock = DockStyle.Fill, ViewModel = viewModel as GaugePowersViewModel};
             // The type test and the cast differ: if the M4M view model is not also a
             // GaugeCurrentsViewModel, the cast gives null and the view gets a null ViewModel.
-            if (viewModel is M4M.CurrentsViewModel)
+            if (viewModel is M4M.ViewModels.CurrentsViewModel)
                 control = new GaugeCurrentNeutralView {Dock = DockStyle.Fill, ViewModel = viewModel as GaugeCurrentsViewModel};
             _childViews.Add(control);
         }
