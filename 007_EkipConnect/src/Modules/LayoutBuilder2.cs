@@ -13,9 +13,7 @@ using EkipConnect.DataAnnotation.Attributes;
 using EkipConnect.Services.Information;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
-using EkipConnect.Modules.Communication;
 using EkipConnect.Services;
-using EkipConnect.ViewModels;
 
 using Control = System.Windows.Forms.Control;
 using System.Windows.Forms;
