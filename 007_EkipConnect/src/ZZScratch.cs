@@ -3,4 +3,3 @@ namespace EkipConnect.Models.M4M {
  public class TariffSchedule { public TariffSchedule(object o){} }
  public class Configuration : BaseConfiguration { }
 }
-namespace EkipConnect.Models.Quavilia { public class DataCollector : Device { public override int SlaveId => 348; } }

@@ -2,7 +2,6 @@ using DevExpress.XtraCharts;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Services.Logging;
-using EkipConnect.Views;
 
 namespace EkipConnect.Modules
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using EkipConnect.Attributes;
 using EkipConnect.DataAnnotation;
-using EkipConnect.DataAnnotation.Loaders;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Resources.Localization;
@@ -21,7 +20,6 @@ using EkipConnect.Services;
 using EkipConnect.Services.Information;
 using EkipConnect.Services.Notification;
 using DevExpress.Mvvm;
-using EkipConnect.Converters;
 
 namespace EkipConnect.Modules
 {

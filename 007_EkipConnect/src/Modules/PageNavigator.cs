@@ -3,7 +3,6 @@ using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Properties;
-using EkipConnect.Routines;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,3 @@
-using EkipConnect.GroupControl;
-using EkipConnect.Operations;
 using EkipConnect.Properties;
 using EkipConnect.Resources.Localization;
 using System.Linq.Expressions;
@@ -7,7 +5,7 @@ using System.Windows.Forms;
 using EkipConnect.Attributes;
 using DevExpress.XtraLayout.Customization;
 using EkipConnect.Models;
-using static EkipConnect.Helpers.Util;
+using EkipConnect.Modules;
 
 namespace EkipConnect.ViewModel
 {
