@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
+using EkipConnect.Modules.SmartVision;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
