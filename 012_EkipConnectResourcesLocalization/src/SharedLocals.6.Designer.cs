@@ -331,6 +331,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Info {
+            get {
+                return ResourceManager.GetString("Info", resourceCulture);
+            }
+        }
+        
         public static string Information {
             get {
                 return ResourceManager.GetString("Information", resourceCulture);
@@ -712,6 +718,12 @@ namespace EkipConnect.Resources.Localization {
         public static string NoErrors {
             get {
                 return ResourceManager.GetString("NoErrors", resourceCulture);
+            }
+        }
+        
+        public static string NoInfo {
+            get {
+                return ResourceManager.GetString("NoInfo", resourceCulture);
             }
         }
         

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EkipConnect.Services.Profiling;
 
 namespace EkipConnect.Models
@@ -12,6 +13,17 @@ namespace EkipConnect.Models
         public string Name { get; set; }
 
         public List<EventsByte> Bytes { get; } = new List<EventsByte>();
+
+        /// <summary>
+        /// Null when no byte has that name.
+        /// </summary>
+        public EventsByte GetByteByName(string name) => Bytes.FirstOrDefault(x => x.Name == name);
+
+        /// <summary>
+        /// Bytes the role may see, by the same rule as map nodes: an unspecified protection is open
+        /// to every role, User and AdvancedUser count as one, and other roles need their flag.
+        /// </summary>
+        public IEnumerable<EventsByte> GetBytesByRole(RoleType role) => Bytes.Where(x => x.AccessibleByProfile(role));
     }
 
     public class CustomFunctionCollection : List<CustomFunction>
@@ -29,6 +41,15 @@ namespace EkipConnect.Models
         public int Offset { get; set; }
 
         public List<EventBit> Bits { get; } = new List<EventBit>();
+
+        public bool AccessibleByProfile(RoleType profileType)
+        {
+            if (Protection == RoleType.Unspecified)
+                return true;
+            if (profileType == RoleType.User || profileType == RoleType.AdvancedUser)
+                return (Protection & RoleType.User) != 0 || (Protection & RoleType.AdvancedUser) != 0;
+            return (profileType & Protection) != 0;
+        }
     }
 
     public class EventBit

@@ -1,5 +1,6 @@
 using System.Linq;
 using DevExpress.Data.Extensions;
+using EkipConnect.Attributes;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Models
@@ -371,6 +372,37 @@ namespace EkipConnect.Models
                 }
             });
         }
+
+        /// <summary>
+        /// Each measure by its key. The energy, power factor and frequency entries exist only in
+        /// the Emax2dMeasures collection; they are named here so that view models can key on them.
+        /// Descendant(false) keeps them out of the nested binding walks.
+        /// </summary>
+        [Descendant(false)] public Measure IL1 => this[nameof(IL1)];
+        [Descendant(false)] public Measure IL2 => this[nameof(IL2)];
+        [Descendant(false)] public Measure IL3 => this[nameof(IL3)];
+        [Descendant(false)] public Measure INe => this[nameof(INe)];
+        [Descendant(false)] public Measure IGnd => this[nameof(IGnd)];
+        [Descendant(false)] public Measure IGndExt => this[nameof(IGndExt)];
+        [Descendant(false)] public Measure MinCurrent => this[nameof(MinCurrent)];
+        [Descendant(false)] public Measure MaxCurrent => this[nameof(MaxCurrent)];
+        [Descendant(false)] public Measure IL1PeakFactor => this[nameof(IL1PeakFactor)];
+        [Descendant(false)] public Measure IL2PeakFactor => this[nameof(IL2PeakFactor)];
+        [Descendant(false)] public Measure IL3PeakFactor => this[nameof(IL3PeakFactor)];
+        [Descendant(false)] public Measure INePeakFactor => this[nameof(INePeakFactor)];
+        [Descendant(false)] public Measure LoadProfileTime0 => this[nameof(LoadProfileTime0)];
+        [Descendant(false)] public Measure LoadProfileTime1 => this[nameof(LoadProfileTime1)];
+        [Descendant(false)] public Measure LoadProfileTime2 => this[nameof(LoadProfileTime2)];
+        [Descendant(false)] public Measure LoadProfileTime3 => this[nameof(LoadProfileTime3)];
+        [Descendant(false)] public Measure ActiveEnergy => this[nameof(ActiveEnergy)];
+        [Descendant(false)] public Measure ActiveEnergyPositive => this[nameof(ActiveEnergyPositive)];
+        [Descendant(false)] public Measure ActiveEnergyNegative => this[nameof(ActiveEnergyNegative)];
+        [Descendant(false)] public Measure ReactiveEnergy => this[nameof(ReactiveEnergy)];
+        [Descendant(false)] public Measure ReactiveEnergyPositive => this[nameof(ReactiveEnergyPositive)];
+        [Descendant(false)] public Measure ReactiveEnergyNegative => this[nameof(ReactiveEnergyNegative)];
+        [Descendant(false)] public Measure ApparentEnergy => this[nameof(ApparentEnergy)];
+        [Descendant(false)] public Measure PowerFactor => this[nameof(PowerFactor)];
+        [Descendant(false)] public Measure Frequency => this[nameof(Frequency)];
 
         public void CurrentMinMaxReset()
         {

@@ -24,7 +24,7 @@ namespace EkipConnect.Models
                 case DialogType.TruOneSwitchDataDialog:
                     return device is TruOneBase truOne ? new SwitchDataViewModel(truOne) : null;
                 case DialogType.TitanBlockOffsetDialog:
-                    return device is TitanBase titanDevice ? new Modules.Titan.BlockOffsetViewModel(titanDevice) : null;
+                    return device is TitanBase titanDevice ? new EkipConnect.Modules.Titan.BlockOffsetViewModel(titanDevice) : null;
                 case DialogType.Emax2ReltDialog:
                     return device is Emax2Display emax2Device ? new ReltViewModel(emax2Device) : null;
             }

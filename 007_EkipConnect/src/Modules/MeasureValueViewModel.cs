@@ -18,14 +18,14 @@ namespace EkipConnect.Modules
         private string _bottomText;
         private bool _bottomVisible = true;
 
-        public MeasureValueViewModel(IMeasureProvider measureProvider, string measureName, Func<string> valueFunc, Func<string> bottomFunc)
+        public MeasureValueViewModel(IMeasureProvider measureProvider, string measureName, Func<string> labelTextCallback, Func<string> bottomFunc = null)
             : base(measureProvider)
         {
             // Throws if the collection has no measure by this name, so the name must match a key
             // in the provider's collection.
             _measure = measureProvider.MeasureCollection[measureName];
 
-            this._valueFunc = valueFunc;
+            this._valueFunc = labelTextCallback;
             this._bottomFunc = bottomFunc;
 
             // Texts are recomputed on every change of the measure; Dispose removes this handler so

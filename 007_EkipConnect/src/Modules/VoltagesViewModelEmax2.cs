@@ -17,12 +17,12 @@ namespace EkipConnect.Modules {
 
         /// <summary>
         /// The module type is read on every access before it is compared. The panel is invalid when
-        /// the measuring module type is NotApplicable.
+        /// the measuring module type is None.
         /// </summary>
         public override bool IsValid {
             get {
                 _emax2.Information.ReadProperty("MeasuringModuleType", null);
-                return _emax2.Information.MeasuringModuleType != MeasuringModuleType.NotApplicable;
+                return _emax2.Information.MeasuringModuleType != MeasuringModuleType.None;
             }
         }
 

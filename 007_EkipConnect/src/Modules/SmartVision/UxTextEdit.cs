@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules.SmartVision
 {

@@ -1,6 +1,4 @@
-using EkipConnect.Abstractions;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
 
 namespace EkipConnect.Modules.TruOne
 {

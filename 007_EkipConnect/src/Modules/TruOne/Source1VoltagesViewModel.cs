@@ -1,7 +1,5 @@
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
-using EkipConnect.ViewModels;
 
 namespace EkipConnect.Modules.TruOne
 {

@@ -10,7 +10,7 @@ namespace EkipConnect.Modules.TruOne
     /// field; Fill Data derives the switch fields from the keys, Upload Data writes the fields and
     /// the composed designation to the switch's reserved configuration and commits them.
     /// </summary>
-    public class SwitchDataViewModel : NotifyPropertyChangedBase
+    public class SwitchDataViewModel : ViewModelBase
     {
         public const string TruOneAtsKey = "ATS";
         public const string Voltage200To480Key = "V48";

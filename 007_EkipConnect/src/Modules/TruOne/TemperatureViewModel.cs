@@ -1,7 +1,5 @@
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
-using EkipConnect.ViewModels;
 using System.Drawing;
 
 namespace EkipConnect.Modules.TruOne

@@ -1,8 +1,6 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
-using EkipConnect.ViewModels;
 
 namespace EkipConnect.Modules.TruOne
 {

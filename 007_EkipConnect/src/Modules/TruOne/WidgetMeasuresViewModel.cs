@@ -1,8 +1,6 @@
 using DevExpress.XtraCharts;
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
-using EkipConnect.ViewModels;
 using System;
 
 namespace EkipConnect.Modules.TruOne

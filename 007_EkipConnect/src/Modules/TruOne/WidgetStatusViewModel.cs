@@ -3,9 +3,7 @@ using DevExpress.Utils.Drawing;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
-using EkipConnect.Presenters;
 using EkipConnect.Resources.Localization;
-using EkipConnect.ViewModels;
 using System.Drawing;
 
 namespace EkipConnect.Modules.TruOne

@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace EkipConnect.Helpers
+namespace EkipConnect.Modules
 {
     /// <summary>
     /// A rule that an edited text must meet; Message tells the user what is wrong when it fails.
