@@ -23,7 +23,7 @@ namespace EkipConnect.Models
         /// Bytes the role may see, by the same rule as map nodes: an unspecified protection is open
         /// to every role, User and AdvancedUser count as one, and other roles need their flag.
         /// </summary>
-        public IEnumerable<EventsByte> GetBytesByRole(RoleType role) => Bytes.Where(x => x.AccessibleByProfile(role));
+        public List<EventsByte> GetBytesByRole(RoleType role) => Bytes.Where(x => x.AccessibleByProfile(role)).ToList();
     }
 
     public class CustomFunctionCollection : List<CustomFunction>

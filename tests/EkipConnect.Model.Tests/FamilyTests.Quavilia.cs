@@ -1,0 +1,57 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using EkipConnect.Models;
+using EkipConnect.Models.Quavilia;
+using EkipConnect.Modules.Quavilia;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// A Quavilia data collector (type code 348) made by the device factory from the shipped
+    /// descriptor: the frequency band dialog's view model reads the band settings as two indices
+    /// and writes an edited index back into its byte of the same registers.
+    /// </summary>
+    public class QuaviliaFamilyTests
+    {
+        private static string descriptor => File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "QuaviliaDataCollector.xml"));
+
+        [Fact]
+        public void DataCollector_FrequencyBand_ReadsIndicesAndWritesOneBackInPlace()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var file = Path.Combine(Path.GetTempPath(), "ekip-quavilia-" + Guid.NewGuid() + ".xml");
+            try
+            {
+                var simulated = new SimulatedDevice { SlaveId = 348 };
+                simulated.ModbusMap[8196] = 0x0005;
+                simulated.ModbusMap[8197] = 0x0301;
+                new SimulationSerializer().Serialize(simulated, file);
+                var protocol = new ModbusTcpProtocol { HostName = "simulated", SimulationMode = true, SimulationFilename = file };
+
+                var device = Assert.IsType<DataCollector>(DeviceFactory.Create(348, protocol));
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(descriptor);
+                device.BindModbusMap();
+
+                var viewModel = new FrequencyBandViewModel(device);
+                Assert.Equal(3, device.Configuration.MinFrequencyIndex);
+                Assert.Equal(5, device.Configuration.MaxFrequencyIndex);
+
+                device.Configuration.MaxFrequencyIndex = 7;
+                Assert.True(viewModel.WriteAll());
+                var written = new SimulationSerializer().Deserialize(file).ModbusMap;
+                Assert.Equal(0x0007, written[8196]);
+                Assert.Equal(0x0301, written[8197]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
