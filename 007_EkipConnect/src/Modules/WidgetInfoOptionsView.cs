@@ -2,17 +2,17 @@ using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules
 {
-    /// <summary>
-    /// What the information widget shows: the right-hand list only when its view model asks.
-    /// </summary>
     public class WidgetInfoOptionsView : NotifyPropertyChangedBase
     {
         private bool _showRightInfos;
 
+        /// <summary>
+        /// Shows the right-hand information column of the widget; off by default.
+        /// </summary>
         public bool ShowRightInfos
         {
-            get { return _showRightInfos; }
-            set { SetProperty(ref _showRightInfos, value); }
+            get => _showRightInfos;
+            set => SetProperty(ref _showRightInfos, value, nameof(ShowRightInfos));
         }
     }
 }
