@@ -11,7 +11,6 @@ namespace EkipConnect.Modules.EkipUP
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
 
-    using EkipConnect.Common;
     using EkipConnect.Resources.Localization;
 
     /// <summary>

@@ -1,8 +1,5 @@
 using DevExpress.XtraBars.Docking2010.Views;
-using EkipConnect.Modules.Monitoring.Diagnostics;
-using EkipConnect.Modules.Monitoring.TelemetryConfig;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Services.Configuration;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Message;
 using System;

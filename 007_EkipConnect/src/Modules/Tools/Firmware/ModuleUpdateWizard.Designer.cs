@@ -1,4 +1,3 @@
-using EkipConnect.Modules.Tools.Firmware.Extensions;
 
 namespace EkipConnect.Modules.Tools.Firmware
 {

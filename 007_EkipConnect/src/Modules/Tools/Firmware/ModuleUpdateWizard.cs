@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using EkipConnect.Modules.Tools.Firmware.Extensions;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Serialization;
 

@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.Logging;
 using EkipConnect.Models.LoadShedding;
 using EkipConnect.Modules.Tools.LoadControl;
 using Microsoft.ApplicationInsights.DataContracts;

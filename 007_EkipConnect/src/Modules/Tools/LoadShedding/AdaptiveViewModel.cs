@@ -11,8 +11,6 @@ using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 using EkipConnect.Helpers.Functions;
 using EkipConnect.Services.Dialogs;
-using EkipConnect.Helpers.Information;
-using EkipConnect.Helpers.Information.FormattableValues;
 using EkipConnect.Models;
 using EkipConnect.Models.LoadControl;
 using EkipConnect.Models.LoadShedding;

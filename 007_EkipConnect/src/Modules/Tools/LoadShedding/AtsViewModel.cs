@@ -3,11 +3,9 @@ using System;
 using System.ComponentModel;
 using DevExpress.Mvvm;
 using EkipConnect.Attributes;
-using EkipConnect.Configuration;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.LoadShedding;
-using EkipConnect.Models.Packets;
 using EkipConnect.Services;
 using EkipConnect.Services.Permission;
 #endregion USINGS

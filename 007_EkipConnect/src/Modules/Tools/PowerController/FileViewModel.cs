@@ -2,7 +2,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.Wrappers;
 using EkipConnect.Modules.Tools.LoadControl;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
@@ -14,7 +13,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using EkipConnect.Models;
 using EkipConnect.Models.PowerController;
-using EkipConnect.Models.PowerController.Helpers;
 
 namespace EkipConnect.Modules.Tools.PowerController
 {

@@ -5,7 +5,6 @@ namespace EkipConnect.Modules.Tools.PowerController
     using EkipConnect.Models.PowerController;
     using EkipConnect.Resources.Localization;
     using EkipConnect.Services.Dialogs;
-    using EkipConnect.Views.Dialogs;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

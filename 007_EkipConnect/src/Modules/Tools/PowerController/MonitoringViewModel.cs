@@ -1,10 +1,8 @@
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.Wrappers;
 using EkipConnect.Models;
 using EkipConnect.Models.LoadControl;
 using EkipConnect.Models.PowerController;
-using EkipConnect.Models.PowerController.Helpers;
 using EkipConnect.Modules.Tools.LoadControl;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;

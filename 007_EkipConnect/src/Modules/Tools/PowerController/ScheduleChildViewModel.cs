@@ -1,7 +1,6 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.PowerController;
-using EkipConnect.Models.PowerController.Helpers;
 using EkipConnect.Properties;
 using EkipConnect.Services.Notification;
 using System;
