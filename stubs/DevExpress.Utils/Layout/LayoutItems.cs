@@ -95,7 +95,7 @@ namespace DevExpress.XtraLayout
 
 	/// <summary>Base of all layout items: bounds in the parent group, visibility, caption settings.</summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	public class BaseLayoutItem : Component, ISupportInitialize
+	public class BaseLayoutItem : Component, ISupportInitialize, IBindableComponent
 	{
 		Point location; Size size; Size minSize, maxSize;
 		LayoutVisibility visibility;
@@ -154,7 +154,10 @@ namespace DevExpress.XtraLayout
 		public AppearanceObject AppearanceItemCaption { get; private set; }
 		public OptionsTableLayoutItem OptionsTableLayoutItem { get; private set; }
 		public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
-		public ControlBindingsCollection DataBindings { get; } = new ControlBindingsCollection(new Control());
+		ControlBindingsCollection dataBindings; BindingContext bindingContext;
+		/// <summary>Bindings set on the item's own properties (Visibility, Enabled ...).</summary>
+		public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
+		[Browsable(false)] public BindingContext BindingContext { get { return bindingContext ?? (bindingContext = new BindingContext()); } set { bindingContext = value; } }
 		public bool IsGroup { get { return this is LayoutGroup; } }
 
 		public void BeginInit() { }

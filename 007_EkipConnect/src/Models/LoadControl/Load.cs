@@ -13,6 +13,8 @@ namespace EkipConnect.Models.LoadControl
         private bool _configured;
         private bool _enabled;
         private bool _isActive;
+        private bool _inAlarm;
+        private LoadInputStatus _inputStatus;
         private string _imageName;
         private int _shedPriority;
         private UserType _userType;
@@ -61,6 +63,26 @@ namespace EkipConnect.Models.LoadControl
         {
             get => _isActive;
             set => SetProperty(ref _isActive, value);
+        }
+
+        public bool InAlarm
+        {
+            get => _inAlarm;
+            set => SetProperty(ref _inAlarm, value);
+        }
+
+        public LoadInputStatus InputStatus
+        {
+            get => _inputStatus;
+            set => SetProperty(ref _inputStatus, value);
+        }
+
+        /// <summary>
+        /// Runs the device's clear-alarm command bound to this load.
+        /// </summary>
+        public bool ClearAlarm()
+        {
+            return ExecuteAction(nameof(ClearAlarm));
         }
 
         public string ImageName

@@ -7,6 +7,7 @@ namespace EkipConnect.Models.Signalling
     {
         private string _name;
         private bool _busy;
+        private bool _present = true;
 
         protected Signal(Module parentModule)
         {
@@ -39,6 +40,15 @@ namespace EkipConnect.Models.Signalling
         {
             get => _busy;
             set => SetProperty(ref _busy, value);
+        }
+
+        /// <summary>
+        /// False when the device no longer reports the signal, e.g. its module was removed.
+        /// </summary>
+        public bool Present
+        {
+            get => _present;
+            set => SetProperty(ref _present, value);
         }
     }
 }

@@ -382,7 +382,7 @@ namespace EkipConnect.Modules.Tools.Firmware
 
             //precondizione primo file:
             _updatePreconditions.Add(new Precondition(true)
-                .VerifiedIf(() => File.Exists(_fileName))
+                .VerifiedIf(() => System.IO.File.Exists(_fileName))
                 .IfNotVerifiedDisplay(SharedLocals.FileDoesNotExists));
             // Indexes the collection by _moduleName without a Contains check, so this needs a
             // module name that is in the collection.
@@ -394,7 +394,7 @@ namespace EkipConnect.Modules.Tools.Firmware
                 .IfNotVerifiedDisplay(SharedLocals.IntelHexNotValid));
             //precondizione secondo file (se presente):
             _updatePreconditions.Add(new Precondition(true)
-                .VerifiedIf(() => !HasAdditionalFileName || File.Exists(_additionalFileName))
+                .VerifiedIf(() => !HasAdditionalFileName || System.IO.File.Exists(_additionalFileName))
                 .IfNotVerifiedDisplay(SharedLocals.FileDoesNotExists));
             _updatePreconditions.Add(new Precondition(true)
                 .VerifiedIf(() => !HasAdditionalFileName || ModuleUpdaterCollection[_moduleName].IsExtensionValid(_additionalFileName))
@@ -494,8 +494,8 @@ namespace EkipConnect.Modules.Tools.Firmware
             // Swap is needed when the first path names a valid second image and the additional
             // path names a valid first image; either path null means no swap.
             return _fileName != null && _additionalFileName != null && _moduleName != null && ModuleUpdaterCollection.Contains(_moduleName) &&
-                ModuleUpdaterCollection[_moduleName].IsNameValid(Path.GetFileName(_fileName), isSecondImage: true)
-                    && ModuleUpdaterCollection[_moduleName].IsNameValid(Path.GetFileName(_additionalFileName), isSecondImage: false);
+                ModuleUpdaterCollection[_moduleName].IsNameValid(Path.GetFileName(_fileName), compareToAdditional: true)
+                    && ModuleUpdaterCollection[_moduleName].IsNameValid(Path.GetFileName(_additionalFileName), compareToAdditional: false);
         }
 
         private void swapFileNames()

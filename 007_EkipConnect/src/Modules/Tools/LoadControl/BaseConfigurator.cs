@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using EkipConnect.ViewModel;
 using System.ComponentModel;
 using System.Windows.Forms;
 using InfoOptions = EkipConnect.Services.Information.InfoOptions;

@@ -299,7 +299,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             DialogService.ShowFlyoutDialog(
                 DialogType.LoadSettingsDialog,
                 load,
-                buttons: new[] { new FlyoutCommand { Result = System.Windows.Forms.DialogResult.OK, Text = SharedLocals.OK } });
+                commands: new[] { new FlyoutCommand { Result = System.Windows.Forms.DialogResult.OK, Text = SharedLocals.OK } });
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace EkipConnect.Modules.Tools.PowerController
         {
             OnPropertyChanged(e.PropertyName);
 
-            if (e.PropertyName == nameof(PowerControllerSettings.ExternalSync))
+            if (e.PropertyName == nameof(PowerControllerBase.ExternalSync))
             {
                 updateInputSignalBusy();
             }

@@ -180,7 +180,7 @@ namespace EkipConnect.Modules.Tools.Testing
                 if (TestDisplayOptions.PhaseChangeMode == PhaseChangeMode.FixedPowerFactor)
                 {
                     deltaPhase = Math.Acos(TestDisplayOptions.PowerFactor) * 180.0 / Math.PI;
-                    if (TestDisplayOptions.PowerFactorType == PowerFactorType.Lag) 
+                    if (TestDisplayOptions.PowerFactorType == PowerFactorType.Inductive) 
                     {
                         deltaPhase = -deltaPhase; 
                     }
