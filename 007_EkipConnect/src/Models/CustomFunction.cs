@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EkipConnect.Services.Profiling;
 
 namespace EkipConnect.Models
@@ -12,6 +13,22 @@ namespace EkipConnect.Models
         public string Name { get; set; }
 
         public List<EventsByte> Bytes { get; } = new List<EventsByte>();
+
+        /// <summary>
+        /// The first byte with this name, or null.
+        /// </summary>
+        public EventsByte GetByteByName(string name)
+        {
+            return Bytes.FirstOrDefault(x => x.Name == name);
+        }
+
+        /// <summary>
+        /// The bytes a user with this role may see: those whose protection is not above it.
+        /// </summary>
+        public List<EventsByte> GetBytesByRole(RoleType role)
+        {
+            return Bytes.Where(x => x.Protection <= role).ToList();
+        }
     }
 
     public class CustomFunctionCollection : List<CustomFunction>
