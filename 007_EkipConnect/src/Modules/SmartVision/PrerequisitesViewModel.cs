@@ -1,5 +1,4 @@
 using EkipConnect.Resources.Localization;
-using EkipConnect.Services.Configuration;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
