@@ -146,7 +146,10 @@ namespace DevExpress.XtraLayout
 		public TextAlignModeItem TextAlignMode { get; set; }
 		public bool AllowHtmlStringInCaption { get; set; }
 		public bool AllowHotTrack { get; set; }
-		public bool Enabled { get; set; } = true;
+		bool enabled = true;
+		/// <summary>A disabled item disables the control it holds.</summary>
+		public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; OnEnabledChanged(); } }
+		protected virtual void OnEnabledChanged() { }
 		public bool ShowInCustomizationForm { get; set; } = true;
 		public Padding Padding { get; set; }
 		public Padding Spacing { get; set; }
@@ -211,6 +214,7 @@ namespace DevExpress.XtraLayout
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
+		protected override void OnEnabledChanged() { if (control != null) control.Enabled = Enabled; }
 		internal override Size PreferredSize
 		{
 			get
