@@ -23,7 +23,7 @@ namespace EkipConnect.Modules.Service.Diana
 		Device _selectedDevice;
 
 		bool _sentScanMessage;
-		Action _afterScanAction;
+		System.Action _afterScanAction;
 
 		bool _poleResistanceVisible;
 		bool _operationTimeVisible;

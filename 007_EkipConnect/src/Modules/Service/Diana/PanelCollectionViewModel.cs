@@ -140,7 +140,7 @@ namespace EkipConnect.Modules.Service.Diana
         /// <summary>
         /// SelectedPanel
         /// </summary>
-        public Panel SelectedPanel
+        public Models.Service.Diana.Panel SelectedPanel
         {
             get
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Utils;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.Theme;
 using EkipConnect.Models.Service.Diana;
 using EkipConnect.Resources.Localization;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DevExpress.Mvvm;
 using EkipConnect.Models.LoadShedding;
-using EkipConnect.Models.Packets;
 using EkipConnect.Resources;
 using EkipConnect.Services;
 using EkipConnect.Services.Permission;
@@ -209,9 +208,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 var configurator = child as ConfiguratorViewModel;
 
                 // A license subscription is passed on only when the target is a configurator.
-                if (configurator != null && info.Data is LicenseProvider.FeatureSubscription)
+                if (configurator != null && info.Data is Services.LicenseProvider.FeatureSubscription)
                 {
-                    var subscription = info.Data as LicenseProvider.FeatureSubscription;
+                    var subscription = info.Data as Services.LicenseProvider.FeatureSubscription;
 
                     configurator.Subscription = subscription;
                 }

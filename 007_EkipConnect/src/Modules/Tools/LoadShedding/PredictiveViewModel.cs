@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using EkipConnect.Helpers;
 using EkipConnect.Models.LoadShedding;
-using EkipConnect.Models.LoadShedding.External;
 using EkipConnect.Properties;
 using EkipConnect.Services.Notification;
 

@@ -165,7 +165,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             cmbSyncSignal.EditValue = ViewModel.ExternalSync;
         }
 
-        void updateImages(ImageComboBoxEdit cmb, IEnumerable<Signal> signals)
+        void updateImages(DevExpress.XtraEditors.ImageComboBoxEdit cmb, IEnumerable<Signal> signals)
         {
             foreach (var iSignal in signals)
             {

@@ -2,7 +2,6 @@ namespace EkipConnect.Modules.Tools.PowerController
 {
     using DevExpress.XtraCharts;
     using EkipConnect.Resources;
-    using EkipConnect.Themes;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
