@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
-using EkipConnect.Theming;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.Tools.Testing

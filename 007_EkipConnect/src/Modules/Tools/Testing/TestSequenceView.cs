@@ -2,8 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraGrid.Columns;
-using EkipConnect.Core.Data;
-using EkipConnect.Core.View;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.Testing;

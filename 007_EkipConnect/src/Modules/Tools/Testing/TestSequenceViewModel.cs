@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using EkipConnect.Services.Message;
 using EkipConnect.Helpers;
-using EkipConnect.Services.UPRTest;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Profiling;
 using EkipConnect.Services.Telemetering;

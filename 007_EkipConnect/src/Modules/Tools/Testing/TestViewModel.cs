@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
 using EkipConnect.Helpers;
-using EkipConnect.Modules.Tools.Shared;
 using EkipConnect.Services.Profiling;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Views.Tools.Shared;
 using DevExpress.XtraEditors;
-using EkipConnect.Views.Tools.Testing;
 using EkipConnect.Modules.Tools.Reports;
-using EkipConnect.Modules.Tools.Shared.Menu;
-using EkipConnect.Infrastructure.Configuration;
 using Microsoft.ApplicationInsights;
 
 namespace EkipConnect.Modules.Tools.Testing
