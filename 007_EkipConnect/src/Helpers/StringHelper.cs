@@ -16,6 +16,14 @@ namespace EkipConnect.Helpers
             return text?.Trim().Split(' ')[0];
         }
 
+        /// <summary>
+        /// The version written in the text, e.g. "2.31" or "1.4.0"; null when it holds none.
+        /// </summary>
+        public static Version ToVersion(this string text)
+        {
+            return Version.TryParse(text?.Trim(), out var version) ? version : null;
+        }
+
         public static bool IsNullOrEmptyOrWhiteSpace(this string text)
         {
             return string.IsNullOrWhiteSpace(text);

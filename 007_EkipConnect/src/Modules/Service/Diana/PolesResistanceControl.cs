@@ -109,7 +109,7 @@ namespace EkipConnect.Modules.Service.Diana
                 this.lblPerformanceL1, nameof(lblPerformanceL1.Text),
                 this._viewModel, nameof(PolesResistanceViewModel.PerformanceL1),
                 BindingType.OneWay,
-                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.Unchanged ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
+                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.None ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
 
             // The binding target is named through lblPerformanceL1 for all four labels. This works
             // because nameof yields only "Text", which is the same property on every label.
@@ -117,19 +117,19 @@ namespace EkipConnect.Modules.Service.Diana
                 this.lblPerformanceL2, nameof(lblPerformanceL1.Text),
                 this._viewModel, nameof(PolesResistanceViewModel.PerformanceL2),
                 BindingType.OneWay,
-                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.Unchanged ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
+                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.None ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
 
             DataBinder.SetBinding(
                 this.lblPerformanceL3, nameof(lblPerformanceL1.Text),
                 this._viewModel, nameof(PolesResistanceViewModel.PerformanceL3),
                 BindingType.OneWay,
-                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.Unchanged ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
+                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.None ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
 
             DataBinder.SetBinding(
                 this.lblPerformanceNe, nameof(lblPerformanceL1.Text),
                 this._viewModel, nameof(PolesResistanceViewModel.PerformanceNe),
                 BindingType.OneWay,
-                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.Unchanged ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
+                x => ((ResistanceContactStatus) x) != ResistanceContactStatus.None ? EnumHelper.ToDescription((ResistanceContactStatus) x) : string.Empty);
 
             // Configuration edits
             DataBinder.SetBinding(this.comboBoxCBType, nameof(this.comboBoxCBType.EditValue), this._viewModel, nameof(PolesResistanceViewModel.CBType));
@@ -259,7 +259,7 @@ namespace EkipConnect.Modules.Service.Diana
                 // Unchanged maps to the empty icon and Ok to the green icon. Every other status,
                 // including any added later, falls through to the red icon, and the largeImage
                 // argument has no effect on which image is returned.
-                case ResistanceContactStatus.Unchanged: return this._smallEmpty;
+                case ResistanceContactStatus.None: return this._smallEmpty;
                 case ResistanceContactStatus.Ok: return this._smallArrowUp;
                 default: return this._smallArrowDown;
             }
