@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 
 namespace EkipConnect.Helpers
@@ -14,6 +15,20 @@ namespace EkipConnect.Helpers
                 File.Delete(zipFileName);
 
             ZipFile.CreateFromDirectory(sourceDirectory, zipFileName);
+        }
+
+        /// <summary>
+        /// The folder at the top of the archive that holds all its entries, e.g. "P01" for
+        /// "P01/plant.xml" and "P01/photos/1.jpg"; null when the entries do not share one.
+        /// </summary>
+        public static string GetParentDirectoryName(this ZipArchive archive)
+        {
+            var parents = archive.Entries
+                .Select(x => x.FullName.Replace('\\', '/'))
+                .Select(x => x.IndexOf('/') > 0 ? x.Substring(0, x.IndexOf('/')) : null)
+                .Distinct()
+                .ToList();
+            return parents.Count == 1 ? parents[0] : null;
         }
 
         /// <summary>

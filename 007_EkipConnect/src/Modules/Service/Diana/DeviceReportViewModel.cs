@@ -240,23 +240,23 @@ namespace EkipConnect.Modules.Service.Diana
             var contactsResistancdeL3Status = currentPolesResistance.CalculatePerformanceL3(previousPolesResistance.L3);
             var contactsResistancdeNeStatus = currentPolesResistance.CalculatePerformanceNe(previousPolesResistance.Ne);
 
-            // Poles whose status is Undefined get no row, so this list may hold zero to four rows.
-            if (contactsResistancdeL1Status != ResistanceContactStatus.Undefined)
+            // Poles whose status is None get no row, so this list may hold zero to four rows.
+            if (contactsResistancdeL1Status != ResistanceContactStatus.None)
             {
                 ContactsResistance.Add(new ReportRowInfo("L1", contactsResistancdeL1Status.ToDescription()));                
             }
 
-            if (contactsResistancdeL2Status != ResistanceContactStatus.Undefined)
+            if (contactsResistancdeL2Status != ResistanceContactStatus.None)
             {
                 ContactsResistance.Add(new ReportRowInfo("L2", contactsResistancdeL2Status.ToDescription()));
             }
 
-            if (contactsResistancdeL3Status != ResistanceContactStatus.Undefined)
+            if (contactsResistancdeL3Status != ResistanceContactStatus.None)
             {
                 ContactsResistance.Add(new ReportRowInfo("L3", contactsResistancdeL3Status.ToDescription()));
             }
 
-            if (contactsResistancdeNeStatus != ResistanceContactStatus.Undefined)
+            if (contactsResistancdeNeStatus != ResistanceContactStatus.None)
             {
                 ContactsResistance.Add(new ReportRowInfo("N", contactsResistancdeNeStatus.ToDescription()));
             }

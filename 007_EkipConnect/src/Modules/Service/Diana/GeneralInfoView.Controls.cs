@@ -74,7 +74,7 @@ namespace EkipConnect.Modules.Service.Diana
             this.layoutControl1.UseLocalBindingContext = true;
             // Old bindings are cleared first so that calling bindView again does not add duplicate
             // bindings.
-            this.DataBinder.ClearBindings(this);
+            DataBinder.ClearBindings(this);
             this.layoutControl1.UseLocalBindingContext = true;
 
             DataBinder.SetBinding(this.labelCompanyName, "Text", _viewModel, "CompanyName", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
@@ -158,7 +158,7 @@ namespace EkipConnect.Modules.Service.Diana
 
             _viewModel.DeviceMaintenanceChanged += (s, e) =>
             {
-                this.DataBinder.UpdateBindings(this);
+                DataBinder.UpdateBindings(this);
             };
 
             _viewModel.DeviceMaintenanceChanged += (s, e) =>

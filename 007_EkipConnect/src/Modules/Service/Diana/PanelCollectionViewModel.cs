@@ -354,9 +354,9 @@ namespace EkipConnect.Modules.Service.Diana
         private async Task getDeviceMaintenanceUploadStatus(DeviceMaintenance deviceMaintenance)
         {
             var op = await GetMaintenanceUploadStatus(deviceMaintenance.PlantId, deviceMaintenance.Rmo, deviceMaintenance.SapId).ConfigureAwait(true);
-            // NotLoaded leaves the stored status untouched, and the file is rewritten only when
+            // Unknown (no answer) leaves the stored status untouched, and the file is rewritten only when
             // the status actually differs.
-            if (op == MaintenanceUploadStatus.NotLoaded)
+            if (op == MaintenanceUploadStatus.Unknown)
                 return;
             if (op != deviceMaintenance.UploadStatus)
             {
