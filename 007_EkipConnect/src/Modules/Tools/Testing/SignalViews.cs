@@ -1,0 +1,172 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace EkipConnect.Modules.Tools.Testing
+{
+    /// <summary>
+    /// The signals of an AC test: amplitude and phase of each, editable in the grid, and their
+    /// phasor diagram.
+    /// </summary>
+    public class AcSignalsView : TestChildView
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly PhasorDiagram _phasorDiagram = new PhasorDiagram { Dock = DockStyle.Right, Width = 320 };
+        private SignalsViewModel _viewModel;
+        private bool _refreshing;
+
+        public AcSignalsView()
+        {
+            _grid.Columns.Add("Name", "Signal");
+            _grid.Columns.Add("Amplitude", "Amplitude");
+            _grid.Columns.Add("Phase", "Phase (°)");
+            _grid.Columns.Add("Unit", "Unit");
+            _grid.Columns["Name"].ReadOnly = _grid.Columns["Unit"].ReadOnly = true;
+            Controls.Add(_grid);
+            Controls.Add(_phasorDiagram);
+            _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
+        }
+
+        public SignalsViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                _viewModel = value;
+                if (_viewModel != null)
+                    _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                RefreshData();
+            }
+        }
+
+        public void RefreshData()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(RefreshData));
+                return;
+            }
+            _refreshing = true;
+            _grid.Rows.Clear();
+            if (_viewModel?.SignalItems != null)
+                foreach (SignalItem item in _viewModel.SignalItems)
+                    _grid.Rows.Add(item.Name, item.Amplitude, item.Phase, item.Unit);
+            _refreshing = false;
+            _phasorDiagram.Signals = _viewModel?.SignalItems;
+        }
+
+        private void onCellEndEdit(int rowIndex)
+        {
+            if (_refreshing || _viewModel == null || rowIndex < 0)
+                return;
+            var row = _grid.Rows[rowIndex];
+            if (double.TryParse(Convert.ToString(row.Cells["Amplitude"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var amplitude)
+                && double.TryParse(Convert.ToString(row.Cells["Phase"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var phase))
+                _viewModel.ChangeAmplitudeAndPhase((string)row.Cells["Name"].Value, amplitude, phase);
+            RefreshData();
+        }
+    }
+
+    /// <summary>
+    /// The signals of a DC test: the amplitude of each, editable in the grid.
+    /// </summary>
+    public class DcSignalsView : TestChildView
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private SignalsViewModel _viewModel;
+        private bool _refreshing;
+
+        public DcSignalsView()
+        {
+            _grid.Columns.Add("Name", "Signal");
+            _grid.Columns.Add("Amplitude", "Amplitude");
+            _grid.Columns.Add("Unit", "Unit");
+            _grid.Columns["Name"].ReadOnly = _grid.Columns["Unit"].ReadOnly = true;
+            Controls.Add(_grid);
+            _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
+        }
+
+        public SignalsViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                _viewModel = value;
+                if (_viewModel != null)
+                    _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                RefreshData();
+            }
+        }
+
+        public void RefreshData()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(RefreshData));
+                return;
+            }
+            _refreshing = true;
+            _grid.Rows.Clear();
+            if (_viewModel?.SignalItems != null)
+                foreach (SignalItem item in _viewModel.SignalItems)
+                    _grid.Rows.Add(item.Name, item.Amplitude, item.Unit);
+            _refreshing = false;
+        }
+
+        private void onCellEndEdit(int rowIndex)
+        {
+            if (_refreshing || _viewModel == null || rowIndex < 0)
+                return;
+            var row = _grid.Rows[rowIndex];
+            if (double.TryParse(Convert.ToString(row.Cells["Amplitude"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var amplitude))
+                _viewModel.ChangeAmplitude((string)row.Cells["Name"].Value, amplitude);
+            RefreshData();
+        }
+    }
+
+    /// <summary>
+    /// The harmonic content of the selected signals: dragging a bar of the diagram sets that
+    /// harmonic on every selected signal.
+    /// </summary>
+    public class HarmonicsView : TestChildView
+    {
+        private readonly HarmonicDiagram _harmonicDiagram = new HarmonicDiagram { Dock = DockStyle.Fill };
+        private readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+        private readonly Button _btnSelectAll = new Button { Text = "Select all", AutoSize = true };
+        private readonly Button _btnUnselectAll = new Button { Text = "Unselect all", AutoSize = true };
+        private HarmonicsViewModel _viewModel;
+
+        public HarmonicsView()
+        {
+            _commands.Controls.AddRange(new Control[] { _btnSelectAll, _btnUnselectAll });
+            Controls.Add(_harmonicDiagram);
+            Controls.Add(_commands);
+            _harmonicDiagram.HarmonicChanging += (s, e) => _viewModel?.ChangeHarmonic(e.HarmonicIndex, e.PercentAmplitude);
+            _btnSelectAll.Click += (s, e) => { _viewModel?.SelectAllSignals(); RefreshData(); };
+            _btnUnselectAll.Click += (s, e) => { _viewModel?.UnselectAllSignals(); RefreshData(); };
+        }
+
+        public HarmonicsViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                _viewModel = value;
+                if (_viewModel != null)
+                    _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                RefreshData();
+            }
+        }
+
+        public void RefreshData()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(RefreshData));
+                return;
+            }
+            _harmonicDiagram.Signals = _viewModel?.SignalItems;
+            _harmonicDiagram.RefreshData();
+        }
+    }
+}
