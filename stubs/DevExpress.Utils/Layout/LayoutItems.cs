@@ -95,7 +95,7 @@ namespace DevExpress.XtraLayout
 
 	/// <summary>Base of all layout items: bounds in the parent group, visibility, caption settings.</summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	public class BaseLayoutItem : Component, ISupportInitialize
+	public class BaseLayoutItem : Component, ISupportInitialize, IBindableComponent
 	{
 		Point location; Size size; Size minSize, maxSize;
 		LayoutVisibility visibility;
@@ -146,7 +146,10 @@ namespace DevExpress.XtraLayout
 		public TextAlignModeItem TextAlignMode { get; set; }
 		public bool AllowHtmlStringInCaption { get; set; }
 		public bool AllowHotTrack { get; set; }
-		public bool Enabled { get; set; } = true;
+		bool enabled = true;
+		/// <summary>A disabled item disables the control it holds.</summary>
+		public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; OnEnabledChanged(); } }
+		protected virtual void OnEnabledChanged() { }
 		public bool ShowInCustomizationForm { get; set; } = true;
 		public Padding Padding { get; set; }
 		public Padding Spacing { get; set; }
@@ -154,7 +157,10 @@ namespace DevExpress.XtraLayout
 		public AppearanceObject AppearanceItemCaption { get; private set; }
 		public OptionsTableLayoutItem OptionsTableLayoutItem { get; private set; }
 		public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
-		public ControlBindingsCollection DataBindings { get; } = new ControlBindingsCollection(new Control());
+		ControlBindingsCollection dataBindings; BindingContext bindingContext;
+		/// <summary>Bindings set on the item's own properties (Visibility, Enabled ...).</summary>
+		public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
+		[Browsable(false)] public BindingContext BindingContext { get { return bindingContext ?? (bindingContext = new BindingContext()); } set { bindingContext = value; } }
 		public bool IsGroup { get { return this is LayoutGroup; } }
 
 		public void BeginInit() { }
@@ -208,6 +214,7 @@ namespace DevExpress.XtraLayout
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
+		protected override void OnEnabledChanged() { if (control != null) control.Enabled = Enabled; }
 		internal override Size PreferredSize
 		{
 			get

@@ -5,7 +5,6 @@ namespace EkipConnect.Modules.Tools.PowerController
     using EkipConnect.Models.PowerController;
     using EkipConnect.Resources.Localization;
     using EkipConnect.Services.Dialogs;
-    using EkipConnect.Views.Dialogs;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -126,7 +125,7 @@ namespace EkipConnect.Modules.Tools.PowerController
         {
             OnPropertyChanged(e.PropertyName);
 
-            if (e.PropertyName == nameof(PowerControllerSettings.ExternalSync))
+            if (e.PropertyName == nameof(PowerControllerBase.ExternalSync))
             {
                 updateInputSignalBusy();
             }
