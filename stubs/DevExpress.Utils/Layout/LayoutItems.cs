@@ -95,8 +95,12 @@ namespace DevExpress.XtraLayout
 
 	/// <summary>Base of all layout items: bounds in the parent group, visibility, caption settings.</summary>
 	[ToolboxItem(false), DesignTimeVisible(false)]
-	public class BaseLayoutItem : Component, ISupportInitialize
+	public class BaseLayoutItem : Component, ISupportInitialize, IBindableComponent
 	{
+		ControlBindingsCollection dataBindings;
+		BindingContext bindingContext;
+		[Browsable(false)] public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
+		[Browsable(false)] public BindingContext BindingContext { get { return bindingContext ?? (bindingContext = new BindingContext()); } set { bindingContext = value; } }
 		Point location; Size size; Size minSize, maxSize;
 		LayoutVisibility visibility;
 		string text;
@@ -154,7 +158,6 @@ namespace DevExpress.XtraLayout
 		public AppearanceObject AppearanceItemCaption { get; private set; }
 		public OptionsTableLayoutItem OptionsTableLayoutItem { get; private set; }
 		public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
-		public ControlBindingsCollection DataBindings { get; } = new ControlBindingsCollection(new Control());
 		public bool IsGroup { get { return this is LayoutGroup; } }
 
 		public void BeginInit() { }

@@ -24,7 +24,7 @@ namespace EkipConnect.Models.CustomLogic
 
         public string Id { get; }
 
-        public NodeInfo Info { get; }
+        public NodeInfo Info { get; protected set; }
 
         public virtual string Name => Info?.Name;
 

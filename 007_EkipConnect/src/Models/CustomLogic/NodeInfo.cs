@@ -22,6 +22,7 @@ namespace EkipConnect.Models.CustomLogic
     public abstract class SignalInfo : NodeInfo
     {
         private string _alias;
+        private bool _value;
 
         public DataType Type { get; set; }
         public string Mnemonic { get; set; }
@@ -34,6 +35,15 @@ namespace EkipConnect.Models.CustomLogic
         }
 
         public virtual bool AllowEditAlias => true;
+
+        /// <summary>
+        /// The signal's logic value in simulation, as last set on one of its input nodes.
+        /// </summary>
+        public bool Value
+        {
+            get => _value;
+            set => SetProperty(ref _value, value);
+        }
     }
 
     public class InputSignalInfo : SignalInfo

@@ -170,7 +170,13 @@ namespace EkipConnect.Models.CustomLogic
         }
     }
 
-    public class ProgrammableStatusSettingsCollection : BindingList<ProgrammableStatusSetting> { }
+    public class ProgrammableStatusSettingsCollection : BindingList<ProgrammableStatusSetting>
+    {
+        /// <summary>
+        /// The setting of the programmable status with this id, or null.
+        /// </summary>
+        public ProgrammableStatusSetting this[string id] => this.FirstOrDefault(x => x.Id == id);
+    }
     public class PhysicalOutputSettingsCollection : BindingList<PhysicalOutputSetting> { }
     public class PhysicalInputSettingsCollection : BindingList<PhysicalInputSetting> { }
 

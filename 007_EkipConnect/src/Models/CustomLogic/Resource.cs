@@ -20,6 +20,11 @@ namespace EkipConnect.Models.CustomLogic
         public string RuleName { get; }
         public string Label { get; }
         public virtual ResourceType Type => ResourceType.Generic;
+
+        /// <summary>
+        /// Whether the device has the resource; a generic resource asks nothing of the device.
+        /// </summary>
+        public virtual bool VerifyOnDevice(Device device, bool read) => true;
     }
 
     /// <summary>
@@ -34,6 +39,19 @@ namespace EkipConnect.Models.CustomLogic
 
         public string ModuleId { get; }
         public override ResourceType Type => ResourceType.Module;
+
+        /// <summary>
+        /// Whether the device has the module present, read from the device first when asked.
+        /// </summary>
+        public override bool VerifyOnDevice(Device device, bool read)
+        {
+            var modules = (device as IModuleProvider)?.Modules;
+            if (modules == null || !modules.Contains(ModuleId))
+                return false;
+            if (read)
+                modules[ModuleId].ReadPresent();
+            return modules[ModuleId].Present;
+        }
     }
 
     /// <summary>

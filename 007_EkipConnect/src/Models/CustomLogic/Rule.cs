@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using EkipConnect.Helpers;
@@ -59,6 +60,11 @@ namespace EkipConnect.Models.CustomLogic
         /// The rule's first output signal, or null.
         /// </summary>
         public OutputSignal Output => Nodes.OfType<OutputSignal>().FirstOrDefault();
+
+        /// <summary>
+        /// The rule's input and output signal nodes.
+        /// </summary>
+        public IEnumerable<Signal> Signals => Nodes.OfType<Signal>();
 
         /// <summary>
         /// Length of the rule's program row.

@@ -15,7 +15,17 @@ namespace EkipConnect.Models.CustomLogic
             };
         }
 
-        public new SignalInfo Info => (SignalInfo)base.Info;
+        public new SignalInfo Info
+        {
+            get => (SignalInfo)base.Info;
+            protected set
+            {
+                base.Info = value;
+                OnPropertyChanged(nameof(Info));
+                OnPropertyChanged(nameof(Mnemonic));
+                OnPropertyChanged(nameof(Alias));
+            }
+        }
 
         public string Mnemonic => Info.Mnemonic;
 
@@ -35,14 +45,22 @@ namespace EkipConnect.Models.CustomLogic
 
         public InputSignal(InputSignalInfo info, string id) : base(info, id, 0, 1) { }
 
-        public new InputSignalInfo Info => (InputSignalInfo)base.Info;
+        public new InputSignalInfo Info
+        {
+            get => (InputSignalInfo)base.Info;
+            set => base.Info = value;
+        }
 
         public bool IsAlsoOuputSignal => Info.IsAlsoOutputSignal;
 
         public override bool Value
         {
             get => _value;
-            set => SetProperty(ref _value, value);
+            set
+            {
+                if (SetProperty(ref _value, value))
+                    Info.Value = value;
+            }
         }
     }
 

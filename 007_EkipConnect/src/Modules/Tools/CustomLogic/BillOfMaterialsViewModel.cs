@@ -79,4 +79,39 @@ namespace EkipConnect.Modules.Tools.CustomLogic
     public class BomGroupCollection : BindingList<BomGroup>
     {
     }
+    /// <summary>
+    /// A resource of a project with the rule signals that need it; SelectedUsedSignal is the one
+    /// to navigate to.
+    /// </summary>
+    public class BomItem
+    {
+        public BomItem(Resource resource)
+        {
+            Resource = resource;
+        }
+        public Resource Resource { get; }
+        public string Label => Resource.Label;
+        public string Type => EkipConnect.Helpers.EnumHelper.ToDescription(Resource.Type);
+        public BindingList<UsedSignal> UsedSignals { get; } = new BindingList<UsedSignal>();
+        public UsedSignal SelectedUsedSignal { get; set; }
+    }
+    public class BomItemCollection : BindingList<BomItem>
+    {
+    }
+    /// <summary>
+    /// A signal node of a rule that uses a resource.
+    /// </summary>
+    public class UsedSignal
+    {
+        public UsedSignal(Rule rule, Signal signal)
+        {
+            Rule = rule;
+            Signal = signal;
+        }
+        public Rule Rule { get; }
+        public Signal Signal { get; }
+        public Project Project => Rule.Project;
+        public string Name => Rule.Name + ": " + (Signal.Alias ?? Signal.Info.Name);
+        public override string ToString() => Name;
+    }
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraLayout;
-using EkipConnect.Modules.Tools.EnergyCalulator;
 using DevExpress.XtraBars.Docking2010;
 
 namespace EkipConnect.Modules.Tools.CustomLogic

@@ -1,3 +1,5 @@
+using EkipConnect.Modules.BottomArea;
+
 namespace EkipConnect.Modules.Tools.CustomLogic
 {
     public class MessageInfo

@@ -1,4 +1,5 @@
 using EkipConnect.Models.CustomLogic;
+using EkipConnect.Modules.Tools.ImportExport;
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout.Utils;
 using EkipConnect.Helpers;
-using EkipConnect.Modules.Common;
 using EkipConnect.Properties;
 
 namespace EkipConnect.Modules.Tools.CustomLogic {

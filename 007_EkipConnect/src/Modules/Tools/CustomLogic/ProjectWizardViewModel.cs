@@ -1,5 +1,6 @@
 using EkipConnect.Models;
 using EkipConnect.Models.CustomLogic;
+using EkipConnect.Modules.Tools.ImportExport;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,5 +1,6 @@
 using EkipConnect.Models.CustomLogic;
 using EkipConnect.Services.Message;
+using EkipConnect.Modules.Tools.ImportExport;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -7,6 +7,7 @@ using EkipConnect.Helpers;
 using EkipConnect.Properties;
 using EkipConnect.Services;
 using DevExpress.XtraLayout;
+using CompletionInfoViewModel = EkipConnect.Modules.Tools.ImportExport.CompletionInfo;
 
 namespace EkipConnect.Modules.Tools.CustomLogic {
     /// <summary>

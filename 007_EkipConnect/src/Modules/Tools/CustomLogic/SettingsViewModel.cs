@@ -61,7 +61,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
             //manage event
             if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.ProgramPhysicalOutput,
-                 setting.RelatedSignal.Name), cancellationTask: null) == System.Windows.Forms.DialogResult.OK)
+                 setting.RelatedSignal.Name), shownTask: null) == System.Windows.Forms.DialogResult.OK)
             {
                 // Nothing is changed on cancel; Set marks the output as programmed.
                 setting.ContactType = viewModel.ContactType;
@@ -74,7 +74,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             using ProgrammableStatusViewModel viewModel = new ProgrammableStatusViewModel(setting);
 
-            if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.NameSettings, setting.RelatedSignal.Name), cancellationTask: null) == System.Windows.Forms.DialogResult.OK)
+            if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.NameSettings, setting.RelatedSignal.Name), shownTask: null) == System.Windows.Forms.DialogResult.OK)
             {
                 // Written only on OK, so cancelling leaves the setting as it was.
                 viewModel.WriteSetting();

@@ -33,7 +33,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             using (ReplaceSignalViewModel viewModel = new ReplaceSignalViewModel() { Project = _project, SourceMnemonic = sourceInfo.Mnemonic })
             {
-                if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, SharedLocals.ReplaceSignal, cancellationTask: null) == DialogResult.OK)
+                if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, SharedLocals.ReplaceSignal, shownTask: null) == DialogResult.OK)
                 {
                     // The dialog only offers inputs not used by any rule, so the chosen mnemonic
                     // is expected to be found here.
@@ -73,7 +73,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
             //manage event
             if (DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.ProgramPhysicalOutput,
-                setting.RelatedSignal.Name), cancellationTask: null) == DialogResult.OK)
+                setting.RelatedSignal.Name), shownTask: null) == DialogResult.OK)
             {
                 // Changes are written only on OK; Set marks the setting as programmed.
                 setting.ContactType = viewModel.ContactType;
@@ -127,7 +127,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                     new ProgrammableStatusViewModel(_project.ProjectSettings.ProgrammableStatusSettings[info.ProgrammableStatusId]);
 
                 if (DialogService.ShowFlyoutDialog(
-                    DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.NameSettings, info.Name), cancellationTask: null) == DialogResult.OK)
+                    DialogType.CustomLogicSmallFlyout, viewModel, string.Format(SharedLocals.NameSettings, info.Name), shownTask: null) == DialogResult.OK)
                 {
                     // The setting is written back only when the dialog ends with OK.
                     viewModel.WriteSetting();

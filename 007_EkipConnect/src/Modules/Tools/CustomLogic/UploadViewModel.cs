@@ -1,6 +1,7 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.CustomLogic;
+using EkipConnect.Modules.BottomArea;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Message;
 using System;

@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using EkipConnect.Modules.Tools.ImportExport;
 
 namespace EkipConnect.Modules.Tools.CustomLogic
@@ -51,6 +53,99 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             get => Status;
             set => Status = value;
+        }
+    }
+
+    /// <summary>
+    /// The warnings found before an upload, one a row; Next goes on with the upload.
+    /// </summary>
+    public class MessagesPage : WizardPage
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly Button _btnNext = new Button { Text = "Next", AutoSize = true, Dock = DockStyle.Bottom };
+
+        public MessagesPage()
+        {
+            Description = "Check the messages before the upload";
+            Controls.AddRange(new Control[] { _grid, _btnNext });
+            _btnNext.Click += (s, e) => NextClick?.Invoke(this, EventArgs.Empty);
+        }
+
+        public event EventHandler NextClick;
+
+        public object DataSource
+        {
+            get => _grid.DataSource;
+            set => _grid.DataSource = value;
+        }
+
+        public bool NextEnabled
+        {
+            get => _btnNext.Enabled;
+            set => _btnNext.Enabled = value;
+        }
+    }
+
+    /// <summary>
+    /// The resources the logic needs and whether the device has them; Upload goes on once they
+    /// are verified.
+    /// </summary>
+    public class BomVerifierPage : WizardPage
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly Button _btnUpload = new Button { Text = "Upload", AutoSize = true, Dock = DockStyle.Bottom };
+
+        public BomVerifierPage()
+        {
+            Description = "Verify the bill of materials on the device";
+            Controls.AddRange(new Control[] { _grid, _btnUpload });
+            _btnUpload.Click += (s, e) => UploadClik?.Invoke(this, EventArgs.Empty);
+        }
+
+        public event EventHandler UploadClik;
+
+        public object DataSource
+        {
+            get => _grid.DataSource;
+            set => _grid.DataSource = value;
+        }
+
+        public bool UploadEnabled
+        {
+            get => _btnUpload.Enabled;
+            set => _btnUpload.Enabled = value;
+        }
+    }
+
+    /// <summary>
+    /// The cloud projects and the name to save under; a double click on a row takes its name,
+    /// Save reports the name through SaveClick.
+    /// </summary>
+    public class ProjectSavePage : WizardPage
+    {
+        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+        private readonly TextBox _txtName = new TextBox { Dock = DockStyle.Bottom };
+        private readonly Button _btnSave = new Button { Text = "Save", AutoSize = true, Dock = DockStyle.Bottom, Enabled = false };
+
+        public ProjectSavePage()
+        {
+            Description = "Type the name of the project to save";
+            Controls.AddRange(new Control[] { _grid, _txtName, _btnSave });
+            _grid.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && _grid.Rows[e.RowIndex].DataBoundItem is ProjectInfoViewModel project)
+                    _txtName.Text = project.ProjectName;
+            };
+            _txtName.TextChanged += (s, e) => _btnSave.Enabled = !string.IsNullOrWhiteSpace(_txtName.Text);
+            _btnSave.Click += (s, e) => SaveClick?.Invoke(this, _txtName.Text.Trim());
+        }
+
+        public event EventHandler<string> SaveClick;
+
+        public object DataSource
+        {
+            get => _grid.DataSource;
+            set => _grid.DataSource = value;
         }
     }
 }

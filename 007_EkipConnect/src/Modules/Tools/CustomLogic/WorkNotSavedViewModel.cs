@@ -1,5 +1,4 @@
 using DevExpress.Mvvm.DataAnnotations;
-using EkipConnect.ViewModels.Shared;
 
 namespace EkipConnect.Modules.Tools.CustomLogic
 {

@@ -34,7 +34,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             }
         }
 
-        private void listSignals_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        private void listSignals_ItemCheck(object sender, DevExpress.XtraEditors.ItemCheckEventArgs e)
         {
             if (_viewModel == null || e.Index >= _viewModel.SignalItems.Count) return;
             _viewModel.SignalItems[e.Index].VisibleInLegend = e.State == CheckState.Checked;

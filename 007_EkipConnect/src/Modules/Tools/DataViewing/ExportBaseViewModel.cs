@@ -8,6 +8,7 @@ using EkipConnect.Modules.Tools.DataViewing;
 using EkipConnect.Models.DataViewer;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Notification;
+using EkipConnect.Utils;
 
 namespace EkipConnect.Modules.Tools.DataViewing
 {

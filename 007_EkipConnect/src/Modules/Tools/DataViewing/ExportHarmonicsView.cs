@@ -42,7 +42,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             listSignals.DisplayMember = nameof(HarmonicItem.Frequency);
         }
 
-        private void listHarmonics_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        private void listHarmonics_ItemCheck(object sender, DevExpress.XtraEditors.ItemCheckEventArgs e)
         {
             if (listSignals.GetItem(e.Index) is HarmonicItem item)
                 item.ToExport = e.State == CheckState.Checked;

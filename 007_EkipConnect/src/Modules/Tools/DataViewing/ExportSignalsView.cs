@@ -52,7 +52,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             }
         }
 
-        private void listSignals_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        private void listSignals_ItemCheck(object sender, DevExpress.XtraEditors.ItemCheckEventArgs e)
         {
             if (listSignals.GetItem(e.Index) is ExportSignalItem item)
                 item.ToExport = e.State == CheckState.Checked;

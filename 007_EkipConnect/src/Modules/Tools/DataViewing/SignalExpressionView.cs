@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using EkipConnect.Models.DataViewer;
@@ -122,7 +123,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
 			populateCompositePoints();
 		}
 
-		protected override void ApplyTheme(Themes.Theme theme)
+		protected override void ApplyTheme(Theme theme)
 		{
 			ThemeHelper.ApplyTheme(btnOK, theme, false);
 			ThemeHelper.ApplyTheme(btnCancel, theme, false);

@@ -28,6 +28,10 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
         public bool IsDigital => Signal is DigitalSignal;
 
+        public int[] Samples => Signal.Samples;
+
+        public double SamplingFrequency => Signal.SamplingFrequency;
+
         /// <summary>
         /// A signal is drawn when the acquisition holds its data and it is not hidden.
         /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EkipConnect.Models.Spread.Importing;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Serialization;
 
