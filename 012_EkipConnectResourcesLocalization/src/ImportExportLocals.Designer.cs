@@ -46,6 +46,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string DeviceTypeNotPresentInFile {
+            get {
+                return ResourceManager.GetString("DeviceTypeNotPresentInFile", resourceCulture);
+            }
+        }
+        
         public static string DocDescription {
             get {
                 return ResourceManager.GetString("DocDescription", resourceCulture);
@@ -295,6 +301,12 @@ namespace EkipConnect.Resources.Localization {
         public static string TargetDeviceNotConnected {
             get {
                 return ResourceManager.GetString("TargetDeviceNotConnected", resourceCulture);
+            }
+        }
+        
+        public static string TargetDeviceUndefined {
+            get {
+                return ResourceManager.GetString("TargetDeviceUndefined", resourceCulture);
             }
         }
         

@@ -36,5 +36,19 @@ namespace EkipConnect.Services.Serialization
         public double? Time { get; set; }
         public string CurveType { get; set; }
         public bool? ZoneSelectivityEnabled { get; set; }
+
+        /// <summary>
+        /// One line naming the protection and the settings the file gives it.
+        /// </summary>
+        public string ToDescription()
+        {
+            var parts = new List<string>();
+            if (Enabled != null) parts.Add(Enabled.Value ? "On" : "Off");
+            if (Threshold != null) parts.Add($"I={Threshold}");
+            if (Time != null) parts.Add($"t={Time}");
+            if (CurveType != null) parts.Add(CurveType);
+            if (ZoneSelectivityEnabled != null) parts.Add("ZS " + (ZoneSelectivityEnabled.Value ? "On" : "Off"));
+            return parts.Count == 0 ? Name : $"{Name}: {string.Join(", ", parts)}";
+        }
     }
 }

@@ -20,6 +20,16 @@ namespace EkipConnect.Services.Serialization
         public string BeforeValue { get; set; }
         public string AfterValue { get; set; }
 
+        /// <summary>
+        /// The file's value differs from the device's value before the import.
+        /// </summary>
+        public bool NeedChange => WriteValue != BeforeValue;
+
+        /// <summary>
+        /// The device holds the file's value after the import.
+        /// </summary>
+        public bool InSync => WriteValue == AfterValue;
+
         public string IdPath => $"{PageId}.{GroupId}.{VariableId}";
         public string NamePath => $"{PageName}.{GroupName}.{VariableName}";
     }
