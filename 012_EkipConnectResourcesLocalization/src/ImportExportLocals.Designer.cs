@@ -286,9 +286,21 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string SdCardDescription {
+            get {
+                return ResourceManager.GetString("SdCardDescription", resourceCulture);
+            }
+        }
+        
         public static string SettingsDescription {
             get {
                 return ResourceManager.GetString("SettingsDescription", resourceCulture);
+            }
+        }
+        
+        public static string SimulationDescription {
+            get {
+                return ResourceManager.GetString("SimulationDescription", resourceCulture);
             }
         }
         

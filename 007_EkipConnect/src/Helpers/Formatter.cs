@@ -4,7 +4,7 @@ namespace EkipConnect.Helpers
 {
     public static class Formatter
     {
-        public static string ToEngineer(double value, string unit)
+        public static string ToEngineer(this double value, string unit)
         {
             return ToEngineer(value, unit, 3);
         }
@@ -13,7 +13,7 @@ namespace EkipConnect.Helpers
         /// Scales the value into the engineering band picked by EngineerPrefix and trims trailing
         /// zeros, e.g. 0.0025 with "A" gives "2.5 mA". Empty and "%" units are never prefixed.
         /// </summary>
-        public static string ToEngineer(double value, string unit, int numDecimals)
+        public static string ToEngineer(this double value, string unit, int numDecimals)
         {
             if (unit == string.Empty || unit == "%")
                 return TrimEndZeros(value, unit);

@@ -66,6 +66,7 @@ namespace DevExpress.XtraEditors.Controls
 		public ImageComboBoxItemCollection(RepositoryItemImageComboBox owner) : base(owner) { }
 		public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)list[index]; } set { list[index] = value; Changed(); } }
 		public int Add(ImageComboBoxItem item) { return base.Add(item); }
+		public int Add(string description, object value, int imageIndex) { return base.Add(new ImageComboBoxItem(description, value) { ImageIndex = imageIndex }); }
 		public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
 		/// <summary>Adds one item for each value of an enum.</summary>
 		public void AddEnum(Type enumType) { BeginUpdate(); foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); EndUpdate(); }

@@ -89,6 +89,14 @@ namespace DevExpress.XtraCharts
 		public DefaultBoolean EnableAntialiasing { get; set; } = DefaultBoolean.Default;
 	}
 
+	public class ImageAnnotation : Annotation
+	{
+		public ImageAnnotation() { }
+		public ImageAnnotation(string name) : base(name) { }
+		public ImageAnnotation(string name, Image image) : base(name) { Image = image; }
+		public Image Image { get; set; }
+	}
+
 	public class AnnotationRepository : Collection<Annotation>
 	{
 		public void AddRange(Annotation[] annotations) { foreach (var a in annotations) Add(a); }

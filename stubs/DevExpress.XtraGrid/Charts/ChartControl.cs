@@ -744,7 +744,9 @@ namespace DevExpress.XtraCharts
 			if (!anchor.HasValue) return;
 			var text = (a as TextAnnotation)?.Text ?? "";
 			var font = (a as TextAnnotation)?.Font ?? Font;
-			var size = a.AutoSize ? g.MeasureString(text, font) + new SizeF(a.Padding.Left + a.Padding.Right, a.Padding.Top + a.Padding.Bottom) : new SizeF(a.Width, a.Height);
+			var image = (a as ImageAnnotation)?.Image;
+			var content = image != null ? (SizeF)image.Size : g.MeasureString(text, font);
+			var size = a.AutoSize ? content + new SizeF(a.Padding.Left + a.Padding.Right, a.Padding.Top + a.Padding.Bottom) : new SizeF(a.Width, a.Height);
 			if (a.AutoSize) { a.Width = (int)size.Width; a.Height = (int)size.Height; }
 			var center = anchor.Value;
 			if (a.ShapePosition is RelativePosition rel)
@@ -762,6 +764,8 @@ namespace DevExpress.XtraCharts
 			if (a.Border.Visibility != DefaultBoolean.False)
 				using (var pen = new Pen(a.Border.Color.IsEmpty ? Color.Gray : a.Border.Color, a.Border.Thickness))
 					if (a.ShapeKind == ShapeKind.Ellipse) g.DrawEllipse(pen, r); else g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
+			if (image != null)
+				g.DrawImage(image, r.X + (r.Width - image.Width) / 2, r.Y + (r.Height - image.Height) / 2, image.Width, image.Height);
 			if (text.Length > 0)
 				using (var br = new SolidBrush((a as TextAnnotation)?.TextColor.IsEmpty == false ? ((TextAnnotation)a).TextColor : ForeColor))
 				using (var sf = new StringFormat { Alignment = (a as TextAnnotation)?.TextAlignment ?? StringAlignment.Center, LineAlignment = StringAlignment.Center })

@@ -337,7 +337,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public int RowCount { get { return rows.Count; } }
 		public int DataRowCount { get { return rows.Count; } }
-		public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+		int groupCount;
+		/// <summary>The columns grouped: set, the first sorted columns (SortInfo, also those added later) up to this count are grouped.</summary>
+		public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } set { groupCount = value; ApplyGroupCount(); } }
+		internal void ApplyGroupCount()
+		{
+			for (int i = 0; i < SortInfo.Count && i < groupCount; i++)
+				if (SortInfo[i].Column.GroupIndex < 0) SortInfo[i].Column.GroupIndex = i;
+		}
 
 		public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
 

@@ -223,6 +223,7 @@ namespace DevExpress.XtraGrid.Columns
 		{
 			base.InsertItem(index, item);
 			item.Column.SortOrder = item.SortOrder;
+			view.ApplyGroupCount();
 			view.RefreshData();
 		}
 		protected override void ClearItems()

@@ -124,7 +124,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public class GridOptionsBehavior
 	{
-		public bool AllowGroupExpandAnimation { get; set; }
+		public DefaultBoolean AllowGroupExpandAnimation { get; set; } = DefaultBoolean.Default;
 		public DefaultBoolean AllowGroupExpandAnimationDefault { get; set; } = DefaultBoolean.Default;
 		public bool AutoSelectAllInEditor { get; set; } = true;
 		public bool Editable { get; set; } = true;

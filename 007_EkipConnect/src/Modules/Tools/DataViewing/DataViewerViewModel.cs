@@ -2,6 +2,7 @@ using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
 using EkipConnect.Helpers;
 using EkipConnect.Models.DataViewer;
+using Math = System.Math;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Message;
 using EkipConnect.Services.Permission;

@@ -1,11 +1,9 @@
 using DevExpress.Utils.Extensions;
 using EkipConnect.Models.DataViewer;
+using Math = System.Math;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Resources.Utilities;
-using EkipConnect.Script;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Notification;
-using EkipConnect.Services.Configurations;
 using EkipConnect.Services.Profiling;
 using System;
 using System.Collections.Generic;

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.TableLayout;
 using EkipConnect.Helpers;
 using EkipConnect.Models.DataViewer;
+using Math = System.Math;
 using EkipConnect.Resources.Localization;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using EkipConnect.Models.DataViewer;
+using Math = System.Math;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Profiling;
@@ -21,7 +22,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
         }
 
-        protected override bool CanSplitPane => (int)RoleManager.Role >= (int)RoleType.ADVANCED;
+        protected override bool CanSplitPane => (int)RoleManager.Role >= (int)RoleType.AdvancedUser;
 
         protected override string SplitErrorMessage => DataViewerLocals.InvalidRoleForPhases;
 
@@ -369,7 +370,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
             // The raw chart needs the ADVANCED role. Switching back to Current also rescales and
             // resets cursors through the setter.
-            if (SelectedChartType == SignalGroupType.Raw && currentRole < RoleType.ADVANCED)
+            if (SelectedChartType == SignalGroupType.Raw && currentRole < RoleType.AdvancedUser)
                 SelectedChartType = SignalGroupType.Current;
 
             updateLegendVisibilities();

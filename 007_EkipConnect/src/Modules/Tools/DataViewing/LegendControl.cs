@@ -160,6 +160,14 @@ namespace EkipConnect.Modules.Tools.DataViewing
             }
         }
 
+        private void GridView1_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        {
+            // Each signal's name is written in the colour of its curve, so the legend reads as a
+            // key to the chart.
+            if (e.Column == colDisplayName && gridView1.GetRow(e.RowHandle) is SignalViewModelBase signal)
+                e.Appearance.ForeColor = signal.Color;
+        }
+
         private void ToolTipController1_GetActiveObjectInfo(object sender, DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs e)
         {
             GridHitInfo hitInfo = gridView1.CalcHitInfo(e.ControlMousePosition);

@@ -6,7 +6,6 @@ using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using EkipConnect.Core;
-using EkipConnect.Modules.Base.Properties;
 using EkipConnect.Properties;
 using static System.Math;
 using GraphicsUnit = System.Drawing.GraphicsUnit;

@@ -13,6 +13,8 @@ namespace EkipConnect.Modules.Tools.DataViewing
     {
         private PointCollection _modulePoints;
         private PointCollection _phasePoints;
+        private double[] _module = new double[0];
+        private int _windowLength;
 
         public SignalViewModel(Signal signal)
         {
@@ -31,6 +33,16 @@ namespace EkipConnect.Modules.Tools.DataViewing
         public int[] Samples => Signal.Samples;
 
         public double SamplingFrequency => Signal.SamplingFrequency;
+
+        /// <summary>
+        /// The unit of the signal itself, which Unit goes back to when values are not percentages.
+        /// </summary>
+        public string DefaultUnit => Signal.Unit;
+
+        /// <summary>
+        /// Total harmonic distortion in percent of the spectrum last computed by UpdateFTTPoints.
+        /// </summary>
+        public double Thd => Math.ComputeThd(_module, _windowLength);
 
         /// <summary>
         /// A signal is drawn when the acquisition holds its data and it is not hidden.
@@ -77,6 +89,8 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 return;
 
             var module = Math.ComputeModule(values, lowerBound, upperBound + 1);
+            _module = module.ToArray();
+            _windowLength = count;
             var phase = Math.ComputePhase(values, lowerBound, upperBound + 1);
             double step = Signal.SamplingFrequency / count;
             double fundamental = percentageValues ? Math.GetFoundamentalValue(module, Signal.NetFrequency, Signal.SamplingFrequency, count) : 0;

@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using EkipConnect.Helpers;
 using EkipConnect.Models.DataViewer;
+using Math = System.Math;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Profiling;
-using EkipConnect.Services.Settings;
 using RoleManager = EkipConnect.Services.Profiling.RoleManager;
 
 namespace EkipConnect.Modules.Tools.DataViewing
