@@ -73,6 +73,11 @@ namespace EkipConnect.Models.CustomLogic
 
         public string Id { get; }
 
+        /// <summary>
+        /// The name of the programmable status signal the setting belongs to.
+        /// </summary>
+        public string Name => RelatedSignal.Name;
+
         public string Trigger
         {
             get => _trigger;
