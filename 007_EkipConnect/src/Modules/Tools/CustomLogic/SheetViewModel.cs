@@ -1,6 +1,5 @@
 using DevExpress.Mvvm.DataAnnotations;
 using EkipConnect.Models.CustomLogic;
-using EkipConnect.SystemEngine.Rules.Statements;
 using System;
 
 namespace EkipConnect.Modules.Tools.CustomLogic
