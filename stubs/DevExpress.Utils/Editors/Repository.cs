@@ -551,7 +551,7 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "CheckedComboBoxEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-		public bool AllowNullInput { get; set; }
+		public DefaultBoolean AllowNullInput { get; set; }
 		public char SeparatorChar { get; set; } = ',';
 		public bool SelectAllItemVisible { get; set; } = true;
 		/// <summary>Fills Items from the values of a [Flags] enum.</summary>
@@ -571,7 +571,7 @@ namespace DevExpress.XtraEditors.Repository
 		public decimal MaxValue { get; set; }
 		public decimal Increment { get; set; } = 1;
 		public bool IsFloatValue { get; set; } = true;
-		public bool AllowNullInput { get; set; }
+		public DefaultBoolean AllowNullInput { get; set; }
 		public SpinStyles SpinStyle { get; set; }
 		/// <summary>A value inside MinValue..MaxValue when those are set.</summary>
 		public decimal Clamp(decimal v)
@@ -613,7 +613,7 @@ namespace DevExpress.XtraEditors.Repository
 		public RepositoryItemTimeEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "T"; }
 		public override string EditorTypeName { get { return "TimeEdit"; } }
 		public TimeEditStyle TimeEditStyle { get; set; }
-		public bool AllowNullInput { get; set; }
+		public DefaultBoolean AllowNullInput { get; set; }
 		public override string GetDisplayText(FormatInfo format, object editValue)
 		{
 			if (editValue is DateTime && Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Mask.EditMask))

@@ -437,7 +437,7 @@ namespace DevExpress.XtraEditors
 		}
 		protected override void OnTextTyped(string text)
 		{
-			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput) SetEditValueByUser(null); return; }
+			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput == DefaultBoolean.True) SetEditValueByUser(null); return; }
 			if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) SetEditValueByUser(Properties.IsFloatValue ? d : Math.Round(d));
 		}
 		protected override void ValidateText() { var v = Properties.Clamp(Value); if (v != Value) SetEditValueByUser(v); UpdateDisplay(); }

@@ -405,6 +405,17 @@ namespace DevExpress.XtraLayout
 			Relayout();
 		}
 		public void Clear() { foreach (var i in Items.ToList()) Remove(i); }
+		/// <summary>Removes every item; with disposeItemAndControls the items and their controls are disposed too.</summary>
+		public void Clear(bool disposeItemAndControls)
+		{
+			foreach (var i in Items.ToList())
+			{
+				Remove(i);
+				if (!disposeItemAndControls) continue;
+				(i as LayoutControlItem)?.Control?.Dispose();
+				i.Dispose();
+			}
+		}
 		public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Add(i); return i; }
 		public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Add(i); return i; }
 		public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Add(i); return i; }
