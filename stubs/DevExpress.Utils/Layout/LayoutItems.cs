@@ -97,6 +97,10 @@ namespace DevExpress.XtraLayout
 	[ToolboxItem(false), DesignTimeVisible(false)]
 	public class BaseLayoutItem : Component, ISupportInitialize, IBindableComponent
 	{
+		ControlBindingsCollection dataBindings;
+		BindingContext bindingContext;
+		[Browsable(false)] public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
+		[Browsable(false)] public BindingContext BindingContext { get { return bindingContext ?? (bindingContext = new BindingContext()); } set { bindingContext = value; } }
 		Point location; Size size; Size minSize, maxSize;
 		LayoutVisibility visibility;
 		string text;
@@ -146,10 +150,7 @@ namespace DevExpress.XtraLayout
 		public TextAlignModeItem TextAlignMode { get; set; }
 		public bool AllowHtmlStringInCaption { get; set; }
 		public bool AllowHotTrack { get; set; }
-		bool enabled = true;
-		/// <summary>A disabled item disables the control it holds.</summary>
-		public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; OnEnabledChanged(); } }
-		protected virtual void OnEnabledChanged() { }
+		public bool Enabled { get; set; } = true;
 		public bool ShowInCustomizationForm { get; set; } = true;
 		public Padding Padding { get; set; }
 		public Padding Spacing { get; set; }
@@ -157,10 +158,6 @@ namespace DevExpress.XtraLayout
 		public AppearanceObject AppearanceItemCaption { get; private set; }
 		public OptionsTableLayoutItem OptionsTableLayoutItem { get; private set; }
 		public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
-		ControlBindingsCollection dataBindings; BindingContext bindingContext;
-		/// <summary>Bindings set on the item's own properties (Visibility, Enabled ...).</summary>
-		public ControlBindingsCollection DataBindings { get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); } }
-		[Browsable(false)] public BindingContext BindingContext { get { return bindingContext ?? (bindingContext = new BindingContext()); } set { bindingContext = value; } }
 		public bool IsGroup { get { return this is LayoutGroup; } }
 
 		public void BeginInit() { }
@@ -214,7 +211,6 @@ namespace DevExpress.XtraLayout
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
-		protected override void OnEnabledChanged() { if (control != null) control.Enabled = Enabled; }
 		internal override Size PreferredSize
 		{
 			get
@@ -409,6 +405,17 @@ namespace DevExpress.XtraLayout
 			Relayout();
 		}
 		public void Clear() { foreach (var i in Items.ToList()) Remove(i); }
+		/// <summary>Removes every item; with disposeItemAndControls the items and their controls are disposed too.</summary>
+		public void Clear(bool disposeItemAndControls)
+		{
+			foreach (var i in Items.ToList())
+			{
+				Remove(i);
+				if (!disposeItemAndControls) continue;
+				(i as LayoutControlItem)?.Control?.Dispose();
+				i.Dispose();
+			}
+		}
 		public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Add(i); return i; }
 		public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Add(i); return i; }
 		public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Add(i); return i; }
