@@ -1,1 +1,0 @@
-namespace EkipConnect.Models.Quavilia { public class DataCollector : Device { public override int SlaveId => 348; } }
