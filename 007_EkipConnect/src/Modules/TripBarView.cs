@@ -70,7 +70,7 @@ namespace EkipConnect.Modules
             // Member names come from TripBar by nameof, so renaming its properties keeps the
             // binding in step.
             Series.ArgumentDataMember = nameof(TripBar.Argument);
-            Series.ValueDataMembers.AddRange(nameof(TripBar.Value));
+            Series.ValueDataMembers.AddRange(new[] { nameof(TripBar.Value) });
             Series.ColorDataMember = nameof(TripBar.Color);
         }
 

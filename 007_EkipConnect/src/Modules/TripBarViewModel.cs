@@ -132,8 +132,8 @@ namespace EkipConnect.Modules
                     break;
             }
 
-            // Trips of type None are left out of every filter.
-            return _tripHistoryProvider.TripHistory.Trips.Where(x => x.TripType != TripType.None
+            // Trips of type NotValid are left out of every filter.
+            return _tripHistoryProvider.TripHistory.Trips.Where(x => x.TripType != TripType.NotValid
             && x.TripDateTime >= minDate).ToList();
         }
 
