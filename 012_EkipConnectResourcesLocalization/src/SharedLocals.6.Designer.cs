@@ -265,6 +265,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Harmonics {
+            get {
+                return ResourceManager.GetString("Harmonics", resourceCulture);
+            }
+        }
+        
         public static string HMI {
             get {
                 return ResourceManager.GetString("HMI", resourceCulture);

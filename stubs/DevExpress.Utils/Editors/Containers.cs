@@ -32,6 +32,12 @@ namespace DevExpress.XtraTab
 		public void Add(XtraTabPage page) { List.Add(page); }
 		public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) List.Add(p); }
 		public void Remove(XtraTabPage page) { List.Remove(page); }
+		public void Clear(bool disposePages)
+		{
+			var pages = List.Cast<XtraTabPage>().ToList();
+			Clear();
+			if (disposePages) foreach (var p in pages) p.Dispose();
+		}
 		public int IndexOf(XtraTabPage page) { return List.IndexOf(page); }
 		public bool Contains(XtraTabPage page) { return List.Contains(page); }
 		protected override void OnInsertComplete(int index, object value) { owner.PageAdded((XtraTabPage)value); }

@@ -96,6 +96,15 @@ namespace DevExpress.XtraBars.Navigation
         internal AccordionControl Control { get; set; }
         internal AccordionControlElement OwnerElement { get; set; }
 
+        public AccordionControlElement this[string name] => this.FirstOrDefault(e => e.Name == name);
+
+        public AccordionControlElement Add()
+        {
+            var element = new AccordionControlElement();
+            Add(element);
+            return element;
+        }
+
         public void AddRange(IEnumerable<AccordionControlElement> elements)
         {
             foreach (var element in elements) base.InsertItem(Count, attach(element));

@@ -67,6 +67,7 @@ namespace DevExpress.XtraCharts
 
 		public Legend Legend { get; } = new Legend { Name = "Default Legend" };
 		public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
+		public EmptyChartText EmptyChartText { get; } = new EmptyChartText();
 		public AnnotationRepository AnnotationRepository { get; } = new AnnotationRepository();
 		public PaletteRepository PaletteRepository { get; } = new PaletteRepository();
 		public string PaletteName { get; set; } = "Default";
@@ -242,6 +243,13 @@ namespace DevExpress.XtraCharts
 			foreach (var s in Series) if (!string.IsNullOrEmpty(s.ArgumentDataMember) && (s.DataSource ?? DataSource) != null && s.Points.Count == 0) s.BindData(DataSource);
 			var area = Rectangle.FromLTRB(bounds.Left + Padding.Left, bounds.Top + Padding.Top, bounds.Right - Padding.Right, bounds.Bottom - Padding.Bottom);
 			area = DrawTitles(g, area);
+			if (!string.IsNullOrEmpty(EmptyChartText.Text) && Series.Cast<Series>().All(s => s.Points.Count == 0))
+			{
+				using (var b = new SolidBrush(EmptyChartText.TextColor.IsEmpty ? ForeColor : EmptyChartText.TextColor))
+				using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+					g.DrawString(EmptyChartText.Text, EmptyChartText.Font ?? Font, b, area, sf);
+				return;
+			}
 			area = DrawLegend(g, area);
 			var d = Diagram;
 			if (d is XYDiagram2D xy) DrawXY(g, xy, area);

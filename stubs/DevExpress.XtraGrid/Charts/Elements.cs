@@ -231,6 +231,9 @@ namespace DevExpress.XtraCharts
 		public bool WordWrap { get; set; }
 	}
 
+	/// <summary>Text shown in place of a chart whose series have no points.</summary>
+	public class EmptyChartText : TextElement { }
+
 	public class ConstantLineTitle : TextElement
 	{
 		public ConstantLineTitleAlignment Alignment { get; set; }

@@ -3,8 +3,6 @@
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using EkipConnect.Controllers;
-using EkipConnect.Enums;
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
 using System;
@@ -14,11 +12,8 @@ using System.Linq;
 using Control = System.Windows.Forms.Control;
 using UserControl = System.Windows.Forms.UserControl;
 using DevExpress.XtraEditors.Repository;
-using EkipConnect.Dialogs;
 using EkipConnect.Helpers;
 using DevExpress.XtraLayout.Utils;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 
 using Object = System.Object;
 using System.Diagnostics.Eventing.Reader;

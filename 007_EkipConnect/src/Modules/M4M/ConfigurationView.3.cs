@@ -1,10 +1,8 @@
 using DevExpress.XtraBars.ToolbarForm;
 using EkipConnect.Core;
 using EkipConnect.Helpers;
-using EkipConnect.Instruments.M4M;
 using EkipConnect.Models;
 using EkipConnect.Models.M4M;
-using EkipConnect.Views;
 using System;
 using System.Windows.Forms;
 using System.Linq;
@@ -14,7 +12,6 @@ using Newtonsoft.Json.Serialization;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using EkipConnect.Resources.Properties;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Win;
 using System.Drawing;

@@ -4,13 +4,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
 using EkipConnect.Helpers.DevExpress;
-using EkipConnect.Helpers.Localization;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.M4M.ViewModels;
 using EkipConnect.Properties;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Resources.Properties;
-using EkipConnect.Rest;
 
 namespace EkipConnect.Modules.M4M
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
-using TwoState = EkipConnect.Resources.Localization.SharedLocals.TwoState;
 
 namespace EkipConnect.Modules.M4M
 {

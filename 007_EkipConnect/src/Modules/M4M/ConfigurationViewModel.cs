@@ -650,7 +650,7 @@ namespace EkipConnect.Modules.M4M
                 {
                     case GENERAL_ID:
 
-                        _m4m.Configuration.ReadProperty(name: nameof(_m4m.Configuration.DateTime));
+                        _m4m.Configuration.ReadProperty(propertyName: nameof(_m4m.Configuration.DateTime));
                         break;
 
                     case TARIFFS_ID:
@@ -663,18 +663,18 @@ namespace EkipConnect.Modules.M4M
                         // Reading stops at the first failed step because of short-circuiting. The
                         // scheduling type is read first because it decides which follow-up read
                         // applies.
-                        ret = ret && TariffSchedule.ReadProperty(name: nameof(_m4m.TariffSchedule.TariffSchedulingType));
+                        ret = ret && TariffSchedule.ReadProperty(propertyName: nameof(_m4m.TariffSchedule.TariffSchedulingType));
 
-                        // This checks the freshly read value. Internal scheduling reads the whole
+                        // This checks the freshly read value. Clock scheduling reads the whole
                         // tariff collection, and any other type reads only the current tariff
                         // index.
-                        if (_m4m.TariffSchedule.TariffSchedulingType == TariffSchedulingType.Internal)
+                        if (_m4m.TariffSchedule.TariffSchedulingType == TariffSchedulingType.Clock)
                         {
                             ret = ret && TariffSchedule.ReadCollection(progress: progress, token: token);
                         }
                         else
                         {
-                            ret = ret && TariffSchedule.ReadProperty(name: nameof(_m4m.TariffSchedule.CurrentTariffIndex));
+                            ret = ret && TariffSchedule.ReadProperty(propertyName: nameof(_m4m.TariffSchedule.CurrentTariffIndex));
                         }
                         break;
 
@@ -785,13 +785,13 @@ namespace EkipConnect.Modules.M4M
                     // Only out-of-sync properties are sent, and nested objects are skipped. The
                     // DateTime is then read back so the page shows the device clock rather than
                     // the value that was just entered.
-                    _m4m.Configuration.WriteProperties(options: new WriteOptions { WriteOutOfSyncOnly = true, WriteNestedObjects = false });
-                    _m4m.Configuration.ReadProperty(name: nameof(_m4m.Configuration.DateTime));
+                    _m4m.Configuration.WriteProperties(writeOptions: new WriteOptions { WriteOutOfSyncOnly = true, WriteNestedObjects = false });
+                    _m4m.Configuration.ReadProperty(propertyName: nameof(_m4m.Configuration.DateTime));
                     break;
 
                 case INSTALLATION_ID:
                 case COMMUNICATION_ID:
-                    _m4m.Configuration.WriteProperties(options: new WriteOptions { WriteOutOfSyncOnly = true, WriteNestedObjects = false });
+                    _m4m.Configuration.WriteProperties(writeOptions: new WriteOptions { WriteOutOfSyncOnly = true, WriteNestedObjects = false });
                     break;
 
                 case TARIFFS_ID:
@@ -801,18 +801,18 @@ namespace EkipConnect.Modules.M4M
                         break;
                     }
 
-                    // The scheduling type is written before its dependent data. Internal writes
+                    // The scheduling type is written before its dependent data. Clock writes
                     // the collection, Communication writes the current index, and any other type
                     // writes nothing further.
-                    TariffSchedule.WriteProperty(name: nameof(_m4m.TariffSchedule.TariffSchedulingType));
+                    TariffSchedule.WriteProperty(propertyName: nameof(_m4m.TariffSchedule.TariffSchedulingType));
 
-                    if (_m4m.TariffSchedule.TariffSchedulingType == TariffSchedulingType.Internal)
+                    if (_m4m.TariffSchedule.TariffSchedulingType == TariffSchedulingType.Clock)
                     {
                         TariffSchedule.WriteCollection(progress: progress, token: token);
                     }
                     else if (_m4m.TariffSchedule.TariffSchedulingType == TariffSchedulingType.Communication)
                     {
-                        TariffSchedule.WriteProperty(name: nameof(_m4m.TariffSchedule.CurrentTariffIndex));
+                        TariffSchedule.WriteProperty(propertyName: nameof(_m4m.TariffSchedule.CurrentTariffIndex));
                     }
                     break;
 

@@ -1,6 +1,5 @@
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Rest;
 using System;
 
 namespace EkipConnect.Modules.M4M.ViewModels

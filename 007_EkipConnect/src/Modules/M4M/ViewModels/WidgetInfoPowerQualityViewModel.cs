@@ -1,3 +1,4 @@
+using EkipConnect.Models;
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
 using System;

@@ -1,4 +1,5 @@
 using EkipConnect.Helpers;
+using EkipConnect.Models;
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
 

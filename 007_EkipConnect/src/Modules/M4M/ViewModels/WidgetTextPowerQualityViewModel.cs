@@ -16,7 +16,7 @@ namespace EkipConnect.Modules.M4M.ViewModels
         #region Public Properties
         public override string Caption => SharedLocals.PowerQuality.ToUpperInvariant();
         public override string ButtonCaption => SharedLocals.SeeAll + " >";
-        public override Action ButtonAction => null;
+        public override System.Action ButtonAction => null;
         #endregion
 
         #region Constructor
