@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
+using EkipConnect.Services.Communication;
 
 namespace EkipConnect.Models
 {
@@ -44,9 +45,9 @@ namespace EkipConnect.Models
 
         public Rule FindRuleById(string id) => RuleGroups.SelectMany(x => x.Rules).FirstOrDefault(x => x.Id == id);
 
-        public IEnumerable<Variable> GetVariablesWithWriteAction() => Variables.Where(x => x.WriteAction != null);
+        public IEnumerable<Variable> GetVariablesWithWriteAction(bool onlyWritable = false) => Variables.Where(x => x.WriteAction != null && (!onlyWritable || x.MapItem.Access != AccessType.ReadOnly));
 
-        public IEnumerable<Variable> GetVariablesWithoutWriteAction() => Variables.Where(x => x.WriteAction == null);
+        public IEnumerable<Variable> GetVariablesWithoutWriteAction(bool onlyWritable = false) => Variables.Where(x => x.WriteAction == null && (!onlyWritable || x.MapItem.Access != AccessType.ReadOnly));
 
         #endregion
 

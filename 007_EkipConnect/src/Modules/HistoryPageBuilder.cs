@@ -77,6 +77,21 @@ namespace EkipConnect.Modules
                 col.AppearanceHeader.TextOptions.HAlignment = col.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
         }
 
+        /// <summary>
+        /// Shares the grid's width equally among the visible columns, down to each column's minimum
+        /// width; the grid scrolls horizontally when the columns do not fit.
+        /// </summary>
+        void updateColumnsWidth(GridView gridView)
+        {
+            var columns = gridView.Columns.Cast<GridColumn>().Where(x => x.Visible).ToList();
+            if (columns.Count == 0)
+                return;
+
+            int share = gridView.GridControl.ClientSize.Width / columns.Count;
+            foreach (var col in columns)
+                col.Width = System.Math.Max(share, col.MinWidth);
+        }
+
         void customizeColumns(GridView gridView)
         {
             foreach (GridColumn col in gridView.Columns)

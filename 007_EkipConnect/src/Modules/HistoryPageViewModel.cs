@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using EkipConnect.Models;
 using EkipConnect.Services.Profiling;
-using EkipConnect.Services.Update;
 
 namespace EkipConnect.Modules
 {

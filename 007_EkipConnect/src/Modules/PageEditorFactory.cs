@@ -539,10 +539,10 @@ namespace EkipConnect.Modules
         /// <returns>The <see cref="Control"/> generated.</returns>
         private static Control createReadWriteControl(CustomFormattedVariable variable)
         {
-            if (variable.SourceType == CustomEventSourceType.Action)
+            if (variable.SourceType == SourceType.Combo)
                 return createCombo(variable, variable.DisplayValues);
 
-            // Any source type other than Action throws, so such variables cannot be shown as
+            // Any source type other than Combo throws, so such variables cannot be shown as
             // editable.
             throw new ArgumentException("Type not supported");
         }

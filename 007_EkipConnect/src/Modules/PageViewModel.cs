@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Mvvm;
-using EkipConnect.Communicator;
 using EkipConnect.Models;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Message;
@@ -10,10 +9,8 @@ using EkipConnect.Services.Notification;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Waiting;
 using System.Windows.Threading;
-using EkipConnect.Communicator.SerialPort;
 using EkipConnect.Properties;
 using EkipConnect.Resources.Localization;
-using EkipConnect.Scripting;
 
 namespace EkipConnect.Modules
 {

@@ -35,7 +35,7 @@ namespace EkipConnect.Modules
 
             IEnumerable<DeviceData> groups = pageModel.VariableGroups
                 .Where(x => x.VersionValid && x.Variables.Any(y => !y.Hidden))
-                .Union(pageModel.ActionGroups
+                .Union<DeviceData>(pageModel.ActionGroups
                 .Where(x => x.VersionValid && x.Actions.Any(y => !y.Hidden)));
             // The query is deferred, so Count and each ElementAt re-run the filter and union; the
             // loop assumes the group lists do not change while the page is being built.
@@ -134,7 +134,7 @@ namespace EkipConnect.Modules
                 group.ValidityRule.RuleChanged += (s, e) => item.Visible = group.Visible;
             }
 
-            if (group.Protection != ProtectedMode.None)
+            if (group.Protection != RoleType.None)
             {
                 RoleManager.RoleChanged += (s, e) => item.Visible = group.Visible;
             }
@@ -282,7 +282,7 @@ namespace EkipConnect.Modules
                 variable.ValidityRule.RuleChanged += (s, e) => group.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibilityConvertor.FromBoolean(variable.Visible);
             }
 
-            if (variable.Protection != ProtectedMode.None)
+            if (variable.Protection != RoleType.None)
             {
                 // Visibility is re-evaluated on every role change because protected variables may
                 // be shown only for some roles.
@@ -299,7 +299,7 @@ namespace EkipConnect.Modules
                 action.ValidityRule.RuleChanged += (s, e) => group.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibilityConvertor.FromBoolean(action.Visible);
             }
 
-            if (action.Protection != ProtectedMode.None)
+            if (action.Protection != RoleType.None)
             {
                 RoleManager.RoleChanged += (s, e) => group.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibilityConvertor.FromBoolean(action.Visible);
             }

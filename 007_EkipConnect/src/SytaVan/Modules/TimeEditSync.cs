@@ -1,13 +1,13 @@
-using SytaVan.Helpers;
+using EkipConnect.Helpers;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System.ComponentModel;
 using System.Drawing;
-using SytaVan.Resources.Localization;
+using EkipConnect.Resources.Localization;
 
-namespace SytaVan.Modules
+namespace EkipConnect.Modules
 {
     /// <summary>
     /// TimeEdit with a glyph button that toggles SyncToComputer; while it is on, the drop-down

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using EkipConnect.Models;
-using EkipConnect.Services.Presentation;
 using EkipConnect.Services.Telemetering;
 
 namespace EkipConnect.Modules.Pages.Views.ChildViews
