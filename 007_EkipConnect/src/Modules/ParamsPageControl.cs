@@ -51,7 +51,8 @@ namespace EkipConnect.Modules
             var host = new ToolStripControlHost(menu) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = menu.Size };
             var dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => dropDown.Dispose();
+            // The menu raised the click that closes the drop-down, so it is disposed only afterwards.
+            dropDown.Closed += (s, e) => BeginInvoke(new System.Action(dropDown.Dispose));
 
             menu.CopyAllClick += (s, e) => { dropDown.Close(); _viewModel.CopyAllToClipboard(deviceData); };
             menu.CopyValuesClick += (s, e) => { dropDown.Close(); _viewModel.CopyValuesToClipboard(deviceData); };
