@@ -51,7 +51,7 @@ namespace EkipConnect.Modules.Profiling
         {
             var results = new List<ValidationResult>();
             var context = new ValidationContext(RoleRequest) { MemberName = propertyName };
-            Validator.TryValidateProperty(RoleRequest.GetType().GetProperty(propertyName).GetValue(RoleRequest), context, results);
+            System.ComponentModel.DataAnnotations.Validator.TryValidateProperty(RoleRequest.GetType().GetProperty(propertyName).GetValue(RoleRequest), context, results);
             return results.Select(x => x.ErrorMessage);
         }
 
