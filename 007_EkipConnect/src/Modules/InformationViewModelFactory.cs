@@ -1,7 +1,5 @@
 using EkipConnect.Core;
 using EkipConnect.Models;
-using EkipConnect.Models.Api;
-using EkipConnect.Modules.Settings.PlantOptions;
 
 namespace EkipConnect.Modules
 {

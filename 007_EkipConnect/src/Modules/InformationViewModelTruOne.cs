@@ -98,7 +98,7 @@ namespace EkipConnect.Modules
          {
             Caption = $"{SharedLocals.NominalCurrent} [In]",
          });
-         _nominalInfoBottom.Add(new Info(nameof(TruOneInformation.NominalVoltage))
+         _nominalInfoBottom.Add(new Info(nameof(TruOneConfiguration.NominalVoltage))
          {
             Caption = $"{SharedLocals.NominalVoltage} [Un]",
          });
@@ -118,11 +118,11 @@ namespace EkipConnect.Modules
          {
             Caption = SharedLocals.HMIType,
          });
-         _nominalInfoBottom.Add(new Info(nameof(TruOneConfiguration.Source1))
+         _nominalInfoBottom.Add(new Info(nameof(TruOneConfiguration.Source1PowerDistribution))
          {
             Caption = SharedLocals.Source1,
          });
-         _nominalInfoBottom.Add(new Info(nameof(TruOneConfiguration.Source2))
+         _nominalInfoBottom.Add(new Info(nameof(TruOneConfiguration.Source2PowerDistribution))
          {
             Caption = SharedLocals.Source2,
          });
@@ -175,32 +175,32 @@ namespace EkipConnect.Modules
             Caption = SharedLocals.TotalTimeOnSource2,
          });
 
-         _statusInfoBottomLeft.Add(new Info(nameof(TruOneStatus.Source1Status))
+         _statusInfoBottomLeft.Add(new Info("Source1Status")
          {
             Caption = SharedLocals.Source1Status,
          });
-         _statusInfoBottomLeft.Add(new Info(nameof(TruOneStatus.Source2Status))
+         _statusInfoBottomLeft.Add(new Info("Source2Status")
          {
             Caption = SharedLocals.Source2Status,
          });
-         _statusInfoBottomLeft.Add(new Info(nameof(TruOneStatus.GeneratorInUse))
+         _statusInfoBottomLeft.Add(new Info("GeneratorInUse")
          {
             Caption = SharedLocals.GeneratorInUse,
          });
-         _statusInfoBottomLeft.Add(new Info(nameof(TruOneStatus.GeneratorStatus))
+         _statusInfoBottomLeft.Add(new Info("GeneratorStatus")
          {
             Caption = SharedLocals.GeneratorStatus,
          });
 
-         _statusInfoBottomRight.Add(new Info(nameof(TruOneStatus.TimeDelayActive))
+         _statusInfoBottomRight.Add(new Info("TimeDelayActive")
          {
             Caption = SharedLocals.TimeDelayActive,
          });
-         _statusInfoBottomRight.Add(new Info(nameof(TruOneStatus.SupplyFromPowerModule))
+         _statusInfoBottomRight.Add(new Info("SupplyFromPowerModule")
          {
             Caption = SharedLocals.SupplyFromPwModule,
          });
-         _statusInfoBottomRight.Add(new Info(nameof(TruOneStatus.SupplyFromAuxModule))
+         _statusInfoBottomRight.Add(new Info("SupplyFromAuxModule")
          {
             Caption = SharedLocals.SupplyFromVaux,
          });
@@ -252,13 +252,13 @@ namespace EkipConnect.Modules
          _nominalInfoBottom[nameof(TruOneInformation.NominalCurrent)].Value = $"{_truOne.Information.NominalCurrent} A";
          // Nominal voltage uses the configuration's display string, so its formatting and unit
          // come from there and not from this widget.
-         _nominalInfoBottom[nameof(TruOneInformation.NominalVoltage)].Value = _truOne.Configuration.DisplayNominalVoltage;
+         _nominalInfoBottom[nameof(TruOneConfiguration.NominalVoltage)].Value = _truOne.Configuration.DisplayNominalVoltage;
          _nominalInfoBottom[nameof(TruOneInformation.PoleNumber)].Value = $"{_truOne.Information.PoleNumber} {SharedLocals.Poles}";
          _nominalInfoBottom[nameof(TruOneInformation.StandardReference)].Value = _truOne.Information.StandardReference.ToDescription();
          _nominalInfoBottom[nameof(TruOneInformation.SwitchPositionSet)].Value = _truOne.Information.SwitchPositionSet.ToDescription();
          _nominalInfoBottom[nameof(TruOneInformation.HmiType)].Value = _truOne.Information.HmiType;
-         _nominalInfoBottom[nameof(TruOneConfiguration.Source1)].Value = _truOne.Configuration.Source1PowerDistribution.ToDescription();
-         _nominalInfoBottom[nameof(TruOneConfiguration.Source2)].Value = _truOne.Configuration.Source2PowerDistribution.ToDescription();
+         _nominalInfoBottom[nameof(TruOneConfiguration.Source1PowerDistribution)].Value = _truOne.Configuration.Source1PowerDistribution.ToDescription();
+         _nominalInfoBottom[nameof(TruOneConfiguration.Source2PowerDistribution)].Value = _truOne.Configuration.Source2PowerDistribution.ToDescription();
          _nominalInfoBottom[nameof(TruOneConfiguration.Application)].Value = _truOne.Configuration.Application.ToDescription();
          _nominalInfoBottom["PhaseRotation"].Value = _truOne.Configuration.PhaseRotationCycle.ToDescription();
          // Fixed day-month-year format no matter the UI culture, for example "05-03-2021".
@@ -278,16 +278,16 @@ namespace EkipConnect.Modules
 
          // Status values are looked up in Bits by literal names; a name missing from the bit set
          // makes the lookup fail on every update.
-         _statusInfoBottomLeft[nameof(TruOneStatus.Source1Status)].Value = _truOne.Status.Bits["Source1Status"].DisplayValue;
-         _statusInfoBottomLeft[nameof(TruOneStatus.Source2Status)].Value = _truOne.Status.Bits["Source2Status"].DisplayValue;
-         _statusInfoBottomLeft[nameof(TruOneStatus.GeneratorInUse)].Value = _truOne.Status.Bits["GeneratorInUse"].DisplayValue;
-         _statusInfoBottomLeft[nameof(TruOneStatus.GeneratorStatus)].Value = _truOne.Status.Bits["GeneratorStatus"].DisplayValue;
+         _statusInfoBottomLeft["Source1Status"].Value = _truOne.Status.Bits["Source1Status"].DisplayValue;
+         _statusInfoBottomLeft["Source2Status"].Value = _truOne.Status.Bits["Source2Status"].DisplayValue;
+         _statusInfoBottomLeft["GeneratorInUse"].Value = _truOne.Status.Bits["GeneratorInUse"].DisplayValue;
+         _statusInfoBottomLeft["GeneratorStatus"].Value = _truOne.Status.Bits["GeneratorStatus"].DisplayValue;
 
          // Filled in a different order than the entries were added; lookup is by key, so the order
          // here does not change what is shown.
-         _statusInfoBottomRight[nameof(TruOneStatus.SupplyFromAuxModule)].Value = _truOne.Status.Bits["SupplyFromAuxModule"].DisplayValue;
-         _statusInfoBottomRight[nameof(TruOneStatus.SupplyFromPowerModule)].Value = _truOne.Status.Bits["SupplyFromPowerModule"].DisplayValue;
-         _statusInfoBottomRight[nameof(TruOneStatus.TimeDelayActive)].Value = _truOne.Status.Bits["TimeDelayActive"].DisplayValue;
+         _statusInfoBottomRight["SupplyFromAuxModule"].Value = _truOne.Status.Bits["SupplyFromAuxModule"].DisplayValue;
+         _statusInfoBottomRight["SupplyFromPowerModule"].Value = _truOne.Status.Bits["SupplyFromPowerModule"].DisplayValue;
+         _statusInfoBottomRight["TimeDelayActive"].Value = _truOne.Status.Bits["TimeDelayActive"].DisplayValue;
       }
 
       void updateSegments()

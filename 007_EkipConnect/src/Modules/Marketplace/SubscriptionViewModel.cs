@@ -46,7 +46,7 @@ namespace EkipConnect.Modules.Marketplace
         public IPackageProvider PackageProvider { get; set; }
         public SoftwarePackage SoftwarePackage { get; set; }
         public FeatureSubscription Subscription { get; set; }
-        public Product MarketplaceProduct => SoftwarePackage == null ? null : MarketplaceManager.Catalogue.GetProductById(SoftwarePackage.FeatureId);
+        public Models.Marketplace.Product MarketplaceProduct => SoftwarePackage == null ? null : MarketplaceManager.Catalogue.GetProductById(SoftwarePackage.FeatureId);
         bool IsSubsriptionCompatible()
         {
             if (Subscription == null || SoftwarePackage == null)

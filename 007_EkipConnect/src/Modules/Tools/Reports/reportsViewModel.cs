@@ -1,8 +1,4 @@
-using EkipConnect.Classes;
-using EkipConnect.Modbus.Pages;
 using EkipConnect.Modules.Tools.Reports;
-using EkipConnect.Modules.Tools.Reports.Summary;
-using EkipConnect.Resources.Images.Menu;
 using System;
 using System.Linq;
 
