@@ -2,36 +2,33 @@ namespace EkipConnect.Modules.Tools.Reports {
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
-    using System.Linq;
+    using System.Drawing.Printing;
+    using DevExpress.XtraPrinting;
+    using DevExpress.Utils;
     using DevExpress.XtraReports.UI;
 
     /// <summary>
-    /// Prints one history page: its history table with the column names repeated on every page,
-    /// device details in the top margin and generator and page number in the bottom margin.
+    /// Shows one history page as a table, one column per history column and one row per record,
+    /// with device details in the top margin and generator and page number in the bottom margin.
     /// </summary>
     public class HistoryPageReport : DevExpress.XtraReports.UI.XtraReport {
-        private IContainer components = null;
+        private const float TABLE_WIDTH = 650F;
+        private const float ROW_HEIGHT = 25F;
 
         private TopMarginBand TopMargin;
         private BottomMarginBand BottomMargin;
-        private ReportHeaderBand ReportHeader;
         private PageHeaderBand PageHeader;
         private DetailBand Detail;
         private XRLabel xrLblDeviceName;
         private XRLabel xrLblDeviceDescriptor;
-        private XRPageInfo xrPageInfo1;
-        private XRPageInfo xrPageInfo2;
         private XRLabel xrLblGeneratedBy;
+        private XRPageInfo xrPageInfo1;
         private XRLabel xrLblPageName;
         private XRLabel xrLblGroupName;
-        private XRTable xrTableHeader;
-        private XRTable xrTableRows;
+        private XRTable xrTableHistory;
 
         public HistoryPageReport(PageInfo pageInfo) {
             InitializeComponent();
-            // Names in CJK scripts need a font that has their glyphs, as in ParamsPageReport.
-            if (pageInfo?.Name != null && pageInfo.Name.Any(c => c >= '\u3400'))
-                this.Font = new Font("Microsoft JhengHei", 11, FontStyle.Regular, GraphicsUnit.Pixel);
         }
 
         public string DeviceName {
@@ -49,116 +46,80 @@ namespace EkipConnect.Modules.Tools.Reports {
             set { xrLblGeneratedBy.Text = value; }
         }
 
-        /// <summary>
-        /// The page name printed as the report title.
-        /// </summary>
-        public new string Name {
-            get { return xrLblPageName.Text; }
-            set { xrLblPageName.Text = value; }
-        }
-
-        /// <summary>
-        /// The page bookmark; the history group name nests under it.
-        /// </summary>
-        public new string Bookmark {
-            get { return xrLblPageName.Bookmark; }
-            set { xrLblPageName.Bookmark = value; }
-        }
-
         public string GroupName {
             get { return xrLblGroupName.Text; }
-            set { xrLblGroupName.Text = value; xrLblGroupName.Bookmark = value; }
+            set { xrLblGroupName.Text = value; }
         }
 
         /// <summary>
-        /// One detail per history row. The cells hold CellInfo, so the report reads a copy of the
-        /// table made of their values, with columns named by position.
+        /// Fills the page title and the table from the page's history: a header row with the
+        /// column names, then the value of every cell, row by row.
         /// </summary>
         public void BindReport(PageInfo pageInfo) {
-            DataTable history = pageInfo.HistoryTable;
-            DataTable values = new DataTable();
-            XRTableRow header = new XRTableRow();
-            XRTableRow row = new XRTableRow();
+            xrLblPageName.Text = pageInfo.Name;
+            xrLblPageName.Bookmark = pageInfo.Bookmark;
 
-            for (int j = 0; j < history.Columns.Count; j++) {
-                values.Columns.Add("c" + j, typeof(string));
-                header.Cells.Add(new XRTableCell { Text = history.Columns[j].ColumnName });
-                XRTableCell cell = new XRTableCell();
-                cell.DataBindings.Add("Text", null, "c" + j);
-                row.Cells.Add(cell);
+            DataTable table = pageInfo.HistoryTable;
+            xrTableHistory.Rows.Add(createRow(table.Columns.Count, i => table.Columns[i].ColumnName, true));
+            foreach (DataRow row in table.Rows) {
+                xrTableHistory.Rows.Add(createRow(table.Columns.Count, i => (row[i] as CellInfo)?.Value, false));
             }
-
-            foreach (DataRow historyRow in history.Rows)
-                values.Rows.Add(historyRow.ItemArray.Select(x => (object)(x as CellInfo)?.Value).ToArray());
-
-            xrTableHeader.Rows.Add(header);
-            xrTableRows.Rows.Add(row);
-            this.DataSource = values;
+            xrTableHistory.HeightF = ROW_HEIGHT * xrTableHistory.Rows.Count;
+            Detail.HeightF = xrTableHistory.TopF + xrTableHistory.HeightF;
         }
 
-        #region Component Designer generated code
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
+        private static XRTableRow createRow(int cellCount, System.Func<int, string> text, bool header) {
+            var row = new XRTableRow { HeightF = ROW_HEIGHT };
+            for (int i = 0; i < cellCount; i++) {
+                var cell = new XRTableCell { Text = text(i), Borders = BorderSide.All };
+                if (header)
+                    cell.Font = new Font(DefaultFont, FontStyle.Bold);
+                row.Cells.Add(cell);
             }
-            base.Dispose(disposing);
+            return row;
+        }
+
+        /// <summary>
+        /// PrintingSystem.PageCount stays 0 until the first page is finished, so the header prints
+        /// once and later pages cancel it.
+        /// </summary>
+        private void PageHeader_BeforePrint(object sender, PrintEventArgs e) {
+            e.Cancel = this.PrintingSystem.PageCount > 0;
+        }
+
+        private static XRLabel createLabel(string name, float x, float y, float width, float height, float fontSize, FontStyle style) {
+            return new XRLabel {
+                Name = name,
+                LocationFloat = new PointFloat(x, y),
+                SizeF = new SizeF(width, height),
+                Font = new Font("Arial", fontSize, style, GraphicsUnit.Pixel),
+            };
         }
 
         private void InitializeComponent() {
-            this.TopMargin = new TopMarginBand();
-            this.BottomMargin = new BottomMarginBand();
-            this.ReportHeader = new ReportHeaderBand();
-            this.PageHeader = new PageHeaderBand();
-            this.Detail = new DetailBand();
-            this.xrLblDeviceName = new XRLabel();
-            this.xrLblDeviceDescriptor = new XRLabel();
-            this.xrPageInfo1 = new XRPageInfo();
-            this.xrPageInfo2 = new XRPageInfo();
-            this.xrLblGeneratedBy = new XRLabel();
-            this.xrLblPageName = new XRLabel();
-            this.xrLblGroupName = new XRLabel();
-            this.xrTableHeader = new XRTable();
-            this.xrTableRows = new XRTable();
             ((ISupportInitialize)(this)).BeginInit();
-            // 
-            // TopMargin
-            // 
-            this.xrPageInfo2.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
-            this.TopMargin.Controls.AddRange(new XRControl[] { this.xrLblDeviceName, this.xrLblDeviceDescriptor, this.xrPageInfo2 });
-            this.TopMargin.Name = "TopMargin";
-            // 
-            // BottomMargin
-            // 
-            this.BottomMargin.Controls.AddRange(new XRControl[] { this.xrLblGeneratedBy, this.xrPageInfo1 });
-            this.BottomMargin.Name = "BottomMargin";
-            // 
-            // ReportHeader
-            // 
-            this.xrLblPageName.Font = new Font("Helvetica Neue eText Pro Light", 33, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.xrLblGroupName.Font = new Font("Helvetica Neue eText Pro Light", 22, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.xrLblDeviceName = createLabel("xrLblDeviceName", 0F, 20F, TABLE_WIDTH, 20F, 11, FontStyle.Regular);
+            this.xrLblDeviceDescriptor = createLabel("xrLblDeviceDescriptor", 0F, 40F, TABLE_WIDTH, 20F, 11, FontStyle.Regular);
+            this.xrLblGeneratedBy = createLabel("xrLblGeneratedBy", 0F, 10F, 400F, 20F, 11, FontStyle.Regular);
+            this.xrPageInfo1 = new XRPageInfo { Name = "xrPageInfo1", LocationFloat = new PointFloat(450F, 10F), SizeF = new SizeF(200F, 20F), TextAlignment = TextAlignment.TopRight };
+            this.xrLblPageName = createLabel("xrLblPageName", 0F, 0F, TABLE_WIDTH, 45F, 33, FontStyle.Bold);
+            this.xrLblGroupName = createLabel("xrLblGroupName", 0F, 0F, TABLE_WIDTH, 30F, 22, FontStyle.Bold);
             this.xrLblGroupName.BookmarkParent = this.xrLblPageName;
-            this.ReportHeader.Controls.AddRange(new XRControl[] { this.xrLblPageName, this.xrLblGroupName });
-            this.ReportHeader.Name = "ReportHeader";
-            // 
-            // PageHeader
-            // 
-            this.xrTableHeader.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xrTableHeader.BackColor = Color.WhiteSmoke;
-            this.PageHeader.Controls.Add(this.xrTableHeader);
-            this.PageHeader.Name = "PageHeader";
-            // 
-            // Detail
-            // 
-            this.xrTableRows.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            this.Detail.Controls.Add(this.xrTableRows);
-            this.Detail.Name = "Detail";
-            // 
-            // HistoryPageReport
-            // 
-            this.Bands.AddRange(new Band[] { this.TopMargin, this.ReportHeader, this.PageHeader, this.Detail, this.BottomMargin });
-            this.Font = new Font("Helvetica Neue eText Pro Light", 11, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.xrTableHistory = new XRTable { Name = "xrTableHistory", LocationFloat = new PointFloat(0F, 40F), SizeF = new SizeF(TABLE_WIDTH, 0F) };
+
+            this.TopMargin = new TopMarginBand { Name = "TopMargin", HeightF = 80F };
+            this.TopMargin.Controls.AddRange(new XRControl[] { this.xrLblDeviceName, this.xrLblDeviceDescriptor });
+            this.BottomMargin = new BottomMarginBand { Name = "BottomMargin", HeightF = 50F };
+            this.BottomMargin.Controls.AddRange(new XRControl[] { this.xrLblGeneratedBy, this.xrPageInfo1 });
+            this.PageHeader = new PageHeaderBand { Name = "PageHeader", HeightF = 50F };
+            this.PageHeader.Controls.Add(this.xrLblPageName);
+            this.PageHeader.BeforePrint += new PrintEventHandler(this.PageHeader_BeforePrint);
+            this.Detail = new DetailBand { Name = "Detail", HeightF = 40F };
+            this.Detail.Controls.AddRange(new XRControl[] { this.xrLblGroupName, this.xrTableHistory });
+
+            this.Bands.AddRange(new Band[] { this.TopMargin, this.PageHeader, this.Detail, this.BottomMargin });
+            this.Version = "19.2";
             ((ISupportInitialize)(this)).EndInit();
         }
-        #endregion
     }
 }

@@ -1,26 +1,12 @@
-using System;
-using EkipConnect.Services.Profiling;
-using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 
 namespace EkipConnect.Modules.Tools.Reports
 {
     /// <summary>
-    /// Reads and writes a RoleType as its member name, the form HistoryTableConverter parses for
-    /// the protection of a history cell.
+    /// Writes a RoleType protection level by its member name(s), as the history table cells do,
+    /// and reads it back from a name or a number.
     /// </summary>
-    public class ProtectionConverter : JsonConverter<RoleType>
+    public class ProtectionConverter : StringEnumConverter
     {
-        #region :: Public methods ::
-
-        public override RoleType ReadJson(JsonReader reader, Type objectType, RoleType existingValue, bool hasExistingValue, JsonSerializer serializer)
-        {
-            return (RoleType)Enum.Parse(typeof(RoleType), (string)reader.Value);
-        }
-
-        public override void WriteJson(JsonWriter writer, RoleType value, JsonSerializer serializer)
-        {
-            writer.WriteValue(value.ToString());
-        }
-        #endregion
     }
 }
