@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using EkipConnect.Args;
 using EkipConnect.Attributes;
 using EkipConnect.Models;
 using EkipConnect.Modules;

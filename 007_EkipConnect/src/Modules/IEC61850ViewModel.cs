@@ -11,7 +11,6 @@ using EkipConnect.Services.Message;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Tftp;
-using EkipConnect.Services.Tftp.Exceptions;
 namespace EkipConnect.Modules
 {
     /// <summary>

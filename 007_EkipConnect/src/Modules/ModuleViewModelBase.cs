@@ -11,8 +11,8 @@ using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Notification;
 using System.Drawing;
 using DevExpress.Utils;
-using EkipConnect.Extensions;
 using System.Reflection;
+using Module = EkipConnect.Models.Module;
 using DevExpress.XtraEditors;
 
 namespace EkipConnect.Modules

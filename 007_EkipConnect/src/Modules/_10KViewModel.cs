@@ -2,7 +2,6 @@ using EkipConnect.Attributes;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.Signalling;
 using EkipConnect.Resources;
-using EkipConnect.UserControls;
 
 namespace EkipConnect.Modules
 {

@@ -1,5 +1,4 @@
 using EkipConnect.Models;
-using EkipConnect.UserSettings;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.EHub

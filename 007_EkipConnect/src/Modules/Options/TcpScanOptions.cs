@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 using DevExpress.XtraEditors;
@@ -30,6 +31,33 @@ namespace EkipConnect.Modules.Options
             chkGratuitousArp.CheckedChanged += (s, e) => cmbNetworkInterface.Enabled = chkGratuitousArp.Checked;
             chkUseAddresses.CheckedChanged += (s, e) => txtAddresses.Enabled = chkUseAddresses.Checked;
             chkUseRange.CheckedChanged += (s, e) => txtRangeFirst.Enabled = txtRangeLast.Enabled = chkUseRange.Checked;
+        }
+
+        /// <summary>
+        /// The slave ids the page accepts; when it holds any, ids outside it are dropped on save.
+        /// </summary>
+        public List<int> SlaveAddressCollection { get; } = new List<int>();
+
+        /// <summary>
+        /// The slave ids shown when the settings hold none.
+        /// </summary>
+        public List<int> PreSelectedAddressCollection { get; } = new List<int>();
+
+        public void RefreshData()
+        {
+            LoadOptions();
+            if (string.IsNullOrWhiteSpace(txtSlaveIds.Text) && PreSelectedAddressCollection.Any())
+                txtSlaveIds.Text = string.Join(",", PreSelectedAddressCollection);
+        }
+
+        public void SaveData()
+        {
+            if (SlaveAddressCollection.Any())
+            {
+                txtSlaveIds.Text = string.Join(",", txtSlaveIds.Text.Split(new[] { ',', ';' }, System.StringSplitOptions.RemoveEmptyEntries)
+                    .Select(x => x.Trim()).Where(x => int.TryParse(x, out var id) && SlaveAddressCollection.Contains(id)));
+            }
+            SaveOptions();
         }
 
         public override void LoadOptions()

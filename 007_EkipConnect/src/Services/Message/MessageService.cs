@@ -156,7 +156,7 @@ namespace EkipConnect.Services.Message
             }   
         }
 
-        public static DialogResult ShowUserControl(UserControl ctrl, string caption, string buttons, Func<Task> shownTask = null, bool closeAfterShownTask = false)
+        public static DialogResult ShowUserControl(UserControl ctrl, string caption, string buttons = "OKCancel", Func<Task> shownTask = null, bool closeAfterShownTask = false)
         {
             FlyoutAction action = new FlyoutAction() { Caption = caption };
 

@@ -17,10 +17,7 @@ using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraReports.Serialization;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
-using EkipConnect.Models.CtClass;
 using EkipConnect.Models.Versioning;
-using EkipConnect.Modules.KeyboardManager;
-using EkipConnect.Modules.My;
 using EkipConnect.Modules.Options;
 using EkipConnect.Modules.SmartVision;
 using EkipConnect.Resources.Localization;
@@ -41,6 +38,11 @@ namespace EkipConnect.Modules.Tools.Diagnostic {
         const string OpenDns1 = "208.67.222.222";
         const string OpenDns2 = "208.67.220.220";
         const string EDCS_MODULE_NAME = "SmartVision";
+
+        /// <summary>
+        /// Continuations resume on the UI thread, because they set bound properties.
+        /// </summary>
+        const bool KeepThreadContext = true;
 
         /// <summary>
         /// Kept so that the same handler can be unsubscribed from SelectedDeviceChanged before a

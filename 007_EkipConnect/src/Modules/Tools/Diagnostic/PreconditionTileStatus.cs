@@ -1,0 +1,12 @@
+namespace EkipConnect.Modules.Tools.Diagnostic
+{
+    /// <summary>
+    /// Where a tile stands in its verification: not started, running, or finished with a result.
+    /// </summary>
+    public enum PreconditionTileStatus
+    {
+        Idle,
+        VerificationInProgress,
+        VerificationCompleted
+    }
+}
