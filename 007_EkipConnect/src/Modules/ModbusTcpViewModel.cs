@@ -103,7 +103,7 @@ namespace EkipConnect.Modules
 
             set
             {
-                _module.Function = value ? ModbusTcpFunction.ModbusTcp : ModbusTcpFunction.WebServer;
+                _module.Function = value ? ModbusTcpFunction.ModbusTcp : ModbusTcpFunction.HTTPServer;
             }
         }
 

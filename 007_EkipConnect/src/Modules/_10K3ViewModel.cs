@@ -112,8 +112,8 @@ namespace EkipConnect.Modules
             // the setter writes would still show as ActiveClosed.
             get { return _module.DigitalInputs[0].Polarity == SignallingInputPolarity.ActiveOpen; }
             // Writing always stores one of the two values, so a round trip through the control
-            // turns any other polarity into ActiveClose.
-            set { _module.DigitalInputs[0].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            // turns any other polarity into ActiveClosed.
+            set { _module.DigitalInputs[0].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity1
         {
             get { return _module.DigitalInputs[1].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[1].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[1].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup1", ControlName = "trkInputDelay1",
@@ -162,7 +162,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity2
         {
             get { return _module.DigitalInputs[2].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[2].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[2].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup2", ControlName = "trkInputDelay2",
@@ -183,7 +183,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity3
         {
             get { return _module.DigitalInputs[3].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[3].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[3].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup3", ControlName = "trkInputDelay3",
@@ -204,7 +204,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity4
         {
             get { return _module.DigitalInputs[4].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[4].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[4].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup4", ControlName = "trkInputDelay4",
@@ -225,7 +225,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity5
         {
             get { return _module.DigitalInputs[5].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[5].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[5].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup5", ControlName = "trkInputDelay5",
@@ -246,7 +246,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity6
         {
             get { return _module.DigitalInputs[6].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[6].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[6].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup6", ControlName = "trkInputDelay6",
@@ -267,7 +267,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity7
         {
             get { return _module.DigitalInputs[7].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[7].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[7].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup7", ControlName = "trkInputDelay7",
@@ -288,7 +288,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity8
         {
             get { return _module.DigitalInputs[8].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[8].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[8].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup8", ControlName = "trkInputDelay8",
@@ -309,7 +309,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity9
         {
             get { return _module.DigitalInputs[9].Polarity == SignallingInputPolarity.ActiveOpen; }
-            set { _module.DigitalInputs[9].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClose; }
+            set { _module.DigitalInputs[9].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup9", ControlName = "trkInputDelay9",

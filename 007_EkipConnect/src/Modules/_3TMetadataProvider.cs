@@ -81,7 +81,7 @@ namespace EkipConnect.Modules
             // editor whose variant applies to the connected device is shown or accepted. This one
             // is read from the input's Hysteresis member with the V309 variant name. The next two
             // are read from the first active threshold.
-            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].GetValidity(nameof(_3TInput.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
+            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
             // This is the validity for the Celsius variant of the newer firmware. It is read from
             // ActiveThresholds[0] of input 1, which must exist when metadata is built.
             var validityHysteresisMinT1SensorThresholdA = instance.Module.Inputs[1].ActiveThresholds[0].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMinV310C));

@@ -322,11 +322,11 @@ namespace EkipConnect.Modules
         // Same rule as O1, applied to the close command and O2.
         O2Caption = parentDevice.Configuration.CloseBreakerOutput == EkipConnect.Models.UpCloseBreakerOutput._4KO2 ? "O2<br><size=10>" + EkipConnect.Resources.Localization.SharedLocals.ModulesSignUsedCloseBreakerOut + "</size>" : "O2";
         O2Locked = parentDevice.Configuration.CloseBreakerOutput == EkipConnect.Models.UpCloseBreakerOutput._4KO2;
-        // I1 is flagged for every open/close input setting other than None, while I2 is flagged
+        // I1 is flagged for every open/close input setting other than NotConnected, while I2 is flagged
         // only for Open4KI1_Closed4KI2. A setting that uses I1 alone therefore marks I1 and leaves
         // I2 free.
-        I1Caption = parentDevice.Configuration.OpenCloseBreakerInputs != EkipConnect.Models.UpOpenCloseBreakerInputs.None ? "I1<br><size=10>" + EkipConnect.Resources.Localization.SharedLocals.ModulesSignUsedOpenBreakerIn + "</size>" : "I1";
-        I1Warning = parentDevice.Configuration.OpenCloseBreakerInputs != EkipConnect.Models.UpOpenCloseBreakerInputs.None;
+        I1Caption = parentDevice.Configuration.OpenCloseBreakerInputs != EkipConnect.Models.UpOpenCloseBreakerInputs.NotConnected ? "I1<br><size=10>" + EkipConnect.Resources.Localization.SharedLocals.ModulesSignUsedOpenBreakerIn + "</size>" : "I1";
+        I1Warning = parentDevice.Configuration.OpenCloseBreakerInputs != EkipConnect.Models.UpOpenCloseBreakerInputs.NotConnected;
         // The I2 caption and warning always move together, since both test the same routing value.
         I2Caption = parentDevice.Configuration.OpenCloseBreakerInputs == EkipConnect.Models.UpOpenCloseBreakerInputs.Open4KI1_Closed4KI2 ? "I2<br><size=10>" + EkipConnect.Resources.Localization.SharedLocals.ModulesSignUsedCloseBreakerIn + "</size>" : "I2";
         I2Warning = parentDevice.Configuration.OpenCloseBreakerInputs == EkipConnect.Models.UpOpenCloseBreakerInputs.Open4KI1_Closed4KI2;

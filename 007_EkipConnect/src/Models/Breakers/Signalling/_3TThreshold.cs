@@ -12,6 +12,16 @@ namespace EkipConnect.Models.Breakers.Signalling
         private double _hysteresis;
         private HysteresisDirection _hysteresisDirection;
 
+        /// <summary>
+        /// Tags of the firmware variants that Value and Hysteresis are bound to, one binding per tag.
+        /// </summary>
+        public const string ValueMaxV309 = nameof(ValueMaxV309);
+        public const string ValueMinV310C = nameof(ValueMinV310C);
+        public const string ValueMinV310F = nameof(ValueMinV310F);
+        public const string HysteresisMaxV309 = nameof(HysteresisMaxV309);
+        public const string HysteresisMinV310C = nameof(HysteresisMinV310C);
+        public const string HysteresisMinV310F = nameof(HysteresisMinV310F);
+
         #region Properties
         public bool Enabled
         {
