@@ -4,7 +4,6 @@ using EkipConnect.DataAnnotation;
 using EkipConnect.Helpers;
 using EkipConnect.Modbus;
 using EkipConnect.Modules.Controls.UserControls;
-using EkipConnect.Modules.ViewModels;
 using EkipConnect.Resources;
 using System;
 using System.Windows.Forms;

@@ -2,16 +2,16 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
-using EkipConnect.Helpers.ProtectionClasses;
 using EkipConnect.Modules.Controls.UserControls;
 using EkipConnect.Services.Information;
-using Utils = DevExpress.Utils;
 using Navigation = DevExpress.XtraBars.Navigation;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace EkipConnect.Modules
 {
+    using Utils = DevExpress.Utils;
+
     public class SynchrocheckView : ThemedControl
     {
         /// <summary>

@@ -1,8 +1,5 @@
 using EkipConnect.Helpers;
-using EkipConnect.Core.Communications;
 using EkipConnect.Modbus;
-using EkipConnect.Modules.Controls.Display;
-using EkipConnect.Modules.Controls.Templates;
 using EkipConnect.Modules.Options;
 using EkipConnect.Services;
 using EkipConnect.Services.Information;

@@ -254,7 +254,7 @@ namespace EkipConnect.Modules
 
         private void bindView()
         {
-            layoutControl1.GetAllControls().Bind(_viewModel);
+            DataBinder.Bind(layoutControl1.GetAllControls(), _viewModel);
             setAccordionProperties();
 
 
