@@ -1,0 +1,100 @@
+using System.Windows.Forms;
+using EkipConnect.Models;
+using EkipConnect.Resources.Localization;
+
+namespace EkipConnect.Modules.EHub
+{
+    /// <summary>
+    /// I/O module page of the E-Hub 2: the analog and the digital inputs, one tab each. A selected
+    /// input is edited in its row and then saved to the device or discarded.
+    /// </summary>
+    public class IOView : ThemedControl
+    {
+        private readonly TabControl _tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly TabPage _analogPage = new TabPage(SharedLocals.AnalogInputs);
+        private readonly TabPage _digitalPage = new TabPage(SharedLocals.DigitalInputs);
+        private readonly DataGridView _analogGrid = createGrid();
+        private readonly DataGridView _digitalGrid = createGrid();
+        private readonly FlowLayoutPanel _editorPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+        private IOViewModel _viewModel;
+
+        public IOView()
+        {
+            _analogPage.Controls.Add(_analogGrid);
+            _digitalPage.Controls.Add(_digitalGrid);
+            _tabs.TabPages.Add(_analogPage);
+            _tabs.TabPages.Add(_digitalPage);
+            var save = new Button { Text = SharedLocals.OK, AutoSize = true };
+            var discard = new Button { Text = SharedLocals.Cancel, AutoSize = true };
+            save.Click += (s, e) => onEditorCommand(true);
+            discard.Click += (s, e) => onEditorCommand(false);
+            _editorPanel.Controls.Add(save);
+            _editorPanel.Controls.Add(discard);
+            Controls.Add(_tabs);
+            Controls.Add(_editorPanel);
+            Name = "IOView";
+            Size = new System.Drawing.Size(700, 560);
+        }
+
+        public IOViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                if (_viewModel != value)
+                {
+                    _viewModel = value;
+                    onSetViewModel();
+                }
+            }
+        }
+
+        private static DataGridView createGrid()
+        {
+            return new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                RowHeadersVisible = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false
+            };
+        }
+
+        private void onSetViewModel()
+        {
+            if (_viewModel == null)
+                return;
+            _analogGrid.DataSource = _viewModel.AnalogInputCollection;
+            _digitalGrid.DataSource = _viewModel.DigitalInputCollection;
+            _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
+            _viewModel.UnselectAnalogInput();
+            _viewModel.UnselectDigitalInput();
+            _tabs.SelectedIndexChanged += (s, e) => _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
+            _analogGrid.CellClick += (s, e) => _viewModel.AnalogInputSelectedIndex = e.RowIndex;
+            _digitalGrid.CellClick += (s, e) => _viewModel.DigitalInputSelectedIndex = e.RowIndex;
+            _editorPanel.DataBindings.Clear();
+            _editorPanel.DataBindings.Add(nameof(Visible), _viewModel, nameof(IOViewModel.EditorVisible), false, DataSourceUpdateMode.Never);
+        }
+
+        /// <summary>
+        /// Saves or discards the input selected in the list of the shown tab.
+        /// </summary>
+        private void onEditorCommand(bool save)
+        {
+            if (_tabs.SelectedTab == _analogPage && _analogGrid.CurrentRow?.DataBoundItem is AnalogInput analogInput)
+            {
+                _analogGrid.EndEdit();
+                if (save) _viewModel.SaveAnalogInput(analogInput);
+                else _viewModel.DiscardAnalogInput(analogInput);
+            }
+            else if (_tabs.SelectedTab == _digitalPage && _digitalGrid.CurrentRow?.DataBoundItem is Models.Gateway.Signalling.DigitalInput digitalInput)
+            {
+                _digitalGrid.EndEdit();
+                if (save) _viewModel.SaveDigitalInput(digitalInput);
+                else _viewModel.DiscardDigitalInput(digitalInput);
+            }
+        }
+    }
+}
