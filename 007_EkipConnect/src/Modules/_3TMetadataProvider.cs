@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using EkipConnect.Business;
 using EkipConnect.Models;
 using System.ComponentModel;
 using EkipConnect.Models.Breakers;
@@ -8,7 +7,6 @@ using EkipConnect.DataAnnotation;
 using EkipConnect.Resources;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.DataAnnotation.Attributes;
-using EkipConnect.DataAnnotation.Accessors;
 namespace EkipConnect.Modules
 {
     /// <summary>
@@ -83,7 +81,7 @@ namespace EkipConnect.Modules
             // editor whose variant applies to the connected device is shown or accepted. This one
             // is read from the input's Hysteresis member with the V309 variant name. The next two
             // are read from the first active threshold.
-            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].GetValidity(nameof(_3TInput.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
+            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
             // This is the validity for the Celsius variant of the newer firmware. It is read from
             // ActiveThresholds[0] of input 1, which must exist when metadata is built.
             var validityHysteresisMinT1SensorThresholdA = instance.Module.Inputs[1].ActiveThresholds[0].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMinV310C));
