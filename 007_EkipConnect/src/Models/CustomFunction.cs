@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EkipConnect.Services.Profiling;
 
 namespace EkipConnect.Models
@@ -12,6 +13,19 @@ namespace EkipConnect.Models
         public string Name { get; set; }
 
         public List<EventsByte> Bytes { get; } = new List<EventsByte>();
+
+        public EventsByte GetByteByName(string name)
+        {
+            return Bytes.FirstOrDefault(x => x.Name == name);
+        }
+
+        /// <summary>
+        /// The bytes the role may see: an unprotected byte is seen by every role.
+        /// </summary>
+        public List<EventsByte> GetBytesByRole(RoleType role)
+        {
+            return Bytes.Where(x => x.Protection == RoleType.Unspecified || (x.Protection & role) != 0).ToList();
+        }
     }
 
     public class CustomFunctionCollection : List<CustomFunction>

@@ -31,9 +31,9 @@ namespace EkipConnect.Models
         private double _il3;
         private double _ine;
         private double _contactWear;
-        private string _tripData1;
-        private string _tripData2;
-        private string _tripData3;
+        private int _tripData1;
+        private int _tripData2;
+        private int _tripData3;
 
         public int TripNumber { get => _tripNumber; set => SetProperty(ref _tripNumber, value); }
         public TripType TripType { get => _tripType; set => SetProperty(ref _tripType, value); }
@@ -44,9 +44,9 @@ namespace EkipConnect.Models
         public double IL3 { get => _il3; set => SetProperty(ref _il3, value); }
         public double INe { get => _ine; set => SetProperty(ref _ine, value); }
         public double ContactWear { get => _contactWear; set => SetProperty(ref _contactWear, value); }
-        public string TripData1 { get => _tripData1; set => SetProperty(ref _tripData1, value); }
-        public string TripData2 { get => _tripData2; set => SetProperty(ref _tripData2, value); }
-        public string TripData3 { get => _tripData3; set => SetProperty(ref _tripData3, value); }
+        public int TripData1 { get => _tripData1; set => SetProperty(ref _tripData1, value); }
+        public int TripData2 { get => _tripData2; set => SetProperty(ref _tripData2, value); }
+        public int TripData3 { get => _tripData3; set => SetProperty(ref _tripData3, value); }
 
         public DateTime TripDateTime => ToDateTime(TripDate, TripTime);
 

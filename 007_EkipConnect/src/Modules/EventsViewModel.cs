@@ -85,7 +85,7 @@ namespace EkipConnect.Modules
 
             if (deviceEvent != null)
             {
-                return deviceEvent.EventTime;
+                return deviceEvent.EventDateTime;
             }
 
             return default(DateTime);

@@ -66,7 +66,7 @@ namespace EkipConnect.Modules
             ProtectionSetValidityChanged?.Invoke();
         }
 
-        public event Action ProtectionSetValidityChanged;
+        public event System.Action ProtectionSetValidityChanged;
 
         public void ConfigurePoll()
         {

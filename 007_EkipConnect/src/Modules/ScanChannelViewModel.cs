@@ -146,7 +146,7 @@ namespace EkipConnect.Modules
 
                     if (device != null)
                     {
-                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.RearPort : CommunicationEndPoint.FrontPanel;
+                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.LinkModule : CommunicationEndPoint.ModbusTcpModule;
                         Session.Devices.Add(device);
                     }
                 }

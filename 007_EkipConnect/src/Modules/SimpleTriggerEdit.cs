@@ -259,7 +259,7 @@ namespace EkipConnect.Modules
         {
             // Without AllowZero the byte editor permits at most one cleared bit, matching
             // getvalue, which encodes a cleared bit only when it is the sole chosen bit.
-            byteEditor1.Constraint = _allowZero ? ByteEdit.ConstraintType.NoLimitation : ByteEdit.ConstraintType.NoMoreThanOneZero;
+            byteEditor1.Constraint = _allowZero ? ByteEdit.ConstraintType.None : ByteEdit.ConstraintType.NoMoreThanOneZero;
         }
 
         private void initTxtRegisterValue()

@@ -1,6 +1,5 @@
 using EkipConnect.Helpers;
 using EkipConnect.Models;
-using EkipConnect.Models.Breakers.Ekip;
 using System;
 using System.Linq;
 
@@ -94,7 +93,7 @@ namespace EkipConnect.Modules
         {
             // Validity is polled before the trip properties so that IsValid is current when
             // pollCompleted filters trips.
-            _tripHistoryProvider.TripHistory.Trips.ForEach(x => x.PollValidity());
+            _tripHistoryProvider.TripHistory.Trips.ToList().ForEach(x => x.PollValidity());
 
             // PollAnyway asks the device to re-read the trip properties on every cycle, even when
             // they have not changed.

@@ -1,7 +1,5 @@
 using EkipConnect.Models;
 using DevExpress.XtraLayout;
-using System.Windows;
-using System.Windows.Controls;
 
 namespace EkipConnect.Modules
 {

@@ -93,15 +93,15 @@ namespace EkipConnect.Modules
             {
                 int ndx = _emax2.Status.MultiValues["CBPosition"].Value;
 
-                if (ndx == (int)ModbusCB_CBPosition.Open)
+                if (ndx == (int)BreakerPosition.Open)
                 {
                     result = BreakerPosition.Open;
                 }
-                else if (ndx == (int)ModbusCB_CBPosition.Closed)
+                else if (ndx == (int)BreakerPosition.Closed)
                 {
                     result = BreakerPosition.Closed;
                 }
-                else if (ndx == (int)ModbusCB_CBPosition.Undefined)
+                else if (ndx == (int)BreakerPosition.Undefined)
                 {
                     result = BreakerPosition.Undefined;
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using EkipConnect.Business;
 using EkipConnect.Models;
 using System.ComponentModel;
 using EkipConnect.Models.Breakers;
@@ -8,7 +7,6 @@ using EkipConnect.DataAnnotation;
 using EkipConnect.Resources;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.DataAnnotation.Attributes;
-using EkipConnect.DataAnnotation.Accessors;
 namespace EkipConnect.Modules
 {
     /// <summary>

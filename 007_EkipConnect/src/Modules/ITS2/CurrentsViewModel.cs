@@ -4,7 +4,6 @@ using EkipConnect.Models;
 using EkipConnect.Models.ITS2;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Message;
-using EkipConnect.Utils;
 
 namespace EkipConnect.Modules.ITS2
 {

@@ -1,5 +1,4 @@
 using EkipConnect.Models.ITS2;
-using EkipConnect.Utils;
 
 namespace EkipConnect.Modules.ITS2
 {

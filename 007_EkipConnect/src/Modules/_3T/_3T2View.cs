@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using EkipConnect.Modbus;
-using EkipConnect.SunSpec;
-using EkipConnect.SunSpec.Definitions;
 using System;
 using System.ComponentModel;
 using System.Drawing;
