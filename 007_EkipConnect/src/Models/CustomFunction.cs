@@ -14,18 +14,16 @@ namespace EkipConnect.Models
 
         public List<EventsByte> Bytes { get; } = new List<EventsByte>();
 
-        public EventsByte GetByteByName(string name)
-        {
-            return Bytes.FirstOrDefault(x => x.Name == name);
-        }
+        /// <summary>
+        /// Null when no byte has that name.
+        /// </summary>
+        public EventsByte GetByteByName(string name) => Bytes.FirstOrDefault(x => x.Name == name);
 
         /// <summary>
-        /// The bytes the role may see: an unprotected byte is seen by every role.
+        /// Bytes the role may see, by the same rule as map nodes: an unspecified protection is open
+        /// to every role, User and AdvancedUser count as one, and other roles need their flag.
         /// </summary>
-        public List<EventsByte> GetBytesByRole(RoleType role)
-        {
-            return Bytes.Where(x => x.Protection == RoleType.Unspecified || (x.Protection & role) != 0).ToList();
-        }
+        public List<EventsByte> GetBytesByRole(RoleType role) => Bytes.Where(x => x.AccessibleByProfile(role)).ToList();
     }
 
     public class CustomFunctionCollection : List<CustomFunction>
@@ -43,6 +41,15 @@ namespace EkipConnect.Models
         public int Offset { get; set; }
 
         public List<EventBit> Bits { get; } = new List<EventBit>();
+
+        public bool AccessibleByProfile(RoleType profileType)
+        {
+            if (Protection == RoleType.Unspecified)
+                return true;
+            if (profileType == RoleType.User || profileType == RoleType.AdvancedUser)
+                return (Protection & RoleType.User) != 0 || (Protection & RoleType.AdvancedUser) != 0;
+            return (profileType & Protection) != 0;
+        }
     }
 
     public class EventBit
