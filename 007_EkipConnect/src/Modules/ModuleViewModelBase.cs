@@ -11,7 +11,6 @@ using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Notification;
 using System.Drawing;
 using DevExpress.Utils;
-using EkipConnect.Extensions;
 using System.Reflection;
 using DevExpress.XtraEditors;
 
@@ -24,8 +23,8 @@ namespace EkipConnect.Modules
     public abstract class ModuleViewModelBase : ViewModelBase, IPollable
     {
 
-        protected Module ceo;
-        protected ModuleViewModelBase(Module module)
+        protected Models.Module ceo;
+        protected ModuleViewModelBase(Models.Module module)
         {
             ceo = module;
             // The handler is never detached, so the module keeps this view model alive as long as
