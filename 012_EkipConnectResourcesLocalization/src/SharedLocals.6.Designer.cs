@@ -793,6 +793,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string NoTrips {
+            get {
+                return ResourceManager.GetString("NoTrips", resourceCulture);
+            }
+        }
+        
         public static string NotTripped {
             get {
                 return ResourceManager.GetString("NotTripped", resourceCulture);
