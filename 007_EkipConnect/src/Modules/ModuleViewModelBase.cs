@@ -24,8 +24,8 @@ namespace EkipConnect.Modules
     public abstract class ModuleViewModelBase : ViewModelBase, IPollable
     {
 
-        protected Module ceo;
-        protected ModuleViewModelBase(Module module)
+        protected Models.Module ceo;
+        protected ModuleViewModelBase(Models.Module module)
         {
             ceo = module;
             // The handler is never detached, so the module keeps this view model alive as long as
