@@ -7,7 +7,6 @@ using EkipConnect.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using EkipConnect.Helpers.Graphics;
 using System;
 using System.IO;
 using System.Windows.Forms;

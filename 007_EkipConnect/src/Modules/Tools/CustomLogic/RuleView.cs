@@ -12,7 +12,6 @@ using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Logging;
 using EkipConnect.Services.Notification;
-using EkipConnect.Style.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
