@@ -14,7 +14,7 @@ namespace DevExpress.Diagram.Core
 	public enum DiagramExportFormat { SVG, BMP, GIF, JPEG, PNG }
 	public enum LineJumpPlacement { None, HorizontalLines, VerticalLines, LastRouted, FirstRouted }
 	public enum StretchMode { Uniform, Stretch, UniformToFill, None }
-	public enum ConnectionElementState { Hidden, Visible, Positive, Negative, Valid, Invalid }
+	public enum ConnectionElementState { Hidden, Visible, Hover, Positive, Negative, Valid, Invalid }
 
 	/// <summary>How a connector is routed between its ends.</summary>
 	public sealed class ConnectorType
@@ -170,9 +170,9 @@ namespace DevExpress.Diagram.Core.Native
 {
 	public static class DiagramExtensionsCore
 	{
-		public static IEnumerable<IDiagramItem> Items(IDiagramControl diagram) { return diagram.DiagramItems; }
+		public static IEnumerable<IDiagramItem> Items(this IDiagramControl diagram) { return diagram.DiagramItems; }
 		/// <summary>Selects the diagram items among the given objects.</summary>
-		public static void SelectItems(IDiagramControl diagram, System.Collections.IEnumerable items, bool addToSelection = false) { diagram.Select(items.OfType<IDiagramItem>(), addToSelection); }
+		public static void SelectItems(this IDiagramControl diagram, System.Collections.IEnumerable items, bool addToSelection = false) { diagram.Select(items.OfType<IDiagramItem>(), addToSelection); }
 	}
 }
 

@@ -140,7 +140,7 @@ namespace DevExpress.XtraDiagram
 			return owner.CanRunDefault(command);
 		}
 
-		public void Execute(DiagramCommand command, object parameter = null)
+		public void Execute(DiagramCommand command, object parameter = null, object source = null)
 		{
 			if (handlers.Handlers.TryGetValue(command, out var h))
 			{

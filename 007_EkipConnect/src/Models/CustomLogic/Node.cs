@@ -10,19 +10,16 @@ namespace EkipConnect.Models.CustomLogic
     /// A block of a rule: an input signal, an output signal or an operator, with its pins. Value
     /// is the node's logic value when the project is simulated (ProjectMode.Debug).
     /// </summary>
-    public abstract class Node : NotifyPropertyChangedBase
+    public abstract class Node : Element
     {
         private Rule _rule;
 
-        protected Node(NodeInfo info, string id, int inputCount, int outputCount)
+        protected Node(NodeInfo info, string id, int inputCount, int outputCount) : base(id)
         {
             Info = info;
-            Id = id ?? Guid.NewGuid().ToString();
             InputPins = new EndPointCollection(Enumerable.Range(0, inputCount).Select(i => new EndPoint(this, i, false)));
             OutputPins = new EndPointCollection(Enumerable.Range(0, outputCount).Select(i => new EndPoint(this, i, true)));
         }
-
-        public string Id { get; }
 
         public NodeInfo Info { get; protected set; }
 
@@ -67,6 +64,26 @@ namespace EkipConnect.Models.CustomLogic
         public int Index { get; }
 
         public bool IsOutput { get; }
+
+        /// <summary>
+        /// Whether the pin may be negated, as the node's info says: an operator's input or output,
+        /// or an output signal's input. Input signals give no negation.
+        /// </summary>
+        public bool AllowNegate
+        {
+            get
+            {
+                switch (ParentNode.Info)
+                {
+                    case OperatorInfo info:
+                        return IsOutput ? info.Output.AllowNegate : info.Inputs.FirstOrDefault(x => x.Index == Index)?.AllowNegate ?? false;
+                    case OutputSignalInfo info:
+                        return info.AllowNegate;
+                    default:
+                        return false;
+                }
+            }
+        }
 
         public bool Negated
         {

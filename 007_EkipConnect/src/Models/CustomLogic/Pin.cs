@@ -31,6 +31,11 @@ namespace EkipConnect.Models.CustomLogic
             base.Add(pin);
         }
 
+        /// <summary>
+        /// Whether the element has a pin with this index.
+        /// </summary>
+        public bool Contains(int index) => Exists(x => x.Index == index);
+
         public new void AddRange(IEnumerable<Pin> pins)
         {
             foreach (var pin in pins)

@@ -75,6 +75,44 @@ namespace EkipConnect.Models.CustomLogic
         /// Number of instructions in the rule's program row.
         /// </summary>
         public int InstructionCount => ProgramText.Tokens(ProgramText.Compile(this)).Length;
+
+        /// <summary>
+        /// What keeps the rule from being compiled: no output signal or more than one, an output
+        /// signal with nothing connected to it, an operator input that must be connected and is not.
+        /// </summary>
+        public IEnumerable<RuleError> Errors
+        {
+            get
+            {
+                var outputs = Nodes.OfType<OutputSignal>().ToList();
+                if (outputs.Count == 0)
+                    yield return new RuleError(RuleErrorType.OutputSignalNotPresent);
+                else if (outputs.Count > 1)
+                    yield return new RuleError(RuleErrorType.TooManyOutputSignals);
+                if (outputs.Any(x => x.connectionTo(x.InputPins[0]) == null))
+                    yield return new RuleError(RuleErrorType.OutputSignalNotConnected);
+                if (Nodes.OfType<Operator>().Any(x => x.InputPins.Any(pin => x.connectionTo(pin) == null
+                    && ((x.Info as OperatorInfo)?.Inputs.FirstOrDefault(i => i.Index == pin.Index)?.IsMandatory ?? false))))
+                    yield return new RuleError(RuleErrorType.MandatoryInputNotConnected);
+            }
+        }
+
+        public bool IsValid => !Errors.Any();
+    }
+
+    /// <summary>
+    /// One error of a rule, with its localized description.
+    /// </summary>
+    public class RuleError
+    {
+        public RuleError(RuleErrorType type)
+        {
+            Type = type;
+        }
+
+        public RuleErrorType Type { get; }
+
+        public string Description => Type.ToDescription();
     }
 
     /// <summary>

@@ -73,6 +73,8 @@ namespace EkipConnect.Models.CustomLogic
 
         public new OutputSignalInfo Info => (OutputSignalInfo)base.Info;
 
+        public bool AllowConnectToInput => Info.AllowConnectToInput;
+
         public override bool Value
         {
             get => InputPins[0].Value;

@@ -7,6 +7,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic {
     public interface ILabelAssociable {
         Element Element { get; }
 
+        bool IsSelected { get; }
+
         LabelShape AssociatedLabel { get; set; }
     }
 }
