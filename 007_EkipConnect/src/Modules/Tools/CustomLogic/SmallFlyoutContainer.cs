@@ -39,7 +39,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 if (_viewModel.ButtonSetup == ButtonSetup.OkCancel)
                 {
                     addButton(SharedLocals.Cancel, DialogResult.Cancel, nameof(SmallFlyoutContainerViewModel.BtnLeftEnabled));
-                    addButton(SharedLocals.OK, DialogResult.OK, nameof(SmallFlyoutContainerViewModel.BtnRightEnabled));
+                    addButton(SharedLocals.OK, DialogResult.OK, nameof(SmallFlyoutContainerViewModel.BtnCenterEnabled));
                 }
             }
         }
