@@ -78,7 +78,8 @@ namespace EkipConnect.Models.CustomLogic
 
         /// <summary>
         /// What keeps the rule from being compiled: no output signal or more than one, an output
-        /// signal with nothing connected to it, an operator input that must be connected and is not.
+        /// signal with nothing connected to it, an operator input that must be connected and is not,
+        /// an operator property that must be set and is not.
         /// </summary>
         public IEnumerable<RuleError> Errors
         {
@@ -94,6 +95,8 @@ namespace EkipConnect.Models.CustomLogic
                 if (Nodes.OfType<Operator>().Any(x => x.InputPins.Any(pin => x.connectionTo(pin) == null
                     && ((x.Info as OperatorInfo)?.Inputs.FirstOrDefault(i => i.Index == pin.Index)?.IsMandatory ?? false))))
                     yield return new RuleError(RuleErrorType.MandatoryInputNotConnected);
+                if (Nodes.OfType<Operator>().Any(x => x.Properties.Any(p => p.IsMandatory && p.Value == null)))
+                    yield return new RuleError(RuleErrorType.MandatoryPropertyNotSet);
             }
         }
 
