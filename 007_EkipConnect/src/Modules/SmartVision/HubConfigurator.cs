@@ -17,7 +17,6 @@ using EkipConnect.Services.Logging;
 using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Tftp;
-using EkipConnect.Settings.Iot;
 using Microsoft.ApplicationInsights.DataContracts;
 using Newtonsoft.Json;
 

@@ -2,6 +2,7 @@ using DevExpress.Utils.Animation;
 using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Settings.Edcs;
+using EkipConnect.Models.Service.Diana;
 using System;
 using System.Linq;
 using System.Windows.Forms;

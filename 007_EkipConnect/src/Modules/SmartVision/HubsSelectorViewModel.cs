@@ -10,6 +10,7 @@ using EkipConnect.Services.Message;
 using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Waiting;
+using EkipConnect.Models.Service.Diana;
 using Microsoft.ApplicationInsights.DataContracts;
 
 namespace EkipConnect.Modules.SmartVision

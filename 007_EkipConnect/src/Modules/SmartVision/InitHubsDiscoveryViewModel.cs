@@ -325,10 +325,10 @@ namespace EkipConnect.Modules.SmartVision
 		private void updateViewModel()
 		{
 			// Allow discovery
-			AllowDiscovery = _deviceFinder.Status == FinderStatus.NotStarted || _deviceFinder.Status == FinderStatus.DiscoverCompleted;
+			AllowDiscovery = _deviceFinder.Status == FinderStatus.Idle || _deviceFinder.Status == FinderStatus.DiscoverCompleted;
 
 			// Hide row with Auto or Man Discovery
-			StartDiscoveryVisible = _deviceFinder.Status == FinderStatus.NotStarted ||
+			StartDiscoveryVisible = _deviceFinder.Status == FinderStatus.Idle ||
 			                        _deviceFinder.Status == FinderStatus.DiscoveringTcpNetwork ||
 			                        _deviceFinder.Status == FinderStatus.Discovering485Network ||
 			                        (_deviceFinder.Status == FinderStatus.DiscoverCompleted && _deviceFinder.Hubs.Count() == 0);

@@ -8,6 +8,7 @@ using DevExpress.XtraLayout.Utils;
 using EkipConnect.Helpers;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.SmartVision;
+using EkipConnect.Models.Service.Diana;
 
 namespace EkipConnect.Modules.SmartVision
 {

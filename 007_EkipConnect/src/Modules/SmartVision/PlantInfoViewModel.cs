@@ -5,6 +5,7 @@ using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Waiting;
 using EkipConnect.Settings.Edcs;
+using EkipConnect.Models.Service.Diana;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

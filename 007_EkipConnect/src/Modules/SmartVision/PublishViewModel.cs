@@ -27,6 +27,7 @@ using EkipConnect.Services.SmartVision;
 using EkipConnect.Services.Telemetering;
 using EkipConnect.Services.Waiting;
 using EkipConnect.Settings.Edcs;
+using EkipConnect.Models.Service.Diana;
 using JetBrains.Annotations;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -1257,7 +1258,7 @@ namespace EkipConnect.Modules.SmartVision
                                               new ValueReportItem()
                                               {
                                                   Name = LocalsMessages.PlantCompany,
-                                                  Value = plant.Company ?? ""
+                                                  Value = plant.CompanyName ?? ""
                                               },
                                               new ValueReportItem()
                                               {
@@ -1269,7 +1270,7 @@ namespace EkipConnect.Modules.SmartVision
                                                   Name = LocalsMessages.PlantLocation,
                                                   Value = plant.PostCode + " " + plant.Location
                                                                                + " " + plant.Zone + " "
-                                                          + plant.Country
+                                                          + plant.CountryCode
                                               },
                                               new ValueReportItem()
                                               {
@@ -1297,7 +1298,7 @@ namespace EkipConnect.Modules.SmartVision
                                               new ValueReportItem()
                                               {
                                                   Name = LocalsMessages.PlantCompany,
-                                                  Value = plant.Company ?? ""
+                                                  Value = plant.CompanyName ?? ""
                                               },
                                               new ValueReportItem()
                                               {
@@ -1309,7 +1310,7 @@ namespace EkipConnect.Modules.SmartVision
                                                   Name = LocalsMessages.PlantLocation,
                                                   Value = plant.PostCode + " " + plant.Location
                                                                                 + " " + plant.Zone + " "
-                                                          + plant.Country
+                                                          + plant.CountryCode
                                               },
                                               new ValueReportItem()
                                               {
@@ -1830,7 +1831,7 @@ namespace EkipConnect.Modules.SmartVision
                             {
                                 //Update Hub after replace
                                 Parent.Hub = (IHub)ReplaceWizardNewHub;
-                                Parent.HubPassword = _initHubsDiscoveryViewModel.HubPassword;
+                                Parent.HubPassword = _initHubsDiscoveryViewModel.NewHubPassword;
                             }
                             PublishResult result = await ReplaceHubDevice()
                                 .ConfigureAwait(true);

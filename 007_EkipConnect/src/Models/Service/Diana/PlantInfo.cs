@@ -55,6 +55,16 @@ namespace EkipConnect.Models.Service.Diana
 
 		public ContactDetails Technician { get; set; } = new ContactDetails();
 
+		/// <summary>
+		/// The plant's kind, a PlantType name.
+		/// </summary>
+		public string Type { get; set; }
+
+		/// <summary>
+		/// The signed-in user's role on the plant.
+		/// </summary>
+		public string ProfileRole { get; set; }
+
 		#endregion
 
 		#region Constructors

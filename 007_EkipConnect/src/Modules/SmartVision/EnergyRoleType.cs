@@ -1,0 +1,12 @@
+namespace EkipConnect.Modules.SmartVision
+{
+    /// <summary>
+    /// The role of a published device in the plant's energy flow.
+    /// </summary>
+    public enum EnergyRoleType
+    {
+        None,
+        IsMain,
+        IsGenerator
+    }
+}
