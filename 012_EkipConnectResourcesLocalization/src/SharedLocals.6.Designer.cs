@@ -1021,6 +1021,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Password {
+            get {
+                return ResourceManager.GetString("Password", resourceCulture);
+            }
+        }
+        
         public static string PhantomOutputs {
             get {
                 return ResourceManager.GetString("PhantomOutputs", resourceCulture);

@@ -17,6 +17,12 @@ namespace EkipConnect.Models
 
         private IEnumerable<short> stored => LittleEndian ? Enumerable.Reverse(Registers) : Registers;
 
+        /// <summary>
+        /// The registers read as one number, most significant word first: one register gives
+        /// 0 to 0xFFFF, two give a 32-bit value.
+        /// </summary>
+        public int Value => unchecked((int)Registers.Aggregate(0L, (v, r) => (v << 16) | (ushort)r));
+
         public bool Matches(short[] registers)
         {
             return Registers.Count > 0 && Registers.Count == registers.Length && stored.SequenceEqual(registers);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 using DevExpress.XtraEditors;
@@ -30,6 +31,30 @@ namespace EkipConnect.Modules.Options
             chkGratuitousArp.CheckedChanged += (s, e) => cmbNetworkInterface.Enabled = chkGratuitousArp.Checked;
             chkUseAddresses.CheckedChanged += (s, e) => txtAddresses.Enabled = chkUseAddresses.Checked;
             chkUseRange.CheckedChanged += (s, e) => txtRangeFirst.Enabled = txtRangeLast.Enabled = chkUseRange.Checked;
+        }
+
+        /// <summary>
+        /// The slave ids a caller offers for the scan.
+        /// </summary>
+        public List<int> SlaveAddressCollection { get; } = new List<int>();
+
+        /// <summary>
+        /// The offered ids shown as chosen; with none, the page shows the saved ids.
+        /// </summary>
+        public List<int> PreSelectedAddressCollection { get; } = new List<int>();
+
+        public void RefreshData()
+        {
+            LoadOptions();
+            if (PreSelectedAddressCollection.Count > 0)
+            {
+                txtSlaveIds.Text = string.Join(",", PreSelectedAddressCollection.Where(SlaveAddressCollection.Contains));
+            }
+        }
+
+        public void SaveData()
+        {
+            SaveOptions();
         }
 
         public override void LoadOptions()

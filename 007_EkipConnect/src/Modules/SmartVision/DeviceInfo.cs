@@ -11,6 +11,8 @@ namespace EkipConnect.Modules.SmartVision
         public string Name { get; set; }
         public int SlaveId { get; set; }
         public string HostSerialNumber { get; set; }
+        public bool IsMain { get; set; }
+        public bool IsGenerator { get; set; }
 
         public override string ToString() => Name;
     }

@@ -206,7 +206,7 @@ namespace EkipConnect.Modules.SmartVision
 
 			// Settings are persisted only when the dialog returns OK; any other result discards
 			// the edits.
-			var result = EkipConnect.Services.Message.MessageService.ShowUserControl(tcpScan, SmartVisionLocals.ManualDiscoverySettings);
+			var result = EkipConnect.Services.Message.MessageService.ShowUserControl(tcpScan, SmartVisionLocals.ManualDiscoverySettings, "OKCancel");
 			if (result == DialogResult.OK)
 			{
 				tcpScan.SaveData();

@@ -1,5 +1,7 @@
 using EkipConnect.Models;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace EkipConnect.Modules.SmartVision
 {
@@ -128,6 +130,83 @@ namespace EkipConnect.Modules.SmartVision
         /// Reads the current settings from the device.
         /// </summary>
         public abstract void Refresh();
+
+        /// <summary>
+        /// Reads the hub's settings and the device's tag name into this view model.
+        /// </summary>
+        protected void refresh(HubModule hub, BaseConfiguration configuration)
+        {
+            configuration.ReadProperty(nameof(TagName));
+            TagName = (string)configuration.GetType().GetProperty(nameof(TagName))?.GetValue(configuration);
+            DateTime = DateTime.Now;
+            if (hub == null)
+            {
+                return;
+            }
+            foreach (var name in _hubSettings)
+            {
+                hub.ReadProperty(name);
+            }
+            IotEnabled = hub.IotEnabled;
+            CrlEnabled = hub.CrlEnabled;
+            ClockUpdateHardeningEnabled = hub.ClockUpdateHardeningEnabled;
+            SNTPClientEnabled = hub.SNTPClientEnabled;
+            SNTPServerLocation = hub.SNTPServerLocation;
+            SNTPServerAddress = hub.SNTPServerAddress;
+            TimeZone = hub.TimeZone;
+            DaylightSaving = hub.DaylightSaving;
+        }
+
+        /// <summary>
+        /// Writes this view model's settings to the hub and the tag name to the device, and sets
+        /// the outcome: a write the device refuses makes the configuration fail.
+        /// </summary>
+        protected void configure(HubModule hub, BaseConfiguration configuration)
+        {
+            var failed = new List<string>();
+            configuration.GetType().GetProperty(nameof(TagName))?.SetValue(configuration, TagName);
+            if (!configuration.WriteProperty(nameof(TagName)))
+            {
+                failed.Add(nameof(TagName));
+            }
+            if (hub != null)
+            {
+                hub.IotEnabled = IotEnabled;
+                hub.CrlEnabled = CrlEnabled;
+                hub.ClockUpdateHardeningEnabled = ClockUpdateHardeningEnabled;
+                hub.SNTPClientEnabled = SNTPClientEnabled;
+                hub.SNTPServerLocation = SNTPServerLocation;
+                hub.SNTPServerAddress = SNTPServerAddress;
+                hub.TimeZone = TimeZone;
+                hub.DaylightSaving = DaylightSaving;
+                failed.AddRange(_hubSettings.Where(name => hub.IsPropertyBound(name) && !hub.WriteProperty(name)));
+            }
+            ConfigurationCompleted = true;
+            ConfigurationSuccess = failed.Count == 0;
+            InWarning = false;
+            WarningReasonPhrase = null;
+            ConfigurationErrorDescription = failed.Count == 0 ? null : string.Join(", ", failed);
+        }
+
+        /// <summary>
+        /// The recommended hub settings: IoT publishing with certificate revocation checks and a
+        /// hardened clock, kept in time by an external SNTP server.
+        /// </summary>
+        protected void restoreDefaults()
+        {
+            IotEnabled = true;
+            CrlEnabled = true;
+            ClockUpdateHardeningEnabled = true;
+            SNTPClientEnabled = true;
+            SNTPServerLocation = SNTPServerLocationType.External;
+        }
+
+        private static readonly string[] _hubSettings =
+        {
+            nameof(HubModule.IotEnabled), nameof(HubModule.CrlEnabled), nameof(HubModule.ClockUpdateHardeningEnabled),
+            nameof(HubModule.SNTPClientEnabled), nameof(HubModule.SNTPServerLocation), nameof(HubModule.SNTPServerAddress),
+            nameof(HubModule.TimeZone), nameof(HubModule.DaylightSaving)
+        };
 
         /// <summary>
         /// Writes the settings to the device.

@@ -1258,7 +1258,7 @@ namespace EkipConnect.Modules.SmartVision
                                               new ValueReportItem()
                                               {
                                                   Name = LocalsMessages.PlantCompany,
-                                                  Value = plant.CompanyName ?? ""
+                                                  Value = plant.Company ?? ""
                                               },
                                               new ValueReportItem()
                                               {
@@ -1270,7 +1270,7 @@ namespace EkipConnect.Modules.SmartVision
                                                   Name = LocalsMessages.PlantLocation,
                                                   Value = plant.PostCode + " " + plant.Location
                                                                                + " " + plant.Zone + " "
-                                                          + plant.CountryCode
+                                                          + plant.Country
                                               },
                                               new ValueReportItem()
                                               {
