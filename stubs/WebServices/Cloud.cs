@@ -52,6 +52,12 @@ namespace WebServices
                 text404("No publishing configuration: this cloud stand-in runs no message hub."));
         }
 
+        /// <summary>
+        /// False only when a data gathering upload kept another password for this hub.
+        /// </summary>
+        public static bool PasswordMatches(string serial, string password) =>
+            !_hubs.TryGetValue(serial, out Hub hub) || hub.Password == password;
+
         private static IResult upload(JsonElement body)
         {
             string serial = text(body, "serialNumber");

@@ -3,7 +3,7 @@
 // user enters a plant (/smartvision/plants). It starts empty and keeps, in memory, what it is given:
 // - GET /smartvision/plants: the plants, and a form that adds one (name, company, client code, site,
 //   one panel and its devices, a line "SerialNumber Name" each); POST to the same address adds it.
-// - GET /smartvision/api/plants: the plants as JSON; a token from the cloud sign-in gets 200, any
+// - GET /smartvision/api/plants: the plants as JSON, with the caller's role on each (ProfileRole); a token from the cloud sign-in gets 200, any
 //   other 401 (SmartVisionApi.CheckToken and GetPlants).
 // - GET .../plants/{id}/file: a zip of {id}/plant.xml, the plant in the program's DianaPlantInfo XML.
 // - PUT .../plants/{id}/information: a zip of information.xml (DianaPlantEdit); its site, client
@@ -12,6 +12,7 @@
 //   DeviceServiceEntry, and its Images); kept under its Rmo and SapId, status Completed.
 // - GET .../plants/{id}/maintenances/{rmo}/{sapId}/status: Completed for a kept record, else 404.
 // - GET .../plants/{id}/history?count=N: a zip of the newest N kept records, {SapId}.xml each.
+// - The provisioning routes (new plants, their devices, owners): Provisioning.cs.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -28,21 +29,24 @@ namespace WebServices
 {
     public static class Plants
     {
-        private sealed class Plant
+        internal sealed class Plant
         {
             public string Id, Name, CompanyName, ClientCode, SiteId, PanelName;
+            public string Address, PostCode, Location, Zone, CountryCode, TimeZone, Type;
             public XElement Technician;
             public List<(string Serial, string Name)> Devices = new List<(string, string)>();
+            // The users of the plant and their roles (provisioning: Admin, Owner).
+            public readonly ConcurrentDictionary<string, string> Profiles = new ConcurrentDictionary<string, string>();
             public readonly List<Record> Records = new List<Record>();
         }
 
-        private sealed class Record
+        internal sealed class Record
         {
             public string Rmo, SapId, Xml;
             public DateTime Received;
         }
 
-        private static readonly ConcurrentDictionary<string, Plant> _plants = new ConcurrentDictionary<string, Plant>();
+        internal static readonly ConcurrentDictionary<string, Plant> _plants = new ConcurrentDictionary<string, Plant>();
 
         public static void Map(WebApplication app, Tokens tokens)
         {
@@ -77,11 +81,15 @@ namespace WebServices
                     ? Results.Unauthorized()
                     : await next(context));
 
-            api.MapGet("/plants", () => Results.Json(_plants.Values.OrderBy(x => x.Name).Select(x => new
+            api.MapGet("/plants", (HttpContext c) => Results.Json(_plants.Values.OrderBy(x => x.Name).Select(x => new
             {
                 x.Id, x.Name, x.CompanyName, x.ClientCode, x.SiteId,
+                x.Address, x.PostCode, x.Location, x.Zone, x.CountryCode, x.Type,
+                ProfileRole = x.Profiles.TryGetValue(tokens.Check(Tokens.Bearer(c.Request), Tokens.SmartVisionAudience) ?? "", out string role) ? role : null,
                 NumberOfPreviousMaintenance = x.Records.Select(r => r.Rmo).Distinct().Count(),
             })));
+
+            Provisioning.Map(api, tokens);
 
             api.MapGet("/plants/{id}/file", (string id) =>
             {
