@@ -7,11 +7,13 @@ namespace EkipConnect.Modules
 {
     /// <summary>
     /// A wait dialog's content for work of unknown length: a running marquee between the view
-    /// model's caption and description.
+    /// model's caption and description. Work of known length sets ProgressValue (0 to 100), drawn
+    /// as a ring, with the value as text when ShowProgressValue.
     /// </summary>
     public class CircularProgressControl : ThemedControl
     {
         private ProgressViewModel _viewModel;
+        private float _progressValue;
         private LabelControl labelCaption;
         private MarqueeProgressBarControl progressMarquee;
         private LabelControl labelDescription;
@@ -19,6 +21,82 @@ namespace EkipConnect.Modules
         public CircularProgressControl()
         {
             InitializeComponent();
+        }
+
+        public float ProgressValue
+        {
+            get { return _progressValue; }
+            set
+            {
+                _progressValue = value;
+                Invalidate();
+            }
+        }
+
+        public string ProgressTextFormat { get; set; } = "{0:F0}%";
+
+        public bool ShowProgressValue { get; set; }
+
+        public string ProgressCaption
+        {
+            get { return labelCaption.Text; }
+            set { labelCaption.Text = value; }
+        }
+
+        public string ProgressDescription
+        {
+            get { return labelDescription.Text; }
+            set { labelDescription.Text = value; }
+        }
+
+        public Color CaptionColor
+        {
+            get { return labelCaption.ForeColor; }
+            set { labelCaption.ForeColor = value; }
+        }
+
+        public Color DescriptionColor
+        {
+            get { return labelDescription.ForeColor; }
+            set { labelDescription.ForeColor = value; }
+        }
+
+        public Color TextColor { get; set; }
+
+        public Image Image { get; set; }
+
+        /// <summary>
+        /// Whether the marquee runs.
+        /// </summary>
+        public bool Animated
+        {
+            get { return !progressMarquee.Properties.Stopped; }
+            set { progressMarquee.Properties.Stopped = !value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (_progressValue <= 0 && !ShowProgressValue)
+            {
+                return;
+            }
+            var size = System.Math.Min(Width, Height) - 8;
+            var ring = new Rectangle((Width - size) / 2, (Height - size) / 2, size, size);
+            var color = TextColor.IsEmpty ? ForeColor : TextColor;
+            using (var pen = new Pen(color, 4))
+            {
+                e.Graphics.DrawArc(pen, ring, -90, 360f * System.Math.Max(0, System.Math.Min(100, _progressValue)) / 100f);
+            }
+            if (Image != null)
+            {
+                e.Graphics.DrawImage(Image, ring.X + (ring.Width - Image.Width) / 2, ring.Y + (ring.Height - Image.Height) / 2);
+            }
+            if (ShowProgressValue)
+            {
+                TextRenderer.DrawText(e.Graphics, string.Format(ProgressTextFormat ?? "{0}", _progressValue), Font, ring, color,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
         }
 
         public ProgressViewModel ViewModel

@@ -117,26 +117,26 @@ namespace EkipConnect.Modules.SmartVision
 			layoutControl3.UseLocalBindingContext = true;
 			// HubKind comes from the parent list view model, so these labels update when the
 			// parent switches hub kind. Each converter casts the bound value to HubKind.
-			SetBinding(lblHubTitle, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblHubTitle, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				var hubTypeString = ((HubKind)h).ToDescription();
 				return SmartVisionLocals.RequestAccessTo + " " + hubTypeString;
 			});
-			SetBinding(lblEkipHubsFound, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblEkipHubsFound, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				return ((HubKind)h) == HubKind.EkipEHub2
 					? "E-Hubs 2.0 " + SmartVisionLocals.Found.ToLowerInvariant()
 					: "Ekip Hubs " + SmartVisionLocals.Found.ToLowerInvariant();
 			});
 
-			SetBinding(lblEkipHubsFoundTitle, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblEkipHubsFoundTitle, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				return ((HubKind)h) == HubKind.EkipEHub2
 					? "E-Hubs 2.0 " + SmartVisionLocals.Found.ToLowerInvariant()
 					: "Ekip Hubs " + SmartVisionLocals.Found.ToLowerInvariant();
 			});
 
-			SetBinding(lblAutoDiscoveryDescription, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblAutoDiscoveryDescription, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				var hubTypeString = ((HubKind)h) == HubKind.EkipEHub2
 					? "E-Hub 2.0"
@@ -144,7 +144,7 @@ namespace EkipConnect.Modules.SmartVision
 				return string.Format(SmartVisionLocals.AutomaticallySearch, hubTypeString);
 			});
 
-			SetBinding(lblManualDiscoveryDescription, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblManualDiscoveryDescription, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				var hubTypeString = ((HubKind)h) == HubKind.EkipEHub2
 					? "E-Hub 2.0"
@@ -153,18 +153,18 @@ namespace EkipConnect.Modules.SmartVision
 			});
 
 
-			SetBinding(lblTitle, "Text", _viewModel.Parent, nameof(HubListViewModel.HubKind), BindingType.OneWay, (h) =>
+			DataBinder.SetBinding(lblTitle, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				var hubTypeString = ((HubKind)h).ToDescription();
 				return string.Format(SmartVisionLocals.DiscoverModules, hubTypeString);
 			});
 
-			SetBinding(this, nameof(StartDiscoveryVisible), _viewModel, nameof(HubDiscoveryViewModel.StartDiscoveryVisible));
-			SetBinding(this, nameof(DiscoveryProgressVisible), _viewModel, nameof(HubDiscoveryViewModel.DiscoveryProgressVisible));
-			SetBinding(this, nameof(ModuleCollectionVisible), _viewModel, nameof(HubDiscoveryViewModel.ModuleCollectionVisible));
-			SetBinding(this, nameof(ModulePasswordVisible), _viewModel, nameof(HubDiscoveryViewModel.ModuleCollectionVisible));
-			SetBinding(circularProgressControl1, "ProgressValue", _viewModel, nameof(HubDiscoveryViewModel.DiscoveryProgress));
-			SetBinding(circularProgressControl1, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubModuleCount));
+			DataBinder.SetBinding(this, nameof(StartDiscoveryVisible), _viewModel, nameof(HubDiscoveryViewModel.StartDiscoveryVisible));
+			DataBinder.SetBinding(this, nameof(DiscoveryProgressVisible), _viewModel, nameof(HubDiscoveryViewModel.DiscoveryProgressVisible));
+			DataBinder.SetBinding(this, nameof(ModuleCollectionVisible), _viewModel, nameof(HubDiscoveryViewModel.ModuleCollectionVisible));
+			DataBinder.SetBinding(this, nameof(ModulePasswordVisible), _viewModel, nameof(HubDiscoveryViewModel.ModuleCollectionVisible));
+			DataBinder.SetBinding(circularProgressControl1, "ProgressValue", _viewModel, nameof(HubDiscoveryViewModel.DiscoveryProgress));
+			DataBinder.SetBinding(circularProgressControl1, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubModuleCount));
 			gridControlEvents.DataSource = _viewModel.DiscoveryEvents;
 			gridControlDevices.DataSource = _viewModel.HubCollection;
 			// These two handlers keep the focused tile and SelectedHub in step in both directions.
@@ -179,14 +179,14 @@ namespace EkipConnect.Modules.SmartVision
 				tileViewDevices.FocusedRowHandle = hubToRowHandle(_viewModel.SelectedHub);
 			};
 
-			SetBinding(btnAutoDiscovery, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowDiscovery));
-			SetBinding(btnManualDiscovery, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowDiscovery));
-			SetBinding(lblHubName, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubName));
-			SetBinding(textHubPassword, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubPassword), BindingType.TwoWay);
-			SetBinding(lblLetMeIn, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowLetMeIn));
+			DataBinder.SetBinding(btnAutoDiscovery, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowDiscovery));
+			DataBinder.SetBinding(btnManualDiscovery, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowDiscovery));
+			DataBinder.SetBinding(lblHubName, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubName));
+			DataBinder.SetBinding(textHubPassword, "Text", _viewModel, nameof(HubDiscoveryViewModel.HubPassword), BindingType.TwoWay);
+			DataBinder.SetBinding(lblLetMeIn, "Enabled", _viewModel, nameof(HubDiscoveryViewModel.AllowLetMeIn));
 			// With no hub, or any other slave id, only the base prompt and a trailing newline are
 			// shown.
-			SetBinding(lblInsertHubActivationCode, "Text", _viewModel, nameof(HubDiscoveryViewModel.Hub), BindingType.OneWay, h => {
+			DataBinder.SetBinding(lblInsertHubActivationCode, "Text", _viewModel, nameof(HubDiscoveryViewModel.Hub), BindingType.OneWay, h => {
                 var hub = h as IHub;
                 string text = SmartVisionLocals.InsertEkipHubActivationCode + Environment.NewLine;
                 if (hub != null && hub.NetworkAdapterSlaveId == 75)
