@@ -166,17 +166,17 @@ namespace EkipConnect.Modules.SmartVision
             layoutControl1.UseLocalBindingContext = true;
             _viewModel.PropertyChanged += ViewModel_PropertyChanged;
             DataBinder.SetBinding(cmbHubList, "EditValue", _viewModel, "HubCurrent", BindingType.TwoWay,
-                dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 
             DataBinder.SetBinding(cmbPlantsList, "EditValue", _viewModel, "PlantCurrent", BindingType.TwoWay,
-                dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
 
             // Next stays disabled while the view model reports OnHubCurrentChangedIsProcessing as
             // true; the converter casts to bool, so the property must never yield null.
             DataBinder.SetBinding(lblNext, "Enabled", _viewModel, "OnHubCurrentChangedIsProcessing", BindingType.OneWay,
             (i) => { return !(bool)i; }
             , null,
-            dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+            updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             // When ForceEnableOldHubSelection is set, both combos stay enabled even if the old hub
             // is locked.
             if (!AppSettings.Default.ForceEnableOldHubSelection)
@@ -184,11 +184,11 @@ namespace EkipConnect.Modules.SmartVision
                 DataBinder.SetBinding(cmbHubList, "Enabled", _viewModel, "ReplaceWizardOldHubLoked", BindingType.OneWay,
                 (i) => { return !(bool)i; }
                 , null,
-                dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
                 DataBinder.SetBinding(cmbPlantsList, "Enabled", _viewModel, "ReplaceWizardOldHubLoked", BindingType.OneWay,
                 (i) => { return !(bool)i; }
                 , null,
-                dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             }
         }
 

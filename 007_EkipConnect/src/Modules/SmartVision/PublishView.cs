@@ -469,6 +469,19 @@ namespace EkipConnect.Modules.SmartVision
             e.Handled = true;
         }
 
+        /// <summary>
+        /// The action column shows the device's status image in place of its text.
+        /// </summary>
+        private void gridViewDevices_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+            if (e.Column != colActions || !(gridViewDevices.GetRow(e.RowHandle) is DeviceAdapter device))
+                return;
+            var image = getStatusImage(device);
+            if (image != null)
+                e.Graphics.DrawImage(image, e.Bounds.X + (e.Bounds.Width - image.Width) / 2, e.Bounds.Y + (e.Bounds.Height - image.Height) / 2);
+            e.Handled = true;
+        }
+
         private void gridViewDevices_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
             // Shows the enum member name instead of the grid's default formatting of the value.
