@@ -34,29 +34,26 @@ namespace EkipConnect.Modules.Options
         }
 
         /// <summary>
-        /// The slave ids the page accepts; when it holds any, ids outside it are dropped on save.
+        /// The slave ids a caller offers for the scan.
         /// </summary>
         public List<int> SlaveAddressCollection { get; } = new List<int>();
 
         /// <summary>
-        /// The slave ids shown when the settings hold none.
+        /// The offered ids shown as chosen; with none, the page shows the saved ids.
         /// </summary>
         public List<int> PreSelectedAddressCollection { get; } = new List<int>();
 
         public void RefreshData()
         {
             LoadOptions();
-            if (string.IsNullOrWhiteSpace(txtSlaveIds.Text) && PreSelectedAddressCollection.Any())
-                txtSlaveIds.Text = string.Join(",", PreSelectedAddressCollection);
+            if (PreSelectedAddressCollection.Count > 0)
+            {
+                txtSlaveIds.Text = string.Join(",", PreSelectedAddressCollection.Where(SlaveAddressCollection.Contains));
+            }
         }
 
         public void SaveData()
         {
-            if (SlaveAddressCollection.Any())
-            {
-                txtSlaveIds.Text = string.Join(",", txtSlaveIds.Text.Split(new[] { ',', ';' }, System.StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => x.Trim()).Where(x => int.TryParse(x, out var id) && SlaveAddressCollection.Contains(id)));
-            }
             SaveOptions();
         }
 
