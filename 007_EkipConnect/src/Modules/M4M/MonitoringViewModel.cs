@@ -4,8 +4,8 @@ using EkipConnect.Resources.Localization;
 namespace EkipConnect.Modules.M4M
 {
     /// <summary>
-    /// Monitoring of a meter: its load profile, its energies (counters and trend history) and its
-    /// power quality (quality measures and harmonics).
+    /// Monitoring of a meter: its real-time measures, its energies (counters and trend history),
+    /// its power quality (quality measures and harmonics), its demand and its load profile.
     /// </summary>
     public class MonitoringViewModel : MonitoringViewModelBase
     {
@@ -23,6 +23,7 @@ namespace EkipConnect.Modules.M4M
         private void initChildViewModels()
         {
             Children.Clear();
+            Children.Add(new RealTimeViewModel(_m4m) { Id = "RealTime", Caption = SharedLocals.Realtime });
             var energy = new MonitoringTabViewModel { Id = "Energy", Caption = SharedLocals.Energy };
             energy.Children.Add(new EnergyStaticViewModel(_m4m) { Id = "Energies", Caption = SharedLocals.Energies });
             if (_m4m.EnergyTrendHistory != null)
@@ -32,6 +33,8 @@ namespace EkipConnect.Modules.M4M
             quality.Children.Add(new QualityMeasuresViewModel(_m4m) { Id = "QualityMeasures", Caption = SharedLocals.Measures });
             quality.Children.Add(new HarmonicsViewModel(_m4m) { Id = "Harmonics", Caption = SharedLocals.Harmonics });
             Children.Add(quality);
+            if (_m4m.DemandHistory != null)
+                Children.Add(new DemandViewModel(_m4m) { Id = "Demand", Caption = SharedLocals.Demand });
             if (_m4m.LoadProfileHistory != null)
                 Children.Add(new LoadProfileViewModel(_m4m) { Id = "LoadProfile", Caption = SharedLocals.LoadProfile });
             riseChildrenCollectionChanged();
