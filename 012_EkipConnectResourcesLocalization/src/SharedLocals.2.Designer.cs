@@ -769,6 +769,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
 
+        public static string Discard {
+            get {
+                return ResourceManager.GetString("Discard", resourceCulture);
+            }
+        }
+
         public static string Disconnected {
             get {
                 return ResourceManager.GetString("Disconnected", resourceCulture);

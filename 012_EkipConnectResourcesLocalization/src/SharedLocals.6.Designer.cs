@@ -1387,6 +1387,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Save {
+            get {
+                return ResourceManager.GetString("Save", resourceCulture);
+            }
+        }
+        
         public static string SaveReport {
             get {
                 return ResourceManager.GetString("SaveReport", resourceCulture);

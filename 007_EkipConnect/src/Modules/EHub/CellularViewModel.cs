@@ -190,9 +190,9 @@ namespace EkipConnect.Modules.EHub
 
                 _cellular.ReadProperty(nameof(CellularInterface.ModemStatus));
 
-                // The loop exits as soon as the status is anything other than Unknown, including a
+                // The loop exits as soon as the status is anything other than ApplySettings, including a
                 // failure state; only Connected counts as success below.
-                while (_cellular.ModemStatus == ehub2CellularModemStatus.Unknown && timer.ElapsedMilliseconds < timeout)
+                while (_cellular.ModemStatus == ehub2CellularModemStatus.ApplySettings && timer.ElapsedMilliseconds < timeout)
                 {
                     _cellular.ReadProperty(nameof(CellularInterface.ModemStatus));
 

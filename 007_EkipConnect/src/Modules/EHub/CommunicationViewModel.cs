@@ -286,7 +286,7 @@ namespace EkipConnect.Modules.EHub
 
         #region Connected clients
 
-        public Models.TcpClientCollection ConnectedClients
+        public System.ComponentModel.BindingList<Models.ConnectedClient> ConnectedClients
         {
             get { return _eHub.ConnectedClients; }
         }
@@ -465,7 +465,7 @@ namespace EkipConnect.Modules.EHub
             _eHub.Port2.PollProperties();
             _eHub.Ethernet1.PollProperties();
             _eHub.Ethernet2.PollProperties();
-            foreach (Models.TcpClient client in _eHub.ConnectedClients)
+            foreach (Models.ConnectedClient client in _eHub.ConnectedClients)
             {
                 // Only the address is polled, which is all ClientsCount depends on.
                 client.PollProperty("IpAddress");

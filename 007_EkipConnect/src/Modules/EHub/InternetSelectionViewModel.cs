@@ -9,6 +9,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Mvvm;
 
 namespace EkipConnect.Modules.EHub
 {

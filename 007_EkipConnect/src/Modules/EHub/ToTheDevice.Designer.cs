@@ -38,11 +38,11 @@ namespace EkipConnect.Modules.EHub
             DevExpress.XtraLayout.RowDefinition rowDefinition1 = new DevExpress.XtraLayout.RowDefinition();
             this.Port2Group = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
-            this.toggleEth2DhcpEnable = new EkipConnect.UxToggleSwitch();
+            this.toggleEth2DhcpEnable = new EkipConnect.Modules.UxToggleSwitch();
             this.lblEth2Caption = new DevExpress.XtraEditors.LabelControl();
-            this.toggleEth2ForceStatic = new EkipConnect.UxToggleSwitch();
-            this.txtEth2StaticIpAddress = new EkipConnect.IPAddressTextbox();
-            this.txtEth2StaticSubnetMask = new EkipConnect.IPAddressTextbox();
+            this.toggleEth2ForceStatic = new EkipConnect.Modules.UxToggleSwitch();
+            this.txtEth2StaticIpAddress = new EkipConnect.Modules.IPAddressTextbox();
+            this.txtEth2StaticSubnetMask = new EkipConnect.Modules.IPAddressTextbox();
             this.lblDiscardEth2 = new DevExpress.XtraEditors.LabelControl();
             this.lblSaveEth2 = new DevExpress.XtraEditors.LabelControl();
             this.lblPort1Caption = new DevExpress.XtraEditors.LabelControl();
@@ -1014,11 +1014,11 @@ namespace EkipConnect.Modules.EHub
         
         private DevExpress.XtraLayout.LayoutControlGroup Port2Group;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private EkipConnect.UxToggleSwitch toggleEth2DhcpEnable;
+        private EkipConnect.Modules.UxToggleSwitch toggleEth2DhcpEnable;
         private DevExpress.XtraEditors.LabelControl lblEth2Caption;
-        private EkipConnect.UxToggleSwitch toggleEth2ForceStatic;
-        private EkipConnect.IPAddressTextbox txtEth2StaticIpAddress;
-        private EkipConnect.IPAddressTextbox txtEth2StaticSubnetMask;
+        private EkipConnect.Modules.UxToggleSwitch toggleEth2ForceStatic;
+        private EkipConnect.Modules.IPAddressTextbox txtEth2StaticIpAddress;
+        private EkipConnect.Modules.IPAddressTextbox txtEth2StaticSubnetMask;
         private DevExpress.XtraEditors.LabelControl lblDiscardEth2;
         private DevExpress.XtraEditors.LabelControl lblSaveEth2;
         private DevExpress.XtraEditors.LabelControl lblPort1Caption;

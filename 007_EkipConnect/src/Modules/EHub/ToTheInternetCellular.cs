@@ -3,7 +3,6 @@ using EkipConnect.Helpers;
 using EkipConnect.Models;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraLayout.Utils;
-using EkipConnect.Params;
 
 
 namespace EkipConnect.Modules.EHub

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
-using EkipConnect.Modules.Maintenance.SettingModules;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -20,7 +19,7 @@ namespace EkipConnect.Modules.EHub
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraEditors.LabelControl lblEth1Caption;
-        private UI.UxToggleSwitch toggleEth1ForceStatic;
+        private UxToggleSwitch toggleEth1ForceStatic;
         private IPAddressTextbox txtEth1StaticIpAddress;
         private IPAddressTextbox txtEth1StaticSubnetMask;
         private IPAddressTextbox txtEth1StaticGateway;
@@ -165,7 +164,7 @@ namespace EkipConnect.Modules.EHub
             this.labelCaption = new DevExpress.XtraEditors.LabelControl();
             this.windowsUIButtonPanel1 = new DevExpress.XtraBars.Docking2010.WindowsUIButtonPanel();
             this.lblEth1Caption = new DevExpress.XtraEditors.LabelControl();
-            this.toggleEth1ForceStatic = new EkipConnect.UI.UxToggleSwitch();
+            this.toggleEth1ForceStatic = new EkipConnect.Modules.UxToggleSwitch();
             this.txtEth1StaticIpAddress = new IPAddressTextbox();
             this.txtEth1StaticSubnetMask = new IPAddressTextbox();
             this.txtEth1StaticGateway = new IPAddressTextbox();

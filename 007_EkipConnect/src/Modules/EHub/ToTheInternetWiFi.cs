@@ -170,15 +170,15 @@ namespace EkipConnect.Modules.EHub
             ThemeHelper.ApplyTheme(AvailableNetworksGroup, theme);
             ThemeHelper.ApplyTheme(SelectedNetworkGroup, theme);
 
-            ThemeHelper.ApplyTheme(btnStopScan, theme, secondary: false);
-            ThemeHelper.ApplyTheme(btnStartScan, theme, secondary: false);
-            ThemeHelper.ApplyTheme(btnConnect, theme, secondary: false);
+            ThemeHelper.ApplyTheme(btnStopScan, theme);
+            ThemeHelper.ApplyTheme(btnStartScan, theme);
+            ThemeHelper.ApplyTheme(btnConnect, theme);
 
             labelStatus.BackColor = labelConnecting.BackColor = lblAvailableNetworks.BackColor =
                 lblSelectedNetwork.BackColor = theme.SkinBackColor2;
 
             ThemeHelper.ApplyTheme(lblSaveTcpIp, theme);
-            ThemeHelper.ApplyTheme(labelCaption, theme, secondary: false);
+            ThemeHelper.ApplyTheme(labelCaption, theme);
 
             ThemeHelper.ApplyTheme(marqueeProgressBarControl1, theme);
             ThemeHelper.ApplyTheme(marqueeProgressBarControl2, theme);

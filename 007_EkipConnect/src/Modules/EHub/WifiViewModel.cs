@@ -227,9 +227,9 @@ namespace EkipConnect.Modules.EHub
                 Log.Debug("Reading status...", LogSender.EHub);
                 _wifi.ReadProperty(nameof(WifiInterface.Status));
 
-                // Polling stops on any status other than False, and only Connected counts as
+                // Polling stops on any status other than ApplySettings, and only Connected counts as
                 // success.
-                while (_wifi.Status == ehub2WifiStatus.False && timer.ElapsedMilliseconds < timeout)
+                while (_wifi.Status == ehub2WifiStatus.ApplySettings && timer.ElapsedMilliseconds < timeout)
                 {
                     _wifi.ReadProperty(nameof(WifiInterface.Status));
 
