@@ -3,6 +3,7 @@ using EkipConnect.Models.TruOne;
 using EkipConnect.Models.M4M;
 
 using EkipConnect.Modules.M4M;
+using EkipConnect.ViewModel;
 using EkipConnect.Resources;
 using DevExpress.Utils;
 
