@@ -421,6 +421,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Internet {
+            get {
+                return ResourceManager.GetString("Internet", resourceCulture);
+            }
+        }
+        
         public static string Interval {
             get {
                 return ResourceManager.GetString("Interval", resourceCulture);

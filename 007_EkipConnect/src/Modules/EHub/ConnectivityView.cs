@@ -26,7 +26,7 @@ namespace EkipConnect.Modules.EHub
         {
             var devicePage = new TabPage(SharedLocals.Device);
             devicePage.Controls.Add(toTheDevice);
-            internetPage = new TabPage("Internet");
+            internetPage = new TabPage(SharedLocals.Internet);
             internetPage.Controls.Add(interfacesPanel);
             tabConnectivity = new TabControl() { Dock = DockStyle.Fill };
             tabConnectivity.TabPages.Add(devicePage);
@@ -95,7 +95,7 @@ namespace EkipConnect.Modules.EHub
                 {
                     Width = 160,
                     Height = 96,
-                    Text = selection.IsConnectedToInternet(commInterface) ? $"{commInterface.Name} ✓" : commInterface.Name,
+                    Text = selection.IsConnectedToInternet(commInterface) ? $"{commInterface.Name} ({SharedLocals.Connected})" : commInterface.Name,
                 };
                 button.ImageOptions.Image = selection.GetInterfaceImage(commInterface);
                 button.Click += (s, e) => showInterface(commInterface);
