@@ -421,6 +421,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Internet {
+            get {
+                return ResourceManager.GetString("Internet", resourceCulture);
+            }
+        }
+        
         public static string Interval {
             get {
                 return ResourceManager.GetString("Interval", resourceCulture);
@@ -1396,6 +1402,12 @@ namespace EkipConnect.Resources.Localization {
         public static string SamrtVisionCompleteActivation {
             get {
                 return ResourceManager.GetString("SamrtVisionCompleteActivation", resourceCulture);
+            }
+        }
+        
+        public static string Save {
+            get {
+                return ResourceManager.GetString("Save", resourceCulture);
             }
         }
         
