@@ -3,6 +3,7 @@ namespace EkipConnect.Modules
     using DevExpress.XtraReports.UI;
     using EkipConnect.Attributes;
     using EkipConnect.Models;
+    using EkipConnect.ViewModel;
 
     public class ConfigurationViewModelEkipEHub1 : ConfigurationViewModelEkipEHub
     {

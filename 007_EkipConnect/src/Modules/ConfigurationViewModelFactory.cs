@@ -1,6 +1,7 @@
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
 using EkipConnect.Models.M4M;
+using EkipConnect.ViewModel;
 
 using EkipConnect.Modules.M4M;
 using EkipConnect.Resources;

@@ -5,8 +5,6 @@ using EkipConnect.Models.TruOne;
 using EkipConnect.Modules.TruOne;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
-using EkipConnect.Views.Controls;
-using EkipConnect.Views.Controls.Configuration;
 using System;
 using DevExpress.XtraEditors;
 

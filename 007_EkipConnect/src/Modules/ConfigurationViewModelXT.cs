@@ -1,4 +1,5 @@
 using EkipConnect.Models;
+using EkipConnect.ViewModel;
 
 namespace EkipConnect.Modules
 {

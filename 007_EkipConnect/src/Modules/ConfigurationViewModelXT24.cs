@@ -1,5 +1,6 @@
-using EkipConnect.Helper;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
+using EkipConnect.ViewModel;
 using EkipConnect.Resources;
 
 namespace EkipConnect.Modules

@@ -1,5 +1,6 @@
 using EkipConnect.Attributes;
 using EkipConnect.Models;
+using EkipConnect.Modules;
 using EkipConnect.Resources.Localization;
 using System;
 
