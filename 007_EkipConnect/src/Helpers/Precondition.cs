@@ -142,6 +142,11 @@ namespace EkipConnect.Helpers
         {
         }
 
+        public void AddRange(params Precondition[] preconditions)
+        {
+            base.AddRange(preconditions);
+        }
+
         /// <summary>
         /// One line per precondition with its rule, outcome and message, for the trace.
         /// </summary>

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using EkipConnect.Resources.Localization;
-using EkipConnect.Services.License;
 using EkipConnect.Services.LicenseProvider;
-using EkipConnect.Services.Navigation;
 using EkipConnect.Services.Notification;
 
 

@@ -1,5 +1,3 @@
-using EkipConnect.Models.TempProtections;
-using EkipConnect.Resources.ProtectionResources;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
 {

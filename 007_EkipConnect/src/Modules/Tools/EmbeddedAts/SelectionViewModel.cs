@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using EkipConnect.Models.EmbeddedAts;
-using EkipConnect.Notification;
 using EkipConnect.Resources;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Notification;

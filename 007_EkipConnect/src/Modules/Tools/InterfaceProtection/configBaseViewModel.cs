@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
 using EkipConnect.Models.Signalling;
 using EkipConnect.Helpers;
@@ -157,19 +158,19 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // view edits them as one pair.
             voltageStabilityPropertyChanged = (s, e) =>
             {
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Enabled)) OnPropertyChanged("VoltageStabilityEnabled");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Source)) OnPropertyChanged("VoltageStabilitySource");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.ThresholdDown)) OnPropertyChanged("VoltageStabilityInterval");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.ThresholdUp)) OnPropertyChanged("VoltageStabilityInterval");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Time)) OnPropertyChanged("VoltageStabilityTime");
+                if (e.PropertyName == nameof(VoltageStabilityWarning.Enabled)) OnPropertyChanged("VoltageStabilityEnabled");
+                if (e.PropertyName == nameof(VoltageStabilityWarning.Source)) OnPropertyChanged("VoltageStabilitySource");
+                if (e.PropertyName == nameof(VoltageStabilityWarning.ThresholdDown)) OnPropertyChanged("VoltageStabilityInterval");
+                if (e.PropertyName == nameof(VoltageStabilityWarning.ThresholdUp)) OnPropertyChanged("VoltageStabilityInterval");
+                if (e.PropertyName == nameof(VoltageStabilityWarning.Time)) OnPropertyChanged("VoltageStabilityTime");
             };
             frequencyStabilityPropertyChanged = (s, e) =>
             {
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Enabled)) OnPropertyChanged("FrequencyStabilityEnabled");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Source)) OnPropertyChanged("FrequencyStabilitySource");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.ThresholdDown)) OnPropertyChanged("FrequencyStabilityInterval");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.ThresholdUp)) OnPropertyChanged("FrequencyStabilityInterval");
-                if (e.PropertyName == nameof(ReclosingStabilityCondition.Time)) OnPropertyChanged("FrequencyStabilityTime");
+                if (e.PropertyName == nameof(FrequencyStabilityWarning.Enabled)) OnPropertyChanged("FrequencyStabilityEnabled");
+                if (e.PropertyName == nameof(FrequencyStabilityWarning.Source)) OnPropertyChanged("FrequencyStabilitySource");
+                if (e.PropertyName == nameof(FrequencyStabilityWarning.ThresholdDown)) OnPropertyChanged("FrequencyStabilityInterval");
+                if (e.PropertyName == nameof(FrequencyStabilityWarning.ThresholdUp)) OnPropertyChanged("FrequencyStabilityInterval");
+                if (e.PropertyName == nameof(FrequencyStabilityWarning.Time)) OnPropertyChanged("FrequencyStabilityTime");
             };
 
             // Only item-level changes to Present or Busy are reported. Adds, removes, resets and
@@ -178,7 +179,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             {
                 if (e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor != null)
                 {
-                    if (e.PropertyDescriptor.Name == nameof(InterfaceProtectionInput.Present) || e.PropertyDescriptor.Name == nameof(InterfaceProtectionInput.Busy))
+                    if (e.PropertyDescriptor.Name == nameof(Signal.Present) || e.PropertyDescriptor.Name == nameof(Signal.Busy))
                         riseInputChanged();
                 }
             };
@@ -187,10 +188,10 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             {
                 if (e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor != null)
                 {
-                    // The output list is filtered with InterfaceProtectionInput's property names,
+                    // The output list is filtered with the input signals' property names,
                     // so outputs must expose Present and Busy under the same names for this to
                     // fire.
-                    if (e.PropertyDescriptor.Name == nameof(InterfaceProtectionInput.Present) || e.PropertyDescriptor.Name == nameof(InterfaceProtectionInput.Busy))
+                    if (e.PropertyDescriptor.Name == nameof(Signal.Present) || e.PropertyDescriptor.Name == nameof(Signal.Busy))
                         riseOutputChanged();
                 }
             };

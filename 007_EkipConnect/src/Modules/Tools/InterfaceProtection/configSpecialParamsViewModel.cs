@@ -1,6 +1,5 @@
 using EkipConnect.Attributes;
 using EkipConnect.Helpers;
-using EkipConnect.Models.InterfaceProtection.Modbus;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Validation;
 

@@ -252,7 +252,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             if (_readPreconditions.Where(x => x.IsMandatory == true).Any(x => x.Verified == false))
             {
                 NotificationService.ShowNotification(
-                    message: _readPreconditions.Where(x => x.IsMandatory == true).First(x => x.Verified == false).Message,
+                    text: _readPreconditions.Where(x => x.IsMandatory == true).First(x => x.Verified == false).Message,
                     notificationType: NotificationType.Warning);
                 return;
             }
@@ -264,13 +264,13 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 _reading = true;
                 await read().ConfigureAwait(true);
                 NotificationService.ShowNotification(
-                    message: "Refresh succesfully completed.",
+                    text: "Refresh succesfully completed.",
                     notificationType: NotificationType.Success);
             }
             catch (Exception exc)
             {
                 NotificationService.ShowNotification(
-                    message: $"Refresh failed.\r\n{exc.Message}",
+                    text: $"Refresh failed.\r\n{exc.Message}",
                     notificationType: NotificationType.Error);
             }
             finally
@@ -288,7 +288,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             if (_writePreconditions.Where(x => x.IsMandatory == true).Any(x => x.Verified == false))
             {
                 NotificationService.ShowNotification(
-                    message: _writePreconditions.Where(x => x.IsMandatory == true).First(x => x.Verified == false).Message,
+                    text: _writePreconditions.Where(x => x.IsMandatory == true).First(x => x.Verified == false).Message,
                     notificationType: NotificationType.Warning);
                 return;
             }
@@ -303,13 +303,13 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 // what was sent. If either step throws, one "Transfer failed" message covers both.
                 await read().ConfigureAwait(true);
                 NotificationService.ShowNotification(
-                    message: "Transfer succesfully completed.",
+                    text: "Transfer succesfully completed.",
                     notificationType: NotificationType.Success);
             }
             catch (Exception exc)
             {
                 NotificationService.ShowNotification(
-                    message: $"Transfer failed.\r\n{exc.Message}",
+                    text: $"Transfer failed.\r\n{exc.Message}",
                     notificationType: NotificationType.Error);
             }
             finally

@@ -194,7 +194,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             _candidateBreaker.Information.PollProperty(nameof(Emax2Information.MainboardSoftwareSubversion));
 
             //Active state
-            _candidateBreaker.Configuration.PollProperty(nameof(Emax2Configuration.InterfaceProtectionActive));
+            _candidateBreaker.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.InterfaceProtectionActive));
 
             //Status
             _candidateBreaker.Status.PollProperties();
@@ -217,7 +217,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
             // The 4K module also needs its type, polled in addition to its validity.
             if (modules.Has4K)
-                modules._4K.PollProperty(nameof(_4KModule._4KModuleType));
+                modules._4K.PollProperty(nameof(Models.Breakers.Signalling._4KModule._4KModuleType));
 
             if (modules.Has10K1)
                 modules._10K1.PollValidity();

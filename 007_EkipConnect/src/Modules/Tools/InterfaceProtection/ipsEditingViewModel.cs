@@ -10,16 +10,13 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
     using DevExpress.Mvvm;
     using EkipConnect.Helpers;
     using EkipConnect.Models;
-    using EkipConnect.Models.EkipComRangers;
     using EkipConnect.Models.InterfaceProtection;
-    using EkipConnect.PluginModels;
     using EkipConnect.Services;
     using EkipConnect.Services.Dialogs;
     using EkipConnect.Services.Message;
     using EkipConnect.Services.Notification;
     using EkipConnect.Services.Reporting;
     using EkipConnect.Services.Sentinel;
-    using EkipConnect.Services.Translation;
     using DialogService = Services.Dialogs.DialogService;
     using MessageService = Services.Message.MessageService;
     using NotificationService = Services.Notification.NotificationService;
@@ -1073,8 +1070,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog,
                                            _progressViewModel,
                                            $"{SharedLocals.Transfer} {SharedLocals.InterfaceProtection}...",
-                                           useParentForm: true,
-                                           asyncWork: writeInterfaceProtection);
+                                           shownTask: writeInterfaceProtection,
+                                           closeAfterShownTask: true);
 
             // This prompt comes after ShowFlyoutDialog returns. The report is then built from the
             // edited settings, not read back from the device.

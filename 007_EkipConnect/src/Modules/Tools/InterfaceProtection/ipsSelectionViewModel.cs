@@ -3,7 +3,6 @@ using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.Breakers.Signalling;
-using EkipConnect.Models.EkipTouchDocuments;
 using EkipConnect.Models.InterfaceProtection;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Dialogs;
@@ -36,10 +35,10 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         private bool _showEkipUpPlusButton;
 
         /// <summary>
-        /// Starts on EKIPUP; that branch of initDescription and initTiles is the only one not gated
+        /// Starts on EKIP_UP; that branch of initDescription and initTiles is the only one not gated
         /// by a permission.
         /// </summary>
-        private int _selectedDeviceType = Constants.DeviceType.EKIPUP;
+        private int _selectedDeviceType = DeviceFamily.EKIP_UP;
         private readonly ProgressViewModel _progressViewModel = new ProgressViewModel();
         #endregion ===========================================================================================
 
@@ -109,7 +108,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             Description = string.Empty;
 
             if (PermissionManager.Ips.AllowIpsOnEmax2)
-                if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPTOUCH) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipTouch))
+                if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_TOUCH) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipTouch))
                 {
                     Description = SharedLocals.Emax2 + ' ' + SharedLocals.IPSDescription;
                 }
@@ -117,13 +116,13 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
             // EkipUpPlus is also tested with "is EkipUp" here; if EkipUpPlus derives from EkipUp,
             // the later block overwrites this one when its permission is granted.
-            if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPUP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
+            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
             {
                 Description = SharedLocals.EkipUp + ' ' + SharedLocals.IPSDescription;
             }
 
             if (PermissionManager.Ips.AllowIpsOnEkipUpPlus)
-                if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPUPPLUS) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUpPlus))
+                if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP_PLUS) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUpPlus))
                 {
                     Description = SharedLocals.EkipUpPlus + ' ' + SharedLocals.IPSDescription;
                 }
@@ -142,7 +141,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             Tiles.Clear();
 
             if (PermissionManager.Ips.AllowIpsOnEmax2)
-                if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPTOUCH) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipTouch))
+                if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_TOUCH) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipTouch))
                 {
                     Tiles.Add(new tileSelection { Title = SharedLocals.Emax2 + ' ' + SharedLocals.IPSMicroMainBreaker, Subtitle = SharedLocals.IPSFeature, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.Microgrid.png"), ThemeManager.Theme.Color), Action = NewMicrogridProtectionSystem });
                     Tiles.Add(new tileSelection { Title = SharedLocals.Emax2 + ' ' + SharedLocals.IPSLocalGenBreaker, Subtitle = SharedLocals.IPSFeaturePlusAutoreclosing, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.LocalGenerator.png"), ThemeManager.Theme.Color), Action = NewGeneratorProtectionSystem });
@@ -152,7 +151,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
             // With the same type test as in initDescription, an EkipUpPlus candidate that derives
             // from EkipUp would get both the EkipUp tiles and the EkipUpPlus tiles.
-            if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPUP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
+            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
             {
                 Tiles.Add(new tileSelection { Title = SharedLocals.EkipUp + ' ' + SharedLocals.IPSMainFeederRelay, Subtitle = SharedLocals.IPSFeature, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.Microgrid.png"), ThemeManager.Theme.Color), Action = NewMicrogridProtectionSystem });
                 Tiles.Add(new tileSelection { Title = SharedLocals.EkipUp + ' ' + SharedLocals.IPSGeneratorRelay, Subtitle = SharedLocals.IPSFeaturePlusAutoreclosing, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.LocalGenerator.png"), ThemeManager.Theme.Color), Action = NewGeneratorProtectionSystem });
@@ -160,7 +159,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             }
 
             if (PermissionManager.Ips.AllowIpsOnEkipUpPlus)
-                if ((_candidateInterfaceProtector == null && SelectedDeviceType == Constants.DeviceType.EKIPUPPLUS) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUpPlus))
+                if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP_PLUS) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUpPlus))
                 {
                     Tiles.Add(new tileSelection { Title = SharedLocals.EkipUpPlus + ' ' + SharedLocals.IPSMainFeederRelay, Subtitle = SharedLocals.IPSFeature, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.Microgrid.png"), ThemeManager.Theme.Color), Action = NewMicrogridProtectionSystem });
                     Tiles.Add(new tileSelection { Title = SharedLocals.EkipUpPlus + ' ' + SharedLocals.IPSGeneratorRelay, Subtitle = SharedLocals.IPSFeaturePlusAutoreclosing, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.LocalGenerator.png"), ThemeManager.Theme.Color), Action = NewGeneratorProtectionSystem });
@@ -230,12 +229,12 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     ipProvider = createEkipTouch();
                 }
             } 
-            else if (_selectedDeviceType == Constants.DeviceType.EKIPUPPLUS)
+            else if (_selectedDeviceType == DeviceFamily.EKIP_UP_PLUS)
             {
                 ipProvider = createEkipUpPlus();
             }
             else
-            if (_selectedDeviceType == Constants.DeviceType.EKIPUP)
+            if (_selectedDeviceType == DeviceFamily.EKIP_UP)
             {
                 ipProvider = createEkipUp();
             }
@@ -347,16 +346,16 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 SelectedInterfaceProtection = ip;
                 if (ip.ParentDevice is EkipUpPlus)
                 {
-                    SelectedDeviceType = Constants.DeviceType.EKIPUPPLUS;
+                    SelectedDeviceType = DeviceFamily.EKIP_UP_PLUS;
                 }
                 else
                 if (ip.ParentDevice is EkipUp)
                 {
-                    SelectedDeviceType = Constants.DeviceType.EKIPUP;
+                    SelectedDeviceType = DeviceFamily.EKIP_UP;
                 }
                 else
                 {
-                    SelectedDeviceType = Constants.DeviceType.EKIPTOUCH;
+                    SelectedDeviceType = DeviceFamily.EKIP_TOUCH;
                 }
                 
             }

@@ -97,7 +97,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         {
             // A placeholder EkipTouch protection gives the editors a model to bind to before
             // anything is selected.
-            var device = DeviceFactory.Build(Constants.DeviceType.EKIPTOUCH) as EkipTouch;
+            var device = DeviceFactory.Build(DeviceFamily.EKIP_TOUCH) as EkipTouch;
 
             _ipsSelection = new ipsSelectionViewModel { Id = "Selection" };
             _ipsTiles = new ipsTileViewModel { Id = "Tiles", InterfaceProtection = device.InterfaceProtection };
