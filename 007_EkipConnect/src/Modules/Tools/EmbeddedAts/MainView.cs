@@ -1,4 +1,3 @@
-using EkipConnect.ModuleAPI;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using EkipConnect.Helpers;
-using EkipConnect.Models.Interfaces;
 using EkipConnect.Models.Signalling;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

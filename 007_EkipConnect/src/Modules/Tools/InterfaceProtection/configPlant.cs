@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
-using EkipConnect.InterfaceProtector.Config.Plant;
 
 namespace EkipConnect.Modules.Tools.InterfaceProtection
 {

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using EkipConnect.Models;
-using EkipConnect.Modules.Basics;
-using EkipConnect.Calrito.Helpers;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -11,11 +9,8 @@ using DevExpress.Charts.Model;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using EkipConnect.Communication;
 using EkipConnect.Helpers;
-using EkipConnect.Modules.Production;
 using EkipConnect.Properties;
-using EkipConnect.Calrito.ViewModels.InterfaceProtection;
 using Newtonsoft.Json.Linq;
 
 namespace EkipConnect.Modules.Tools.InterfaceProtection

@@ -21,7 +21,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
             // 400 V gives 360–440 V.
             builder.Property(t => t.VoltageStabilityInterval)
 				.DisplayName("res:mgoVoltageThresholds")
-				.DisplayInfo("res:mgoVoltageThresholds", "res:mgoVoltageThresholds", "res:mgoVoltageThresholdsDescription", null, null)
+				.DisplayInfo("res:mgoVoltageThresholds", "res:mgoVoltageThresholdsDescription", null, null)
 				.MinInRange(0.7, 0.95, 0.01, "{0} Un")
 				.MaxInRange(1.05, 1.3, 0.01, "{0} Un")
 				.RenderWith(EditorType.RangeBar)
@@ -32,7 +32,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 			// Example: 0.95–1.05 fn at fn = 50 Hz gives 47.5–52.5 Hz.
 			builder.Property(t => t.FrequencyStabilityInterval)
 				.DisplayName("res:mgoFrequencyThresholds")
-				.DisplayInfo("res:mgoFrequencyThresholds", "res:mgoFrequencyThresholds", "res:mgoFrequencyThresholdsDescription", null, null)
+				.DisplayInfo("res:mgoFrequencyThresholds", "res:mgoFrequencyThresholdsDescription", null, null)
 				.MinInRange(0.9, 0.99, 0.01, "{0} fn")
 				.MaxInRange(1.01, 1.1, 0.01, "{0} fn")
 				.RenderWith(EditorType.RangeBar)
@@ -43,7 +43,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 			// so a changed key splits them into separate groups.
 			builder.Property(t => t.TsDelay)
 				.DisplayName("res:mgoTsDelay")
-				.DisplayInfo("res:mgoTsDelay", "res:mgoTsDelay", "res:mgoTsDelayDescription", null, null)
+				.DisplayInfo("res:mgoTsDelay", "res:mgoTsDelayDescription", null, null)
 				.InRange(0, 30, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)
@@ -52,7 +52,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 			// Upper limit here is 100 s, unlike the 30 s and 60 s delays.
 			builder.Property(t => t.TbsDelay)
 				.DisplayName("res:mgoTbsDelay")
-				.DisplayInfo("res:mgoTbsDelay", "res:mgoTbsDelay", "res:mgoTbsDelayDescription", null, null)
+				.DisplayInfo("res:mgoTbsDelay", "res:mgoTbsDelayDescription", null, null)
 				.InRange(0, 100, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)
@@ -60,7 +60,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 
 			builder.Property(t => t.TceDelay)
 				.DisplayName("res:mgoTceDelay")
-				.DisplayInfo("res:mgoTceDelay", "res:mgoTceDelay", "res:mgoTceDelayDescription", null, null)
+				.DisplayInfo("res:mgoTceDelay", "res:mgoTceDelayDescription", null, null)
 				.InRange(0, 60, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)
@@ -68,7 +68,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 
 			builder.Property(t => t.TcnDelay)
 				.DisplayName("res:mgoTcnDelay")
-				.DisplayInfo("res:mgoTcnDelay", "res:mgoTcnDelay", "res:mgoTcnDelayDescription", null, null)
+				.DisplayInfo("res:mgoTcnDelay", "res:mgoTcnDelayDescription", null, null)
 				.InRange(0, 60, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)
@@ -77,7 +77,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 			// Upper limit here is 100 s, the same as TbsDelay.
 			builder.Property(t => t.TgoffDelay)
 				.DisplayName("res:mgoTgoffDelay")
-				.DisplayInfo("res:mgoTgoffDelay", "res:mgoTgoffDelay", "res:mgoTgoffDelayDescription", null, null)
+				.DisplayInfo("res:mgoTgoffDelay", "res:mgoTgoffDelayDescription", null, null)
 				.InRange(0, 100, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)
@@ -85,7 +85,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
 
 			builder.Property(t => t.TlDelay)
 				.DisplayName("res:mgoTlDelay")
-				.DisplayInfo("res:mgoTlDelay", "res:mgoTlDelay", "res:mgoTlDelayDescription", null, null)
+				.DisplayInfo("res:mgoTlDelay", "res:mgoTlDelayDescription", null, null)
 				.InRange(0, 60, 1, "{0} s")
 				.RenderWith(EditorType.TrackBar)
 				.BindToEditor(null, null)

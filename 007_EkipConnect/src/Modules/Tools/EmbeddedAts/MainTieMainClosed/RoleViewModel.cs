@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using EkipConnect.Attributes;
-using EkipConnect.Frontend.Core.Enums;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.EmbeddedAts;
