@@ -1,0 +1,154 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using EkipConnect.Resources.Localization;
+
+namespace EkipConnect.Modules.Tools.InterfaceProtection
+{
+    /// <summary>
+    /// Tile editor page: a button for each visible tile, the commands of the edited protection,
+    /// and the configurator of the selected tile. Tiles without a panel of their own show their
+    /// page in a property grid.
+    /// </summary>
+    public class ipsTileView : ipsChildView
+    {
+        private readonly Label _titleLabel = new Label { Dock = DockStyle.Top, Height = 40 };
+        private readonly FlowLayoutPanel _tilesPanel = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 260, AutoScroll = true };
+        private readonly Panel _configuratorPanel = new Panel { Dock = DockStyle.Fill };
+        private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        private ipsTileViewModel _viewModel;
+
+        public ipsTileView()
+        {
+            Controls.Add(_configuratorPanel);
+            Controls.Add(_tilesPanel);
+            Controls.Add(_titleLabel);
+            Controls.Add(_commandsPanel);
+            addCommand(SharedLocals.Transfer, () => _viewModel.Transfer());
+            addCommand("Save", () => _viewModel.SaveProject());
+            addCommand(InterfaceProtectionLocals.Report, () => _viewModel.ShowReport());
+            addCommand(SharedLocals.RestoreDefaults, () => _viewModel.RestoreDefaults());
+            addCommand(SharedLocals.Disable, () => _viewModel.DisableInterfaceProtection());
+            addCommand(SharedLocals.Enable, () => _viewModel.EnableInterfaceProtection());
+        }
+
+        public ipsTileViewModel ViewModel
+        {
+            get => _viewModel;
+            set
+            {
+                if (_viewModel != value && _viewModel == null)
+                {
+                    _viewModel = value;
+                    _viewModel.PropertyChanged += viewModel_PropertyChanged;
+                    _viewModel.InterfaceProtectionChanged += (s, e) => initTiles();
+                    _viewModel.RoleChanged += (s, e) => initTiles();
+                    initTiles();
+                    showConfigurator();
+                }
+            }
+        }
+
+        private void viewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ipsEditingViewModel.ConfiguratorType) || e.PropertyName == nameof(ipsEditingViewModel.ConfiguratorVisible))
+                showConfigurator();
+        }
+
+        /// <summary>
+        /// Tile visibility and enablement follow the current protection, so the buttons are
+        /// rebuilt whenever the protection or the user's role changes.
+        /// </summary>
+        private void initTiles()
+        {
+            _titleLabel.Text = _viewModel.InterfaceProtection != null ? _viewModel.InterfaceProtectionDescription : string.Empty;
+            _tilesPanel.Controls.Clear();
+            if (_viewModel.InterfaceProtection == null)
+                return;
+
+            foreach (tileViewModel tile in _viewModel.Tiles)
+            {
+                if (!tile.Visible)
+                    continue;
+
+                var button = new Button
+                {
+                    Text = tile.Name,
+                    Image = tile.Image,
+                    ImageAlign = ContentAlignment.MiddleLeft,
+                    TextImageRelation = TextImageRelation.ImageBeforeText,
+                    Size = new Size(230, 56),
+                    Enabled = tile.Enabled
+                };
+                new ToolTip().SetToolTip(button, tile.Description);
+                button.Click += (s, e) => _viewModel.SelectedTile = tile;
+                _tilesPanel.Controls.Add(button);
+            }
+        }
+
+        private void showConfigurator()
+        {
+            foreach (Control control in _configuratorPanel.Controls)
+                control.Dispose();
+            _configuratorPanel.Controls.Clear();
+
+            if (!_viewModel.ConfiguratorVisible)
+                return;
+
+            Control configurator = createConfigurator(_viewModel.ConfiguratorType);
+            if (configurator != null)
+            {
+                configurator.Dock = DockStyle.Fill;
+                _configuratorPanel.Controls.Add(configurator);
+            }
+        }
+
+        private Control createConfigurator(configType type)
+        {
+            switch (type)
+            {
+                case configType.Voltage:
+                    var voltage = new configVoltage { ViewModel = _viewModel.Voltage };
+                    voltage.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return voltage;
+                case configType.Frequency:
+                    var frequency = new configFrequency { ViewModel = _viewModel.Frequency };
+                    frequency.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return frequency;
+                case configType.VoltageRestrained:
+                    return new configVoltageRestrained { ViewModel = _viewModel.VoltageRestrained };
+                case configType.Plant:
+                    var plant = new configPlant { ViewModel = _viewModel.Plant };
+                    plant.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return plant;
+                case configType.Test:
+                    var test = new configTest { ViewModel = _viewModel.Test };
+                    test.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return test;
+                case configType.InputsOutputs:
+                    return createGrid(_viewModel.Contacts);
+                case configType.ReclosingConfiguration:
+                    return createGrid(_viewModel.Reclosing);
+                case configType.SpecialParams:
+                    return createGrid(_viewModel.SpecialParams);
+                case configType._4KModule:
+                    return createGrid(_viewModel.InterfaceProtection);
+                default:
+                    return null;
+            }
+        }
+
+        private static Control createGrid(object page)
+        {
+            return new PropertyGrid { SelectedObject = page, ToolbarVisible = false };
+        }
+
+        private void addCommand(string text, Action action)
+        {
+            var button = new Button { Text = text, AutoSize = true };
+            button.Click += (s, e) => { if (_viewModel != null && _viewModel.InterfaceProtection != null) action(); };
+            _commandsPanel.Controls.Add(button);
+        }
+    }
+}
