@@ -234,7 +234,7 @@ namespace DevExpress.XtraDiagram
 		public DiagramAppearance Appearance { get; } = new DiagramAppearance();
 		public DevExpress.XtraEditors.IStyleController StyleController { get; set; }
 		public ToolTipController ToolTipController { get; set; }
-		public BorderStyle BorderStyle { get; set; }
+		public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
 		public float ZoomFactor { get { return zoom; } set { zoom = Math.Max(0.1f, Math.Min(8f, value)); Invalidate(); } }
 
 		public event EventHandler<DiagramSelectionChangedEventArgs> SelectionChanged;

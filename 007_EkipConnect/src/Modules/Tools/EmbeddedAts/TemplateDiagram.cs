@@ -1,5 +1,5 @@
 using System;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
 {
@@ -7,7 +7,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     /// Single-line diagram of a template: a click on a role's breaker raises RoleClick with the
     /// role key, a click on the template title raises TemplateClick.
     /// </summary>
-    public abstract class TemplateDiagram : UserControl
+    public abstract class TemplateDiagram : XtraUserControl
     {
         public event Action<string> RoleClick;
 

@@ -69,7 +69,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainTieMainClosed
             // 
             // diagramImage1
             // 
-            this.diagramImage1.Image = resources.GetObject("diagramImage1.Image");
+            this.diagramImage1.Image = (System.Drawing.Image)resources.GetObject("diagramImage1.Image");
             this.diagramImage1.Position = new DevExpress.Utils.PointFloat(24F, 169F);
             this.diagramImage1.Size = new System.Drawing.SizeF(1756.245F, 726.1014F);
             this.diagramImage1.StretchMode = DevExpress.Diagram.Core.StretchMode.Stretch;
