@@ -12,12 +12,15 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
         private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
         private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        private readonly Panel _diagramPanel = new Panel { Dock = DockStyle.Top, Height = 320 };
+        private TemplateDiagram _diagram;
         private EditViewModel _viewModel;
 
         public EditView()
         {
             Controls.Add(_settingsGrid);
             Controls.Add(_rolesPanel);
+            Controls.Add(_diagramPanel);
             Controls.Add(_titleLabel);
             Controls.Add(_commandsPanel);
             addCommand("Save as...", () => _viewModel.SaveAs());
@@ -45,11 +48,13 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
             _rolesPanel.Controls.Clear();
             _titleLabel.Text = _viewModel?.Template?.Name;
             _settingsGrid.SelectedObject = _viewModel?.TemplateViewModel;
+            initDiagram();
             if (_viewModel == null)
                 return;
 
             foreach (RoleAssociationViewModel association in _viewModel.RoleAssociations)
             {
+                association.AssociationChanged += (s, e) => _diagram?.RefreshDiagram();
                 var comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 240 };
                 fillBreakers(comboBox, association);
                 association.AvailableBreakersChanged += (s, e) => fillBreakers(comboBox, association);
@@ -58,6 +63,23 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 _rolesPanel.Controls.Add(new Label { Text = association.Role.Name, AutoSize = true });
                 _rolesPanel.Controls.Add(comboBox);
             }
+        }
+
+        /// <summary>
+        /// The single-line diagram of the template, rebuilt for each template and redrawn when a
+        /// role's breaker changes.
+        /// </summary>
+        private void initDiagram()
+        {
+            _diagram?.Dispose();
+            _diagram = _viewModel?.Template == null ? null : TemplateDiagramFactory.CreateDiagram(_viewModel.Template);
+            _diagramPanel.Controls.Clear();
+            if (_diagram == null)
+                return;
+
+            _diagram.Dock = DockStyle.Fill;
+            _diagramPanel.Controls.Add(_diagram);
+            _diagram.RefreshDiagram();
         }
 
         /// <summary>
