@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -17,6 +18,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         private readonly FlowLayoutPanel _tilesPanel = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 260, AutoScroll = true };
         private readonly Panel _configuratorPanel = new Panel { Dock = DockStyle.Fill };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        private readonly Dictionary<configType, Control> _configurators = new Dictionary<configType, Control>();
         private ipsTileViewModel _viewModel;
 
         public ipsTileView()
@@ -87,21 +89,27 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             }
         }
 
+        /// <summary>
+        /// Each configurator is created on first use and kept, like the panels of the diagram
+        /// editor, because the panels stay subscribed to their view models.
+        /// </summary>
         private void showConfigurator()
         {
-            foreach (Control control in _configuratorPanel.Controls)
-                control.Dispose();
             _configuratorPanel.Controls.Clear();
 
             if (!_viewModel.ConfiguratorVisible)
                 return;
 
-            Control configurator = createConfigurator(_viewModel.ConfiguratorType);
-            if (configurator != null)
+            configType type = _viewModel.ConfiguratorType;
+            if (!_configurators.TryGetValue(type, out Control configurator))
             {
+                configurator = createConfigurator(type);
+                if (configurator == null)
+                    return;
                 configurator.Dock = DockStyle.Fill;
-                _configuratorPanel.Controls.Add(configurator);
+                _configurators[type] = configurator;
             }
+            _configuratorPanel.Controls.Add(configurator);
         }
 
         private Control createConfigurator(configType type)
@@ -142,6 +150,16 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         private static Control createGrid(object page)
         {
             return new PropertyGrid { SelectedObject = page, ToolbarVisible = false };
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (var configurator in _configurators.Values)
+                    configurator.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void addCommand(string text, Action action)
