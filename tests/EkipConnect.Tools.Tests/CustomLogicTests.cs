@@ -66,7 +66,7 @@ namespace EkipConnect.Tools.Tests
             rule.Connections.Add(new Connection { BeginPin = delay.OutputPin, EndPin = q1.InputPins[0] });
             delay.Properties["On"].Value = 500;
 
-            ((Signal)di1).Alias = "Door";
+            ((EkipConnect.Models.CustomLogic.Signal)di1).Alias = "Door";
             var status = project.ProjectSettings.ProgrammableStatusSettings.Single();
             status.Trigger = "0x0001";
             status.DelayOn = 1.5;
