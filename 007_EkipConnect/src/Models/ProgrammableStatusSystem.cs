@@ -42,6 +42,9 @@ namespace EkipConnect.Models
         public ProgrammableStatusSystem()
         {
             ProgrammableStatus = new ProgrammableStatusCollection();
+            // The statuses the device holds, A to R without J and K, as its register map names them.
+            foreach (var name in "ABCDEFGHILMNOPQR")
+                ProgrammableStatus.Add(new ProgrammableStatus(name.ToString()));
         }
 
         public ProgrammableStatusCollection ProgrammableStatus { get; protected set; }
