@@ -46,6 +46,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string DeviceTypeNotPresentInFile {
+            get {
+                return ResourceManager.GetString("DeviceTypeNotPresentInFile", resourceCulture);
+            }
+        }
+        
         public static string DocDescription {
             get {
                 return ResourceManager.GetString("DocDescription", resourceCulture);
@@ -280,9 +286,21 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string SdCardDescription {
+            get {
+                return ResourceManager.GetString("SdCardDescription", resourceCulture);
+            }
+        }
+        
         public static string SettingsDescription {
             get {
                 return ResourceManager.GetString("SettingsDescription", resourceCulture);
+            }
+        }
+        
+        public static string SimulationDescription {
+            get {
+                return ResourceManager.GetString("SimulationDescription", resourceCulture);
             }
         }
         
@@ -295,6 +313,12 @@ namespace EkipConnect.Resources.Localization {
         public static string TargetDeviceNotConnected {
             get {
                 return ResourceManager.GetString("TargetDeviceNotConnected", resourceCulture);
+            }
+        }
+        
+        public static string TargetDeviceUndefined {
+            get {
+                return ResourceManager.GetString("TargetDeviceUndefined", resourceCulture);
             }
         }
         

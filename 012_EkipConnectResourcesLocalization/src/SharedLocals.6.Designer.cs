@@ -265,6 +265,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Harmonics {
+            get {
+                return ResourceManager.GetString("Harmonics", resourceCulture);
+            }
+        }
+        
         public static string HMI {
             get {
                 return ResourceManager.GetString("HMI", resourceCulture);
@@ -328,6 +334,12 @@ namespace EkipConnect.Resources.Localization {
         public static string INeTHD {
             get {
                 return ResourceManager.GetString("INeTHD", resourceCulture);
+            }
+        }
+        
+        public static string Info {
+            get {
+                return ResourceManager.GetString("Info", resourceCulture);
             }
         }
         
@@ -406,6 +418,12 @@ namespace EkipConnect.Resources.Localization {
         public static string InterfaceProtectionSystem {
             get {
                 return ResourceManager.GetString("InterfaceProtectionSystem", resourceCulture);
+            }
+        }
+        
+        public static string Internet {
+            get {
+                return ResourceManager.GetString("Internet", resourceCulture);
             }
         }
         
@@ -715,6 +733,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string NoInfo {
+            get {
+                return ResourceManager.GetString("NoInfo", resourceCulture);
+            }
+        }
+        
         public static string NoItemsToExport {
             get {
                 return ResourceManager.GetString("NoItemsToExport", resourceCulture);
@@ -790,6 +814,12 @@ namespace EkipConnect.Resources.Localization {
         public static string NotPresent {
             get {
                 return ResourceManager.GetString("NotPresent", resourceCulture);
+            }
+        }
+        
+        public static string NoTrips {
+            get {
+                return ResourceManager.GetString("NoTrips", resourceCulture);
             }
         }
         
@@ -1006,6 +1036,12 @@ namespace EkipConnect.Resources.Localization {
         public static string ParserErrorCode {
             get {
                 return ResourceManager.GetString("ParserErrorCode", resourceCulture);
+            }
+        }
+        
+        public static string Password {
+            get {
+                return ResourceManager.GetString("Password", resourceCulture);
             }
         }
         
@@ -1366,6 +1402,12 @@ namespace EkipConnect.Resources.Localization {
         public static string SamrtVisionCompleteActivation {
             get {
                 return ResourceManager.GetString("SamrtVisionCompleteActivation", resourceCulture);
+            }
+        }
+        
+        public static string Save {
+            get {
+                return ResourceManager.GetString("Save", resourceCulture);
             }
         }
         

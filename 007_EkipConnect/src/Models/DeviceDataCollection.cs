@@ -14,11 +14,15 @@ namespace EkipConnect.Models
     public class PageCollection : DeviceDataCollection<Page>
     {
         public Page GetPageByName(string name) => this.FirstOrDefault(x => x.Name == name);
+
+        public Page GetPageById(string id) => this[id];
     }
 
     public class VariableGroupCollection : DeviceDataCollection<VariableGroup>
     {
         public VariableGroup GetVariableGroupByName(string name) => this.FirstOrDefault(x => x.Name == name);
+
+        public VariableGroup GetVariableGroupById(string id) => this[id];
     }
 
     public class VariableCollection : DeviceDataCollection<Variable>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
+using EkipConnect.Services.Communication;
 
 namespace EkipConnect.Models
 {
@@ -9,9 +10,9 @@ namespace EkipConnect.Models
     /// when nothing matches. The reads and writes go through the owning ModbusMap and report
     /// whether the communication succeeded.
     /// </summary>
-    public abstract class Page : DeviceData
+    public class Page : DeviceData
     {
-        protected Page()
+        public Page()
         {
             VariableGroups = new VariableGroupCollection();
             ActionGroups = new ActionGroupCollection();
@@ -36,15 +37,17 @@ namespace EkipConnect.Models
 
         public Variable FindVariableById(string id) => Variables.FirstOrDefault(x => x.Id == id);
 
+        public ActionGroup FindActionGroupById(string id) => ActionGroups.FirstOrDefault(x => x.Id == id);
+
         public Action FindActionById(string id) => ActionGroups.SelectMany(x => x.Actions).FirstOrDefault(x => x.Id == id);
 
         public Action FindActionByName(string name) => ActionGroups.SelectMany(x => x.Actions).FirstOrDefault(x => x.Name == name);
 
         public Rule FindRuleById(string id) => RuleGroups.SelectMany(x => x.Rules).FirstOrDefault(x => x.Id == id);
 
-        public IEnumerable<Variable> GetVariablesWithWriteAction() => Variables.Where(x => x.WriteAction != null);
+        public IEnumerable<Variable> GetVariablesWithWriteAction(bool onlyWritable = false) => Variables.Where(x => x.WriteAction != null && (!onlyWritable || x.MapItem.Access != AccessType.ReadOnly));
 
-        public IEnumerable<Variable> GetVariablesWithoutWriteAction() => Variables.Where(x => x.WriteAction == null);
+        public IEnumerable<Variable> GetVariablesWithoutWriteAction(bool onlyWritable = false) => Variables.Where(x => x.WriteAction == null && (!onlyWritable || x.MapItem.Access != AccessType.ReadOnly));
 
         #endregion
 

@@ -73,6 +73,11 @@ namespace EkipConnect.Models.CustomLogic
 
         public string Id { get; }
 
+        /// <summary>
+        /// The name of the programmable status signal the setting belongs to.
+        /// </summary>
+        public string Name => RelatedSignal.Name;
+
         public string Trigger
         {
             get => _trigger;
@@ -170,7 +175,13 @@ namespace EkipConnect.Models.CustomLogic
         }
     }
 
-    public class ProgrammableStatusSettingsCollection : BindingList<ProgrammableStatusSetting> { }
+    public class ProgrammableStatusSettingsCollection : BindingList<ProgrammableStatusSetting>
+    {
+        /// <summary>
+        /// The setting of the programmable status with this id, or null.
+        /// </summary>
+        public ProgrammableStatusSetting this[string id] => this.FirstOrDefault(x => x.Id == id);
+    }
     public class PhysicalOutputSettingsCollection : BindingList<PhysicalOutputSetting> { }
     public class PhysicalInputSettingsCollection : BindingList<PhysicalInputSetting> { }
 
