@@ -197,11 +197,11 @@ namespace DevExpress.XtraBars.Docking2010
             var text = button.UseCaption ? button.Caption : null;
             var textSize = string.IsNullOrEmpty(text) ? Size.Empty : TextRenderer.MeasureText(text, fontFor(AppearanceButton.Normal));
             var imageSize = image?.Size ?? Size.Empty;
-            if (imageSize.IsEmpty && textSize.IsEmpty) return new Size(32, 32);
+            // A button is never smaller than a 32 x 32 glyph, so an image-only button can be hit.
             if (besideText(button))
-                return new Size(imageSize.Width + textSize.Width + (imageSize.IsEmpty || textSize.IsEmpty ? 0 : 4) + 8,
-                    Math.Max(imageSize.Height, textSize.Height) + 8);
-            return new Size(Math.Max(imageSize.Width, textSize.Width) + 8, imageSize.Height + textSize.Height + 8);
+                return new Size(Math.Max(32, imageSize.Width + textSize.Width + (imageSize.IsEmpty || textSize.IsEmpty ? 0 : 4) + 8),
+                    Math.Max(32, Math.Max(imageSize.Height, textSize.Height) + 8));
+            return new Size(Math.Max(32, Math.Max(imageSize.Width, textSize.Width) + 8), Math.Max(32, imageSize.Height + textSize.Height + 8));
         }
 
         static bool besideText(WindowsUIButton button)

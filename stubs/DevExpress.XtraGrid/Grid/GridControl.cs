@@ -37,7 +37,20 @@ namespace DevExpress.XtraGrid
 		public object DataSource
 		{
 			get { return dataSource; }
-			set { dataSource = value; RefreshDataSource(); }
+			set
+			{
+				// A binding list's changes show at once, as rows are added or removed.
+				if (dataSource is IBindingList oldList) oldList.ListChanged -= dataSourceListChanged;
+				dataSource = value;
+				if (dataSource is IBindingList newList) newList.ListChanged += dataSourceListChanged;
+				RefreshDataSource();
+			}
+		}
+
+		void dataSourceListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (!InvokeRequired) RefreshDataSource();
+			else if (IsHandleCreated) BeginInvoke(new Action(RefreshDataSource));
 		}
 
 		public string DataMember { get; set; } = "";
