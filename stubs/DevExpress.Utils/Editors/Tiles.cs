@@ -63,7 +63,10 @@ namespace DevExpress.XtraEditors
 	/// <summary>A text or image shown inside a tile.</summary>
 	public class TileItemElement
 	{
-		public string Text { get; set; } = "";
+		string text = "";
+		internal TileItem Item;
+		/// <summary>A new text repaints the tile control that shows it.</summary>
+		public string Text { get { return text; } set { text = value; Item?.Control?.Invalidate(); } }
 		public TileItemElementImageOptions ImageOptions { get; } = new TileItemElementImageOptions();
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
@@ -80,7 +83,9 @@ namespace DevExpress.XtraEditors
 
 	public class TileItemElementCollection : System.Collections.ObjectModel.Collection<TileItemElement>
 	{
+		internal TileItem Item;
 		public void AddRange(TileItemElement[] elements) { foreach (var e in elements) Add(e); }
+		protected override void InsertItem(int index, TileItemElement item) { item.Item = Item; base.InsertItem(index, item); }
 	}
 
 	public class TileItemEventArgs : EventArgs
@@ -95,7 +100,7 @@ namespace DevExpress.XtraEditors
 	public class TileItem : Component
 	{
 		bool isChecked, visible = true;
-		public TileItem() { }
+		public TileItem() { Elements.Item = this; }
 		public int Id { get; set; }
 		public string Name { get; set; }
 		public object Tag { get; set; }

@@ -173,11 +173,26 @@ namespace DevExpress.Utils
 			Visible = true;
 			BringToFront();
 			IsPopupOpen = true;
+			if (Options.CloseOnOuterClick && outerClick == null) Application.AddMessageFilter(outerClick = new OuterClickFilter(this));
 			Shown?.Invoke(this, new FlyoutPanelEventArgs());
+		}
+		OuterClickFilter outerClick;
+		/// <summary>Hides the panel when a mouse button goes down outside it.</summary>
+		class OuterClickFilter : IMessageFilter
+		{
+			readonly FlyoutPanel panel;
+			public OuterClickFilter(FlyoutPanel panel) { this.panel = panel; }
+			public bool PreFilterMessage(ref Message m)
+			{
+				if ((m.Msg == 0x201 || m.Msg == 0x204) && panel.Visible && !panel.RectangleToScreen(panel.ClientRectangle).Contains(MousePosition))
+					panel.BeginInvoke((Action)panel.HidePopup);
+				return false;
+			}
 		}
 		public void HidePopup() { HidePopup(false); }
 		public void HidePopup(bool immediate)
 		{
+			if (outerClick != null) { Application.RemoveMessageFilter(outerClick); outerClick = null; }
 			if (!IsPopupOpen && !Visible) return;
 			Visible = false;
 			IsPopupOpen = false;

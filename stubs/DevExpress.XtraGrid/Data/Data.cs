@@ -79,6 +79,9 @@ namespace DevExpress.Data.Helpers
 			var row = RowObject(index);
 			var pd = Find(field);
 			if (row == null || pd == null) return null;
+			// Rows of a list of several subclasses are read through their own type's property.
+			if (!(row is DataRowView) && !pd.ComponentType.IsInstanceOfType(row)) pd = TypeDescriptor.GetProperties(row).Find(field, true);
+			if (pd == null) return null;
 			var value = pd.GetValue(row);
 			return value is DBNull ? null : value;
 		}

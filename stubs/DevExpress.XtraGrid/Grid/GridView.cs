@@ -345,9 +345,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 				var args = new RowCellCustomDrawEventArgs(cache, cell, appearance, handle, column, value, text);
 				CustomDrawCell?.Invoke(this, args);
 				if (args.Handled) continue;
+				// An image value, or the image of an image combo box item, is drawn at the left of the cell, fitted to its height.
+				var textCell = Rectangle.Inflate(cell, -4, 0);
+				var img = value as Image ?? (item is RepositoryItemImageComboBox ic ? ImageCollection.GetImageListImage(ic.SmallImages, ic.Items.GetItem(value)?.ImageIndex ?? -1) : null);
+				if (img != null)
+				{
+					int h = Math.Min(img.Height, cell.Height - 4), w = img.Height == 0 ? 0 : img.Width * h / img.Height;
+					g.DrawImage(img, textCell.X, cell.Y + (cell.Height - h) / 2, w, h);
+					if (value is Image) continue;
+					textCell.X += w + 4; textCell.Width -= w + 4;
+				}
 				using (var fb = new SolidBrush(ForeColor(appearance, SystemColors.WindowText)))
 				using (var sf = appearance.GetStringFormat())
-					g.DrawString(args.DisplayText ?? "", appearance.Font, fb, Rectangle.Inflate(cell, -4, 0), sf);
+					g.DrawString(args.DisplayText ?? "", appearance.Font, fb, textCell, sf);
 				if (OptionsView.ShowVerticalLines != DefaultBoolean.False)
 					g.DrawLine(SystemPens.ControlLight, cell.Right - 1, cell.Top, cell.Right - 1, cell.Bottom);
 			}
