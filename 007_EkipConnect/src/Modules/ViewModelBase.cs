@@ -1,4 +1,5 @@
 using System;
+using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules;
@@ -13,6 +14,8 @@ public abstract class ViewModelBase : NotifyPropertyChangedBase, IDisposable
         Children = new ViewModelBaseCollection(this);
     }
 
+    // The layout builder and data binder walk down the view models only.
+    [Display(GenerateControl = "false")]
     public ViewModelBase ParentViewModel { get; set; }
 
     public event EventHandler IsValidChanged;
