@@ -77,7 +77,7 @@ namespace DevExpress.XtraLayout
 
 		public LayoutControl()
 		{
-			SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+			SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint, true);
 			LookAndFeel = new UserLookAndFeel(this);
 			Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
 			HiddenItems = new HiddenItemsCollection(this);
