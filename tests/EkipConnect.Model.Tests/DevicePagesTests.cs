@@ -1,0 +1,72 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using EkipConnect.Models;
+using EkipConnect.Modules;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// The pages of an Ekip Touch (type 132) built by the device factory from its shipped
+    /// descriptor, talking Modbus TCP to a listener on this machine, as the main area builds them.
+    /// </summary>
+    public class DevicePagesTests
+    {
+        private static Emax2 ekipTouch(TestModbusSlave slave)
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            // The poll loop hands its results to the program's UI context.
+            Program.UiContext = Program.UiContext ?? new SynchronizationContext();
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
+            var device = Assert.IsAssignableFrom<Emax2>(DeviceFactory.Create(132, protocol));
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml")));
+            device.BindModbusMap();
+            device.Present = true;
+            return device;
+        }
+
+        private static void setFloat(TestModbusSlave slave, int address, float value)
+        {
+            var bits = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
+            slave.Holding[address] = (short)(bits >> 16);
+            slave.Holding[address + 1] = (short)bits;
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+                Thread.Sleep(100);
+            return condition();
+        }
+
+        [Fact]
+        public void Dashboard_PolledCurrentsFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                setFloat(slave, 8438, 125.5f);
+                var dashboard = Assert.IsType<DashboardViewModelEmax2>(DashboardViewModelFactory.CreateViewModel(device));
+                dashboard.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var il1 = device.MeasureCollection[nameof(device.MeasureCollection.IL1)];
+                    Assert.True(waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
+                    setFloat(slave, 8438, 310f);
+                    Assert.True(waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+    }
+}
