@@ -52,6 +52,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             enabledCheck.DataBindings.Add(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled), false, DataSourceUpdateMode.OnPropertyChanged);
             commandsPanel.Controls.Add(enabledCheck);
 
+            addCommand("<", () => viewModel.NavigateTo("Selection"));
             addCommand("+", viewModel.AddLoad);
             addCommand("-", () => viewModel.RemoveLoad(viewModel.SelectedLoad));
             addCommand("...", () => viewModel.ShowLoadSettings(viewModel.SelectedLoad));
