@@ -93,7 +93,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
 
             // DataSourceUpdateMode.Never makes the binding one-way: the view model drives which
             // child is shown, and the view never writes the index back.
-            DataBindings.Add(new Binding("SelectedChildIndex", _viewModel, "SelectedChildIndex", false, DataSourceUpdateMode.Never));
+            DataBinder.SetBinding(this, "SelectedChildIndex", _viewModel, "SelectedChildIndex", BindingType.OneWay);
         }
 
         private void loadChildView(int index)

@@ -49,7 +49,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 viewModel.SelectedLoad = loadsGrid.CurrentRow?.DataBoundItem as LoadControl.LoadViewModel;
 
             var enabledCheck = new CheckBox { Text = SharedLocals.Enabled, AutoSize = true };
-            enabledCheck.DataBindings.Add(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled), false, DataSourceUpdateMode.OnPropertyChanged);
+            enabledCheck.SetBinding(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled));
             commandsPanel.Controls.Add(enabledCheck);
 
             addCommand("<", () => viewModel.NavigateTo("Selection"));
@@ -59,11 +59,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             addCommand(SharedLocals.SaveReport, viewModel.ShowReport);
             addCommand("Save", viewModel.SaveProject);
             var transferButton = addCommand(SharedLocals.Transfer, async () => await viewModel.Transfer());
-            transferButton.DataBindings.Add(nameof(Button.Enabled), viewModel, nameof(viewModel.TransferEnabled), false, DataSourceUpdateMode.Never);
+            transferButton.SetBinding(nameof(Button.Enabled), viewModel, nameof(viewModel.TransferEnabled), BindingType.OneWay);
 
             configurator.Dock = DockStyle.Right;
             configurator.Width = 420;
-            configurator.DataBindings.Add(nameof(Visible), viewModel, nameof(viewModel.ConfiguratorVisible), false, DataSourceUpdateMode.Never);
+            configurator.SetBinding(nameof(Visible), viewModel, nameof(viewModel.ConfiguratorVisible), BindingType.OneWay);
             Controls.Add(configurator);
         }
     }
