@@ -79,7 +79,11 @@ namespace EkipConnect.Modules.Tools.Reports
             _displayCommands.Controls.Add(_captionLabel);
             display.DocumentChanged += (s, e) => showDocument(display);
 
-            DataBindings.Add(nameof(SelectedIndex), _viewModel, nameof(_viewModel.SelectedIndex), false, DataSourceUpdateMode.Never);
+            _viewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(reportsViewModel.SelectedIndex))
+                    SelectedIndex = _viewModel.SelectedIndex;
+            };
             SelectedIndex = _viewModel.SelectedIndex;
         }
 
