@@ -115,11 +115,12 @@ namespace EkipConnect.Modules
             {
                 Settings.Default.Upgrade();
                 Settings.Default.Reload();
+                // Under Mono a Save stores the settings never set as empty values, which the next
+                // start reads back in place of their defaults: every value is set before it.
+                forceSettingValues();
                 Settings.Default.NeedUpgrade = false;
                 Settings.Default.Save();
             }
-            // Under Mono a Save stores the settings never set as empty values, which the next
-            // start reads back in place of their defaults.
             forceSettingValues();
         }
 
