@@ -9,7 +9,7 @@ namespace EkipConnect.Modules
     /// The content of the right pane: a caption, a close label that raises CloseClick, and the
     /// control DialogService shows below them.
     /// </summary>
-    public class RightPaneContainer : XtraUserControl
+    public class RightPaneContainer : ThemedControl
     {
         /// <summary>
         /// As DialogService.RIGHT_PANE_PADDING.
@@ -56,6 +56,16 @@ namespace EkipConnect.Modules
                     panelContent.Controls.Add(_control);
                 }
             }
+        }
+
+        /// <summary>
+        /// The shown control draws on the theme's background, in the theme's text colour, under the
+        /// dark header.
+        /// </summary>
+        protected override void ApplyTheme(Theme theme)
+        {
+            panelContent.BackColor = theme.SkinBackColor2;
+            panelContent.ForeColor = theme.SkinForeColor;
         }
 
         private void InitializeComponent()
