@@ -154,7 +154,7 @@ namespace EkipConnect.Modules
             var reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Internet Explorer");
             // The registry value is read with the invariant culture so the text is not affected by
             // the user's locale.
-            var version = Convert.ToString(reg.GetValue("svcVersion"), CultureInfo.InvariantCulture);
+            var version = Convert.ToString(reg?.GetValue("svcVersion"), CultureInfo.InvariantCulture);
             if (version == null)
                 return false;
 
