@@ -169,7 +169,8 @@ namespace DevExpress.Utils
 				case PopupToolWindowAnchor.TopRight: p = new Point(o.Right - Width, o.Y); break;
 				default: p = new Point(o.X + (o.Width - Width) / 2, o.Y); break;
 			}
-			Location = new Point(p.X + Options.HorzIndent, p.Y + Options.VertIndent);
+			// The panel is a child of the form here, not a window of its own: it stays inside the form.
+			Location = new Point(Math.Max(0, p.X + Options.HorzIndent), Math.Max(0, p.Y + Options.VertIndent));
 			Visible = true;
 			BringToFront();
 			IsPopupOpen = true;
@@ -306,20 +307,48 @@ namespace DevExpress.Utils.VisualEffects
 	public enum BadgePaintStyle { Default, Critical, Information, Question, Success, Warning }
 	public class BadgeProperties
 	{
-		public string Text { get; set; }
+		string text;
+		bool visible = true;
+		internal event EventHandler Changed;
+		public string Text { get { return text; } set { text = value; Changed?.Invoke(this, EventArgs.Empty); } }
 		public BadgePaintStyle PaintStyle { get; set; }
 		public ContentAlignment Location { get; set; } = ContentAlignment.TopRight;
 		public Padding TextMargin { get; set; }
 		public Point Offset { get; set; }
-		public bool Visible { get; set; } = true;
+		public bool Visible { get { return visible; } set { visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
 	}
+	/// <summary>A round mark with a short text, drawn over its target element at Location moved by Offset.</summary>
 	public class Badge
 	{
-		public Badge() { }
+		Control target;
+		public Badge() { Properties.Changed += (s, e) => target?.Invalidate(); }
 		public BadgeProperties Properties { get; } = new BadgeProperties();
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public Control TargetElement { get; set; }
+		public Control TargetElement
+		{
+			get { return target; }
+			set { if (target != null) target.Paint -= paint; target = value; if (target != null) { target.Paint += paint; target.Invalidate(); } }
+		}
 		public bool Visible { get { return Properties.Visible; } set { Properties.Visible = value; } }
+
+		void paint(object sender, PaintEventArgs e)
+		{
+			if (!Visible || string.IsNullOrEmpty(Properties.Text)) return;
+			var font = Appearance.Options.UseFont ? Appearance.Font : target.Font;
+			var size = TextRenderer.MeasureText(Properties.Text, font);
+			int d = Math.Max(size.Height, size.Width) + 2;
+			var r = target.ClientRectangle;
+			int v = (int)Properties.Location;
+			int x = (v & 0x444) != 0 ? r.Right : (v & 0x222) != 0 ? r.X + r.Width / 2 : r.X;
+			int y = (v & 0x700) != 0 ? r.Bottom : (v & 0x70) != 0 ? r.Y + r.Height / 2 : r.Y;
+			var bounds = new Rectangle(x + Properties.Offset.X - d / 2, y + Properties.Offset.Y - d / 2, d, d);
+			var color = Properties.PaintStyle == BadgePaintStyle.Critical ? Color.FromArgb(232, 17, 35)
+				: Properties.PaintStyle == BadgePaintStyle.Warning ? Color.FromArgb(255, 140, 0)
+				: Properties.PaintStyle == BadgePaintStyle.Success ? Color.FromArgb(16, 124, 16) : Color.FromArgb(0, 120, 215);
+			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+			using (var b = new SolidBrush(color)) e.Graphics.FillEllipse(b, bounds);
+			TextRenderer.DrawText(e.Graphics, Properties.Text, font, bounds, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+		}
 	}
 	public class AdornerUIManager : Component, ISupportInitialize
 	{
