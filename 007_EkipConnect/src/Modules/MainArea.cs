@@ -171,7 +171,7 @@ namespace EkipConnect.Modules
             _rightBarButton = new WindowsUIButton() { Caption = "Right Bar", Image = ImageHelper.GetImageFromResources("MainArea.Ellipsis.png"), UseCaption = false, SuperTip = rightBarSuperTip };
 
             // This array defines which buttons survive clearModuleButtons.
-            _fixedButtons = new[] { _ideaTankButton, _userButton, _notificationButton, _rightBarButton };
+            _fixedButtons = new[] { _ideaTankButton, _userButton, _notificationButton, _helpButton, _rightBarButton };
             windowsUIButtonPanel1.Buttons.AddRange(_fixedButtons);
         }
 
@@ -246,6 +246,8 @@ namespace EkipConnect.Modules
             _userButton.Click += (s, e) => _viewModel.ShowAccount();
             _notificationButton.Click += (s, e) => _viewModel.ShowNotifications();
             _rightBarButton.Click += (s, e) => _viewModel.ShowOptions();
+            // The help button opens the help page, the online manual.
+            _helpButton.Click += (s, e) => _viewModel.ModuleName = "Help";
 
             // The current module is loaded first, and later changes arrive through
             // ModuleNameChanged.
@@ -401,7 +403,7 @@ namespace EkipConnect.Modules
 
                 // Each button is inserted at the front, so module buttons sit before the fixed
                 // ones and in reverse list order. For example, Buttons [A, B] gives the panel [B,
-                // A, Idea Tank, user, notification, options].
+                // A, Idea Tank, user, notification, help, options].
                 windowsUIButtonPanel1.Buttons.Insert(0, moduleButton);
             }
         }

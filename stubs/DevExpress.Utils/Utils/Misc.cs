@@ -171,6 +171,7 @@ namespace DevExpress.Utils
 			}
 			// The panel is a child of the form here, not a window of its own: it stays inside the form.
 			Location = new Point(Math.Max(0, p.X + Options.HorzIndent), Math.Max(0, p.Y + Options.VertIndent));
+			if (Bottom > form.ClientSize.Height && Top < form.ClientSize.Height) Height = form.ClientSize.Height - Top;
 			Visible = true;
 			BringToFront();
 			IsPopupOpen = true;
