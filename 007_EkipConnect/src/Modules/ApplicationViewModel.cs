@@ -43,6 +43,8 @@ namespace EkipConnect.Modules
             // must exist before events and messages are subscribed to them.
             initSettings();
             restoreFromProgramData();
+            // After the restore's Reload, which drops values set before it.
+            forceSettingValues();
             createChildrenViewModels();
             subscribeToEvents();
             subscribeToMessages();
@@ -116,12 +118,11 @@ namespace EkipConnect.Modules
                 Settings.Default.Upgrade();
                 Settings.Default.Reload();
                 // Under Mono a Save stores the settings never set as empty values, which the next
-                // start reads back in place of their defaults: every value is set before it.
+                // start reads back in place of their defaults.
                 forceSettingValues();
                 Settings.Default.NeedUpgrade = false;
                 Settings.Default.Save();
             }
-            forceSettingValues();
         }
 
         /// <summary>
