@@ -263,6 +263,12 @@ namespace EkipConnect.Modules
             var binding = new Binding(controlPropertyName, model, modelPropertyName, true,
                                       bindingType == BindingType.OneWay ? DataSourceUpdateMode.Never : updateMode);
 
+            // A null view value reaches a reference-typed model property as null, as on .NET; Mono
+            // would hand it on as DBNull, which the property setter refuses.
+            var modelProperty = TypeDescriptor.GetProperties(model)[modelPropertyName];
+            if (modelProperty != null && !modelProperty.PropertyType.IsValueType)
+                binding.DataSourceNullValue = null;
+
             if (model2ViewConverter != null)
                 binding.Format += (s, e) => { e.Value = model2ViewConverter(e.Value); };
 

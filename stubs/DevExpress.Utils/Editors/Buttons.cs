@@ -50,7 +50,8 @@ namespace DevExpress.XtraEditors
 		public Color LineColor { get; set; }
 		public bool ShowLineShadow { get; set; }
 		public override bool AutoSize { get { return autoSizeMode != LabelAutoSizeMode.None && base.AutoSize; } set { base.AutoSize = value; AdjustSize(); } }
-		public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AdjustSize(); } }
+		// None turns the control's own auto-size off too, so a docked label keeps the size it is given.
+		public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; base.AutoSize = value != LabelAutoSizeMode.None; AdjustSize(); } }
 		public override string Text { get { return base.Text; } set { base.Text = value; AdjustSize(); Invalidate(); } }
 		public event EventHandler<HyperlinkClickEventArgs> HyperlinkClick;
 		protected void RaiseHyperlinkClick(HyperlinkClickEventArgs e) { HyperlinkClick?.Invoke(this, e); }

@@ -173,11 +173,29 @@ namespace DevExpress.Utils
 			Visible = true;
 			BringToFront();
 			IsPopupOpen = true;
+			if (Options.CloseOnOuterClick && outerClick == null) { outerClick = new OuterClickFilter(this); Application.AddMessageFilter(outerClick); }
 			Shown?.Invoke(this, new FlyoutPanelEventArgs());
+		}
+		OuterClickFilter outerClick;
+		/// <summary>Hides the panel when a mouse button goes down on its form outside it (drop-downs and dialogs are other forms).</summary>
+		class OuterClickFilter : IMessageFilter
+		{
+			readonly FlyoutPanel panel;
+			public OuterClickFilter(FlyoutPanel panel) { this.panel = panel; }
+			public bool PreFilterMessage(ref Message m)
+			{
+				const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
+				if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN || !panel.IsPopupOpen) return false;
+				var target = Control.FromHandle(m.HWnd);
+				if (target != null && target != panel && !panel.Contains(target) && target.FindForm() == panel.FindForm())
+					panel.HidePopup(true);
+				return false;
+			}
 		}
 		public void HidePopup() { HidePopup(false); }
 		public void HidePopup(bool immediate)
 		{
+			if (outerClick != null) { Application.RemoveMessageFilter(outerClick); outerClick = null; }
 			if (!IsPopupOpen && !Visible) return;
 			Visible = false;
 			IsPopupOpen = false;
