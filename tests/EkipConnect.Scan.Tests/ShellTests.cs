@@ -12,13 +12,14 @@ namespace EkipConnect.Tests
 	public class ShellTests
 	{
 		/// <summary>
-		/// The main window, made as Program.Main makes it, opens on the Scan page.
+		/// The main window, made as Program.Main makes it, opens on the Scan page under its caption.
 		/// </summary>
 		[Fact]
 		public void MainFormOpensOnTheScanPage()
 		{
 			Exception failure = null;
 			Type shownModule = null;
+			string caption = null;
 			var thread = new Thread(() =>
 			{
 				try
@@ -30,6 +31,7 @@ namespace EkipConnect.Tests
 						form.Show();
 						Application.DoEvents();
 						shownModule = descendants(form).OfType<ModuleBase>().Single(x => x.Parent != null).GetType();
+						caption = descendants(form).OfType<MainArea>().Single().Caption;
 						form.Close();
 					}
 				}
@@ -44,6 +46,8 @@ namespace EkipConnect.Tests
 
 			Assert.Null(failure);
 			Assert.Equal(typeof(ScanView), shownModule);
+			// The top bar shows the module's own caption.
+			Assert.Equal("Scan", caption);
 		}
 
 		private static IEnumerable<Control> descendants(Control control)
