@@ -265,7 +265,7 @@ namespace EkipConnect.Modules
 
             // A null view value reaches a reference-typed model property as null, as on .NET; Mono
             // would hand it on as DBNull, which the property setter refuses.
-            var modelProperty = TypeDescriptor.GetProperties(model)[modelPropertyName];
+            var modelProperty = model == null ? null : TypeDescriptor.GetProperties(model)[modelPropertyName];
             if (modelProperty != null && !modelProperty.PropertyType.IsValueType)
                 binding.DataSourceNullValue = null;
 
