@@ -175,19 +175,22 @@ namespace DevExpress.Utils
 			Visible = true;
 			BringToFront();
 			IsPopupOpen = true;
-			if (Options.CloseOnOuterClick && outerClick == null) Application.AddMessageFilter(outerClick = new OuterClickFilter(this));
+			if (Options.CloseOnOuterClick && outerClick == null) { outerClick = new OuterClickFilter(this); Application.AddMessageFilter(outerClick); }
 			Shown?.Invoke(this, new FlyoutPanelEventArgs());
 		}
 		OuterClickFilter outerClick;
-		/// <summary>Hides the panel when a mouse button goes down outside it.</summary>
+		/// <summary>Hides the panel when a mouse button goes down on its form outside it (drop-downs and dialogs are other forms).</summary>
 		class OuterClickFilter : IMessageFilter
 		{
 			readonly FlyoutPanel panel;
 			public OuterClickFilter(FlyoutPanel panel) { this.panel = panel; }
 			public bool PreFilterMessage(ref Message m)
 			{
-				if ((m.Msg == 0x201 || m.Msg == 0x204) && panel.Visible && !panel.RectangleToScreen(panel.ClientRectangle).Contains(MousePosition))
-					panel.BeginInvoke((Action)panel.HidePopup);
+				const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
+				if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN || !panel.IsPopupOpen) return false;
+				var target = Control.FromHandle(m.HWnd);
+				if (target != null && target != panel && !panel.Contains(target) && target.FindForm() == panel.FindForm())
+					panel.HidePopup(true);
 				return false;
 			}
 		}
