@@ -279,6 +279,11 @@ namespace EkipConnect.Modules
         /// </summary>
         private static void followModel(Binding binding, object model, string modelPropertyName)
         {
+            // A null from the control reaches a reference-type model property as null, as on .NET;
+            // Mono passes DBNull, which the property setter refuses.
+            var type = model == null ? null : TypeDescriptor.GetProperties(model)[modelPropertyName]?.PropertyType;
+            if (type != null && !type.IsValueType)
+                binding.DataSourceNullValue = null;
             if (model is INotifyPropertyChanged notifying)
                 notifying.PropertyChanged += (s, e) =>
                 {
