@@ -77,6 +77,10 @@ namespace EkipConnect.Modules.Options
             txtRangeLast.Text = range.Length > 1 ? range[1].Trim() : string.Empty;
             txtSlaveIds.Text = Settings.Default.ScanTcpSlaveAddressCollection;
             spinTimeout.Value = Settings.Default.TcpTimeout;
+            // A check box loaded unchanged raises no CheckedChanged, so its fields follow it here.
+            cmbNetworkInterface.Enabled = chkGratuitousArp.Checked;
+            txtAddresses.Enabled = chkUseAddresses.Checked;
+            txtRangeFirst.Enabled = txtRangeLast.Enabled = chkUseRange.Checked;
         }
 
         public override void SaveOptions()
