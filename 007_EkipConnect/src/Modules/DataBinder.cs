@@ -287,7 +287,13 @@ namespace EkipConnect.Modules
             if (model is INotifyPropertyChanged notifying)
                 notifying.PropertyChanged += (s, e) =>
                 {
-                    if (e.PropertyName == modelPropertyName && binding.IsBinding)
+                    if (e.PropertyName != modelPropertyName || !binding.IsBinding)
+                        return;
+                    // A model changed on a worker thread (a scan's progress) updates its control on the
+                    // control's own thread.
+                    if (binding.Control is Control control && control.InvokeRequired)
+                        control.BeginInvoke((Action)binding.ReadValue);
+                    else
                         binding.ReadValue();
                 };
         }

@@ -184,7 +184,7 @@ namespace DevExpress.Utils
 			public OuterClickFilter(FlyoutPanel panel) { this.panel = panel; }
 			public bool PreFilterMessage(ref Message m)
 			{
-				if ((m.Msg == 0x201 || m.Msg == 0x204) && panel.Visible && !panel.RectangleToScreen(panel.ClientRectangle).Contains(MousePosition))
+				if ((m.Msg == 0x201 || m.Msg == 0x204) && !panel.IsDisposed && panel.Visible && !panel.RectangleToScreen(panel.ClientRectangle).Contains(MousePosition))
 					panel.BeginInvoke((Action)panel.HidePopup);
 				return false;
 			}
