@@ -187,7 +187,7 @@ namespace DevExpress.Utils
 			public bool PreFilterMessage(ref Message m)
 			{
 				const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
-				if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN || !panel.IsPopupOpen) return false;
+				if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN || !panel.IsPopupOpen || panel.IsDisposed) return false;
 				var target = Control.FromHandle(m.HWnd);
 				if (target != null && target != panel && !panel.Contains(target) && target.FindForm() == panel.FindForm())
 					panel.HidePopup(true);
