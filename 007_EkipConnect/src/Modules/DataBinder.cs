@@ -262,6 +262,8 @@ namespace EkipConnect.Modules
         {
             var binding = new Binding(controlPropertyName, model, modelPropertyName, true,
                                       bindingType == BindingType.OneWay ? DataSourceUpdateMode.Never : updateMode);
+            // An emptied control (no page selected) hands the model null, not DBNull.
+            binding.DataSourceNullValue = null;
 
             if (model2ViewConverter != null)
                 binding.Format += (s, e) => { e.Value = model2ViewConverter(e.Value); };
