@@ -411,7 +411,8 @@ namespace DevExpress.XtraEditors.Repository
 		public override string GetDisplayText(object editValue)
 		{
 			if (Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Mask.EditMask) && editValue is IFormattable f && Mask.MaskType != MaskType.RegEx)
-				return GetDisplayText(new FormatInfo { FormatString = Mask.EditMask }, editValue);
+				// A numeric mask of whole digits ("d") shows a decimal or floating value as an integer.
+				return GetDisplayText(new FormatInfo { FormatString = Mask.EditMask }, Mask.EditMask.StartsWith("d", StringComparison.OrdinalIgnoreCase) && (editValue is decimal || editValue is double || editValue is float) ? Convert.ToInt64(editValue) : editValue);
 			return base.GetDisplayText(editValue);
 		}
 		public override void Assign(RepositoryItem item)
