@@ -128,7 +128,7 @@ namespace DevExpress.XtraEditors
 	/// <summary>The tiles of a group.</summary>
 	public class TileItemCollection : CollectionBase, IEnumerable<TileItem>
 	{
-		IEnumerator<TileItem> IEnumerable<TileItem>.GetEnumerator() { return List.Cast<TileItem>().GetEnumerator(); }
+		IEnumerator<TileItem> IEnumerable<TileItem>.GetEnumerator() { return InnerList.Cast<TileItem>().GetEnumerator(); }
 		readonly TileGroup owner;
 		public TileItemCollection(TileGroup owner) { this.owner = owner; }
 		public TileItem this[int index] { get { return (TileItem)List[index]; } }

@@ -27,7 +27,7 @@ namespace DevExpress.XtraCharts
 
 		public ChartControl()
 		{
-			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
 			BackColor = Color.White;
 			Series = new SeriesCollection(this);
 			refreshTimer.Tick += (s, e) => { if (paintedVersion != ChartElement.Version && Visible) Invalidate(); };
