@@ -262,6 +262,8 @@ namespace EkipConnect.Modules
         {
             var binding = new Binding(controlPropertyName, model, modelPropertyName, true,
                                       bindingType == BindingType.OneWay ? DataSourceUpdateMode.Never : updateMode);
+            // An emptied control (no page selected) hands the model null, not DBNull.
+            binding.DataSourceNullValue = null;
 
             // A null view value reaches a reference-typed model property as null, as on .NET; Mono
             // would hand it on as DBNull, which the property setter refuses.
