@@ -15,8 +15,10 @@ namespace EkipConnect.Models.Signalling
         }
 
         /// <summary>
-        /// The module that holds the signal; its validity and properties are polled with it.
+        /// The module that holds the signal. It is the signal's parent, not a descendant: a tree
+        /// walk from the module reaches the signal, and one from the signal stops here.
         /// </summary>
+        [EkipConnect.Attributes.Descendant(false)]
         public Module ParentModule { get; }
 
         public override Device ParentDevice => ParentModule?.ParentDevice;

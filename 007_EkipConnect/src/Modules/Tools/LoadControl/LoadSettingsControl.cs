@@ -12,7 +12,8 @@ namespace EkipConnect.Modules.Tools.LoadControl
         public LoadSettingsControl()
         {
             Controls.Add(_configurator);
-            Size = _configurator.Size;
+            // The size of the configurator's root layout group.
+            Size = new System.Drawing.Size(420, 580);
         }
 
         public LoadViewModel ViewModel
