@@ -60,6 +60,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             addCommand("Save", viewModel.SaveProject);
             var transferButton = addCommand(SharedLocals.Transfer, async () => await viewModel.Transfer());
             transferButton.SetBinding(nameof(Button.Enabled), viewModel, nameof(viewModel.TransferEnabled), BindingType.OneWay);
+            // TransferEnabled is raised when the device's presence changes; the candidate's
+            // check after its first poll changes it too.
+            viewModel.CandidateValidChanged += (s, e) => BeginInvoke(new Action(() => transferButton.Enabled = viewModel.TransferEnabled));
 
             configurator.Dock = DockStyle.Right;
             configurator.Width = 420;
