@@ -144,7 +144,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             // writePowerController writes Candidate.PowerController and not powerController.
             Candidate.PowerController.CopyFrom(powerController);
             DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog, _progressViewModel,
-                PowerControllerLocals.TransferProject, null, writePowerController);
+                PowerControllerLocals.TransferProject, null, writePowerController, true);
 
             var reportResult = MessageService.ShowYesNo(PowerControllerLocals.GenerateReportConfirm);
             if (reportResult == DialogResult.Yes)
@@ -159,7 +159,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             // The first flyout fills _reportViewModel and the second displays it, so the second
             // one depends on the first.
             DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog, _progressViewModel,
-                 SharedLocals.GeneratingReport, null, initReportViewModel);
+                 SharedLocals.GeneratingReport, null, initReportViewModel, true);
             DialogService.ShowFlyoutDialog(DialogType.InterfaceProtectionReport, _reportViewModel);
         }
 

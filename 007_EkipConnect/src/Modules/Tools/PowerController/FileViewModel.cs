@@ -110,7 +110,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             {
                 // The read fills Candidate.PowerController; its values are then copied into a
                 // separate provider, so later edits do not touch the device model until Transfer.
-                DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog, _progressViewModel, SharedLocals.LoadingConfig, null, readPowerController);
+                DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog, _progressViewModel, SharedLocals.LoadingConfig, null, readPowerController, true);
 
                 var home = createPowerControllerProvider();
                 home.PowerController.CopyFrom(Candidate.PowerController);
