@@ -96,6 +96,42 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(path, viewModel.FileName);
             Assert.Equal(50, viewModel.Acquisition.HeaderInfo.NetFrequency);
             Assert.Equal(new[] { "Channel#0", "Channel#1" }, viewModel.Acquisition.Signals.Select(x => x.Name));
+            Assert.All(viewModel.TimeDomain.Signals, x => Assert.True(x.Visible));
+        }
+
+        [Fact]
+        public void SignalExpressionComputesANewSignalFromTheViewerSignals()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            File.WriteAllLines(path, new[] { "*\tNet Freq\t50\t*", "Channel#0,Channel#1", "10,-1", "20,-2", "30,-3" });
+            var viewModel = new DataViewerViewModel();
+            viewModel.ParseFile(path);
+            var expression = new SignalExpressionViewModel(viewModel.TimeDomain.Signals.OfType<SignalViewModel>().ToList()) { DeltaXSample = 0.001 };
+
+            // The dialog's form gives the view the binding context its expression is bound in.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = Services.Dialogs.DialogFactory.CreateControl(Services.Dialogs.DialogType.DataViewerSignalExpression);
+                view.GetType().GetProperty("ViewModel").SetValue(view, expression);
+                form.Controls.Add(view);
+                form.Show();
+                allControls(view).OfType<DevExpress.DataAccess.UI.Native.ExpressionEditor.ExpressionRichEdit>().Single().Text = "[Channel#0] + Abs([Channel#1]) * 2";
+                ((DevExpress.XtraEditors.SimpleButton)view.Controls.Find("btnOK", true).Single()).PerformClick();
+            }
+
+            Assert.Equal("Channel#0 + Abs(Channel#1) * 2", expression.SignalName);
+            Assert.Equal(new[] { 12.0, 24.0, 36.0 }, expression.CompositeSignal.TimePoints.Select(x => x.Y));
+            Assert.Equal(0.002, expression.CompositeSignal.TimePoints.Last().X, 6);
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> allControls(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var descendant in allControls(child))
+                    yield return descendant;
+            }
         }
     }
 }

@@ -395,6 +395,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 foreach (Models.DataViewer.Signal signal in signals)
                 {
                     SignalViewModel signalVM = new SignalViewModel(signal);
+                    // Analog signals the acquisition holds start listed and checked; digital ones
+                    // are listed through the digitals dialog.
+                    signalVM.VisibleInLegend = signalVM.CheckedInLegend = signalVM.IsAnalog && signalVM.Drawable && !signalVM.Protected;
                     Signals.Add(signalVM);
                     // A signal flagged ShowRaw gets a second, raw view model placed right after
                     // it, so Signals can hold more entries than the loaded collection.
