@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Linq;
+using EkipConnect.Models;
+using EkipConnect.Models.EmbeddedAts;
+using EkipConnect.Models.LoadShedding;
+using EkipConnect.Models.PowerController;
+using EkipConnect.Modules.Tools.DataViewing;
+using EkipConnect.Modules.Tools.EmbeddedAts;
+using EkipConnect.Modules.Tools.LoadShedding;
+using EkipConnect.Modules.Tools.PowerController;
+using Xunit;
+
+namespace EkipConnect.Tools.Tests
+{
+    /// <summary>
+    /// The load shedding, power controller, embedded ATS and data viewer tools, each through its
+    /// view model as the tools page builds it, on a file the program writes and reads back.
+    /// </summary>
+    public class ConfigurationToolTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+        public ConfigurationToolTests() => Directory.CreateDirectory(_folder);
+
+        public void Dispose() => Directory.Delete(_folder, true);
+
+        [Fact]
+        public void SavedBasicLoadSheddingReopensOnItsPage()
+        {
+            var basic = new EkipTouch().LoadSheddingManager.Basic;
+            basic.Loads.First().Name = "Chiller";
+            var path = Path.Combine(_folder, "basic.lds");
+            LoadSheddingSerializer.Serialize(basic, path);
+
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.OpenFile(path);
+
+            Assert.Same(viewModel.BasicViewModel, viewModel.Children[viewModel.SelectedIndex]);
+            Assert.Equal("Chiller", viewModel.BasicViewModel.BasicLoadShedding.Loads.First().Name);
+        }
+
+        [Fact]
+        public void SavedPowerControllerReopensForCommissioning()
+        {
+            var provider = new EkipTouch();
+            provider.PowerController.MeasurementTime = 15;
+            var path = Path.Combine(_folder, "controller.pwc");
+            PowerControllerSerializer.Serialize(provider.PowerController, path);
+
+            var viewModel = new PowerControllerViewModel();
+            viewModel.FileViewModel.OpenFile(path);
+
+            Assert.Same(viewModel.CommissioningViewModel, viewModel.SelectedChild);
+            Assert.Equal(15, viewModel.CommissioningViewModel.PowerControllerProvider.PowerController.MeasurementTime);
+        }
+
+        [Fact]
+        public void FilledAtsTemplateIsSavedWithItsTimes()
+        {
+            var viewModel = new MainViewModel();
+            viewModel.TemplateSelectionViewModel.NewProject("MainTieMainClosed");
+            var edit = viewModel.TemplateEditingViewModel;
+            ((Modules.Tools.EmbeddedAts.MainTieMainClosed.TemplateViewModel)edit.TemplateViewModel).ParallelTime = 0.5;
+            var path = Path.Combine(_folder, "template.ats");
+
+            Assert.Same(edit, viewModel.Children[viewModel.SelectedChildIndex]);
+            Assert.True(edit.Save(path));
+
+            var saved = EmbeddedAtsSerializer.Deserialize(path);
+            Assert.Equal("MainTieMainClosed", saved.TemplateId);
+            Assert.Equal(path, edit.FileName);
+            Assert.Contains("<ParallelTime>0.5</ParallelTime>", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void DataLoggerFileOpensInTheViewerWithItsSignals()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            File.WriteAllLines(path, new[]
+            {
+                "*********************************************************",
+                "*\tUnit Name\tEkip Touch\t\t\t\t*",
+                "*\tSampling Freq\t4800\t\t\t\t*",
+                "*\tNet Freq\t50\t\t\t\t*",
+                "*********************************************************",
+                "Channel#0,Channel#1",
+                "10,-10",
+                "20,-20",
+                "30,-30"
+            });
+
+            var viewModel = new DataViewerViewModel();
+            viewModel.ParseFile(path);
+
+            Assert.Equal(path, viewModel.FileName);
+            Assert.Equal(50, viewModel.Acquisition.HeaderInfo.NetFrequency);
+            Assert.Equal(new[] { "Channel#0", "Channel#1" }, viewModel.Acquisition.Signals.Select(x => x.Name));
+            Assert.All(viewModel.TimeDomain.Signals, x => Assert.True(x.Visible));
+        }
+
+        [Fact]
+        public void SignalExpressionComputesANewSignalFromTheViewerSignals()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            File.WriteAllLines(path, new[] { "*\tNet Freq\t50\t*", "Channel#0,Channel#1", "10,-1", "20,-2", "30,-3" });
+            var viewModel = new DataViewerViewModel();
+            viewModel.ParseFile(path);
+            var expression = new SignalExpressionViewModel(viewModel.TimeDomain.Signals.OfType<SignalViewModel>().ToList()) { DeltaXSample = 0.001 };
+
+            // The dialog's form gives the view the binding context its expression is bound in.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = Services.Dialogs.DialogFactory.CreateControl(Services.Dialogs.DialogType.DataViewerSignalExpression);
+                view.GetType().GetProperty("ViewModel").SetValue(view, expression);
+                form.Controls.Add(view);
+                form.Show();
+                allControls(view).OfType<DevExpress.DataAccess.UI.Native.ExpressionEditor.ExpressionRichEdit>().Single().Text = "[Channel#0] + Abs([Channel#1]) * 2";
+                ((DevExpress.XtraEditors.SimpleButton)view.Controls.Find("btnOK", true).Single()).PerformClick();
+            }
+
+            Assert.Equal("Channel#0 + Abs(Channel#1) * 2", expression.SignalName);
+            Assert.Equal(new[] { 12.0, 24.0, 36.0 }, expression.CompositeSignal.TimePoints.Select(x => x.Y));
+            Assert.Equal(0.002, expression.CompositeSignal.TimePoints.Last().X, 6);
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> allControls(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var descendant in allControls(child))
+                    yield return descendant;
+            }
+        }
+    }
+}
