@@ -53,7 +53,8 @@ namespace DevExpress.XtraGrid.Views.Tile
 
 	public class TileViewItemElementCollection : Collection<TileViewItemElement>
 	{
-		public TileViewItemElement this[string name] { get { return this.FirstOrDefault(e => e.Name == name); } }
+		/// <summary>The element of that name, else the one showing the column of that field name.</summary>
+		public TileViewItemElement this[string name] { get { return this.FirstOrDefault(e => e.Name == name) ?? this.FirstOrDefault(e => e.Column?.FieldName == name); } }
 	}
 
 	/// <summary>The tile of one row, with its own copies of the template elements.</summary>

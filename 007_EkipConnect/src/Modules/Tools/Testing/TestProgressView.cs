@@ -42,13 +42,26 @@ namespace EkipConnect.Modules.Tools.Testing
                 _caption.SetBinding(nameof(LabelControl.Text), _viewModel, nameof(TestProgressViewModel.Caption), BindingType.OneWay);
                 _progress.SetBinding(nameof(ProgressBarControl.EditValue), _viewModel, nameof(TestProgressViewModel.Progress), BindingType.OneWay);
                 _completion.SetBinding(nameof(LabelControl.Text), _viewModel, nameof(TestProgressViewModel.CompletionInfo), BindingType.OneWay);
-                _completion.SetBinding(nameof(Visible), _viewModel, nameof(TestProgressViewModel.ShowCompletionInfo), BindingType.OneWay);
-                _stop.SetBinding(nameof(Visible), _viewModel, nameof(TestProgressViewModel.ShowStopButton), BindingType.OneWay);
-                _repeat.SetBinding(nameof(Visible), _viewModel, nameof(TestProgressViewModel.ShowRepeatButton), BindingType.OneWay);
-                _report.SetBinding(nameof(Visible), _viewModel, nameof(TestProgressViewModel.ShowReportButton), BindingType.OneWay);
-                _close.SetBinding(nameof(Visible), _viewModel, nameof(TestProgressViewModel.ShowCloseButton), BindingType.OneWay);
+                // Visible is set by hand: a binding reads it back as false while the dialog is
+                // not yet shown.
+                _viewModel.PropertyChanged += (s, e) => showParts();
+                showParts();
                 _messages.DataSource = _viewModel.Messages;
             }
+        }
+
+        private void showParts()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new System.Action(showParts));
+                return;
+            }
+            _completion.Visible = _viewModel.ShowCompletionInfo;
+            _stop.Visible = _viewModel.ShowStopButton;
+            _repeat.Visible = _viewModel.ShowRepeatButton;
+            _report.Visible = _viewModel.ShowReportButton;
+            _close.Visible = _viewModel.ShowCloseButton;
         }
 
         private void close(DialogResult result)
