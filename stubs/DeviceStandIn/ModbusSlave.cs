@@ -2,7 +2,8 @@
 // over Modbus: one slave address, one table of 65536 registers that keeps what is written to it,
 // and the identity given on the command line in its Report Slave ID answer. It answers the frames
 // of stubs/ModbusEngine/MasterProtocol.cs: FC 03, 04, 06, 16, 17, the reserved 0x64-0x67 (on the
-// same table), FC 20 file records (files hold zeros: nothing writes them) and custom 0x41.
+// same table), FC 20 file records (files hold zeros: nothing writes them) and custom 0x41, whose update
+// takes a firmware file by YModem on the next connection.
 using System;
 using System.Text;
 
@@ -145,16 +146,42 @@ namespace DeviceStandIn
             return counted(pdu[0], data);
         }
 
+        private bool _awaitingFirmware;
+        private byte _updateStatus;
+
         /// <summary>
-        /// Custom 0x41 of the meters' firmware update: [1, interface] enables the update and
-        /// [2, 1] asks its status; both answer [0, value]. No firmware ever arrives here, so the
-        /// status stays 0 (none).
+        /// Custom 0x41 of the meters' firmware update: [1, interface] enables the update, so that
+        /// a later TCP connection brings the firmware by YModem (FirmwareReceiver), and [2, 1]
+        /// asks its status: 0 none, 1 done, 2 invalid firmware. Both answer [0, value].
+        /// A connection that says nothing at first is the YModem sender waiting for 'C'.
         /// </summary>
         private byte[] firmwareUpdate(byte[] pdu)
         {
             if (pdu.Length != 3 || (pdu[1] != 1 && pdu[1] != 2))
                 return error(pdu, IllegalValue);
-            return counted(pdu[0], new byte[] { 0, 0 });
+            if (pdu[1] == 1)
+            {
+                _awaitingFirmware = true;
+                _updateStatus = 0;
+            }
+            return counted(pdu[0], new byte[] { 0, pdu[1] == 2 ? _updateStatus : (byte)0 });
+        }
+
+        /// <summary>
+        /// True after the update was enabled until a firmware transfer ends.
+        /// </summary>
+        public bool AwaitingFirmware
+        {
+            get { lock (_registers) return _awaitingFirmware; }
+        }
+
+        public void SetUpdateStatus(bool valid)
+        {
+            lock (_registers)
+            {
+                _awaitingFirmware = false;
+                _updateStatus = valid ? (byte)1 : (byte)2;
+            }
         }
 
         /// <summary>

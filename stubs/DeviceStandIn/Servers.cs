@@ -64,6 +64,12 @@ namespace DeviceStandIn
             {
                 try
                 {
+                    // A Modbus master speaks first; the YModem sender waits for the receiver.
+                    if (_slave.AwaitingFirmware && !client.Client.Poll(500000, SelectMode.SelectRead))
+                    {
+                        _slave.SetUpdateStatus(FirmwareReceiver.Receive(stream));
+                        return;
+                    }
                     byte[] header = new byte[7];
                     while (readAll(stream, header))
                     {

@@ -95,7 +95,7 @@ namespace EkipConnect.Modules.Tools.Firmware
         /// </summary>
         private string ellipsis(string text, int maxChars)
         {
-            if (text.Length <= maxChars) return text;
+            if (text == null || text.Length <= maxChars) return text;
 
             return "... " + text.Substring(text.Length - maxChars, maxChars);
         }
