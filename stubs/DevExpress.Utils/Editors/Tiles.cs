@@ -1,6 +1,6 @@
 // Stand-in for DevExpress TileControl, TileGroup, TileItem and TileItemElement (tiles drawn in
-// groups from left to right; a click raises ItemClick), and the table-layout definitions of tile
-// items.
+// groups from left to right; a click raises ItemClick, or ContextButtonClick on a context button),
+// and the table-layout definitions of tile items.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -260,7 +260,36 @@ namespace DevExpress.XtraEditors
 		public TileItem ItemAt(Point p) { return CalcTiles().Where(t => t.Value.Contains(p)).Select(t => t.Key).FirstOrDefault(); }
 		protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); var i = AllowItemHover ? ItemAt(e.Location) : null; if (i != hot) { hot = i; Invalidate(); } }
 		protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); hot = null; Invalidate(); }
-		protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); if (e.Button == MouseButtons.Left) PerformItemClick(ItemAt(e.Location)); }
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			if (e.Button != MouseButtons.Left) return;
+			// A click on a tile's context button raises ContextButtonClick instead of the tile's click.
+			var tile = CalcTiles().FirstOrDefault(t => t.Value.Contains(e.Location));
+			var button = tile.Key == null ? default(KeyValuePair<ContextItem, Rectangle>) : ContextButtonBounds(tile.Key, tile.Value).FirstOrDefault(b => b.Value.Contains(e.Location));
+			if (button.Key != null && button.Key.Enabled)
+			{
+				button.Key.RaiseClick();
+				RaiseContextButtonClick(new ContextItemClickEventArgs(button.Key, tile.Key) { ItemBounds = button.Value });
+				return;
+			}
+			PerformItemClick(tile.Key);
+		}
+
+		/// <summary>The tile's context buttons (the control's and its own) placed in the tile by their alignment options.</summary>
+		protected IEnumerable<KeyValuePair<ContextItem, Rectangle>> ContextButtonBounds(TileItem item, Rectangle r)
+		{
+			foreach (var b in ContextButtons.Concat(item.ContextButtons).Where(x => x.Visible))
+			{
+				var s = b.Glyph?.Size ?? new Size(16, 16);
+				var o = b.AlignmentOptions;
+				int x = o.Position == ContextItemPosition.Far || o.Panel == ContextItemPanel.Right ? r.Right - s.Width - b.Padding.Right
+					: o.Position == ContextItemPosition.Center ? r.X + (r.Width - s.Width) / 2 : r.X + b.Padding.Left;
+				int y = o.Panel == ContextItemPanel.Bottom ? r.Bottom - s.Height - b.Padding.Bottom
+					: o.Panel == ContextItemPanel.Top ? r.Y + b.Padding.Top : r.Y + (r.Height - s.Height) / 2;
+				yield return new KeyValuePair<ContextItem, Rectangle>(b, new Rectangle(x, y, s.Width, s.Height));
+			}
+		}
 
 		protected virtual AppearanceObject ItemAppearance(TileItem item)
 		{
@@ -281,7 +310,12 @@ namespace DevExpress.XtraEditors
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			if (Appearance.Options.UseBackColor) using (var b = new SolidBrush(Appearance.BackColor)) e.Graphics.FillRectangle(b, ClientRectangle);
-			foreach (var t in CalcTiles()) DrawTile(e.Graphics, t.Key, t.Value);
+			foreach (var t in CalcTiles())
+			{
+				DrawTile(e.Graphics, t.Key, t.Value);
+				foreach (var b in ContextButtonBounds(t.Key, t.Value))
+					if (b.Key.Glyph != null) e.Graphics.DrawImage(b.Key.Glyph, b.Value);
+			}
 		}
 		protected virtual void DrawTile(Graphics g, TileItem item, Rectangle r)
 		{
