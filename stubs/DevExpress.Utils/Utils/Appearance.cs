@@ -28,7 +28,7 @@ namespace DevExpress.Utils
 	}
 
 	/// <summary>A float point used for report and diagram item positions.</summary>
-	[TypeConverter(typeof(ExpandableObjectConverter))]
+	[TypeConverter(typeof(PointFloatConverter))]
 	public struct PointFloat
 	{
 		public PointFloat(float x, float y) { X = x; Y = y; }
@@ -46,6 +46,18 @@ namespace DevExpress.Utils
 		public override bool Equals(object obj) { return obj is PointFloat p && p == this; }
 		public override int GetHashCode() { return X.GetHashCode() ^ (Y.GetHashCode() * 397); }
 		public override string ToString() { return "{X=" + X + ", Y=" + Y + "}"; }
+	}
+
+	/// <summary>Reads a point back from its text, "{X=1.5, Y=2}", as item layouts are stored.</summary>
+	public class PointFloatConverter : ExpandableObjectConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
+		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+		{
+			if (!(value is string text)) return base.ConvertFrom(context, culture, value);
+			var parts = text.Trim('{', '}', ' ').Split(',');
+			return new PointFloat(float.Parse(parts[0].Split('=')[1], culture), float.Parse(parts[1].Split('=')[1], culture));
+		}
 	}
 
 	public class FormatInfo
