@@ -45,8 +45,10 @@ namespace EkipConnect.Modules
             if (_viewModel == null)
                 return;
             var children = _viewModel.Children.OfType<MeasuresChildViewModel>().ToList();
-            // The table is as large as the furthest span of the children, one star unit a cell.
-            var rows = children.Select(x => x.RowIndex + System.Math.Max(1, x.RowSpan)).DefaultIfEmpty(1).Max();
+            // The table has one star unit a cell; rows that no child covers (panels the device
+            // lacks) are left out.
+            var usedRows = children.SelectMany(x => Enumerable.Range(x.RowIndex, System.Math.Max(1, x.RowSpan))).Distinct().OrderBy(x => x).ToList();
+            var rows = System.Math.Max(1, usedRows.Count);
             var columns = children.Select(x => x.ColumnIndex + System.Math.Max(1, x.ColumnSpan)).DefaultIfEmpty(1).Max();
             for (var i = 0; i < rows; i++)
                 widgetView1.Rows.Add(new RowDefinition());
@@ -56,7 +58,7 @@ namespace EkipConnect.Modules
             {
                 var doc = (Document)widgetView1.AddDocument(createControl(child));
                 doc.Caption = child.Caption;
-                doc.RowIndex = child.RowIndex;
+                doc.RowIndex = usedRows.IndexOf(child.RowIndex);
                 doc.ColumnIndex = child.ColumnIndex;
                 doc.RowSpan = System.Math.Max(1, child.RowSpan);
                 doc.ColumnSpan = System.Math.Max(1, child.ColumnSpan);
@@ -72,6 +74,14 @@ namespace EkipConnect.Modules
                 return new _3T1View() { ViewModel = viewModel as _3T1MeasuresViewModel };
             if (viewModel is _3T2MeasuresViewModel)
                 return new _3T2View() { ViewModel = viewModel as _3T2MeasuresViewModel };
+            if (viewModel is BarCurrentsViewModel)
+                return new BarCurrentView() { ViewModel = viewModel as BarCurrentsViewModel };
+            if (viewModel is BarVoltagesViewModel)
+                return new BarVoltageView() { ViewModel = viewModel as BarVoltagesViewModel };
+            if (viewModel is BarPowersViewModel)
+                return new BarPowerView() { ViewModel = viewModel as BarPowersViewModel };
+            if (viewModel is BarEnergiesViewModel)
+                return new BarEnergyView() { ViewModel = viewModel as BarEnergiesViewModel };
             if (viewModel is MeasureValueViewModel)
                 return new MeasureValueView() { ViewModel = viewModel as MeasureValueViewModel };
             return createValueList(viewModel);
