@@ -30,7 +30,7 @@ namespace DevExpress.XtraCharts
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
 			BackColor = Color.White;
 			Series = new SeriesCollection(this);
-			refreshTimer.Tick += (s, e) => { if (paintedVersion != ChartElement.Version && Visible) Invalidate(); };
+			refreshTimer.Tick += (s, e) => { if (DataChanged && Visible) { DataChanged = false; RefreshData(); } else if (paintedVersion != ChartElement.Version && Visible) Invalidate(); };
 		}
 
 		protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); refreshTimer.Start(); }
@@ -77,7 +77,21 @@ namespace DevExpress.XtraCharts
 		public DefaultBoolean CrosshairEnabled { get; set; } = DefaultBoolean.Default;
 		public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
 		public bool RuntimeHitTesting { get; set; }
-		public object DataSource { get; set; }
+		/// <summary>A binding list's changes (the chart's or a series' list), from any thread, re-read the points on the next refresh tick.</summary>
+		public object DataSource
+		{
+			get { return dataSource; }
+			set
+			{
+				if (dataSource is IBindingList old) old.ListChanged -= onListChanged;
+				dataSource = value;
+				if (value is IBindingList list) list.ListChanged += onListChanged;
+				DataChanged = true;
+			}
+		}
+		object dataSource;
+		internal volatile bool DataChanged;
+		void onListChanged(object sender, ListChangedEventArgs e) { DataChanged = true; }
 		public new RectangleIndents Padding { get; } = new RectangleIndents();
 
 		public event AxisRangeChangedEventHandler AxisVisualRangeChanged;

@@ -342,7 +342,19 @@ namespace DevExpress.XtraCharts
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public SeriesPointCollection Points { get; private set; }
 		public bool Visible { get { return visible; } set { visible = value; Touch(); } }
-		public object DataSource { get; set; }
+		public object DataSource
+		{
+			get { return dataSource; }
+			set
+			{
+				if (dataSource is IBindingList old) old.ListChanged -= onListChanged;
+				dataSource = value;
+				if (value is IBindingList list) list.ListChanged += onListChanged;
+				onListChanged(this, null);
+			}
+		}
+		object dataSource;
+		void onListChanged(object sender, ListChangedEventArgs e) { if (Chart != null) Chart.DataChanged = true; }
 		public bool IsVisible { get { return visible && CheckedInLegend; } }
 
 		/// <summary>Replaces the points with those read from the data source by ArgumentDataMember and ValueDataMembers.</summary>
