@@ -37,7 +37,19 @@ namespace DevExpress.XtraGrid
 		public object DataSource
 		{
 			get { return dataSource; }
-			set { dataSource = value; RefreshDataSource(); }
+			set
+			{
+				if (dataSource is IBindingList old) old.ListChanged -= onListChanged;
+				dataSource = value;
+				if (value is IBindingList list) list.ListChanged += onListChanged;
+				RefreshDataSource();
+			}
+		}
+
+		/// <summary>A binding list's changes, from any thread, re-read the rows on the UI thread.</summary>
+		void onListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)RefreshDataSource);
 		}
 
 		public string DataMember { get; set; } = "";
