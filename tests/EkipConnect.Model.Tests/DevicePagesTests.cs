@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using EkipConnect.Models;
 using EkipConnect.Modules;
 using EkipConnect.Services.Communication;
@@ -61,6 +62,36 @@ namespace EkipConnect.Tests
                     Assert.True(waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
                     setFloat(slave, 8438, 310f);
                     Assert.True(waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Configuration_AppliedSettingReachesTheDeviceAndReadsBackAfterRefresh()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The success banner hangs from the main form.
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsType<ConfigurationViewModelEkipTouch>(ConfigurationViewModelFactory.CreateViewModel(device));
+
+                configuration.UserData = "42";
+                configuration.Apply();
+                Assert.Equal(42, slave.Holding[8329]);
+
+                // Refresh restarts the poll with the page's settings, as the program does on its PollMessage.
+                slave.Holding[8329] = 77;
+                device.StopPoll();
+                configuration.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => configuration.UserData == "77"), "UserData = " + configuration.UserData);
                 }
                 finally
                 {
