@@ -463,7 +463,9 @@ namespace DevExpress.XtraLayout
 				var c = ci.Control;
 				var lim = ControlLimits(ci);
 				bool keepWidth = ci.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment || (lim.MaxW < Unlimited && lim.MaxW > 0 && lim.MaxW < area.Width);
-				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && lim.MaxH < area.Height;
+				// A fixed-height editor keeps its height in an area too small for it, so that a layout
+				// arranged before it got its size does not shrink the editor for good.
+				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && (lim.MaxH < area.Height || lim.MinH == lim.MaxH);
 				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : c.Width) : area.Width;
 				int h = keepHeight ? lim.MaxH : area.Height;
 				int al = (int)ci.ControlAlignment;
