@@ -2,8 +2,8 @@
 // over Modbus: one slave address, one table of 65536 registers that keeps what is written to it,
 // and the identity given on the command line in its Report Slave ID answer. It answers the frames
 // of stubs/ModbusEngine/MasterProtocol.cs: FC 03, 04, 06, 16, 17, the reserved 0x64-0x67 (on the
-// same table), FC 20 file records (files hold zeros: nothing writes them) and custom 0x41, whose update
-// takes a firmware file by YModem on the next connection.
+// same table), FC 20 file records (the data logger's recordings, zeros without one) and custom 0x41,
+// whose update takes a firmware file by YModem on the next connection.
 using System;
 using System.Text;
 
@@ -33,6 +33,9 @@ namespace DeviceStandIn
 
         /// <summary>Optional module name, sent as field code 1.</summary>
         public string ModuleName { get; set; }
+
+        /// <summary>The data logger of the descriptor's data logger page, if it has one.</summary>
+        public DataLogger DataLogger { get; set; }
 
         /// <summary>
         /// Sets registers from address on, as the device holds them before any request.
@@ -126,6 +129,7 @@ namespace DeviceStandIn
             {
                 _registers[address + i] = (short)word(pdu, offset + 2 * i);
             }
+            DataLogger?.Written(_registers, address, count);
             byte[] reply = new byte[5];
             Array.Copy(pdu, reply, 5);
             return reply;
@@ -143,6 +147,12 @@ namespace DeviceStandIn
             byte[] data = new byte[2 + count * 2];
             data[0] = (byte)(1 + count * 2);
             data[1] = 6;
+            for (int i = 0; DataLogger != null && i < count; i++)
+            {
+                short value = DataLogger.Read(_registers, word(pdu, 3), word(pdu, 5) + i);
+                data[2 + 2 * i] = (byte)(value >> 8);
+                data[3 + 2 * i] = (byte)value;
+            }
             return counted(pdu[0], data);
         }
 

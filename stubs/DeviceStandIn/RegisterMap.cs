@@ -2,8 +2,9 @@
 // XML that DeviceDescriptorParser reads), so the program reads plausible values: the firmware
 // version and serial number of the command line in the device_info variables tagged SW_VERSION,
 // DEVICE_SERIAL_NUMBER and CB_SERIAL_NUMBER, the descriptor's name as TAG_NAME, rated current,
-// voltage and frequency, and today's date and time in the datetime3 variables. Everything else
-// stays 0.
+// voltage and frequency, and today's date and time in the datetime3 variables; a data logger page
+// gives the slave its DataLogger, recording 32-register samples (the page's size) at 4800 Hz on
+// every channel of the page, stopped and empty. Everything else stays 0.
 using System;
 using System.Linq;
 using System.Text;
@@ -49,6 +50,45 @@ namespace DeviceStandIn
                     slave.SetRegisters(address, word(now.Year - 2000, now.Month), word(now.Day, now.Hour), word(now.Minute, now.Second));
                 }
             }
+            var page = device.Elements("page").FirstOrDefault(x => x.Element("datalogger_page") != null);
+            if (page != null)
+                slave.DataLogger = dataLogger(slave, page);
+        }
+
+        /// <summary>
+        /// The channels are those with a minfileN; each has the files up to the next one's.
+        /// </summary>
+        private static DataLogger dataLogger(ModbusSlave slave, XElement page)
+        {
+            var logger = new DataLogger { Frequency = address(page, "Frequency"), RegistersInSample = address(page, "RegistersInSample") };
+            slave.SetRegisters(logger.Frequency, 4800);
+            slave.SetRegisters(logger.RegistersInSample, (short)(int)page.Element("datalogger_page"));
+            for (int n = 1; page.Element("minfile" + n) != null; n++)
+            {
+                var start = page.Descendants("action").Single(x => (string)x.Element("id") == "Start" + n);
+                var stop = page.Descendants("action").Single(x => (string)x.Element("id") == "Stop" + n);
+                int next = (int?)page.Element("minfile" + (n + 1)) ?? (int)page.Element("num_files");
+                logger.Channels.Add(new DataLogger.Channel
+                {
+                    MinFile = (int)page.Element("minfile" + n),
+                    Files = next - (int)page.Element("minfile" + n),
+                    Status = address(page, "Status" + n),
+                    Timestamp = address(page, "Timestamp" + n),
+                    MaxFile = address(page, "MaxFile" + n),
+                    MaxAddress = address(page, "MaxAddress" + n),
+                    Command = (int)start.Element("writeAddressSTD"),
+                    StartValue = (int)start.Element("value"),
+                    StopValue = (int)stop.Element("value")
+                });
+                slave.SetRegisters(logger.Channels.Last().Status, 4);
+            }
+            slave.SetRegisters(address(page, "NumberOfDatalogger"), (short)logger.Channels.Count);
+            return logger;
+        }
+
+        private static int address(XElement page, string id)
+        {
+            return (int)page.Descendants("variable").Single(x => (string)x.Element("id") == id).Element("readAddressSTD");
         }
 
         private static short word(int high, int low)
