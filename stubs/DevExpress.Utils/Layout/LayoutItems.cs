@@ -195,6 +195,8 @@ namespace DevExpress.XtraLayout
 			get { return control; }
 			set
 			{
+				// A hidden item gives back the control it hid when it lets it go (to another item).
+				if (control != null && control != value && IsHidden) control.Visible = true;
 				control = value;
 				if (value != null && Owner != null && value.Parent != Owner) Owner.Controls.Add(value);
 				if (value != null && (IsHidden || (Parent != null && Parent.HiddenInTree))) value.Visible = false;

@@ -266,11 +266,13 @@ namespace DevExpress.XtraCharts
 			foreach (var t in Titles.Where(t => t.Visible && !string.IsNullOrEmpty(t.Text)))
 			{
 				var font = t.Font ?? new Font(Font.FontFamily, 14f);
-				var size = g.MeasureString(t.Text, font, area.Width);
+				// Titles take the same simple HTML tags as captions (<color=...>).
+				string text = DevExpress.XtraEditors.HtmlText.Strip(t.Text);
+				var size = g.MeasureString(text, font, area.Width);
 				var r = new RectangleF(area.X, t.Dock == ChartTitleDockStyle.Bottom ? area.Bottom - size.Height : area.Y, area.Width, size.Height);
 				using (var b = new SolidBrush(t.TextColor.IsEmpty ? ForeColor : t.TextColor))
 				using (var sf = new StringFormat { Alignment = t.Alignment })
-					g.DrawString(t.Text, font, b, r, sf);
+					g.DrawString(text, font, b, r, sf);
 				int h = (int)size.Height + t.Indent;
 				area = t.Dock == ChartTitleDockStyle.Bottom ? new Rectangle(area.X, area.Y, area.Width, area.Height - h) : new Rectangle(area.X, area.Y + h, area.Width, area.Height - h);
 			}
