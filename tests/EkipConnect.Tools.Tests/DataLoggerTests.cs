@@ -1,0 +1,77 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using DeviceStandIn;
+using EkipConnect.Models;
+using EkipConnect.Modules;
+using EkipConnect.Modules.Tools.DataLogging;
+using EkipConnect.Modules.Tools.DataViewing;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tools.Tests
+{
+    /// <summary>
+    /// The data logger tool on an Ekip Touch that the device stand-in plays from the shipped
+    /// descriptor: a channel started and stopped through its view model, its recording downloaded
+    /// by the download wizard's view model and opened in the data viewer.
+    /// </summary>
+    public class DataLoggerTests
+    {
+        private static readonly string Descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
+
+        [Fact]
+        public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var slave = new ModbusSlave { TypeCode = 132 };
+            RegisterMap.Load(slave, Descriptor);
+            int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = DeviceFactory.Create(132, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
+            device.BindModbusMap();
+            device.Present = true;
+            Session.Devices.Add(device);
+            Session.Devices.SelectedDevice = device;
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");
+            try
+            {
+                var download = Assert.IsType<DownloadViewModel>(new DataLoggerViewModel().Children.Single(x => x.Id == "DataLogger"));
+                download.DataLogger.ReadProperties();
+                var channel = download.Children.OfType<ChannelViewModel>().First();
+
+                channel.StartDataLogger();
+                Thread.Sleep(300);
+                channel.Channel.Stop();
+                channel.Channel.ReadProperties();
+
+                Assert.Equal(Models.DataLogging.ChannelStatus.Stopped, channel.Status);
+                Assert.True(channel.Channel.NumberOfCyclesAcquired > 0);
+                var wizard = new DownloadWizardViewModel(channel.Channel) { FileName = path };
+                await wizard.Download();
+                Assert.Equal(CompletionKind.Success, wizard.CompletionInfo.CompletionKind);
+
+                var viewer = new DataViewerViewModel();
+                viewer.ParseFile(path);
+                Assert.Equal(32, viewer.Acquisition.Signals.Count);
+                Assert.Equal(4800, viewer.Acquisition.HeaderInfo.SamplingFrequency);
+                var rows = File.ReadAllLines(path).SkipWhile(x => !x.StartsWith("Channel#")).Skip(1).ToList();
+                Assert.Equal(channel.Channel.NumberOfSamplesAcquired, rows.Count);
+                Assert.StartsWith("0,-866,866,0,", rows[0]);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+                File.Delete(path);
+            }
+        }
+    }
+}
