@@ -291,7 +291,12 @@ namespace EkipConnect.Modules
             // Mono passes DBNull, which the property setter refuses.
             var type = model == null ? null : TypeDescriptor.GetProperties(model)[modelPropertyName]?.PropertyType;
             if (type != null && !type.IsValueType)
+            {
                 binding.DataSourceNullValue = null;
+                // So does an editor emptied to DBNull (Mono pushes a null model value to an object
+                // property as DBNull and parses it back unchanged); this runs after the converters.
+                binding.Parse += (s, e) => { if (e.Value is DBNull) e.Value = null; };
+            }
             if (model is INotifyPropertyChanged notifying)
                 notifying.PropertyChanged += (s, e) =>
                 {
