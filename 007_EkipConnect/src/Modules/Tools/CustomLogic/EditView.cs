@@ -60,7 +60,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             diagram.RuleCollectionChanged += (s, e) => createRuleViews();
             diagram.SetRulesGraphicDetails += (s, e) =>
             {
-                foreach (var view in _rules.TabPages.Cast<TabPage>().SelectMany(x => x.Controls.OfType<RuleView>()))
+                // A stored drawing changes its rule, which rebuilds the rule views: the views are listed first.
+                foreach (var view in _rules.TabPages.Cast<TabPage>().SelectMany(x => x.Controls.OfType<RuleView>()).ToList())
                     view.SetRuleGraphicDetails();
             };
             _rules.SelectedIndexChanged += (s, e) => diagram.SelectedRuleId = selectedRuleView?.Rule.Id;
