@@ -120,6 +120,8 @@ namespace EkipConnect.Models.CustomLogic
                 var systemProject = ProjectSerializer.XmlToSystemProject(systemProjectXmlData, imagesFolderPath);
 
                 systemProject.FolderPath = extractFolderPath;
+                // The package's file name is the project's name, as Save as gives it.
+                systemProject.Name = Path.GetFileNameWithoutExtension(filename);
 
                 return systemProject;
             }
