@@ -12,6 +12,8 @@ namespace EkipConnect.Models
     public abstract class Emax2 : Breaker, IMeasureProvider, IStatusProvider, IModuleProvider, IEventLogProvider, ITripHistoryProvider, IProgrammableStatusProvider, IFunctionProvider, IFirmwareUpdatable
     {
         private FirmwareUpdater _emax2Updater;
+        private DigitalInputCollection _digitalInputs;
+        private DigitalOutputCollection _digitalOutputs;
 
         /// <summary>
         /// Status bits every unit has, by kind; the binders bind them by name.
@@ -72,14 +74,18 @@ namespace EkipConnect.Models
         public new Emax2ReservedConfiguration ReservedConfiguration => getEmax2ReservedConfiguration();
 
         /// <summary>
-        /// The digital inputs of all the signalling modules, module by module.
+        /// The digital inputs of all the signalling modules, module by module. Built once, after
+        /// the unit's modules are set up: the list hooks every input's PropertyChanged, so a new
+        /// list on every read would leave a handler behind each time and its ListChanged would
+        /// reach no subscriber.
         /// </summary>
-        public DigitalInputCollection DigitalInputs => new DigitalInputCollection(Modules.OfType<SignallingModule>().SelectMany(x => x.DigitalInputs));
+        public DigitalInputCollection DigitalInputs => _digitalInputs ?? (_digitalInputs = new DigitalInputCollection(Modules.OfType<SignallingModule>().SelectMany(x => x.DigitalInputs)));
 
         /// <summary>
-        /// The digital outputs of all the signalling modules, module by module.
+        /// The digital outputs of all the signalling modules, module by module; built once, as
+        /// the inputs are.
         /// </summary>
-        public DigitalOutputCollection DigitalOutputs => new DigitalOutputCollection(Modules.OfType<SignallingModule>().SelectMany(x => x.DigitalOutputs));
+        public DigitalOutputCollection DigitalOutputs => _digitalOutputs ?? (_digitalOutputs = new DigitalOutputCollection(Modules.OfType<SignallingModule>().SelectMany(x => x.DigitalOutputs)));
 
         /// <summary>
         /// The signalling modules among the unit's modules.
