@@ -17,9 +17,11 @@ namespace EkipConnect.Tools.Tests
     /// <summary>
     /// The firmware update of an M4M 30 that the device stand-in plays from the shipped
     /// descriptor: the module update enables update mode, then sends the file by YModem over
-    /// Modbus TCP; the run is cancelled in the device's restart wait that follows.
+    /// Modbus TCP; the run is cancelled in the device's restart wait that follows. The updater
+    /// reads the descriptor list, which is read once a process, so the custom logic tests'
+    /// descriptor is put in place first.
     /// </summary>
-    public class FirmwareTests
+    public class FirmwareTests : IClassFixture<CustomLogicDescriptor>
     {
         private static readonly string Descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml");
 
