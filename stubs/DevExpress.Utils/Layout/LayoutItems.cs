@@ -509,6 +509,12 @@ namespace DevExpress.XtraLayout
 			var c = ContentSize; var ch = Chrome;
 			var s = Size;
 			if (c.Height + ch.Height > s.Height || c.Width + ch.Width > s.Width) SetDesignBounds(new Rectangle(Location, new Size(Math.Max(s.Width, c.Width + ch.Width), Math.Max(s.Height, c.Height + ch.Height))));
+			// The items below a group that grew move down by as much, so that they no longer overlap it.
+			int dh = Size.Height - s.Height, line = Location.Y + s.Height;
+			if (dh <= 0 || Parent == null) return;
+			foreach (var i in Parent.Items)
+				if (i != this && i.Placed && i.Bounds.Y >= line) i.SetDesignBounds(new Rectangle(i.Bounds.X, i.Bounds.Y + dh, i.Bounds.Width, i.Bounds.Height));
+			Parent.GrowToContent();
 		}
 	}
 

@@ -535,7 +535,7 @@ namespace DevExpress.XtraBars.Navigation
             int x = indent + (image != null ? image.Width + _element.TextToImageDistance : 0);
             var fore = a.Options.UseForeColor ? a.ForeColor : _owner.ForeColor;
             var font = a.Options.UseFont ? a.Font : Font;
-            TextRenderer.DrawText(g, _element.Text ?? "", font, new Rectangle(x, 0, Math.Max(0, Width - x - 30), Height), fore,
+            TextRenderer.DrawText(g, HtmlText.Strip(_element.Text) ?? "", font, new Rectangle(x, 0, Math.Max(0, Width - x - 30), Height), fore,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
 
