@@ -7,6 +7,7 @@ using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.CustomLogic;
 using EkipConnect.Models.Signalling;
 using EkipConnect.Modules.Tools.CustomLogic;
+using EkipConnect.Services.Parsing;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -129,6 +130,25 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(9, rule.InstructionCount);
             Assert.Equal("K51 Output 1", other.ProjectSettings.PhysicalOutputSettings.Single().DigitalOutputFullName);
             Assert.Equal("0x0001", other.ProjectSettings.ProgrammableStatusSettings.Single().Trigger);
+        }
+
+        [Fact]
+        public void CustomLogicOfAnEkipTouchIsNotAvailableWithoutALicence()
+        {
+            var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            DeviceStandIn.RegisterMap.Load(slave, descriptor);
+            int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
+            var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = EkipConnect.Models.DeviceFactory.Create(132, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(descriptor));
+            device.BindModbusMap();
+            device.Present = true;
+            var provider = Assert.IsAssignableFrom<ICustomLogicProvider>(device);
+
+            Assert.False(provider.CustomLogicEnabled);
+            Assert.False(provider.CustomLogicAvailable);
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.DataLogging;
 using EkipConnect.Models.InterfaceProtection;
@@ -9,6 +11,7 @@ using EkipConnect.Models.LoadControl;
 using EkipConnect.Models.LoadShedding;
 using EkipConnect.Models.NetworkAnalysis;
 using EkipConnect.Models.PowerController;
+using EkipConnect.Services.Logging;
 
 namespace EkipConnect.Models
 {
@@ -17,7 +20,7 @@ namespace EkipConnect.Models
     /// extra status bits, a data logger, load control, software packages and network analysis.
     /// Derived types supply the configuration and the package collection.
     /// </summary>
-    public abstract class Emax2Display : Emax2, IDataLoggerProvider, ILoadController, IDigitalInputProvider, IDigitalOutputProvider, ILoadSheddingProvider, IPowerControllerProvider, IInterfaceProtectionProvider, IPackageProvider, IDisposable, INetworkAnalyzerProvider
+    public abstract class Emax2Display : Emax2, IDataLoggerProvider, ILoadController, IDigitalInputProvider, IDigitalOutputProvider, ILoadSheddingProvider, IPowerControllerProvider, IInterfaceProtectionProvider, IPackageProvider, IDisposable, INetworkAnalyzerProvider, CustomLogic.ICustomLogicProvider
     {
         /// <summary>
         /// Number of loads created by Loads; they are named Load1 to Load15, with shed priorities 1
@@ -468,6 +471,108 @@ namespace EkipConnect.Models
         }
 
         #endregion Packages
+
+        #region Custom Logic
+
+        /// <summary>
+        /// Available when the unit holds the custom logic package and either a subscription
+        /// activates it for this breaker or the unit already has the function enabled.
+        /// </summary>
+        public bool CustomLogicAvailable =>
+            SoftwarePackages.Contains("PlcCustomLogic") && (SoftwarePackages["PlcCustomLogic"].IsActivated || CustomLogicEnabled);
+
+        /// <summary>
+        /// The enable flag of the reserved unit configuration: each get re-reads it from the
+        /// device, each set writes it.
+        /// </summary>
+        public bool CustomLogicEnabled
+        {
+            get
+            {
+                CustomLogic.ReadProperty(nameof(Emax2CustomLogic.CustomLogicEnabled));
+                return CustomLogic.CustomLogicEnabled;
+            }
+            set
+            {
+                CustomLogic.CustomLogicEnabled = value;
+                writeCustomLogic(CustomLogic, nameof(Emax2CustomLogic.CustomLogicEnabled));
+            }
+        }
+
+        public string DownloadPlcProgram(IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
+        {
+            reportCustomLogic(progress, token, "Reading PLC program", 0);
+            if (!CustomLogic.ReadProperty(nameof(Emax2CustomLogic.PlcProgram)))
+                throw new InvalidOperationException(Log.Error("Error while reading PLC program", LogSender.CustomLogic));
+            reportCustomLogic(progress, token, "PLC program read", 100);
+            return CustomLogic.PlcProgram;
+        }
+
+        public void UploadPlcProgram(string xml, IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
+        {
+            reportCustomLogic(progress, token, "Writing PLC program", 0);
+            CustomLogic.PlcProgram = xml;
+            writeCustomLogic(CustomLogic, nameof(Emax2CustomLogic.PlcProgram));
+            reportCustomLogic(progress, token, "PLC program written", 100);
+        }
+
+        /// <summary>
+        /// The settings are the programmable statuses (id, trigger, delays) the unit holds; those
+        /// without a trigger are left out, as the project writes only set ones.
+        /// </summary>
+        public string DownloadSettings(IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
+        {
+            var xSettings = new XElement("settings");
+            int step = 0;
+            foreach (var status in ProgrammableStatusSystem.ProgrammableStatus)
+            {
+                reportCustomLogic(progress, token, $"Reading programmable status {status.Name}", step++ * 100 / ProgrammableStatusSystem.ProgrammableStatus.Count);
+                if (!status.ReadProperties())
+                    throw new InvalidOperationException(Log.Error($"Error while reading programmable status {status.Name}", LogSender.CustomLogic));
+                if (!string.IsNullOrEmpty(status.Trigger))
+                    xSettings.Add(new XElement("programmableStatusSetting", new XElement("id", status.Name), new XElement("trigger", status.Trigger),
+                        new XElement("delayOn", status.DelayOn), new XElement("delayOff", status.DelayOff)));
+            }
+            return xSettings.ToString();
+        }
+
+        /// <summary>
+        /// Writes each programmable status of the settings. Physical output settings have no
+        /// place in the unit's model, so settings that hold any are refused before anything is
+        /// written.
+        /// </summary>
+        public void UploadSettings(string xml, IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
+        {
+            var xSettings = XElement.Parse(xml);
+            if (xSettings.Elements("physicalOutputSetting").Any())
+                throw new NotSupportedException(Log.Error("Physical output settings cannot be written to this unit", LogSender.CustomLogic));
+            var xStatuses = xSettings.Elements("programmableStatusSetting").ToList();
+            int step = 0;
+            foreach (var xStatus in xStatuses)
+            {
+                var status = ProgrammableStatusSystem.ProgrammableStatus[xStatus.Element("id").Value];
+                reportCustomLogic(progress, token, $"Writing programmable status {status.Name}", step++ * 100 / xStatuses.Count);
+                status.Trigger = xStatus.Element("trigger").Value;
+                status.DelayOn = (double)xStatus.Element("delayOn");
+                status.DelayOff = (double)xStatus.Element("delayOff");
+                if (!status.WriteProperties())
+                    throw new InvalidOperationException(Log.Error($"Error while writing programmable status {status.Name}", LogSender.CustomLogic));
+            }
+        }
+
+        private static void reportCustomLogic(IProgress<CustomLogic.LoadProgress> progress, CancellationToken token, string text, int value)
+        {
+            token.ThrowIfCancellationRequested();
+            progress?.Report(new CustomLogic.LoadProgress { Text = Log.Information(text, LogSender.CustomLogic), Progress = value });
+        }
+
+        private static void writeCustomLogic(DeviceBindableBase model, string propertyName)
+        {
+            if (!model.WriteProperty(propertyName))
+                throw new InvalidOperationException(Log.Error($"Error while writing {propertyName}", LogSender.CustomLogic));
+        }
+
+        #endregion
 
         #region Network Analysis
 
