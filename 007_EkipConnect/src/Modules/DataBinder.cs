@@ -265,12 +265,6 @@ namespace EkipConnect.Modules
             // An emptied control (no page selected) hands the model null, not DBNull.
             binding.DataSourceNullValue = null;
 
-            // A null view value reaches a reference-typed model property as null, as on .NET; Mono
-            // would hand it on as DBNull, which the property setter refuses.
-            var modelProperty = model == null ? null : TypeDescriptor.GetProperties(model)[modelPropertyName];
-            if (modelProperty != null && !modelProperty.PropertyType.IsValueType)
-                binding.DataSourceNullValue = null;
-
             if (model2ViewConverter != null)
                 binding.Format += (s, e) => { e.Value = model2ViewConverter(e.Value); };
 
