@@ -2,11 +2,11 @@
 // command line, as a Modbus TCP server on 127.0.0.1 or as a Modbus RTU server on a serial port.
 //   mono DeviceStandIn.exe --port 1502 --type 130 --version 2.1 --serial SN0001
 //        [--slave 247] [--status 255] [--address 127.0.0.1] [--module "Ekip E-Hub"]
-//        [--big-endian-serial] [--rtu /tmp/ttyDEV,19200,8,One,Even]
+//        [--big-endian-serial] [--rtu /tmp/ttyDEV,19200,8,One,Even] [--http 80]
 //        [--descriptor 007_EkipConnect/DeviceDescriptors/EkipTouch.xml] [--register 0x8910=7 ...]
 // --descriptor fills the registers from a device descriptor (RegisterMap); each --register sets
 // one holding register (decimal or 0x hex) before any request, e.g. a product id the program
-// reads at a fixed address.
+// reads at a fixed address. --http serves the device's web page (WebServer) on that port.
 using System;
 using System.Net;
 using System.Threading;
@@ -22,6 +22,7 @@ namespace DeviceStandIn
             IPAddress address = IPAddress.Loopback;
             string rtu = null;
             string descriptor = null;
+            int http = 0;
             var registers = new System.Collections.Generic.List<int[]>();
             try
             {
@@ -46,6 +47,7 @@ namespace DeviceStandIn
                         case "--module": slave.ModuleName = value; break;
                         case "--rtu": rtu = value; break;
                         case "--descriptor": descriptor = value; break;
+                        case "--http": http = int.Parse(value); break;
                         case "--register": registers.Add(Array.ConvertAll(value.Split('='), number)); break;
                         default: throw new ArgumentException(name);
                     }
@@ -53,7 +55,7 @@ namespace DeviceStandIn
             }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is IndexOutOfRangeException || ex is OverflowException)
             {
-                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY] [--descriptor FILE] [--register ADDRESS=VALUE]");
+                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY] [--descriptor FILE] [--register ADDRESS=VALUE] [--http PORT]");
                 return 2;
             }
             if (descriptor != null)
@@ -68,6 +70,11 @@ namespace DeviceStandIn
             }
             port = new TcpServer(slave).Start(address, port);
             Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus TCP on {address}:{port}");
+            if (http != 0)
+            {
+                new WebServer(slave).Start(address, http);
+                Console.WriteLine($"Device web page on http://{address}:{http}/");
+            }
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

@@ -53,7 +53,8 @@ namespace CefSharp.WinForms
         private void navigate(string url, string form)
         {
             Uri uri;
-            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+            // As the browser does, an address without a scheme (host:port) is tried as http.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) && (url.Contains("://") || !Uri.TryCreate("http://" + url, UriKind.Absolute, out uri)))
             {
                 LoadError?.Invoke(this, new LoadErrorEventArgs("ERR_INVALID_URL: " + url));
                 return;
