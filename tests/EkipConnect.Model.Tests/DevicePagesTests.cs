@@ -99,5 +99,43 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Protections_AppliedThresholdReachesTheDeviceAndReadsBackAfterRefresh()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var protections = Assert.IsType<ProtectionsViewModel>(ProtectionsViewModelFactory.Create(device));
+                var set = protections.Children.OfType<ProtectionSetViewModel>().First();
+                protections.ProtectionSetName = set.Id;
+                set.OnProtectionSelected("L");
+                var l = set.ProtectionParamsCollectionViewModel.ProtectionParamsViewModelCollection["L"];
+                var threshold = Assert.IsType<emax2ProtectionLViewModel>(l.FirstProtectionViewModel);
+
+                // Opening the page polls it: the curve register says which threshold register is live.
+                protections.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => l.FirstProtection.IsMemberValid("Threshold", "ThresholdI2tConst")));
+                    threshold.Threshold = 5;
+                    l.CommitChanges(0);
+                    Assert.Equal(5, slave.Holding[12922]);
+
+                    // Refresh restarts the poll with the page's settings, as the program does on its PollMessage.
+                    slave.Holding[12922] = 2;
+                    device.StopPoll();
+                    protections.ConfigurePoll();
+                    device.StartPoll();
+                    Assert.True(waitFor(() => threshold.Threshold == 2), "Threshold = " + threshold.Threshold);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
     }
 }
