@@ -135,7 +135,7 @@ namespace DevExpress.XtraLayout
 		public virtual Size MaxSize { get { return maxSize; } set { maxSize = value; Relayout(); } }
 		public SizeConstraintsType SizeConstraintsType { get; set; }
 
-		public LayoutVisibility Visibility { get { return visibility; } set { if (visibility == value) return; visibility = value; OnVisibilityChanged(); Relayout(); } }
+		public LayoutVisibility Visibility { get { return visibility; } set { if (visibility == value) return; visibility = value; OnOwnerThread(() => { OnVisibilityChanged(); Relayout(); }); } }
 		public bool Visible { get { return !IsHidden; } set { Visibility = LayoutVisibilityConvertor.FromBoolean(value); } }
 		/// <summary>True when the item takes no room: hidden by Visibility or collapsed.</summary>
 		public virtual bool IsHidden { get { return !LayoutVisibilityConvertor.ToBoolean(visibility); } }
@@ -164,6 +164,12 @@ namespace DevExpress.XtraLayout
 		public void EndInit() { Relayout(); }
 		public void Invalidate() { Owner?.Invalidate(); }
 		protected internal void Relayout() { Owner?.RequestLayout(); }
+		/// <summary>Runs a change of the controls on the layout control's thread: a model's event may set Visibility or Expanded from a poll thread.</summary>
+		protected internal void OnOwnerThread(Action action)
+		{
+			var owner = Owner;
+			if (owner != null && owner.IsHandleCreated && owner.InvokeRequired) owner.BeginInvoke(action); else action();
+		}
 		public virtual void Update() { Relayout(); }
 
 		/// <summary>Moves this item next to another one of the same layout (into that item's group).</summary>
@@ -350,7 +356,7 @@ namespace DevExpress.XtraLayout
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public LayoutGroupItemCollection Items { get; private set; }
-		public bool Expanded { get { return expanded; } set { expanded = value; UpdateControlsVisibility(); Relayout(); } }
+		public bool Expanded { get { return expanded; } set { expanded = value; OnOwnerThread(() => { UpdateControlsVisibility(); Relayout(); }); } }
 		public bool ExpandButtonVisible { get; set; }
 		public bool GroupBordersVisible { get { return groupBordersVisible; } set { groupBordersVisible = value; Relayout(); } }
 		public GroupStyle GroupStyle { get; set; }
