@@ -493,6 +493,11 @@ namespace DevExpress.XtraLayout
 			}
 			bool fixedHeight = (c is TextEdit && !(c is MemoEdit)) || c is CheckEdit || (c is LabelControl lc && lc.AutoSize && lc.AutoSizeMode != LabelAutoSizeMode.Vertical) || c is ProgressBarControl || c is MarqueeProgressBarControl;
 			if (fixedHeight) { l.MinH = l.MaxH = c.Height; }
+			// A control's own minimum and maximum sizes bound its item too.
+			if (c.MinimumSize.Width > 0) l.MinW = c.MinimumSize.Width;
+			if (c.MinimumSize.Height > 0) l.MinH = c.MinimumSize.Height;
+			if (c.MaximumSize.Width > 0) l.MaxW = Math.Max(l.MinW, c.MaximumSize.Width);
+			if (c.MaximumSize.Height > 0) l.MaxH = Math.Max(l.MinH, c.MaximumSize.Height);
 			return l;
 		}
 
