@@ -491,8 +491,6 @@ namespace DevExpress.XtraLayout
 				if (rc.MaxSize.Height > 0) l.MaxH = rc.MaxSize.Height;
 				return l;
 			}
-			// A control's MinimumSize bounds its item, as a label that sizes its height to its text keeps at least that height.
-			l.MinW = c.MinimumSize.Width; l.MinH = c.MinimumSize.Height;
 			bool fixedHeight = (c is TextEdit && !(c is MemoEdit)) || c is CheckEdit || (c is LabelControl lc && lc.AutoSize && lc.AutoSizeMode != LabelAutoSizeMode.Vertical) || c is ProgressBarControl || c is MarqueeProgressBarControl;
 			if (fixedHeight) { l.MinH = l.MaxH = c.Height; }
 			// A control's own minimum and maximum sizes bound its item too.
