@@ -271,15 +271,34 @@ namespace EkipConnect.Modules
             if (view2ModelConverter != null)
                 binding.Parse += (s, e) => { e.Value = view2ModelConverter(e.Value); };
 
+            followModel(binding, model, modelPropertyName, add(component, binding, model, modelPropertyName) ? null : component);
+        }
+
+        /// <summary>
+        /// On .NET a binding with formatting enabled leaves its control as it is while the model
+        /// property throws; Mono throws from Add and from the control's later handle creation, so
+        /// such a binding is added only once the model changes and the property reads (followModel).
+        /// </summary>
+        private static bool add(IBindableComponent component, Binding binding, object model, string modelPropertyName)
+        {
+            try
+            {
+                if (model != null)
+                    TypeDescriptor.GetProperties(model)[modelPropertyName]?.GetValue(model);
+            }
+            catch (TargetInvocationException)
+            {
+                return false;
+            }
             component.DataBindings.Add(binding);
-            followModel(binding, model, modelPropertyName);
+            return true;
         }
 
         /// <summary>
         /// The runtime's PropertyManager may watch only "&lt;Property&gt;Changed" events (Mono does), so a
         /// model that notifies through INotifyPropertyChanged has the binding re-read its value.
         /// </summary>
-        private static void followModel(Binding binding, object model, string modelPropertyName)
+        private static void followModel(Binding binding, object model, string modelPropertyName, IBindableComponent notAdded = null)
         {
             // A null from the control reaches a reference-type model property as null, as on .NET;
             // Mono passes DBNull, which the property setter refuses.
@@ -294,6 +313,15 @@ namespace EkipConnect.Modules
             if (model is INotifyPropertyChanged notifying)
                 notifying.PropertyChanged += (s, e) =>
                 {
+                    if (e.PropertyName == modelPropertyName && notAdded != null)
+                    {
+                        Action retry = () => { if (notAdded != null && add(notAdded, binding, model, modelPropertyName)) notAdded = null; };
+                        if (notAdded is Control waiting && waiting.InvokeRequired)
+                            waiting.BeginInvoke(retry);
+                        else
+                            retry();
+                        return;
+                    }
                     if (e.PropertyName != modelPropertyName || !binding.IsBinding)
                         return;
                     // A model changed on a worker thread (a scan's progress) updates its control on the
