@@ -651,7 +651,8 @@ namespace EkipConnect.Modules
                 var display = variable.DisplayList[i];
                 var value = variable.ValueList[i];
 
-                control.Properties.Items.Add(new ImageComboBoxItem(display, value));
+                // Boxed, so the item takes the register value as its Value and not as an image index.
+                control.Properties.Items.Add(new ImageComboBoxItem(display, (object)value));
             }
 
             DataBinder.SetBinding(control, "EditValue", variable, "Value", BindingType.TwoWay,

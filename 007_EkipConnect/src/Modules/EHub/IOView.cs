@@ -51,7 +51,7 @@ namespace EkipConnect.Modules.EHub
 
         private static DataGridView createGrid()
         {
-            return new DataGridView
+            var grid = new DataGridView
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -60,6 +60,14 @@ namespace EkipConnect.Modules.EHub
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false
             };
+            // The columns show the input's settings and values, not its binding state (parent
+            // device, validity, poll).
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.Visible = typeof(DeviceBindableBase).GetProperty(column.DataPropertyName) == null;
+            };
+            return grid;
         }
 
         private void onSetViewModel()
