@@ -82,8 +82,13 @@ namespace EkipConnect.Modules.EHub
             _tabs.SelectedIndexChanged += (s, e) => _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
             _analogGrid.CellClick += (s, e) => _viewModel.AnalogInputSelectedIndex = e.RowIndex;
             _digitalGrid.CellClick += (s, e) => _viewModel.DigitalInputSelectedIndex = e.RowIndex;
-            _editorPanel.DataBindings.Clear();
-            _editorPanel.DataBindings.Add(nameof(Visible), _viewModel, nameof(IOViewModel.EditorVisible), false, DataSourceUpdateMode.Never);
+            // Set by hand: a binding does not update a control that is hidden (no handle yet).
+            _editorPanel.Visible = _viewModel.EditorVisible;
+            _viewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(IOViewModel.EditorVisible))
+                    _editorPanel.Visible = _viewModel.EditorVisible;
+            };
         }
 
         /// <summary>

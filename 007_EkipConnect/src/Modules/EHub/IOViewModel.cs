@@ -185,7 +185,7 @@ namespace EkipConnect.Modules.EHub
         }
         #endregion
 
-        public void ConfigurePoll()
+        public override void ConfigurePoll()
         {
             // Polls the inputs held by the device, not the collections bound to the lists; both
             // are expected to describe the same inputs.
