@@ -76,6 +76,9 @@ namespace EkipConnect.Modules.EHub
                 return;
             _analogGrid.DataSource = _viewModel.AnalogInputCollection;
             _digitalGrid.DataSource = _viewModel.DigitalInputCollection;
+            // The inputs change on the poll's thread; the grids repaint on their own.
+            _viewModel.AnalogInputCollection.ListChanged += (s, e) => repaint(_analogGrid);
+            _viewModel.DigitalInputCollection.ListChanged += (s, e) => repaint(_digitalGrid);
             _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
             _viewModel.UnselectAnalogInput();
             _viewModel.UnselectDigitalInput();
@@ -89,6 +92,12 @@ namespace EkipConnect.Modules.EHub
                 if (e.PropertyName == nameof(IOViewModel.EditorVisible))
                     _editorPanel.Visible = _viewModel.EditorVisible;
             };
+        }
+
+        private static void repaint(Control grid)
+        {
+            if (grid.IsHandleCreated)
+                grid.BeginInvoke((MethodInvoker)grid.Invalidate);
         }
 
         /// <summary>
