@@ -20,16 +20,28 @@ namespace EkipConnect.Tests
     {
         private static Emax2 ekipTouch(TestModbusSlave slave)
         {
+            return Assert.IsAssignableFrom<Emax2>(device(slave, 132, "EkipTouch.xml"));
+        }
+
+        private static Device device(TestModbusSlave slave, int type, string descriptor)
+        {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             // The poll loop hands its results to the program's UI context.
             Program.UiContext = Program.UiContext ?? new SynchronizationContext();
             var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
-            var device = Assert.IsAssignableFrom<Emax2>(DeviceFactory.Create(132, protocol));
+            var device = DeviceFactory.Create(type, protocol);
             device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml")));
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", descriptor)));
             device.BindModbusMap();
             device.Present = true;
             return device;
+        }
+
+        /// <summary>ASCII text two characters a register, the first in the high byte.</summary>
+        private static void setText(TestModbusSlave slave, int address, string text)
+        {
+            for (int i = 0; i < 8; i++)
+                slave.Holding[address + i] = (short)((2 * i < text.Length ? text[2 * i] << 8 : 0) | (2 * i + 1 < text.Length ? text[2 * i + 1] : 0));
         }
 
         private static void setFloat(TestModbusSlave slave, int address, float value)
@@ -66,6 +78,29 @@ namespace EkipConnect.Tests
                 finally
                 {
                     device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void EHubDashboard_PolledAddressFollowsTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(device(slave, 73, "EkipEHub2.xml"));
+                setText(slave, 8284, "192.168.1.10");
+                var dashboard = Assert.IsType<Modules.EHub.DashboardViewModel>(DashboardViewModelFactory.CreateViewModel(hub));
+                dashboard.ConfigurePoll();
+                hub.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => hub.Ethernet1.IpAddress == "192.168.1.10"), "Ethernet 1 = " + hub.Ethernet1.IpAddress);
+                    setText(slave, 8284, "10.0.0.7");
+                    Assert.True(waitFor(() => hub.Ethernet1.IpAddress == "10.0.0.7"), "Ethernet 1 = " + hub.Ethernet1.IpAddress);
+                }
+                finally
+                {
+                    hub.StopPoll();
                 }
             }
         }
