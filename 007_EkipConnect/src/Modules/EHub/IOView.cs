@@ -51,7 +51,7 @@ namespace EkipConnect.Modules.EHub
 
         private static DataGridView createGrid()
         {
-            return new DataGridView
+            var grid = new DataGridView
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -60,6 +60,14 @@ namespace EkipConnect.Modules.EHub
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false
             };
+            // The columns show the input's settings and values, not its binding state (parent
+            // device, validity, poll).
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.Visible = typeof(DeviceBindableBase).GetProperty(column.DataPropertyName) == null;
+            };
+            return grid;
         }
 
         private void onSetViewModel()
@@ -68,14 +76,28 @@ namespace EkipConnect.Modules.EHub
                 return;
             _analogGrid.DataSource = _viewModel.AnalogInputCollection;
             _digitalGrid.DataSource = _viewModel.DigitalInputCollection;
+            // The inputs change on the poll's thread; the grids repaint on their own.
+            _viewModel.AnalogInputCollection.ListChanged += (s, e) => repaint(_analogGrid);
+            _viewModel.DigitalInputCollection.ListChanged += (s, e) => repaint(_digitalGrid);
             _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
             _viewModel.UnselectAnalogInput();
             _viewModel.UnselectDigitalInput();
             _tabs.SelectedIndexChanged += (s, e) => _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
             _analogGrid.CellClick += (s, e) => _viewModel.AnalogInputSelectedIndex = e.RowIndex;
             _digitalGrid.CellClick += (s, e) => _viewModel.DigitalInputSelectedIndex = e.RowIndex;
-            _editorPanel.DataBindings.Clear();
-            _editorPanel.DataBindings.Add(nameof(Visible), _viewModel, nameof(IOViewModel.EditorVisible), false, DataSourceUpdateMode.Never);
+            // Set by hand: a binding does not update a control that is hidden (no handle yet).
+            _editorPanel.Visible = _viewModel.EditorVisible;
+            _viewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(IOViewModel.EditorVisible))
+                    _editorPanel.Visible = _viewModel.EditorVisible;
+            };
+        }
+
+        private static void repaint(Control grid)
+        {
+            if (grid.IsHandleCreated)
+                grid.BeginInvoke((MethodInvoker)grid.Invalidate);
         }
 
         /// <summary>
