@@ -493,6 +493,8 @@ namespace DevExpress.XtraLayout
 			}
 			bool fixedHeight = (c is TextEdit && !(c is MemoEdit)) || c is CheckEdit || (c is LabelControl lc && lc.AutoSize && lc.AutoSizeMode != LabelAutoSizeMode.Vertical) || c is ProgressBarControl || c is MarqueeProgressBarControl;
 			if (fixedHeight) { l.MinH = l.MaxH = c.Height; }
+			// A button keeps at least the height of its text, as an action's button alone in a group does.
+			if (c is SimpleButton) l.MinH = c.Font.Height + 10;
 			return l;
 		}
 
