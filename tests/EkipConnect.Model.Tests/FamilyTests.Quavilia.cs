@@ -13,7 +13,7 @@ namespace EkipConnect.Tests
 {
     /// <summary>
     /// A Quavilia data collector (type code 348) made by the device factory from the shipped
-    /// descriptor: the frequency band dialog's view model reads the band settings as two indices
+    /// descriptor: the frequency band dialog its classic view opens reads the band settings as two indices
     /// and writes an edited index back into its byte of the same registers.
     /// </summary>
     public class QuaviliaFamilyTests
@@ -38,7 +38,9 @@ namespace EkipConnect.Tests
                 device.ModbusMap.Parse(descriptor);
                 device.BindModbusMap();
 
-                var viewModel = new FrequencyBandViewModel(device);
+                // The classic view's button runs the descriptor's ShowDialog action, whose view model the dialog factory builds.
+                var action = Assert.IsType<ShowDialogAction>(device.ModbusMap.GetActionById("Configuration.Dialogs.FrequencyBand"));
+                var viewModel = Assert.IsType<FrequencyBandViewModel>(new ShowDialogViewModelFactory().CreateViewModel(action.DialogType, device));
                 Assert.Equal(3, device.Configuration.MinFrequencyIndex);
                 Assert.Equal(5, device.Configuration.MaxFrequencyIndex);
 
