@@ -56,6 +56,9 @@ namespace EkipConnect.Models
         /// </summary>
         internal static DateTime ToDateTime(string date, string time)
         {
+            // A date variable shows the day first (dd/MM/yyyy), which the invariant culture reads month first.
+            if (DateTime.TryParseExact($"{date} {time}", new[] { "dd/MM/yyyy HH:mm", "dd/MM/yyyy HH:mm:ss", "dd/MM/yyyy HH:mm:ss fff" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var exact))
+                return exact;
             DateTime.TryParse($"{date} {time}", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dateTime);
             return dateTime;
         }
