@@ -1181,7 +1181,8 @@ namespace EkipConnect.Services.Parsing
 
                 vargroup.Variables.ToList().ForEach(x =>
                 {
-                    if (x.ValidityRule != null)
+                    // A variable without a rule of its own inherits the group's, which has its suffix already.
+                    if (x.ValidityRule != null && x.ValidityRule != vargroup.ValidityRule)
                         x.ValidityRule.RuleExpression = x.ValidityRule.RuleExpression.Select(y => y is string ? string.Format("{0}[{1}]", y, i) : y).ToList();
                 });
 
