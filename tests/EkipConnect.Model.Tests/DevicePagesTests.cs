@@ -18,15 +18,17 @@ namespace EkipConnect.Tests
     /// </summary>
     public class DevicePagesTests
     {
-        private static Emax2 ekipTouch(TestModbusSlave slave)
+        private static Emax2 ekipTouch(TestModbusSlave slave) => breaker(slave, 132, "EkipTouch.xml");
+
+        private static Emax2 breaker(TestModbusSlave slave, int typeCode, string descriptor)
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             // The poll loop hands its results to the program's UI context.
             Program.UiContext = Program.UiContext ?? new SynchronizationContext();
             var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
-            var device = Assert.IsAssignableFrom<Emax2>(DeviceFactory.Create(132, protocol));
+            var device = Assert.IsAssignableFrom<Emax2>(DeviceFactory.Create(typeCode, protocol));
             device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml")));
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", descriptor)));
             device.BindModbusMap();
             device.Present = true;
             return device;
@@ -92,6 +94,32 @@ namespace EkipConnect.Tests
                 try
                 {
                     Assert.True(waitFor(() => configuration.UserData == "77"), "UserData = " + configuration.UserData);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Events_ListTheLoggedEventWithItsDateAndNoEmptyRows()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = breaker(slave, 139, "XT24.xml");
+                // The newest of the ten rows: event 5 on 14 December 2026 (days from 2000) at 14:11.
+                slave.Holding[13235] = 5;
+                slave.Holding[13236] = 9844;
+                slave.Holding[13237] = 0x0E0B;
+                var events = new EventsViewModel(device);
+                events.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => events.Events.Count == 1), "Events = " + events.Events.Count);
+                    Assert.Equal("14 December 2026", events.Events[0].Date);
+                    Assert.Equal("14:11:00 000", events.Events[0].Time);
                 }
                 finally
                 {
