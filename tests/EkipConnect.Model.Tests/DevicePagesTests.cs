@@ -18,9 +18,11 @@ namespace EkipConnect.Tests
     /// </summary>
     public class DevicePagesTests
     {
-        private static Emax2 ekipTouch(TestModbusSlave slave)
+        private static Emax2 ekipTouch(TestModbusSlave slave) => breaker(slave, 132, "EkipTouch.xml");
+
+        private static Emax2 breaker(TestModbusSlave slave, int typeCode, string descriptor)
         {
-            return Assert.IsAssignableFrom<Emax2>(device(slave, 132, "EkipTouch.xml"));
+            return Assert.IsAssignableFrom<Emax2>(device(slave, typeCode, descriptor));
         }
 
         private static Device device(TestModbusSlave slave, int type, string descriptor)
@@ -165,6 +167,32 @@ namespace EkipConnect.Tests
                     protections.ConfigurePoll();
                     device.StartPoll();
                     Assert.True(waitFor(() => threshold.Threshold == 2), "Threshold = " + threshold.Threshold);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Events_ListTheLoggedEventWithItsDateAndNoEmptyRows()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = breaker(slave, 139, "XT24.xml");
+                // The newest of the ten rows: event 5 on 14 December 2026 (days from 2000) at 14:11.
+                slave.Holding[13235] = 5;
+                slave.Holding[13236] = 9844;
+                slave.Holding[13237] = 0x0E0B;
+                var events = new EventsViewModel(device);
+                events.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => events.Events.Count == 1), "Events = " + events.Events.Count);
+                    Assert.Equal("14 December 2026", events.Events[0].Date);
+                    Assert.Equal("14:11:00 000", events.Events[0].Time);
                 }
                 finally
                 {

@@ -498,6 +498,8 @@ namespace DevExpress.XtraLayout
 			if (c.MinimumSize.Height > 0) l.MinH = c.MinimumSize.Height;
 			if (c.MaximumSize.Width > 0) l.MaxW = Math.Max(l.MinW, c.MaximumSize.Width);
 			if (c.MaximumSize.Height > 0) l.MaxH = Math.Max(l.MinH, c.MaximumSize.Height);
+			// A button keeps at least the height of its text, as an action's button alone in a group does.
+			if (c is SimpleButton) l.MinH = c.Font.Height + 10;
 			return l;
 		}
 
