@@ -61,7 +61,7 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
-        public void Dashboard_PolledCurrentsFollowTheDeviceRegisters()
+        public void Dashboard_PolledCurrentsAndTripFollowTheDeviceRegisters()
         {
             using (var slave = new TestModbusSlave())
             {
@@ -76,6 +76,9 @@ namespace EkipConnect.Tests
                     Assert.True(waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
                     setFloat(slave, 8438, 310f);
                     Assert.True(waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
+                    // The status widget's trip bit, a status register the device changes on its own.
+                    slave.Holding[9491] = 1;
+                    Assert.True(waitFor(() => device.Status.Bits["CBTripped"].IsOn), "CB tripped not shown");
                 }
                 finally
                 {
