@@ -2,7 +2,8 @@
 // XML that DeviceDescriptorParser reads), so the program reads plausible values: the firmware
 // version and serial number of the command line in the device_info variables tagged SW_VERSION,
 // DEVICE_SERIAL_NUMBER and CB_SERIAL_NUMBER, the descriptor's name as TAG_NAME, rated current,
-// voltage and frequency, and today's date and time in the datetime3 variables; a data logger page
+// voltage and frequency, today's date and time in the datetime3 variables, and the OBIS code of no
+// measure (1.128.128.128.128.128, an unused meter channel) in the obiscode variables; a data logger page
 // gives the slave its DataLogger, recording 32-register samples (the page's size) at 4800 Hz on
 // every channel of the page, stopped and empty. Everything else stays 0.
 using System;
@@ -44,6 +45,8 @@ namespace DeviceStandIn
                         slave.SetRegisters(address, 50);
                         continue;
                 }
+                if (variable.Element("obiscode") != null)
+                    slave.SetRegisters(address, word(1, 128), word(128, 128), word(128, 128));
                 if (variable.Element("datetime3") != null)
                 {
                     var now = DateTime.Now;

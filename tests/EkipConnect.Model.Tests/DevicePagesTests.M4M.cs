@@ -1,0 +1,68 @@
+using System.IO;
+using System.Threading;
+using EkipConnect.Models;
+using EkipConnect.Models.M4M;
+using EkipConnect.Modules.M4M;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// The I/O page of an M4M 30 (type 287, product id 7) built by the device factory from its
+    /// shipped descriptor, talking Modbus TCP to a listener on this machine.
+    /// </summary>
+    public class M4MPagesTests
+    {
+        [Fact]
+        public void IO_ReadsThePortsAndWritesAChangedFunctionToTheDevice()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                Program.UiContext = Program.UiContext ?? new SynchronizationContext();
+                slave.Holding[0x8910] = 7;
+                slave.Holding[0x2002] = 0x0105;
+                slave.Holding[10994] = (short)IOFunction.AlwaysOff;
+                slave.Holding[11005] = 1234;
+                // No alarm and no pulse output quantity: the OBIS code of no measure.
+                foreach (var obis in new[] { 11009, 11012 })
+                {
+                    slave.Holding[obis] = 0x0180;
+                    slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
+                }
+                var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
+                var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml")));
+                device.BindModbusMap();
+                device.Present = true;
+                var io = new IOViewModel(device);
+                io.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => !io.Reading), "still reading");
+                    Assert.Equal(IOFunction.AlwaysOff, io.ConfigurationTiles[1].Port.Function);
+                    Assert.True(waitFor(() => io.DataTiles[0].Counter.Count == 1234), "counter " + io.DataTiles[0].Counter.Count);
+                    Assert.True(io.DataTiles[0].ShowInputCounter);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+
+                io.ConfigurationTiles[2].Port.Function = IOFunction.AlwaysOn;
+                io.Write().Wait();
+                Assert.Equal((short)IOFunction.AlwaysOn, slave.Holding[10995]);
+            }
+        }
+
+        private static bool waitFor(System.Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+                Thread.Sleep(100);
+            return condition();
+        }
+    }
+}
