@@ -3,6 +3,7 @@ using System.Threading;
 using EkipConnect.Models;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.M4M;
+using EkipConnect.Modules.M4M.ViewModels;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Parsing;
 using Xunit;
@@ -15,28 +16,65 @@ namespace EkipConnect.Tests
     /// </summary>
     public class M4MPagesTests
     {
+        private static M4MBase m4m30(TestModbusSlave slave)
+        {
+            Program.UiContext = Program.UiContext ?? new SynchronizationContext();
+            slave.Holding[0x8910] = 7;
+            slave.Holding[0x2002] = 0x0105;
+            // No alarm and no pulse output quantity: the OBIS code of no measure.
+            foreach (var obis in new[] { 11009, 11012 })
+            {
+                slave.Holding[obis] = 0x0180;
+                slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
+            }
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
+            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml")));
+            device.BindModbusMap();
+            device.Present = true;
+            return device;
+        }
+
+        private static void setFloat(TestModbusSlave slave, int address, float value)
+        {
+            var bits = System.BitConverter.ToInt32(System.BitConverter.GetBytes(value), 0);
+            slave.Holding[address] = (short)(bits >> 16);
+            slave.Holding[address + 1] = (short)bits;
+        }
+
+        [Fact]
+        public void Dashboard_PolledCurrentsFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                setFloat(slave, 8291, 125.5f);
+                var dashboard = Assert.IsType<DashboardViewModel>(EkipConnect.Modules.DashboardViewModelFactory.CreateViewModel(device));
+                dashboard.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var il1 = device.MeasureCollection["IL1"];
+                    Assert.True(waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
+                    setFloat(slave, 8291, 310f);
+                    Assert.True(waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
         [Fact]
         public void IO_ReadsThePortsAndWritesAChangedFunctionToTheDevice()
         {
             using (var slave = new TestModbusSlave())
             {
-                Program.UiContext = Program.UiContext ?? new SynchronizationContext();
-                slave.Holding[0x8910] = 7;
-                slave.Holding[0x2002] = 0x0105;
                 slave.Holding[10994] = (short)IOFunction.AlwaysOff;
                 slave.Holding[11005] = 1234;
-                // No alarm and no pulse output quantity: the OBIS code of no measure.
-                foreach (var obis in new[] { 11009, 11012 })
-                {
-                    slave.Holding[obis] = 0x0180;
-                    slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
-                }
-                var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
-                var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
-                device.ModbusMap.Protocol = protocol;
-                device.ModbusMap.Parse(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml")));
-                device.BindModbusMap();
-                device.Present = true;
+                var device = m4m30(slave);
                 var io = new IOViewModel(device);
                 io.ConfigurePoll();
                 device.StartPoll();

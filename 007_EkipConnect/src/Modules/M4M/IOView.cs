@@ -236,9 +236,11 @@ namespace EkipConnect.Modules.M4M
             combo.Properties.Items.Clear();
             foreach (var a in _viewModel.AvailableAlarms)
                 combo.Properties.Items.Add(new ImageComboBoxItem(a.Value, a.Key));
-            // Reading changes the port's alarm in place, so the editor is emptied first to show it again.
+            // Reading changes the port's alarm in place, so the editor is emptied first to show it
+            // again; a port that no listed alarm drives stays empty.
             combo.EditValue = null;
-            combo.EditValue = selected;
+            if (combo.Properties.Items.GetItem(selected) != null)
+                combo.EditValue = selected;
         }
 
         private void viewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
