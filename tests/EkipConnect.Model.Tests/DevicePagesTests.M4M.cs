@@ -68,6 +68,31 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_WrittenSettingReachesTheDeviceAndReadsBackAfterRefresh()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.INSTALLATION_ID };
+                configuration.Configuration.CurrentTransformerRatioNumerator = 400;
+                configuration.Write().Wait();
+                Assert.Equal(400, slave.Holding[8200]);
+
+                slave.Holding[8200] = 250;
+                configuration.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => configuration.Configuration.CurrentTransformerRatioNumerator == 250), "CT = " + configuration.Configuration.CurrentTransformerRatioNumerator);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void IO_ReadsThePortsAndWritesAChangedFunctionToTheDevice()
         {
             using (var slave = new TestModbusSlave())
