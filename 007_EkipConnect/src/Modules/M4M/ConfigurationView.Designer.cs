@@ -289,6 +289,10 @@ namespace EkipConnect.Modules.M4M
             add(layoutControlGroup5, layoutControlItem4, cmbNetworkConnection).Text = "";
             layoutControlItem4.TextVisible = false;
             add(layoutControlGroup5, layoutControlItem5, lblTypeOfNetwork);
+            lblVtRatio.Text = SharedLocals.VoltageTransformer;
+            lblCtRatio.Text = "CT L1 L2 L3";
+            lblCtRatioNeutral.Text = "CT N";
+            labelControl1.Text = labelControl2.Text = labelControl3.Text = "/";
             ratio(layoutControlGroup5, layoutControlGroup10, lblVtRatio, spnVoltageRatioNum, labelControl1, spnVoltageRatioDen);
             ratio(layoutControlGroup5, layoutControlGroup11, lblCtRatio, spnCurrentRationNum, labelControl2, cmbCurrentRatioDen);
             ratio(layoutControlGroup5, layoutGroupNeutralRatio, lblCtRatioNeutral, spnNeutralRatioNum, labelControl3, cmbNeutralRatioDen);
@@ -458,6 +462,9 @@ namespace EkipConnect.Modules.M4M
             {
                 var item = previous == null ? group.AddItem("", control) : group.AddItem("", control, previous, DevExpress.XtraLayout.Utils.InsertType.Right);
                 item.TextVisible = false;
+                // The caption and the two editors share the row; the separator keeps its own width.
+                item.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+                item.MinSize = new System.Drawing.Size(control == separator ? 12 : 120, 24);
                 previous = item;
             }
         }
