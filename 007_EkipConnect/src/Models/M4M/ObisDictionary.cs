@@ -10,7 +10,8 @@ namespace EkipConnect.Models.M4M
     /// energy register, 29 energy per load profile period, 3/6 minimum/maximum demand, 13/16 the
     /// same over a sliding window), E the tariff or 124 for THD. C from 128 up is the
     /// manufacturer range, used for the net reactive and apparent energies and the input counters.
-    /// Codes not listed are absent, so the indexer throws for them; check with Contains first.
+    /// Codes not listed are absent, so the indexer throws for them; check with Contains first. The
+    /// code of no measure (OBIS_CODE_NONE) is listed as Unknown.
     /// </summary>
     public sealed class ObisDictionary : KeyedCollection<string, ObisItem>
     {
@@ -100,6 +101,9 @@ namespace EkipConnect.Models.M4M
             {
                 add(ObisMeasure.Input1 + input - 1, 130, D_ENERGY, input, ObisAggregate.Inputs).IsEnergy = true;
             }
+
+            // An unused channel reads the code of no measure, which the channel lists look up too.
+            Add(new ObisItem { ObisCode = ObisConst.OBIS_CODE_NONE, Measure = ObisMeasure.Unknown, Description = ObisMeasure.Unknown.ToDescription() });
         }
 
         public static ObisDictionary Instance => _instance ?? (_instance = new ObisDictionary());

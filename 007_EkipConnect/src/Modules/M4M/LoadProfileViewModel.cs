@@ -44,7 +44,8 @@ namespace EkipConnect.Modules.M4M
             _readChannel = new PollFunction(token =>
             {
                 polled = ChannelToPoll;
-                return polled != ObisMeasure.Unknown && History.ReadChannelRecentHistory(polled, progress, token);
+                // No channel chosen reads nothing and succeeds, so the poll round goes on.
+                return History.ReadChannelRecentHistory(polled, progress, token);
             });
             _readChannel.PollFunctionCompleted += (s, e) =>
             {
