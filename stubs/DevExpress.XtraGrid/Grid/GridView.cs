@@ -321,7 +321,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				if (Appearance.FocusedRow.Options.UseBackColor) rowAppearance.BackColor = Appearance.FocusedRow.BackColor;
 				else rowAppearance.BackColor = SystemColors.Highlight;
-				rowAppearance.ForeColor = Appearance.FocusedRow.Options.UseForeColor ? Appearance.FocusedRow.ForeColor : SystemColors.HighlightText;
+				// A focused row given only its own back color keeps the row's text color.
+				if (Appearance.FocusedRow.Options.UseForeColor) rowAppearance.ForeColor = Appearance.FocusedRow.ForeColor;
+				else if (!Appearance.FocusedRow.Options.UseBackColor) rowAppearance.ForeColor = SystemColors.HighlightText;
 			}
 			var rowRect = new Rectangle(viewBounds.X, y, viewBounds.Width, rowHeight - RowSeparatorHeight);
 			if (rowAppearance.Options.UseBackColor)
