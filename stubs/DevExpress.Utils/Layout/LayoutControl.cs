@@ -493,6 +493,9 @@ namespace DevExpress.XtraLayout
 			}
 			bool fixedHeight = (c is TextEdit && !(c is MemoEdit)) || c is CheckEdit || (c is LabelControl lc && lc.AutoSize && lc.AutoSizeMode != LabelAutoSizeMode.Vertical) || c is ProgressBarControl || c is MarqueeProgressBarControl;
 			if (fixedHeight) { l.MinH = l.MaxH = c.Height; }
+			// A control's own MinimumSize holds in the layout too (the classic pages' value labels ask 24 px).
+			l.MinW = Math.Max(l.MinW, c.MinimumSize.Width); l.MinH = Math.Max(l.MinH, c.MinimumSize.Height);
+			if (l.MaxH < l.MinH) l.MaxH = l.MinH;
 			return l;
 		}
 
