@@ -93,6 +93,28 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Notifications_ActiveWarningFollowsTheMeterStatus()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                var notifications = new ActiveNotificationsViewModel(device);
+                notifications.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var u1Missing = device.Status.Bits["U1Missing"];
+                    slave.Holding[8864] = 1;
+                    Assert.True(waitFor(() => u1Missing.IsOn));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void IO_ReadsThePortsAndWritesAChangedFunctionToTheDevice()
         {
             using (var slave = new TestModbusSlave())
