@@ -311,6 +311,10 @@ namespace EkipConnect.Modules.M4M
                 new Control[] { lblTariff5, sgmDayType5, cmbHour5, cmbMin5 },
                 new Control[] { lblTariff6, sgmDayType6, cmbHour6, cmbMin6 }
             };
+            lblDayType.Text = "Day"; lblStartHour.Text = "h"; lblStartMinute.Text = "min";
+            var tariffLabels = new[] { lblTariff1, lblTariff2, lblTariff3, lblTariff4, lblTariff5, lblTariff6 };
+            for (int t = 0; t < tariffLabels.Length; t++)
+                tariffLabels[t].Text = string.Format("{0} {1}", SharedLocals.Tariff, t + 1);
             foreach (var row in tariffRows)
             {
                 var rowGroup = layoutGroupTariffSchedule.AddGroup();
@@ -320,6 +324,9 @@ namespace EkipConnect.Modules.M4M
                 {
                     var item = previous == null ? rowGroup.AddItem("", control) : rowGroup.AddItem("", control, previous, DevExpress.XtraLayout.Utils.InsertType.Right);
                     item.TextVisible = false;
+                    // The caption, the day type and the hour and minute editors each keep room in the row.
+                    item.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+                    item.MinSize = new System.Drawing.Size(previous == null ? 80 : control == row[1] ? 200 : 60, 24);
                     previous = item;
                 }
             }
