@@ -421,6 +421,26 @@ namespace EkipConnect.Modules.M4M
             add(layoutControlGroup2, layoutControlItem31, btnHistoricalsReset).TextVisible = false;
             add(layoutControlGroup2, layoutControlItem34, btnFactoryReset).TextVisible = false;
 
+            // Captions of the section editors and of the reset commands (each button names the command of its Tag).
+            layoutPeriod.Text = "Period";
+            layoutInterval.Text = layoutIntervalLoad.Text = layoutIntervalEnergy.Text = SharedLocals.Interval;
+            layoutSubInterval.Text = "Sub-interval";
+            layoutAlarm.Text = SharedLocals.Alarm;
+            layoutQuantity.Text = "Quantity";
+            layoutAlarmType.Text = SharedLocals.Type;
+            layoutThreshold.Text = "Threshold";
+            layoutDelay.Text = "Delay";
+            layoutHysteresis.Text = "Hysteresis";
+            layoutRtuAddress.Text = SharedLocals.Address;
+            layoutRtuBaudrate.Text = SharedLocals.Baudrate;
+            layoutRtuParity.Text = "Parity";
+            btnCounterReset.Text = "Counter Reset";
+            btnNotificationsReset.Text = "Notifications Reset";
+            btnEnergyReset.Text = "Energy Reset";
+            btnAvgMinMaxReset.Text = "AvgMinMax Reset";
+            btnHistoricalsReset.Text = "Historicals Reset";
+            btnFactoryReset.Text = "Factory Reset";
+
             // The two accordions side by side, the commands and the progress under them.
             layoutControl1.Dock = DockStyle.Fill;
             layoutControl1.Root = Root;
