@@ -440,6 +440,8 @@ namespace EkipConnect.Modules.M4M
             btnAvgMinMaxReset.Text = "AvgMinMax Reset";
             btnHistoricalsReset.Text = "Historicals Reset";
             btnFactoryReset.Text = "Factory Reset";
+            foreach (var button in new[] { btnCounterReset, btnNotificationsReset, btnEnergyReset, btnAvgMinMaxReset, btnHistoricalsReset, btnFactoryReset })
+                button.MinimumSize = new System.Drawing.Size(0, 30);
 
             // The two accordions side by side, the commands and the progress under them.
             layoutControl1.Dock = DockStyle.Fill;
