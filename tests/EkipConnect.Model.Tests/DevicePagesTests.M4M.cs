@@ -120,6 +120,7 @@ namespace EkipConnect.Tests
             using (var slave = new TestModbusSlave())
             {
                 slave.Holding[10994] = (short)IOFunction.AlwaysOff;
+                slave.Holding[10996] = (short)IOFunction.PulseOutput;
                 slave.Holding[11005] = 1234;
                 var device = m4m30(slave);
                 var io = new IOViewModel(device);

@@ -116,7 +116,7 @@ namespace EkipConnect.Modules.M4M
             addRow(rows, SharedLocals.Functions, function, null);
 
             var energy = new ImageComboBoxEdit();
-            energy.Init(ObisDictionary.Instance.Where(x => x.IsPulseOutput).Select(x => new System.Collections.Generic.KeyValuePair<object, string>(x.ObisCode, x.Description)));
+            energy.Init(ObisDictionary.Instance.Where(x => x.IsPulseOutput || x.ObisCode == ObisConst.OBIS_CODE_NONE).Select(x => new System.Collections.Generic.KeyValuePair<object, string>(x.ObisCode, x.Description)));
             DataBinder.SetBinding(energy, nameof(energy.EditValue), pulse, nameof(PulseOutput.ObisCode));
             var frequency = new SpinEdit();
             frequency.Properties.MinValue = PulseOutput.FREQUENCY_MIN;
