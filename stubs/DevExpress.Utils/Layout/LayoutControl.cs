@@ -500,6 +500,7 @@ namespace DevExpress.XtraLayout
 			if (c.MaximumSize.Height > 0) l.MaxH = Math.Max(l.MinH, c.MaximumSize.Height);
 			// A button keeps at least the height of its text, as an action's button alone in a group does.
 			if (c is SimpleButton) l.MinH = c.Font.Height + 10;
+			if (l.MaxH < l.MinH) l.MaxH = l.MinH;
 			return l;
 		}
 

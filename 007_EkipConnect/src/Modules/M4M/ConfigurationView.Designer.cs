@@ -289,6 +289,10 @@ namespace EkipConnect.Modules.M4M
             add(layoutControlGroup5, layoutControlItem4, cmbNetworkConnection).Text = "";
             layoutControlItem4.TextVisible = false;
             add(layoutControlGroup5, layoutControlItem5, lblTypeOfNetwork);
+            lblVtRatio.Text = SharedLocals.VoltageTransformer;
+            lblCtRatio.Text = "CT L1 L2 L3";
+            lblCtRatioNeutral.Text = "CT N";
+            labelControl1.Text = labelControl2.Text = labelControl3.Text = "/";
             ratio(layoutControlGroup5, layoutControlGroup10, lblVtRatio, spnVoltageRatioNum, labelControl1, spnVoltageRatioDen);
             ratio(layoutControlGroup5, layoutControlGroup11, lblCtRatio, spnCurrentRationNum, labelControl2, cmbCurrentRatioDen);
             ratio(layoutControlGroup5, layoutGroupNeutralRatio, lblCtRatioNeutral, spnNeutralRatioNum, labelControl3, cmbNeutralRatioDen);
@@ -307,6 +311,10 @@ namespace EkipConnect.Modules.M4M
                 new Control[] { lblTariff5, sgmDayType5, cmbHour5, cmbMin5 },
                 new Control[] { lblTariff6, sgmDayType6, cmbHour6, cmbMin6 }
             };
+            lblDayType.Text = "Day"; lblStartHour.Text = "h"; lblStartMinute.Text = "min";
+            var tariffLabels = new[] { lblTariff1, lblTariff2, lblTariff3, lblTariff4, lblTariff5, lblTariff6 };
+            for (int t = 0; t < tariffLabels.Length; t++)
+                tariffLabels[t].Text = string.Format("{0} {1}", SharedLocals.Tariff, t + 1);
             foreach (var row in tariffRows)
             {
                 var rowGroup = layoutGroupTariffSchedule.AddGroup();
@@ -316,6 +324,9 @@ namespace EkipConnect.Modules.M4M
                 {
                     var item = previous == null ? rowGroup.AddItem("", control) : rowGroup.AddItem("", control, previous, DevExpress.XtraLayout.Utils.InsertType.Right);
                     item.TextVisible = false;
+                    // The caption, the day type and the hour and minute editors each keep room in the row.
+                    item.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+                    item.MinSize = new System.Drawing.Size(previous == null ? 80 : control == row[1] ? 200 : 60, 24);
                     previous = item;
                 }
             }
@@ -410,6 +421,28 @@ namespace EkipConnect.Modules.M4M
             add(layoutControlGroup2, layoutControlItem31, btnHistoricalsReset).TextVisible = false;
             add(layoutControlGroup2, layoutControlItem34, btnFactoryReset).TextVisible = false;
 
+            // Captions of the section editors and of the reset commands (each button names the command of its Tag).
+            layoutPeriod.Text = "Period";
+            layoutInterval.Text = layoutIntervalLoad.Text = layoutIntervalEnergy.Text = SharedLocals.Interval;
+            layoutSubInterval.Text = "Sub-interval";
+            layoutAlarm.Text = SharedLocals.Alarm;
+            layoutQuantity.Text = "Quantity";
+            layoutAlarmType.Text = SharedLocals.Type;
+            layoutThreshold.Text = "Threshold";
+            layoutDelay.Text = "Delay";
+            layoutHysteresis.Text = "Hysteresis";
+            layoutRtuAddress.Text = SharedLocals.Address;
+            layoutRtuBaudrate.Text = SharedLocals.Baudrate;
+            layoutRtuParity.Text = "Parity";
+            btnCounterReset.Text = "Counter Reset";
+            btnNotificationsReset.Text = "Notifications Reset";
+            btnEnergyReset.Text = "Energy Reset";
+            btnAvgMinMaxReset.Text = "AvgMinMax Reset";
+            btnHistoricalsReset.Text = "Historicals Reset";
+            btnFactoryReset.Text = "Factory Reset";
+            foreach (var button in new[] { btnCounterReset, btnNotificationsReset, btnEnergyReset, btnAvgMinMaxReset, btnHistoricalsReset, btnFactoryReset })
+                button.MinimumSize = new System.Drawing.Size(0, 30);
+
             // The two accordions side by side, the commands and the progress under them.
             layoutControl1.Dock = DockStyle.Fill;
             layoutControl1.Root = Root;
@@ -458,6 +491,9 @@ namespace EkipConnect.Modules.M4M
             {
                 var item = previous == null ? group.AddItem("", control) : group.AddItem("", control, previous, DevExpress.XtraLayout.Utils.InsertType.Right);
                 item.TextVisible = false;
+                // The caption and the two editors share the row; the separator keeps its own width.
+                item.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+                item.MinSize = new System.Drawing.Size(control == separator ? 12 : 120, 24);
                 previous = item;
             }
         }
