@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules
 {
@@ -13,6 +14,9 @@ namespace EkipConnect.Modules
         public BarCurrentView()
         {
             BarChartUnit = "A";
+            BarChartTitle = SharedLocals.Currents;
+            MaxValueTitle = SharedLocals.MaxCurrent;
+            MinValueTitle = SharedLocals.MinCurrent;
             BarChartWidthPercent = 66.6D;
             Name = "BarCurrentView";
         }
