@@ -141,6 +141,34 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void ClassicView_ListsThePagesRefusesAnOutOfRangeValueAndAppliesTheEdit()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var classic = new PagesViewModel(device);
+                Assert.Contains(classic.Pages, x => x.Id == "UnitConfiguration");
+                classic.PageArea.SelectedPage = classic.Pages.First(x => x.Id == "UnitConfiguration");
+                var page = classic.PageArea.Children.OfType<ParamsPageViewModel>().Single(x => x.Page.Id == "UnitConfiguration");
+
+                // The page's editor for the variable, as the classic view builds it: 70000 is forced back to its maximum.
+                var editor = Assert.IsAssignableFrom<DevExpress.XtraEditors.SpinEdit>(PageEditorFactory.CreateControlForVariable(device.ModbusMap.GetVariableById("UnitConfiguration.PlantConfiguration.NetFrequency")));
+                // Its binding to the variable works once it is on a shown form, as on the page.
+                using (var form = new Form { Controls = { editor } })
+                {
+                    form.Show();
+                    editor.EditValue = 70000m;
+                    for (int i = 0; i < 50 && Convert.ToDecimal(editor.EditValue) != 65535; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                    Assert.Equal(65535m, Convert.ToDecimal(editor.EditValue));
+                }
+
+                page.Apply();
+                Assert.Equal(unchecked((short)65535), slave.Holding[8315]);
+            }
+        }
+
+        [Fact]
         public void Protections_AppliedThresholdReachesTheDeviceAndReadsBackAfterRefresh()
         {
             using (var slave = new TestModbusSlave())
