@@ -93,6 +93,31 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_GeneralShowsTheTagNameTextAndTheMeterClock()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // "Feeder 1" two characters a register, then 2026-03-15 10:20:30 (year from 2000).
+                var text = new short[] { 0x4665, 0x6564, 0x6572, 0x2031 };
+                text.CopyTo(slave.Holding, 11015);
+                new short[] { 0x1A03, 0x0F0A, 0x141E }.CopyTo(slave.Holding, 11023);
+                var device = m4m30(slave);
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.GENERAL_ID };
+                configuration.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => configuration.Configuration.DateTime == new System.DateTime(2026, 3, 15, 10, 20, 30)), "clock " + configuration.Configuration.DateTime);
+                    Assert.Equal("Feeder 1", configuration.Configuration.TagName?.TrimEnd('\0'));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Notifications_ActiveWarningFollowsTheMeterStatus()
         {
             using (var slave = new TestModbusSlave())
