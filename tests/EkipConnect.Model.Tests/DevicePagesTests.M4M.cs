@@ -1,11 +1,8 @@
-using System.IO;
-using System.Threading;
 using EkipConnect.Models;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.M4M;
 using EkipConnect.Modules.M4M.ViewModels;
 using EkipConnect.Services.Communication;
-using EkipConnect.Services.Parsing;
 using Xunit;
 
 namespace EkipConnect.Tests
@@ -18,7 +15,6 @@ namespace EkipConnect.Tests
     {
         private static M4MBase m4m30(TestModbusSlave slave)
         {
-            Program.UiContext = Program.UiContext ?? new SynchronizationContext();
             slave.Holding[0x8910] = 7;
             slave.Holding[0x2002] = 0x0105;
             // No alarm and no pulse output quantity: the OBIS code of no measure.
@@ -27,20 +23,7 @@ namespace EkipConnect.Tests
                 slave.Holding[obis] = 0x0180;
                 slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
             }
-            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + slave.Port, SlaveAddress = 247, Timeout = 1000 };
-            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
-            device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml")));
-            device.BindModbusMap();
-            device.Present = true;
-            return device;
-        }
-
-        private static void setFloat(TestModbusSlave slave, int address, float value)
-        {
-            var bits = System.BitConverter.ToInt32(System.BitConverter.GetBytes(value), 0);
-            slave.Holding[address] = (short)(bits >> 16);
-            slave.Holding[address + 1] = (short)bits;
+            return Assert.IsAssignableFrom<M4MBase>(DevicePagesTests.device(slave, 287, "M4M30.xml"));
         }
 
         [Fact]
@@ -49,16 +32,16 @@ namespace EkipConnect.Tests
             using (var slave = new TestModbusSlave())
             {
                 var device = m4m30(slave);
-                setFloat(slave, 8291, 125.5f);
+                DevicePagesTests.setFloat(slave, 8291, 125.5f);
                 var dashboard = Assert.IsType<DashboardViewModel>(EkipConnect.Modules.DashboardViewModelFactory.CreateViewModel(device));
                 dashboard.ConfigurePoll();
                 device.StartPoll();
                 try
                 {
                     var il1 = device.MeasureCollection["IL1"];
-                    Assert.True(waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
-                    setFloat(slave, 8291, 310f);
-                    Assert.True(waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
+                    Assert.True(DevicePagesTests.waitFor(() => il1.Value == 125.5), "IL1 = " + il1.Value);
+                    DevicePagesTests.setFloat(slave, 8291, 310f);
+                    Assert.True(DevicePagesTests.waitFor(() => il1.Value == 310), "IL1 = " + il1.Value);
                 }
                 finally
                 {
@@ -83,7 +66,7 @@ namespace EkipConnect.Tests
                 device.StartPoll();
                 try
                 {
-                    Assert.True(waitFor(() => configuration.Configuration.CurrentTransformerRatioNumerator == 250), "CT = " + configuration.Configuration.CurrentTransformerRatioNumerator);
+                    Assert.True(DevicePagesTests.waitFor(() => configuration.Configuration.CurrentTransformerRatioNumerator == 250), "CT = " + configuration.Configuration.CurrentTransformerRatioNumerator);
                 }
                 finally
                 {
@@ -107,7 +90,7 @@ namespace EkipConnect.Tests
                 device.StartPoll();
                 try
                 {
-                    Assert.True(waitFor(() => configuration.Configuration.DateTime == new System.DateTime(2026, 3, 15, 10, 20, 30)), "clock " + configuration.Configuration.DateTime);
+                    Assert.True(DevicePagesTests.waitFor(() => configuration.Configuration.DateTime == new System.DateTime(2026, 3, 15, 10, 20, 30)), "clock " + configuration.Configuration.DateTime);
                     Assert.Equal("Feeder 1", configuration.Configuration.TagName?.TrimEnd('\0'));
                 }
                 finally
@@ -130,7 +113,7 @@ namespace EkipConnect.Tests
                 {
                     var u1Missing = device.Status.Bits["U1Missing"];
                     slave.Holding[8864] = 1;
-                    Assert.True(waitFor(() => u1Missing.IsOn));
+                    Assert.True(DevicePagesTests.waitFor(() => u1Missing.IsOn));
                 }
                 finally
                 {
@@ -153,9 +136,9 @@ namespace EkipConnect.Tests
                 device.StartPoll();
                 try
                 {
-                    Assert.True(waitFor(() => !io.Reading), "still reading");
+                    Assert.True(DevicePagesTests.waitFor(() => !io.Reading), "still reading");
                     Assert.Equal(IOFunction.AlwaysOff, io.ConfigurationTiles[1].Port.Function);
-                    Assert.True(waitFor(() => io.DataTiles[0].Counter.Count == 1234), "counter " + io.DataTiles[0].Counter.Count);
+                    Assert.True(DevicePagesTests.waitFor(() => io.DataTiles[0].Counter.Count == 1234), "counter " + io.DataTiles[0].Counter.Count);
                     Assert.True(io.DataTiles[0].ShowInputCounter);
                 }
                 finally
@@ -167,13 +150,6 @@ namespace EkipConnect.Tests
                 io.Write().Wait();
                 Assert.Equal((short)IOFunction.AlwaysOn, slave.Holding[10995]);
             }
-        }
-
-        private static bool waitFor(System.Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++)
-                Thread.Sleep(100);
-            return condition();
         }
     }
 }

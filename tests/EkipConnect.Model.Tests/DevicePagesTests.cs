@@ -25,7 +25,7 @@ namespace EkipConnect.Tests
             return Assert.IsAssignableFrom<Emax2>(device(slave, typeCode, descriptor));
         }
 
-        private static Device device(TestModbusSlave slave, int type, string descriptor)
+        internal static Device device(TestModbusSlave slave, int type, string descriptor)
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             // The poll loop hands its results to the program's UI context.
@@ -46,14 +46,14 @@ namespace EkipConnect.Tests
                 slave.Holding[address + i] = (short)((2 * i < text.Length ? text[2 * i] << 8 : 0) | (2 * i + 1 < text.Length ? text[2 * i + 1] : 0));
         }
 
-        private static void setFloat(TestModbusSlave slave, int address, float value)
+        internal static void setFloat(TestModbusSlave slave, int address, float value)
         {
             var bits = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
             slave.Holding[address] = (short)(bits >> 16);
             slave.Holding[address + 1] = (short)bits;
         }
 
-        private static bool waitFor(Func<bool> condition)
+        internal static bool waitFor(Func<bool> condition)
         {
             for (int i = 0; i < 100 && !condition(); i++)
                 Thread.Sleep(100);
