@@ -6,6 +6,7 @@
 //   dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll --user NAME --password PASSWORD
 //       [--name GIVEN] [--surname SURNAME] [--role User|Service|...]... [--notify "Title: text"]...
 //       [--app-version X.Y.Z] [--library DIR] [--manual DIR] [--token-minutes N] [--port N]
+//       [--permission Group.Name]... [--device-family VALUE[=LABEL]]...
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,6 +25,8 @@ namespace WebServices
         public string Surname { get; private set; } = "";
         public List<string> Roles { get; } = new List<string>();
         public List<string> Notifications { get; } = new List<string>();
+        public List<string> Permissions { get; } = new List<string>();
+        public List<string> DeviceFamilies { get; } = new List<string>();
         public string AppVersion { get; private set; }
         public string LibraryDir { get; private set; }
         public string ManualDir { get; private set; }
@@ -46,6 +49,8 @@ namespace WebServices
                     case "--surname": o.Surname = value; break;
                     case "--role": o.Roles.Add(value); break;
                     case "--notify": o.Notifications.Add(value); break;
+                    case "--permission": o.Permissions.Add(value); break;
+                    case "--device-family": o.DeviceFamilies.Add(value); break;
                     case "--app-version": o.AppVersion = Version.Parse(value).ToString(); break;
                     case "--library": o.LibraryDir = value; break;
                     case "--manual": o.ManualDir = value; break;
@@ -61,6 +66,8 @@ namespace WebServices
             var bad = o.Roles.FirstOrDefault(r => !RoleManager.RoleTypes.Contains(r));
             if (bad != null)
                 throw new ArgumentException($"unknown role {bad}; roles: {string.Join(", ", RoleManager.RoleTypes)}");
+            if (o.Permissions.FirstOrDefault(p => p.Split('.').Length != 2) is string permission)
+                throw new ArgumentException($"--permission {permission}: give it as Group.Name, e.g. Tools.AllowCustomLogic");
             return o;
         }
     }

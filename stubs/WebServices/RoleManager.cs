@@ -6,8 +6,9 @@
 //
 // The role lists go out unsigned: this stand-in holds no key the program's certificate
 // (Certificates\RoleManagerCertificate.cer) trusts, so RoleCollection.SignatureValid refuses them and
-// the program keeps the user at the plain User role. The permission document is empty for the same
-// reason: without a role the program trusts, every permission group keeps its defaults.
+// the program keeps the user at the plain User role. The permission document, which the program does not
+// check, grants what --permission gives (Group.Name, e.g. Tools.AllowCustomLogic); the requestable
+// DeviceFamily property offers the families --device-family gives (VALUE or VALUE=LABEL).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,20 +44,31 @@ namespace WebServices
                     ? Results.Json(roleCollection(name, appId, nonce, options.Roles, expiration))
                     : Results.Unauthorized());
 
+            var permissions = options.Permissions.GroupBy(p => p.Split('.')[0])
+                .ToDictionary(g => g.Key, g => g.ToDictionary(p => p.Split('.')[1], p => true));
             api.MapGet("/applications/{appId}/currentUser/permissionsNew", (HttpContext c) =>
-                user(c) != null ? Results.Json(new { }) : Results.Unauthorized());
+                user(c) != null ? Results.Json(permissions) : Results.Unauthorized());
 
             api.MapGet("/users/currentUser/properties", (HttpContext c) =>
                 user(c) is string name
                     ? Results.Json(new { id = name, userName = name, first = options.Name, last = options.Surname })
                     : Results.Unauthorized());
 
-            // This stand-in has no device catalogue and no requestable properties.
+            // This stand-in has no device catalogue; the only requestable property is DeviceFamily.
             api.MapGet("/devicefamilies", (HttpContext c) =>
                 user(c) != null ? Results.Json(Array.Empty<object>()) : Results.Unauthorized());
 
+            var properties = options.DeviceFamilies.Count == 0 ? Array.Empty<object>() : new object[]
+            {
+                new
+                {
+                    name = "DeviceFamily",
+                    possibleValues = options.DeviceFamilies.Select(f => f.Split('=', 2))
+                        .Select(f => new { value = f[0], label = f[f.Length - 1] }),
+                },
+            };
             api.MapGet("/applications/{appId}/properties", (HttpContext c) =>
-                user(c) != null ? Results.Json(Array.Empty<object>()) : Results.Unauthorized());
+                user(c) != null ? Results.Json(properties) : Results.Unauthorized());
 
             api.MapGet("/localView/token", (HttpContext c) =>
                 user(c) != null ? Results.Text(tokens.Issue(Tokens.LocalViewAudience), "text/plain") : Results.Unauthorized());

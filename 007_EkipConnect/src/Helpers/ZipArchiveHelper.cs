@@ -38,6 +38,7 @@ namespace EkipConnect.Helpers
         /// </summary>
         public static void ExtractFilesToDirectory(this ZipArchive archive, string destinationDirectory, bool preserveFolders)
         {
+            Directory.CreateDirectory(destinationDirectory);
             foreach (var entry in archive.Entries)
             {
                 if (string.IsNullOrEmpty(entry.Name))

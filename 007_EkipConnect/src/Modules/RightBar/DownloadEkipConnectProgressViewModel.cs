@@ -43,12 +43,14 @@ namespace EkipConnect.Modules.RightBar
 
         private void subscribeToModelChanges()
         {
-            // The handler is a lambda on a static event and is never removed, so each instance
-            // stays subscribed for the lifetime of SoftwareUpdater.
-            SoftwareUpdater.ProgressChanged += (s, e) =>
-            {
-                ProgressViewModel.Progress = SoftwareUpdater.Progress;
-            };
+            // The handler is on a static event: Download removes it when it ends, so a closed
+            // dialog's bindings are not updated by a later download.
+            SoftwareUpdater.ProgressChanged += softwareUpdater_ProgressChanged;
+        }
+
+        private void softwareUpdater_ProgressChanged(object sender, System.EventArgs e)
+        {
+            ProgressViewModel.Progress = SoftwareUpdater.Progress;
         }
 
         #endregion
@@ -68,6 +70,9 @@ namespace EkipConnect.Modules.RightBar
                 // Any failure, including a cancelled download, is shown to the user as an error
                 // and not rethrown, so callers awaiting Download never see an exception.
                 MessageService.ShowError(ex.Message);
+            }
+            finally {
+                SoftwareUpdater.ProgressChanged -= softwareUpdater_ProgressChanged;
             }
         }
         public void CancelDownload()
