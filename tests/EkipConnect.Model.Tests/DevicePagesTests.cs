@@ -231,5 +231,36 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EkipTouchEventsAndTrips_ListWithTheirDates()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // Event 5 and trip 1, both on 14 December 2026 (days from 2000) at 14:11.
+                slave.Holding[13188] = 5;
+                slave.Holding[13189] = 9844;
+                slave.Holding[13190] = 0x0E0B;
+                slave.Holding[13218] = 1;
+                slave.Holding[13220] = 9844;
+                slave.Holding[13221] = 0x0E0B;
+                var events = new EventsViewModel(device);
+                var trips = new TripsViewModel(device);
+                events.ConfigurePoll();
+                trips.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => events.Events.Count == 1 && trips.Trips.Count == 1), "Events = " + events.Events.Count + ", trips = " + trips.Trips.Count);
+                    Assert.Equal("14 December 2026", events.Events[0].Date);
+                    Assert.Equal("14 December 2026 14:11:00", trips.Trips[0].TripTime);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
     }
 }
