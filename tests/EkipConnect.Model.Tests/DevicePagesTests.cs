@@ -262,5 +262,28 @@ namespace EkipConnect.Tests
                 }
             }
         }
+        [Fact]
+        public void Dashboard_CountersFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                slave.Holding[8533] = 10;
+                var dashboard = Assert.IsType<DashboardViewModelEmax2>(DashboardViewModelFactory.CreateViewModel(device));
+                dashboard.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => device.Statistics.NumberOfOperations == 10), "Operations = " + device.Statistics.NumberOfOperations);
+                    slave.Holding[8533] = 11;
+                    Assert.True(waitFor(() => device.Statistics.NumberOfOperations == 11), "Operations = " + device.Statistics.NumberOfOperations);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
     }
 }
