@@ -285,5 +285,30 @@ namespace EkipConnect.Tests
             }
         }
 
+        [Fact]
+        public void Modules_OnlyPresentModulesShow()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The 2K-1 signalling module is present, the Modbus RS-485 module is not.
+                slave.Holding[9502] = 1;
+                var modules = new ModulesViewModel(device);
+                modules.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => modules.ChildrenVisibleByName("2K1")), "2K-1 not shown");
+                    Assert.False(modules.ChildrenVisibleByName("ModbusRtu"));
+                    slave.Holding[9502] = 0;
+                    Assert.True(waitFor(() => !modules.ChildrenVisibleByName("2K1")), "2K-1 still shown");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
     }
 }
