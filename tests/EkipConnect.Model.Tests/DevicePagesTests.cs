@@ -310,5 +310,30 @@ namespace EkipConnect.Tests
             }
         }
 
+        [Fact]
+        public void Currents_LoadProfileTimersFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // 0-49% In for 120 hours, two registers high word first.
+                slave.Holding[14201] = 120;
+                var currents = new CurrentsViewModelEmax2(device);
+                currents.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var lowLoad = device.MeasureCollection[nameof(device.MeasureCollection.LoadProfileTime0)];
+                    Assert.True(waitFor(() => lowLoad.Value == 120), "0-49% In = " + lowLoad.Value);
+                    slave.Holding[14201] = 121;
+                    Assert.True(waitFor(() => lowLoad.Value == 121), "0-49% In = " + lowLoad.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
     }
 }
