@@ -335,5 +335,36 @@ namespace EkipConnect.Tests
             }
         }
 
+        [Fact]
+        public void ModbusRtu_AddressComboListsTheAddressesAndAppliesTheChoice()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                // The module is present, so its page shows and its settings can be written.
+                slave.Holding[9516] = 1;
+                var modules = new ModulesViewModel(device);
+                modules.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => modules.ChildrenVisibleByName("ModbusRtu")), "Modbus RS-485 not shown");
+                    // The page's combo, initialised as the module page initialises it.
+                    var combo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                    ControlInitializer.Init(combo, device.Modules.ModbusRtu, nameof(ModbusRtuModule.SlaveAddress));
+                    Assert.Equal(247, combo.Properties.Items.Count);
+                    Assert.Equal(12, combo.Properties.Items[11].Value);
+
+                    var rtu = new ModbusRtuViewModel(device.Modules.ModbusRtu) { SlaveAddress = 12 };
+                    rtu.CommitChanges();
+                    Assert.Equal(12, slave.Holding[9469]);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
     }
 }
