@@ -188,16 +188,23 @@ namespace EkipConnect.Tests
                 try
                 {
                     Assert.True(waitFor(() => l.FirstProtection.IsMemberValid("Threshold", "ThresholdI2tConst")));
-                    threshold.Threshold = 5;
+                    // The page's slider, initialised as the protection page initialises it: 0.4 to 1 In in steps of 0.01.
+                    var slider = new UxTrackBar();
+                    ControlInitializer.Init(slider, l.FirstProtection, "Threshold", "ThresholdI2tConst");
+                    Assert.Equal(60, slider.Properties.Maximum);
+                    Assert.Equal("0.40 In", slider.Properties.MinTopInfo.Text);
+                    Assert.Equal("1.00 In", slider.Properties.MaxTopInfo.Text);
+                    slider.Value = 10;
+                    threshold.Threshold = (double)slider.TopEditValue;
                     l.CommitChanges(0);
-                    Assert.Equal(5, slave.Holding[12922]);
+                    Assert.Equal(50, slave.Holding[12922]);
 
                     // Refresh restarts the poll with the page's settings, as the program does on its PollMessage.
-                    slave.Holding[12922] = 2;
+                    slave.Holding[12922] = 70;
                     device.StopPoll();
                     protections.ConfigurePoll();
                     device.StartPoll();
-                    Assert.True(waitFor(() => threshold.Threshold == 2), "Threshold = " + threshold.Threshold);
+                    Assert.True(waitFor(() => threshold.Threshold == 0.7), "Threshold = " + threshold.Threshold);
                 }
                 finally
                 {
