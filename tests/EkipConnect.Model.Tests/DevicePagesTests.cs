@@ -188,16 +188,23 @@ namespace EkipConnect.Tests
                 try
                 {
                     Assert.True(waitFor(() => l.FirstProtection.IsMemberValid("Threshold", "ThresholdI2tConst")));
-                    threshold.Threshold = 5;
+                    // The page's slider, initialised as the protection page initialises it: 0.4 to 1 In in steps of 0.01.
+                    var slider = new UxTrackBar();
+                    ControlInitializer.Init(slider, l.FirstProtection, "Threshold", "ThresholdI2tConst");
+                    Assert.Equal(60, slider.Properties.Maximum);
+                    Assert.Equal("0.40 In", slider.Properties.MinTopInfo.Text);
+                    Assert.Equal("1.00 In", slider.Properties.MaxTopInfo.Text);
+                    slider.Value = 10;
+                    threshold.Threshold = (double)slider.TopEditValue;
                     l.CommitChanges(0);
-                    Assert.Equal(5, slave.Holding[12922]);
+                    Assert.Equal(50, slave.Holding[12922]);
 
                     // Refresh restarts the poll with the page's settings, as the program does on its PollMessage.
-                    slave.Holding[12922] = 2;
+                    slave.Holding[12922] = 70;
                     device.StopPoll();
                     protections.ConfigurePoll();
                     device.StartPoll();
-                    Assert.True(waitFor(() => threshold.Threshold == 2), "Threshold = " + threshold.Threshold);
+                    Assert.True(waitFor(() => threshold.Threshold == 0.7), "Threshold = " + threshold.Threshold);
                 }
                 finally
                 {
@@ -224,6 +231,141 @@ namespace EkipConnect.Tests
                     Assert.True(waitFor(() => events.Events.Count == 1), "Events = " + events.Events.Count);
                     Assert.Equal("14 December 2026", events.Events[0].Date);
                     Assert.Equal("14:11:00 000", events.Events[0].Time);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void EkipTouchEventsAndTrips_ListWithTheirDates()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // Event 5 and trip 1, both on 14 December 2026 (days from 2000) at 14:11.
+                slave.Holding[13188] = 5;
+                slave.Holding[13189] = 9844;
+                slave.Holding[13190] = 0x0E0B;
+                slave.Holding[13218] = 1;
+                slave.Holding[13220] = 9844;
+                slave.Holding[13221] = 0x0E0B;
+                var events = new EventsViewModel(device);
+                var trips = new TripsViewModel(device);
+                events.ConfigurePoll();
+                trips.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => events.Events.Count == 1 && trips.Trips.Count == 1), "Events = " + events.Events.Count + ", trips = " + trips.Trips.Count);
+                    Assert.Equal("14 December 2026", events.Events[0].Date);
+                    Assert.Equal("14 December 2026 14:11:00", trips.Trips[0].TripTime);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+        [Fact]
+        public void Dashboard_CountersFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                slave.Holding[8533] = 10;
+                var dashboard = Assert.IsType<DashboardViewModelEmax2>(DashboardViewModelFactory.CreateViewModel(device));
+                dashboard.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => device.Statistics.NumberOfOperations == 10), "Operations = " + device.Statistics.NumberOfOperations);
+                    slave.Holding[8533] = 11;
+                    Assert.True(waitFor(() => device.Statistics.NumberOfOperations == 11), "Operations = " + device.Statistics.NumberOfOperations);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Modules_OnlyPresentModulesShow()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The 2K-1 signalling module is present, the Modbus RS-485 module is not.
+                slave.Holding[9502] = 1;
+                var modules = new ModulesViewModel(device);
+                modules.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => modules.ChildrenVisibleByName("2K1")), "2K-1 not shown");
+                    Assert.False(modules.ChildrenVisibleByName("ModbusRtu"));
+                    slave.Holding[9502] = 0;
+                    Assert.True(waitFor(() => !modules.ChildrenVisibleByName("2K1")), "2K-1 still shown");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Currents_LoadProfileTimersFollowTheDeviceRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // 0-49% In for 120 hours, two registers high word first.
+                slave.Holding[14201] = 120;
+                var currents = new CurrentsViewModelEmax2(device);
+                currents.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var lowLoad = device.MeasureCollection[nameof(device.MeasureCollection.LoadProfileTime0)];
+                    Assert.True(waitFor(() => lowLoad.Value == 120), "0-49% In = " + lowLoad.Value);
+                    slave.Holding[14201] = 121;
+                    Assert.True(waitFor(() => lowLoad.Value == 121), "0-49% In = " + lowLoad.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void ModbusRtu_AddressComboListsTheAddressesAndAppliesTheChoice()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                // The module is present, so its page shows and its settings can be written.
+                slave.Holding[9516] = 1;
+                var modules = new ModulesViewModel(device);
+                modules.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => modules.ChildrenVisibleByName("ModbusRtu")), "Modbus RS-485 not shown");
+                    // The page's combo, initialised as the module page initialises it.
+                    var combo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                    ControlInitializer.Init(combo, device.Modules.ModbusRtu, nameof(ModbusRtuModule.SlaveAddress));
+                    Assert.Equal(247, combo.Properties.Items.Count);
+                    Assert.Equal(12, combo.Properties.Items[11].Value);
+
+                    var rtu = new ModbusRtuViewModel(device.Modules.ModbusRtu) { SlaveAddress = 12 };
+                    rtu.CommitChanges();
+                    Assert.Equal(12, slave.Holding[9469]);
                 }
                 finally
                 {
