@@ -51,6 +51,33 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Simulation_ExportedFileRunsAsTheMeterAndItsDashboardShowsTheFileCurrents()
+        {
+            var file = System.IO.Path.GetTempFileName();
+            using (var slave = new TestModbusSlave())
+            {
+                DevicePagesTests.setFloat(slave, 8291, 128f);
+                new SimulationSerializer().ExportFile(m4m30(slave), file, null).Wait();
+            }
+
+            var simulated = Assert.IsType<M4M30Modbus>(DeviceFactory.BuildAsync(287, new ModbusTcpProtocol { SimulationMode = true, SimulationFilename = file }).Result);
+            // As the heartbeat does: the file answers Report Slave ID with its type code.
+            simulated.CheckIfPresent();
+            var dashboard = Assert.IsType<DashboardViewModel>(EkipConnect.Modules.DashboardViewModelFactory.CreateViewModel(simulated));
+            dashboard.ConfigurePoll();
+            simulated.StartPoll();
+            try
+            {
+                var il1 = simulated.MeasureCollection["IL1"];
+                Assert.True(DevicePagesTests.waitFor(() => il1.Value == 128), "IL1 = " + il1.Value);
+            }
+            finally
+            {
+                simulated.StopPoll();
+            }
+        }
+
+        [Fact]
         public void Configuration_WrittenSettingReachesTheDeviceAndReadsBackAfterRefresh()
         {
             using (var slave = new TestModbusSlave())

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using EkipConnect.Helpers;
+using EkipConnect.Services.Communication;
 
 namespace EkipConnect.Models
 {
@@ -29,6 +30,17 @@ namespace EkipConnect.Models
             foreach (var mapItem in device.ModbusMap.DeviceInfo.VariableGroup.Variables.Select(x => x.MapItem)
                 .Concat(device.ModbusMap.Identification.VariableGroup.Variables.Select(x => x.MapItem)))
                 copy(mapItem, simulated);
+
+            // The product id registers the device factory reads to tell the family's variants apart.
+            if (DeviceFamily.Dictionary.TryGetValue(device.SlaveId, out var family) && family.ProductIdConverter != null)
+            {
+                var productId = new NumericListVariable().MapItem;
+                productId.Length = family.ProductIdLength;
+                productId.Address = family.ProductIdAddress;
+                productId.RegisterType = family.ProductIdRegisterType;
+                await Task.Run(() => device.ModbusMap.Protocol.Read(productId)).ConfigureAwait(false);
+                copy(productId, simulated);
+            }
 
             serializer.Serialize(simulated, filename);
             progress?.Report(new ProgressInfo { Progress = 100 });

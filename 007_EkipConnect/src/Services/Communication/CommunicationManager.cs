@@ -1107,6 +1107,16 @@ namespace EkipConnect.Services.Communication
         {
             var simulatedDevice = getSimulatedDevice(filename);
             reportSlaveId.Response[0] = (byte)simulatedDevice.SlaveId;
+            // A type code above 255 answers as the devices do: 250 first and the low byte in field
+            // 2 (ReportSlaveIdInfo.SlaveId).
+            if (simulatedDevice.SlaveId > 255)
+            {
+                reportSlaveId.Response[0] = (byte)(249 + simulatedDevice.SlaveId / 256);
+                reportSlaveId.Response[22] = 2;
+                reportSlaveId.Response[23] = 1;
+                reportSlaveId.Response[24] = (byte)simulatedDevice.SlaveId;
+                reportSlaveId.ResponseLength = 25;
+            }
         }
 
         /// <summary>
