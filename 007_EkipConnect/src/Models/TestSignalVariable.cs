@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 
 namespace EkipConnect.Models
@@ -81,7 +82,7 @@ namespace EkipConnect.Models
             {
                 for (int i = 0; i < values.Length; i++)
                 {
-                    Registers[i] = (short)values[i];
+                    Registers[i] = (short)Math.Max(short.MinValue, Math.Min(short.MaxValue, values[i]));
                 }
             }
             // Any SampleSize other than 1 or 2 leaves all registers at zero.

@@ -142,7 +142,9 @@ namespace EkipConnect.Models.Testing
             {
                 var samples = Math.Max(1, channel.MapItem.Length / Math.Max(1, channel.SampleSize));
                 var signal = test.Signals[channel.Name];
-                var values = signal == null ? new double[samples] : signal.GetPoints(samples).Select(x => x.Y).ToArray();
+                // A channel scaled in the signal's relative unit (In, Un) takes the values relative to the rating.
+                var unit = signal != null && channel.ReferenceEngineeringUnit == signal.RelativeUnit ? signal.NominalValue : 1.0;
+                var values = signal == null ? new double[samples] : signal.GetPoints(samples).Select(x => x.Y / unit).ToArray();
                 channel.ValuesToRegisters(values);
                 if (!channel.Write())
                 {

@@ -34,7 +34,10 @@ namespace EkipConnect.Modules.Tools.Testing
             {
                 _viewModel = value;
                 if (_viewModel != null)
+                {
                     _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                    _viewModel.TestChanged += (s, e) => RefreshData();
+                }
                 RefreshData();
             }
         }
@@ -60,10 +63,14 @@ namespace EkipConnect.Modules.Tools.Testing
             if (_refreshing || _viewModel == null || rowIndex < 0)
                 return;
             var row = _grid.Rows[rowIndex];
+            var name = (string)row.Cells["Name"].Value;
+            // The rows are rebuilt once the grid has ended the edit: rebuilding them inside
+            // CellEndEdit leaves the grid pointing at rows that are gone.
             if (double.TryParse(Convert.ToString(row.Cells["Amplitude"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var amplitude)
                 && double.TryParse(Convert.ToString(row.Cells["Phase"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var phase))
-                _viewModel.ChangeAmplitudeAndPhase((string)row.Cells["Name"].Value, amplitude, phase);
-            RefreshData();
+                BeginInvoke(new Action(() => _viewModel.ChangeAmplitudeAndPhase(name, amplitude, phase)));
+            else
+                BeginInvoke(new Action(RefreshData));
         }
     }
 
@@ -93,7 +100,10 @@ namespace EkipConnect.Modules.Tools.Testing
             {
                 _viewModel = value;
                 if (_viewModel != null)
+                {
                     _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                    _viewModel.TestChanged += (s, e) => RefreshData();
+                }
                 RefreshData();
             }
         }
@@ -118,9 +128,11 @@ namespace EkipConnect.Modules.Tools.Testing
             if (_refreshing || _viewModel == null || rowIndex < 0)
                 return;
             var row = _grid.Rows[rowIndex];
+            var name = (string)row.Cells["Name"].Value;
             if (double.TryParse(Convert.ToString(row.Cells["Amplitude"].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out var amplitude))
-                _viewModel.ChangeAmplitude((string)row.Cells["Name"].Value, amplitude);
-            RefreshData();
+                BeginInvoke(new Action(() => _viewModel.ChangeAmplitude(name, amplitude)));
+            else
+                BeginInvoke(new Action(RefreshData));
         }
     }
 
@@ -153,7 +165,10 @@ namespace EkipConnect.Modules.Tools.Testing
             {
                 _viewModel = value;
                 if (_viewModel != null)
+                {
                     _viewModel.SignalCollectionChanged += (s, e) => RefreshData();
+                    _viewModel.TestChanged += (s, e) => RefreshData();
+                }
                 RefreshData();
             }
         }

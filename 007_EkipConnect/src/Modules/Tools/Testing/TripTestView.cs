@@ -37,9 +37,16 @@ namespace EkipConnect.Modules.Tools.Testing
             {
                 _viewModel = value;
                 if (_viewModel == null) return;
-                _warningsPanel.SetBinding(nameof(Visible), _viewModel, nameof(TripTestViewModel.TestWarningsVisible), BindingType.OneWay);
-                _donePanel.SetBinding(nameof(Visible), _viewModel, nameof(TripTestViewModel.TestDoneVisible), BindingType.OneWay);
+                // Set, not bound: a binding on a hidden panel is never made, so the panel never shows.
+                _viewModel.PropertyChanged += (s, e) => showStep();
+                showStep();
             }
+        }
+
+        private void showStep()
+        {
+            _warningsPanel.Visible = _viewModel.TestWarningsVisible;
+            _donePanel.Visible = _viewModel.TestDoneVisible;
         }
 
         private void finish(bool tripped)

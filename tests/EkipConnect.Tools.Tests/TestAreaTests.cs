@@ -1,0 +1,162 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.ButtonPanel;
+using DeviceStandIn;
+using EkipConnect.Models;
+using EkipConnect.Models.Testing;
+using EkipConnect.Modules.Tools.Testing;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
+using Xunit;
+
+namespace EkipConnect.Tools.Tests
+{
+    /// <summary>
+    /// The test area on an Ekip I (type 5) that the device stand-in plays from the shipped
+    /// descriptor: a single test run, the signals grid, the trip test and the sequence buttons.
+    /// </summary>
+    public class TestAreaTests
+    {
+        private static readonly string Descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipI.xml");
+
+        private static Device ekipI(ModbusSlave slave)
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            RegisterMap.Load(slave, Descriptor);
+            int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = DeviceFactory.Create(5, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
+            device.BindModbusMap();
+            device.Present = true;
+            return device;
+        }
+
+        private static short holding(ModbusSlave slave, int address)
+        {
+            var reply = slave.Process(slave.SlaveAddress, new byte[] { 3, (byte)(address >> 8), (byte)address, 0, 1 });
+            return (short)(reply[2] << 8 | reply[3]);
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public async Task SingleTestWritesTheAmplitudeInTheChannelsUnit()
+        {
+            var slave = new ModbusSlave { TypeCode = 5 };
+            var device = ekipI(slave);
+            // In = 2000 A; the stand-in has tripped already.
+            slave.SetRegisters(546, 2000);
+            slave.SetRegisters(13900, 1);
+            device.ModbusMap.DeviceInfo.Read();
+            var manager = ((ITestable)device).TestManager;
+            var test = new Test(manager.Builder.BuildSignalCollection()) { Timeout = 1000 };
+            test.Signals["I1"].Amplitude = 5000;
+
+            await manager.Performer.PerformTest(test, null, CancellationToken.None);
+
+            // The channel is scaled in In (1000 a In): 5000 A is 2.5 In, whose peak is sample 20 of 80.
+            Assert.True(test.Tripped);
+            Assert.Equal(3535, holding(slave, 13558 + 20));
+        }
+
+        [Fact]
+        public void SignalsGridTakesAnAmplitudeEndedWithEnterAndShowsAnOpenedTest()
+        {
+            var viewModel = new SignalsViewModel(new Test(new SignalCollection { new Signal { Name = "IL1", RelativeAmplitude = 1 }, new Signal { Name = "IL2", RelativeAmplitude = 1 } }));
+            using (var form = new Form())
+            {
+                var view = new AcSignalsView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var grid = view.Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows[0].Cells["Amplitude"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "3";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
+
+                Assert.True(waitFor(() => viewModel.Test.Signals["IL1"].Amplitude == 3));
+                Assert.Equal(3.0, grid.Rows[0].Cells["Amplitude"].Value);
+
+                viewModel.Test = new Test(new SignalCollection { new Signal { Name = "IL1", RelativeAmplitude = 7 } });
+                Assert.Equal(7.0, grid.Rows[0].Cells["Amplitude"].Value);
+            }
+        }
+
+        [Fact]
+        public void TripTestAsksItsQuestionOnceTheTripCommandIsSent()
+        {
+            var viewModel = new TripTestViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
+            using (var form = new Form())
+            {
+                var view = new TripTestView { ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var question = view.Controls.Cast<Control>().Single(x => x.Controls.OfType<SimpleButton>().Any(b => b.Text == "Tripped"));
+                Assert.False(question.Visible);
+
+                // What Next does once the trip command has gone.
+                viewModel.TestWarningsVisible = false;
+                viewModel.TestDoneVisible = true;
+
+                Assert.True(question.Visible);
+                Assert.DoesNotContain(view.Controls.Cast<Control>(), x => x != question && x.Visible);
+            }
+        }
+
+        [Fact]
+        public void SequenceButtonsReachTheirCommands()
+        {
+            var viewModel = new TestSequenceViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
+            using (var form = new Form())
+            {
+                var view = new TestSequenceView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var count = viewModel.TestCollection.Count;
+
+                click(view, "btnTagAddTest");
+                click(view, "btnTagCheckAll");
+
+                Assert.Equal(count + 1, viewModel.TestCollection.Count);
+                Assert.All(viewModel.TestCollection, x => Assert.True(x.Checked));
+            }
+        }
+
+        /// <summary>
+        /// Raises the button panel's ButtonClick for the button with the tag, as a click on it does.
+        /// </summary>
+        private static void click(Control view, string tag)
+        {
+            foreach (var field in view.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(WindowsUIButtonPanel)))
+            {
+                var panel = (WindowsUIButtonPanel)field.GetValue(view);
+                var button = panel.Buttons.OfType<IBaseButton>().FirstOrDefault(x => (string)x.Properties.Tag == tag);
+                if (button == null)
+                    continue;
+                var handler = (Delegate)typeof(WindowsUIButtonPanel).GetField("ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+                handler?.DynamicInvoke(panel, new ButtonEventArgs(button));
+                return;
+            }
+            throw new ArgumentException(tag);
+        }
+    }
+}
