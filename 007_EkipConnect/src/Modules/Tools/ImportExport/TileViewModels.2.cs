@@ -54,8 +54,9 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 NotificationService.ShowNotification(new NotificationOptions { NotificationType = NotificationType.Warning, Text = SharedLocals.NoDeviceSelected });
                 return;
             }
-            // Emax2 devices need test bus writing enabled before any import. Export below has no
-            // such check because it only reads.
+            // Emax2 devices need test bus writing enabled before any import (its register is read
+            // first: nothing else reads it). Export below has no such check because it only reads.
+            (device as Emax2)?.Configuration.ReadProperty(nameof(Emax2Configuration.TestBusWriteEnable));
             if (device is Emax2 && !(device as Emax2).Configuration.TestBusWriteEnable)
             {
                 MessageService.ShowWarning(ImportExportLocals.TestBusDisabled);
@@ -100,6 +101,7 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 NotificationService.ShowNotification(new NotificationOptions { NotificationType = NotificationType.Warning, Text = SharedLocals.NoDeviceSelected });
                 return;
             }
+            (device as Emax2)?.Configuration.ReadProperty(nameof(Emax2Configuration.TestBusWriteEnable));
             if (device is Emax2 && !(device as Emax2).Configuration.TestBusWriteEnable)
             {
                 MessageService.ShowWarning(ImportExportLocals.TestBusDisabled);
