@@ -4,9 +4,11 @@
 //        [--slave 247] [--status 255] [--address 127.0.0.1] [--module "Ekip E-Hub"]
 //        [--big-endian-serial] [--rtu /tmp/ttyDEV,19200,8,One,Even] [--http 80]
 //        [--descriptor 007_EkipConnect/DeviceDescriptors/EkipTouch.xml] [--register 0x8910=7 ...]
+//        [--gateway 127.0.0.1:1503]
 // --descriptor fills the registers from a device descriptor (RegisterMap); each --register sets
 // one holding register (decimal or 0x hex) before any request, e.g. a product id the program
 // reads at a fixed address. --http serves the device's web page (WebServer) on that port.
+// --gateway passes requests for other slave addresses on to the device at HOST:PORT (Gateway).
 using System;
 using System.Net;
 using System.Threading;
@@ -23,6 +25,7 @@ namespace DeviceStandIn
             string rtu = null;
             string descriptor = null;
             int http = 0;
+            string gateway = null;
             var registers = new System.Collections.Generic.List<int[]>();
             try
             {
@@ -48,6 +51,7 @@ namespace DeviceStandIn
                         case "--rtu": rtu = value; break;
                         case "--descriptor": descriptor = value; break;
                         case "--http": http = int.Parse(value); break;
+                        case "--gateway": gateway = value; break;
                         case "--register": registers.Add(Array.ConvertAll(value.Split('='), number)); break;
                         default: throw new ArgumentException(name);
                     }
@@ -55,7 +59,7 @@ namespace DeviceStandIn
             }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is IndexOutOfRangeException || ex is OverflowException)
             {
-                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY] [--descriptor FILE] [--register ADDRESS=VALUE] [--http PORT]");
+                Console.Error.WriteLine("usage: DeviceStandIn --type CODE --version X.Y --serial TEXT [--port N] [--slave N] [--status N] [--address IP] [--module NAME] [--big-endian-serial] [--rtu PORT,BAUD,BITS,STOP,PARITY] [--descriptor FILE] [--register ADDRESS=VALUE] [--http PORT] [--gateway HOST:PORT]");
                 return 2;
             }
             if (descriptor != null)
@@ -68,7 +72,7 @@ namespace DeviceStandIn
                 new RtuServer(slave).Run(rtu);
                 return 1;
             }
-            port = new TcpServer(slave).Start(address, port);
+            port = new TcpServer(slave) { Gateway = gateway == null ? null : new Gateway(gateway) }.Start(address, port);
             Console.WriteLine($"Device stand-in: type {slave.TypeCode}, slave {slave.SlaveAddress}, Modbus TCP on {address}:{port}");
             if (http != 0)
             {

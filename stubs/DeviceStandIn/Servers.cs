@@ -17,6 +17,11 @@ namespace DeviceStandIn
 
         private TcpListener _listener;
 
+        /// <summary>
+        /// Where requests for other slave addresses go; null answers none of them.
+        /// </summary>
+        public Gateway Gateway { get; set; }
+
         public TcpServer(ModbusSlave slave)
         {
             _slave = slave;
@@ -79,7 +84,7 @@ namespace DeviceStandIn
                         byte[] pdu = new byte[length - 1];
                         if (!readAll(stream, pdu))
                             return;
-                        byte[] reply = _slave.Process(header[6], pdu);
+                        byte[] reply = _slave.Process(header[6], pdu) ?? Gateway?.Forward(header[6], pdu);
                         if (reply == null)
                             continue;
                         byte[] frame = new byte[7 + reply.Length];

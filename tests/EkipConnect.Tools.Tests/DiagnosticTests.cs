@@ -1,7 +1,17 @@
+using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
+using DeviceStandIn;
 using EkipConnect.Helpers;
+using EkipConnect.Models;
+using EkipConnect.Modules;
 using EkipConnect.Modules.Tools.Diagnostic;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -53,6 +63,71 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Equal(PreconditionTileStatus.Idle, tile.Status);
             Assert.Null(tile.Message);
+        }
+
+        private static Device device(int type, string descriptor, string host, int slaveAddress)
+        {
+            var protocol = new ModbusTcpProtocol { HostName = host, SlaveAddress = slaveAddress, Timeout = 1000 };
+            var device = DeviceFactory.Create(type, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", descriptor)));
+            device.BindModbusMap();
+            device.Present = true;
+            return device;
+        }
+
+        [Fact]
+        public async Task FirmwareCheckListsTheDeviceBehindTheHubAndReachesIt()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            // An E-Hub 2.0 whose gateway passes slave 3 on to an Ekip Touch.
+            var touch = new ModbusSlave { TypeCode = 132, SlaveAddress = 3, SerialNumber = "SN0003" };
+            RegisterMap.Load(touch, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml"));
+            var gateway = new Gateway("127.0.0.1:" + new TcpServer(touch).Start(IPAddress.Loopback, 0));
+            var host = "127.0.0.1:" + new TcpServer(new ModbusSlave { TypeCode = 73 }) { Gateway = gateway }.Start(IPAddress.Loopback, 0);
+            var hub = device(73, "EkipEHub2.xml", host, 247);
+            var ekipTouch = device(132, "EkipTouch.xml", host, 3);
+            Session.Devices.Add(hub);
+            Session.Devices.Add(ekipTouch);
+            Session.Devices.SelectedDevice = hub;
+            // The addresses the diagnostic's options scan, as its Options dialog saves them.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Device).Assembly.GetType("EkipConnect.Properties.Settings").GetProperty("Default").GetValue(null);
+            var addresses = settings["ScanTcpSlaveAddressCollection"];
+            settings["ScanTcpSlaveAddressCollection"] = "247,3";
+            try
+            {
+                var viewModel = new FirmwareDiagnosticViewModel();
+                await viewModel.Initialize(false);
+
+                var behind = viewModel.PreconditionTiles.Where(x => x.Group != viewModel.PreconditionTiles[0].Group).ToList();
+                Assert.Equal(2, behind.Count);
+                foreach (var tile in viewModel.PreconditionTiles.Where(x => x.Name == behind[1].Name))
+                {
+                    await tile.Verify();
+                    Assert.True(tile.Verified, tile.Group);
+                }
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(hub);
+                Session.Devices.Remove(ekipTouch);
+                settings["ScanTcpSlaveAddressCollection"] = addresses;
+            }
+        }
+
+        [Fact]
+        public async Task CloudPublishingCheckProbesTheServiceItsShippedMatrixNames()
+        {
+            Directory.CreateDirectory(PathHelper.DiagnosticPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diagnostic", "0_EkipConnectCompatibility.json"), Path.Combine(PathHelper.DiagnosticPath, "0_EkipConnectCompatibility.json"), true);
+            var tile = new EDCSDiagnosticViewModel().PreconditionTiles.Single();
+
+            // Nobody is signed in to the cloud service, so the plants call it probes is refused.
+            await tile.Verify();
+
+            Assert.Single(tile.Preconditions);
+            Assert.False(tile.Verified);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Drawing;
@@ -9,9 +10,11 @@ namespace EkipConnect.Models
     /// <summary>
     /// Base of the E-Hub gateways: information, configuration, status bits, the two Ethernet
     /// ports, the two serial ports, the connected clients and the analog and digital inputs that
-    /// the hub binders bind and the hub view models show.
+    /// the hub binders bind and the hub view models show. As a hub, the devices behind it are
+    /// reached through its own addresses; it is its own network adapter, and its descriptor has no
+    /// routing or provisioning command, so no serial line is scanned through it.
     /// </summary>
-    public abstract class EkipEHub : Device
+    public abstract class EkipEHub : Device, IHub
     {
         protected const int CONNECTED_CLIENTS = 5;
         protected const int ANALOG_INPUTS = 4;
@@ -63,6 +66,71 @@ namespace EkipConnect.Models
                 analogInput.ReadProperties();
             foreach (var digitalInput in DigitalInputs)
                 digitalInput.ReadProperties();
+        }
+
+        public string HubName => DeviceType;
+
+        public string Description => DeviceType;
+
+        public string HostName => IpAddress;
+
+        public string HostSerialNumber => SerialNumber;
+
+        public string NetworkAdapterName => DeviceType;
+
+        public int? NetworkAdapterSlaveId => SlaveId;
+
+        public string NetworkAdapterSerialNumber => SerialNumber;
+
+        public IEnumerable<string> IpAddresses => new[] { IpAddress, Ethernet1.IpAddress, Ethernet2.IpAddress }.Where(x => !string.IsNullOrEmpty(x)).Distinct();
+
+        public string FirmwareVersion => Information.SoftwareVersion;
+
+        public bool NetworkAdapterEmbedded => true;
+
+        public bool Connected => Present;
+
+        public bool CommunicationEnabled => Present;
+
+        public bool Ready => Present;
+
+        public int ConfigurationErrorCode => Information.ConfigurationErrorCode;
+
+        public string ConfigurationErrorDescription => Information.ConfigurationErrorDescription;
+
+        public bool InParsing => false;
+
+        public bool ConfigurationWarning => false;
+
+        public string ConfigurationWarningDescription => null;
+
+        public bool SerialPresent => false;
+
+        public bool SerialReady => false;
+
+        public string SerialNotReadyReason => null;
+
+        public void RefreshData()
+        {
+            Information.ReadProperties();
+            Ethernet1.ReadProperties();
+            Ethernet2.ReadProperties();
+        }
+
+        public void DisableRouting()
+        {
+        }
+
+        public void EnableRouting()
+        {
+        }
+
+        public void ProvisionStart()
+        {
+        }
+
+        public void ProvisionEnd()
+        {
         }
 
         protected override BaseInformation getBaseInformation()

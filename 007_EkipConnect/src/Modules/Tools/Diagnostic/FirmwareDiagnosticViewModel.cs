@@ -195,8 +195,6 @@ namespace EkipConnect.Modules.Tools.Diagnostic {
                                 .PlaceInGroup(groupString)
                         );
 
-                    // A null hub is passed when the master is not an IHub. isMbusWorking casts it
-                    // back to Device.
                     PreconditionTiles.Add(
                             new PreconditionTile()
                                  .SetId("modbus")
@@ -205,15 +203,16 @@ namespace EkipConnect.Modules.Tools.Diagnostic {
                                 .DisplayDescription(DiagnosticLocals.ModbusCommDescription)
                                 .IfVerifiedDisplay(DiagnosticLocals.ModbusVerified)
                                 .IfNotVerifiedDisplay(DiagnosticLocals.ModbusNotVerified)
-                                .VerifiedIf(() => isMbusWorking(hub))
+                                .VerifiedIf(() => isMbusWorking(device))
                                 .PlaceInGroup(groupString)
                         );
 
                     // Devices are listed only when the master is a hub. communicateWithHub leaves
                     // out the hub itself, so the master never appears as its own slave. The slave
-                    // id is compared as a string because the settings list holds strings.
+                    // address is compared as a string because the settings list (the addresses the
+                    // options scan) holds strings.
                     if (hub != null) {
-                        foreach (var connectedDevice in Session.Devices.Where(x => communicateWithHub(x, hub) && (_validSlaveID == null || _validSlaveID.Contains(x.SlaveId.ToString())))) {
+                        foreach (var connectedDevice in Session.Devices.Where(x => communicateWithHub(x, hub) && (_validSlaveID == null || _validSlaveID.Contains(x.SlaveAddress.ToString())))) {
                             PreconditionTiles.Add(
                                     new PreconditionTile()
                                         .SetId("firmwareCompatibility")
@@ -237,7 +236,7 @@ namespace EkipConnect.Modules.Tools.Diagnostic {
                                         .DisplayDescription(string.Format(DiagnosticLocals.ModbusCommDevice, connectedDevice.FamilyName))
                                         .IfVerifiedDisplay(DiagnosticLocals.ModbusVerified)
                                         .IfNotVerifiedDisplay(DiagnosticLocals.ModbusNotVerified)
-                                        .VerifiedIf(() => isMbusWorking(connectedDevice as IHub))
+                                        .VerifiedIf(() => isMbusWorking(connectedDevice))
                                         .PlaceInGroup(SharedLocals.SlaveDevice + ": " + connectedDevice.Name + ", SN = " + connectedDevice.SerialNumber + ", IP = " + connectedDevice.IpAddress)
                                 );
                         }
@@ -445,10 +444,9 @@ namespace EkipConnect.Modules.Tools.Diagnostic {
         /// Success means a Report Slave Id request over the device's Modbus protocol returned
         /// commErr.Success. Any other code counts as not working.
         /// </summary>
-        async Task<bool> isMbusWorking(IHub hub) {
+        async Task<bool> isMbusWorking(Device device) {
             using (var sec = TraceManager.GetCodeSection(this)) {
 
-                var device = hub as Device;
                 var mbusReportRes = new ReportSlaveIdInfo();
                 var res = CommunicationManager.ReportSlaveId(device.ModbusMap.Protocol, mbusReportRes);
                 return res == commErr.Success;
