@@ -124,6 +124,36 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(0.002, expression.CompositeSignal.TimePoints.Last().X, 6);
         }
 
+        [Fact]
+        public void ExportSignalsDialogIsAnsweredWithItsOkButton()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            File.WriteAllLines(path, new[] { "*\tNet Freq\t50\t*", "Channel#0,Channel#1", "10,-1", "20,-2", "30,-3" });
+            var viewModel = new DataViewerViewModel();
+            viewModel.ParseFile(path);
+            var csv = Path.Combine(_folder, "signals.csv");
+            // The export's notification hangs from the main form.
+            Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+
+            // The dialog is modal: its file name is typed, a signal ticked and its OK pressed once it shows.
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                ((DevExpress.XtraEditors.ButtonEdit)dialog.Controls.Find("editFileName", true).Single()).EditValue = csv;
+                var signals = (DevExpress.XtraEditors.CheckedListBoxControl)dialog.Controls.Find("listSignals", true).Single();
+                signals.SetItemChecked(1, true);
+                ((DevExpress.XtraEditors.SimpleButton)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+            };
+            timer.Start();
+            viewModel.TimeDomain.ShowExport();
+
+            Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>());
+            Assert.Contains("-2", File.ReadAllText(csv));
+        }
+
         private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> allControls(System.Windows.Forms.Control parent)
         {
             foreach (System.Windows.Forms.Control child in parent.Controls)

@@ -16,7 +16,7 @@ namespace EkipConnect.Modules
     /// The report dialog of the tools (interface protection, power controller, load shedding) and
     /// of provisioning and import: a PDF of the view model's title, subtitle and description,
     /// then each page with its groups and their items, shown in a viewer; Save writes it to a
-    /// file. Each report line is one row of a detail band.
+    /// file, Close ends the dialog. Each report line is one row of a detail band.
     /// </summary>
     public class ReportViewer : ThemedControl
     {
@@ -31,6 +31,7 @@ namespace EkipConnect.Modules
             _save.Click += (s, e) => save();
             Controls.Add(_pdfViewer);
             Controls.Add(_save);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.Close));
         }
 
         public ReportViewModel ViewModel

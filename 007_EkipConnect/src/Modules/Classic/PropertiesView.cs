@@ -41,6 +41,7 @@ namespace EkipConnect.Modules.Classic
             propertyGrid.ToolbarVisible = false;
             propertyGrid.Name = "propertyGrid";
             Controls.Add(propertyGrid);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.Close));
             Name = "PropertiesView";
             Size = new System.Drawing.Size(500, 600);
         }

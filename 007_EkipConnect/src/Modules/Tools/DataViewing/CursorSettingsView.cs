@@ -90,8 +90,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
             spinDeltaY.Size = new Size(160, 22);
             spinDeltaY.Properties.IsFloatValue = true;
             Controls.AddRange(new Control[] { labelLinkedSignal, comboLinkedSignal, labelTrackType, comboTrackType, labelDeltaX, spinDeltaX, labelDeltaY, spinDeltaY });
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "CursorSettingsView";
-            Size = new Size(292, 136);
+            Size = new Size(292, 176);
             ResumeLayout(false);
         }
     }

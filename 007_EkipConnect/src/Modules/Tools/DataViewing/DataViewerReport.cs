@@ -158,6 +158,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             pdfViewer1.ZoomMode = DevExpress.XtraPdfViewer.PdfZoomMode.FitToVisible;
             Controls.Add(pdfViewer1);
             Controls.Add(buttonSave);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.Close));
             Name = "DataViewerReport";
             Size = new Size(900, 600);
             ResumeLayout(false);

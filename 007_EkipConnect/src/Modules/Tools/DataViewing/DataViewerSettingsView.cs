@@ -86,8 +86,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
             checkAnnotations.Size = new Size(160, 22);
             checkAnnotations.Text = "Annotations";
             Controls.AddRange(new Control[] { labelThickness, spinThickness, labelPalette, comboPalette, labelCrosshair, comboCrosshair, checkAnnotations });
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "DataViewerSettingsView";
-            Size = new Size(292, 136);
+            Size = new Size(292, 176);
             ResumeLayout(false);
         }
     }

@@ -54,6 +54,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             listSignals.CheckOnClick = true;
             listSignals.ItemCheck += listSignals_ItemCheck;
             Controls.Add(listSignals);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.Close));
             Name = "DigitalSignalsView";
             Size = new Size(456, 300);
             ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             radioPage.Properties.Items.Add(new RadioGroupItem(0, "Harmonics"));
             radioPage.Properties.Items.Add(new RadioGroupItem(1, "Sub-harmonics"));
             Controls.AddRange(new Control[] { comboSignal, radioPage });
-            Size = new Size(456, 392);
+            Size = new Size(456, 432);
             listSignals.ItemCheck += listHarmonics_ItemCheck;
         }
 

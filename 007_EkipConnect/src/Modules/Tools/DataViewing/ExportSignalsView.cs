@@ -90,8 +90,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
             listSignals.DisplayMember = nameof(ExportSignalItem.Name);
             listSignals.ItemCheck += listSignals_ItemCheck;
             Controls.AddRange(new Control[] { comboFormat, editFileName, listSignals });
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "ExportSignalsView";
-            Size = new Size(456, 358);
+            Size = new Size(456, 398);
             ResumeLayout(false);
         }
     }

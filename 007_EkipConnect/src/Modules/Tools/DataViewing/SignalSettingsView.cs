@@ -75,8 +75,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
             comboDashStyle.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             comboDashStyle.Properties.Items.AddRange(Enum.GetValues(typeof(DashStyle)).Cast<object>().ToArray());
             Controls.AddRange(new Control[] { buttonColor, spinThickness, comboDashStyle });
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "SignalSettingsView";
-            Size = new Size(288, 46);
+            Size = new Size(288, 86);
             ResumeLayout(false);
         }
     }

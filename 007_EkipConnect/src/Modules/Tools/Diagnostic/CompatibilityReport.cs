@@ -49,6 +49,7 @@ namespace EkipConnect.Modules.Tools.Diagnostic
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;
             Controls.Add(gridReport);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.Close));
             Name = "CompatibilityReport";
             Size = new Size(640, 360);
             ResumeLayout(false);

@@ -55,8 +55,9 @@ namespace EkipConnect.Modules.Tools.Firmware
             comboPort.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             Controls.Add(comboPort);
             Controls.Add(labelPort);
+            Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "SerialSelectionControl";
-            Size = new Size(320, 46);
+            Size = new Size(320, 86);
             ResumeLayout(false);
         }
     }
