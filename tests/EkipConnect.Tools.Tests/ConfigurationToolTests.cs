@@ -41,6 +41,39 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void LoadSheddingPageShowsItsConfiguratorAndTheSelectedLoad()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = new BasicView { ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var configurator = allControls(view).OfType<BasicConfigurator>().Single();
+                var loadPanel = allControls(view).OfType<Modules.Tools.LoadControl.LoadConfigurator>().Single();
+
+                viewModel.BasicViewModel.ShowBasicConfigurator();
+                Assert.True(configurator.Visible);
+                Assert.False(loadPanel.Visible);
+
+                viewModel.BasicViewModel.SelectedLoad = viewModel.BasicViewModel.Loads[2];
+                Assert.True(loadPanel.Visible);
+                Assert.False(configurator.Visible);
+            }
+        }
+
+        [Fact]
+        public void SelectionPageOpensAPredictiveConfiguration()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewPredictive();
+
+            Assert.Same(viewModel.PredictiveViewModel, viewModel.Children[viewModel.SelectedIndex]);
+            Assert.Equal(15, viewModel.PredictiveViewModel.Loads.Count(x => x.Load != null));
+        }
+
+        [Fact]
         public void SavedPowerControllerReopensForCommissioning()
         {
             var provider = new EkipTouch();

@@ -66,8 +66,19 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             configurator.Dock = DockStyle.Right;
             configurator.Width = 420;
-            configurator.SetBinding(nameof(Visible), viewModel, nameof(viewModel.ConfiguratorVisible), BindingType.OneWay);
+            var loadConfigurator = new LoadControl.LoadConfigurator { ViewModel = viewModel.LoadConfiguration, Dock = DockStyle.Right, Width = 420 };
+            loadConfigurator.CloseClick += (s, e) => viewModel.HideConfigurator();
+            // Shown in code: a binding of Visible waits for the hidden panel's handle, which is never
+            // made. The selected load's panel stands in for the configurator while a load is selected.
+            Action show = () =>
+            {
+                configurator.Visible = viewModel.ConfiguratorVisible && viewModel.ConfiguratorType != ConfiguratorType.Load;
+                loadConfigurator.Visible = viewModel.ConfiguratorVisible && viewModel.ConfiguratorType == ConfiguratorType.Load;
+            };
+            show();
+            viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(viewModel.ConfiguratorVisible) || e.PropertyName == nameof(viewModel.ConfiguratorType)) show(); };
             Controls.Add(configurator);
+            Controls.Add(loadConfigurator);
         }
     }
 }

@@ -149,7 +149,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
         private void loadSheddingSelected()
         {
-            // A selection that is neither adaptive nor basic leaves the current page unchanged.
+            // A selection that is none of adaptive, basic or predictive leaves the current page unchanged.
             if (_loadSheddingSelection.SelectedLoadShedding == null) return;
 
             // Checked before BasicLoadShedding so an object matching both types opens the adaptive
@@ -168,6 +168,12 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 BasicViewModel.BasicLoadShedding = _loadSheddingSelection.SelectedLoadShedding as BasicLoadShedding;
                 navigateToChild("Basic");
                 return;
+            }
+
+            if (_loadSheddingSelection.SelectedLoadShedding is PredictiveLoadShedding)
+            {
+                PredictiveViewModel.LoadShedding = _loadSheddingSelection.SelectedLoadShedding as PredictiveLoadShedding;
+                navigateToChild("Predictive");
             }
         }
 

@@ -4,8 +4,8 @@ using EkipConnect.Resources.Localization;
 namespace EkipConnect.Modules.Tools.LoadShedding
 {
     /// <summary>
-    /// Start page: a new basic or adaptive configuration, one from an .lds file, or the one on the
-    /// connected breaker.
+    /// Start page: a new basic, adaptive or predictive configuration, one from an .lds file, the one
+    /// on the connected breaker, or the supervision of the breaker.
     /// </summary>
     public class SelectionView : ChildView
     {
@@ -40,6 +40,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             addCommand(SharedLocals.Basic, _viewModel.NewBasic);
             addCommand(SharedLocals.Adaptive, _viewModel.NewAdaptive);
+            addCommand("Predictive", _viewModel.NewPredictive);
+            addCommand("Supervising", () => _viewModel.NavigateTo("Supervising"));
             addCommand(SharedLocals.OpenFile, _viewModel.OpenFile);
             _readButton = addCommand(_viewModel.CandidateTileText, _viewModel.ReadBreaker);
             addCommand("?", _viewModel.ShowWhitePaper);

@@ -15,8 +15,8 @@ using EkipConnect.Services.Notification;
 namespace EkipConnect.Modules.Tools.LoadShedding
 {
 	/// <summary>
-	/// Start page where the user chooses a configuration: a new basic or adaptive one, one from a
-	/// file, or one read from the connected breaker.
+	/// Start page where the user chooses a configuration: a new basic, adaptive or predictive one,
+	/// one from a file, or one read from the connected breaker; or the supervision of the breaker.
 	/// </summary>
 	public class SelectionViewModel : ChildViewModel
 	{
@@ -107,6 +107,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 			var ekipTouch = new EkipTouch();
 			ekipTouch.ReservedConfiguration.AdaptiveLoadSheddingActive = true;
 			SelectedLoadShedding = ekipTouch.LoadSheddingManager.Adaptive;
+		}
+
+		public void NewPredictive()
+		{
+			SelectedLoadShedding = new EkipTouch().LoadSheddingManager.Predictive;
 		}
 
 		public void OpenFile()

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace EkipConnect.Modules.Tools.LoadShedding
 {
     /// <summary>
-    /// Supervision of the adaptive load shedding running on the device: its loads and the solar
-    /// power curve, refreshed by the view model's poll.
+    /// Supervision of the adaptive load shedding running on the device: its loads with their input
+    /// status and alarm, refreshed by the view model's poll, and the solar power curve; "<" leads
+    /// back to the selection page.
     /// </summary>
     public class SupervisingView : ChildView
     {
@@ -26,17 +27,13 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 if (_viewModel != value && _viewModel == null)
                 {
                     _viewModel = value;
-                    _viewModel.LoadSheddingChanged += (s, e) => updateLoads();
+                    addCommand("<", () => _viewModel.NavigateTo("Selection"));
+                    loadsGrid.DataSource = _viewModel.Loads;
+                    _viewModel.LoadSheddingChanged += (s, e) => loadsGrid.Refresh();
                     _viewModel.SolarPowerChanged += (s, e) => updateSolarPower();
-                    updateLoads();
                     updateSolarPower();
                 }
             }
-        }
-
-        private void updateLoads()
-        {
-            loadsGrid.DataSource = _viewModel.LoadShedding?.Loads;
         }
 
         private void updateSolarPower()
