@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using DeviceStandIn;
 using EkipConnect.Models;
+using EkipConnect.Models.DataLogging;
 using EkipConnect.Modules;
 using EkipConnect.Modules.Tools.DataLogging;
 using EkipConnect.Modules.Tools.DataViewing;
@@ -19,16 +22,18 @@ namespace EkipConnect.Tools.Tests
     /// <summary>
     /// The data logger tool on an Ekip Touch that the device stand-in plays from the shipped
     /// descriptor: a channel started and stopped through its view model, its recording downloaded
-    /// by the download wizard's view model and opened in the data viewer.
+    /// by the download wizard's view model and opened in the data viewer; a descriptor page's
+    /// DownloadChannel action opening the wizard of its channel.
     /// </summary>
     public class DataLoggerTests
     {
         private static readonly string Descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
 
-        [Fact]
-        public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
+        /// <summary>
+        /// An Ekip Touch played by the device stand-in, added to the session and selected.
+        /// </summary>
+        private static Device selectEkipTouch()
         {
-            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             var slave = new ModbusSlave { TypeCode = 132 };
             RegisterMap.Load(slave, Descriptor);
             int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
@@ -40,6 +45,14 @@ namespace EkipConnect.Tools.Tests
             device.Present = true;
             Session.Devices.Add(device);
             Session.Devices.SelectedDevice = device;
+            return device;
+        }
+
+        [Fact]
+        public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var device = selectEkipTouch();
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");
             try
             {
@@ -73,5 +86,40 @@ namespace EkipConnect.Tools.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void DescriptorDownloadChannelActionOpensTheWizardOfItsChannel()
+        {
+            var device = selectEkipTouch();
+            try
+            {
+                var action = Assert.IsType<DownloadChannelAction>(device.ModbusMap.Pages.Single(x => x.Id == "Datalogger").FindActionById("DownloadChannel1"));
+                DownloadWizard wizard = null;
+                // Close the wizard as a user would, once it shows.
+                var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        wizard = descendants(form).OfType<DownloadWizard>().FirstOrDefault();
+                        if (wizard != null) { form.Close(); break; }
+                    }
+                };
+                closer.Start();
+                action.Execute();
+                closer.Stop();
+
+                Assert.NotNull(wizard);
+                Assert.Same(((IDataLoggerProvider)device).DataLogger.Channels[0], action.WizardViewModel.Channel);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        private static IEnumerable<Control> descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(descendants(x)));
     }
 }

@@ -13,6 +13,7 @@ namespace DevExpress.Mvvm
 	{
 		void Register<TMessage>(object recipient, object token, bool receiveInheritedMessages, Action<TMessage> action);
 		void Send<TMessage>(TMessage message, Type messageTargetType, object token);
+		void Send<TMessage>(TMessage message);
 		void Unregister(object recipient);
 		void Unregister<TMessage>(object recipient, object token, Action<TMessage> action);
 	}
@@ -81,6 +82,8 @@ namespace DevExpress.Mvvm
 			}
 		}
 
+		public void Send<TMessage>(TMessage message) { Send(message, null, null); }
+
 		public void Unregister(object recipient)
 		{
 			lock (sync) subscriptions.RemoveAll(s => s.Recipient != null && ReferenceEquals(s.Recipient.Target, recipient));
@@ -98,7 +101,6 @@ namespace DevExpress.Mvvm
 		public static void Register<TMessage>(this IMessenger messenger, object recipient, Action<TMessage> action) { messenger.Register(recipient, null, false, action); }
 		public static void Register<TMessage>(this IMessenger messenger, object recipient, bool receiveInheritedMessages, Action<TMessage> action) { messenger.Register(recipient, null, receiveInheritedMessages, action); }
 		public static void Register<TMessage>(this IMessenger messenger, object recipient, object token, Action<TMessage> action) { messenger.Register(recipient, token, false, action); }
-		public static void Send<TMessage>(this IMessenger messenger, TMessage message) { messenger.Send(message, null, null); }
 		public static void Send<TMessage>(this IMessenger messenger, TMessage message, object token) { messenger.Send(message, null, token); }
 		public static void Send<TMessage, TTarget>(this IMessenger messenger, TMessage message) { messenger.Send(message, typeof(TTarget), null); }
 		public static void Unregister<TMessage>(this IMessenger messenger, object recipient) { messenger.Unregister<TMessage>(recipient, null, null); }
