@@ -145,6 +145,7 @@ namespace DevExpress.XtraDiagram
 		public ArrowDescription EndArrow { get; set; } = ArrowDescriptions.Filled90;
 		public bool CanDragBeginPoint { get; set; } = true;
 		public bool CanDragEndPoint { get; set; } = true;
+		public bool CanChangeRoute { get; set; } = true;
 		public string Content { get; set; }
 
 		PointFloat? actualBegin, actualEnd;

@@ -59,6 +59,8 @@ namespace EkipConnect.Models.InterfaceProtection
         protected string _undervoltageReleaseOutputName = "None";
         protected string _backupFunctionOutputName = "None";
         protected string _reclosingResetOutputName = "None";
+        protected string _automaticReclosingEnabledOutputName = "None";
+        protected string _automaticReclosingDisabledOutputName = "None";
         protected string _reclosingEnableInputName = "None";
         protected string _reclosingTripSignallingInputName = "None";
         protected string _reclosingReadyToCloseInputName = "None";
@@ -353,6 +355,18 @@ namespace EkipConnect.Models.InterfaceProtection
             set => SetOutputName(ref _reclosingResetOutputName, value);
         }
 
+        public string AutomaticReclosingEnabledOutputName
+        {
+            get => _automaticReclosingEnabledOutputName;
+            set => SetOutputName(ref _automaticReclosingEnabledOutputName, value);
+        }
+
+        public string AutomaticReclosingDisabledOutputName
+        {
+            get => _automaticReclosingDisabledOutputName;
+            set => SetOutputName(ref _automaticReclosingDisabledOutputName, value);
+        }
+
         public string ReclosingEnableInputName
         {
             get => _reclosingEnableInputName;
@@ -538,6 +552,8 @@ namespace EkipConnect.Models.InterfaceProtection
             if (BackupFunctionOutputName == value) BackupFunctionOutputName = "None";
             if (VoltageRestrainedTestOutputName == value) VoltageRestrainedTestOutputName = "None";
             if (ReclosingResetOutputName == value) ReclosingResetOutputName = "None";
+            if (AutomaticReclosingEnabledOutputName == value) AutomaticReclosingEnabledOutputName = "None";
+            if (AutomaticReclosingDisabledOutputName == value) AutomaticReclosingDisabledOutputName = "None";
         }
         #region resetInputBusy
         private void resetInputBusy(string inputName)
@@ -773,7 +789,7 @@ namespace EkipConnect.Models.InterfaceProtection
             // previously assigned input is released and every assigned output has its source
             // reset.
             LocalCommandInputName = RemoteDisconnectionInputName = UndervoltageReleaseOutputName = BackupFunctionOutputName =
-                VoltageRestrainedTestOutputName = ReclosingResetOutputName = ReclosingEnableInputName =
+                VoltageRestrainedTestOutputName = ReclosingResetOutputName = AutomaticReclosingEnabledOutputName = AutomaticReclosingDisabledOutputName = ReclosingEnableInputName =
                 ReclosingTripSignallingInputName = ReclosingReadyToCloseInputName = "None";
             ForceDownstreamTransformerTimesAfterReclosing = false;
             DownstreamTransformerForceInterval = 30;
@@ -831,6 +847,8 @@ namespace EkipConnect.Models.InterfaceProtection
             target.UndervoltageReleaseOutputName = source.UndervoltageReleaseOutputName;
             target.BackupFunctionOutputName = source.BackupFunctionOutputName;
             target.ReclosingResetOutputName = source.ReclosingResetOutputName;
+            target.AutomaticReclosingEnabledOutputName = source.AutomaticReclosingEnabledOutputName;
+            target.AutomaticReclosingDisabledOutputName = source.AutomaticReclosingDisabledOutputName;
             target.ReclosingReadyToCloseInputName = source.ReclosingReadyToCloseInputName;
             target.ReclosingTripSignallingInputName = source.ReclosingTripSignallingInputName;
             target.ReclosingEnableInputName = source.ReclosingEnableInputName;

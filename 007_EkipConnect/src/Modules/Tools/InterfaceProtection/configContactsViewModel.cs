@@ -68,5 +68,29 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 _interfaceProtection.BackupFunctionOutputName = value;
             }
         }
+
+        public String AutomaticReclosingEnabledOutputName
+        {
+            get
+            {
+                return _interfaceProtection.AutomaticReclosingEnabledOutputName;
+            }
+            set
+            {
+                _interfaceProtection.AutomaticReclosingEnabledOutputName = value;
+            }
+        }
+
+        public String AutomaticReclosingDisabledOutputName
+        {
+            get
+            {
+                return _interfaceProtection.AutomaticReclosingDisabledOutputName;
+            }
+            set
+            {
+                _interfaceProtection.AutomaticReclosingDisabledOutputName = value;
+            }
+        }
     } 
 }

@@ -33,6 +33,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             addCommand(SharedLocals.RestoreDefaults, () => _viewModel.RestoreDefaults());
             addCommand(SharedLocals.Disable, () => _viewModel.DisableInterfaceProtection());
             addCommand(SharedLocals.Enable, () => _viewModel.EnableInterfaceProtection());
+            addCommand("Diagram", () => _viewModel.NavigateTo("Diagram"));
         }
 
         public ipsTileViewModel ViewModel
@@ -135,7 +136,9 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     test.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     return test;
                 case configType.InputsOutputs:
-                    return createGrid(_viewModel.Contacts);
+                    var contacts = new configContacts { ViewModel = _viewModel.Contacts };
+                    contacts.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return contacts;
                 case configType.ReclosingConfiguration:
                     return createGrid(_viewModel.Reclosing);
                 case configType.SpecialParams:
