@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using EkipConnect.Models;
 using EkipConnect.Models.EmbeddedAts;
 using EkipConnect.Models.LoadShedding;
@@ -39,6 +41,31 @@ namespace EkipConnect.Tools.Tests
             Assert.Same(viewModel.BasicViewModel, viewModel.Children[viewModel.SelectedIndex]);
             Assert.Equal("Chiller", viewModel.BasicViewModel.BasicLoadShedding.Loads.First().Name);
         }
+
+        [Fact]
+        public void PvCommandShowsTheSolarPlantConfiguratorOnTheAdaptivePage()
+        {
+            var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+            adaptive.SolarPlant.Location = new GeoLocation(41.9, 12.5);
+            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
+            viewModel.AdaptiveLoadShedding = adaptive;
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.ShowSolarConfigurator();
+                Application.DoEvents();
+
+                Assert.True(descendants(view).OfType<SolarPlantConfigurator>().Single().Visible);
+                Assert.False(descendants(view).OfType<AdaptiveConfigurator>().Single().Visible);
+                Assert.Equal(adaptive.SolarPlant.Location.ToString(), view.Controls.Find("txtGeoCoordinates", true).Single().Text);
+            }
+        }
+
+        private static IEnumerable<Control> descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(descendants(x)));
 
         [Fact]
         public void SavedPowerControllerReopensForCommissioning()

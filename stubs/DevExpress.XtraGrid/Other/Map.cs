@@ -63,6 +63,8 @@ namespace DevExpress.XtraMap
 	public class RequestCompletedEventArgs : AsyncCompletedEventArgs
 	{
 		public RequestCompletedEventArgs(Exception error, bool cancelled, object userState) : base(error, cancelled, userState) { }
+		/// <summary>The items the request found (none without a map service).</summary>
+		public IEnumerable<MapItem> Items { get; } = new MapItem[0];
 	}
 
 	public class ViewportChangedEventArgs : EventArgs
@@ -185,6 +187,7 @@ namespace DevExpress.XtraMap
 		public void SetCenterPoint(GeoPoint point, bool updateVisibleExtent) { CenterPoint = point; }
 		public void SetCenterPoint(DevExpress.Map.CoordPoint point, bool updateVisibleExtent) { CenterPoint = new GeoPoint(point.GetY(), point.GetX()); }
 		public void ZoomToFitLayerItems() { Invalidate(); }
+		public void ZoomToFitLayerItems(double paddingFactor) { ZoomToFitLayerItems(); }
 
 		public void BeginInit() { }
 		public void EndInit() { Invalidate(); }

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Tools.LoadShedding
@@ -18,7 +19,19 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 if (_viewModel != value && _viewModel == null)
                 {
                     _viewModel = value;
-                    bindConfigurator(_viewModel, new AdaptiveConfigurator { ViewModel = _viewModel });
+                    var adaptiveConfigurator = new AdaptiveConfigurator { ViewModel = _viewModel, Dock = DockStyle.Fill };
+                    var solarConfigurator = new SolarPlantConfigurator { ViewModel = _viewModel.SolarViewModel, Dock = DockStyle.Fill, Visible = false };
+                    var configurators = new Panel();
+                    configurators.Controls.Add(adaptiveConfigurator);
+                    configurators.Controls.Add(solarConfigurator);
+                    bindConfigurator(_viewModel, configurators);
+                    // The PV command shows the solar plant configurator in the panel, the others the adaptive one.
+                    _viewModel.PropertyChanged += (s, e) =>
+                    {
+                        if (e.PropertyName != nameof(_viewModel.ConfiguratorType)) return;
+                        solarConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Solar;
+                        adaptiveConfigurator.Visible = !solarConfigurator.Visible;
+                    };
                     addCommand(SharedLocals.Adaptive, _viewModel.ShowAdaptiveConfigurator);
                     addCommand("PV", _viewModel.ShowSolarConfigurator);
                     addCommand("ATS", _viewModel.ShowAtsConfigurator);

@@ -160,23 +160,23 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // Present toggle
             DataBinder.SetBinding(togglePresent, "EditValue", _viewModel, "Present", BindingType.TwoWay,
-                dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
             // Nominal power
-            DataBinder.SetBinding(spinNominalPower, "Value", _viewModel, "NominalPower", BindingType.TwoWay, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+            DataBinder.SetBinding(spinNominalPower, "Value", _viewModel, "NominalPower", BindingType.TwoWay, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
             // Azimuth
             DataBinder.SetBinding(trackBarAzimuth, "Value", _viewModel, "Azimuth", BindingType.TwoWay,
-                dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
             // Tilt
             DataBinder.SetBinding(trackBarTilt, "Value", _viewModel, "Tilt", BindingType.TwoWay,
-                dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+                updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
             // Map center
             DataBinder.SetBinding(uxMapControl1.Map, "CenterPoint", _viewModel, "Location", BindingType.OneWay,
                 delegate (object x) { GeoLocation geoLocation = (GeoLocation)x; return new GeoPoint(geoLocation.Latitude, geoLocation.Longitude); },
-                dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged); ;
+                updateMode: DataSourceUpdateMode.OnPropertyChanged); ;
 
             // Together with the one-way CenterPoint binding, this closes the loop: panning the map
             // writes its centre back into Location, which then refreshes the coordinate text box.
@@ -184,8 +184,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // Latitude and longitude coordinates
             DataBinder.SetBinding(txtGeoCoordinates, "Text", _viewModel, "Location", BindingType.OneWay,
-                converter: delegate (object x) { return x.ToString(); },
-                dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+                model2ViewConverter: delegate (object x) { return x.ToString(); },
+                updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
             // The coordinates text box is bound one way, so typed coordinates reach the view model
             // only through this Enter handler.
