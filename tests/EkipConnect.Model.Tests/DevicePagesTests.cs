@@ -318,6 +318,23 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Modules_AVisibilityChangeCanStopThePoll()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                var modules = new ModulesViewModel(device);
+                // The module view's page change asks for a new poll, which first stops the running one.
+                var stopped = false;
+                modules.ModuleVisibilityChanged += (s, e) => { device.StopPoll(); stopped = true; };
+                modules.ConfigurePoll();
+                device.StartPoll();
+                slave.Holding[9502] = 1;
+                Assert.True(waitFor(() => stopped), "the poll did not stop");
+            }
+        }
+
+        [Fact]
         public void Currents_LoadProfileTimersFollowTheDeviceRegisters()
         {
             using (var slave = new TestModbusSlave())

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DevExpress.Mvvm;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules.Tools.Diagnostic;
 
@@ -229,9 +230,9 @@ namespace EkipConnect.Modules
         private void Module_ValidityChanged(object sender, EventArgs e)
         {
             // Each module's validity change is reported without saying which module, so listeners
-            // must re-query visibility for all children.
-            if (ModuleVisibilityChanged != null)
-                ModuleVisibilityChanged(this, EventArgs.Empty);
+            // must re-query visibility for all children. It comes from the poll, whose end the
+            // view's page change waits for, so it is handed to the UI thread.
+            ThreadHelper.SendOrPostToUiThread(() => ModuleVisibilityChanged?.Invoke(this, EventArgs.Empty));
         }
 
         public event EventHandler ModuleVisibilityChanged;
