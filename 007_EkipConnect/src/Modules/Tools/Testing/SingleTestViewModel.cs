@@ -155,10 +155,11 @@ namespace EkipConnect.Modules.Tools.Testing
                 {
                     try
                     {
-                        Test = _serializer.DeserializeTest(d.FileName);
-                        // Runs after assignment so the loaded signals are adjusted to the
-                        // connected device; a failure here leaves the loaded test in place.
-                        testBuilder.RefreshNominalValueRelativeAmplitudeFixed(Test.Signals);
+                        var test = _serializer.DeserializeTest(d.FileName);
+                        // The loaded signals are adjusted to the connected device before the
+                        // test is shown, so the views show their amplitudes in A or V.
+                        testBuilder.RefreshNominalValueRelativeAmplitudeFixed(test.Signals);
+                        Test = test;
                     }
                     catch (Exception exception)
                     {
