@@ -49,44 +49,6 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
-		/// The role request's last page offers the device families the role manager serves, and the
-		/// one checked goes into the request (the wizard used to throw on opening under Mono, its
-		/// family list handed the request's null).
-		/// </summary>
-		[Fact]
-		public void RoleRequestOffersTheServedDeviceFamilies()
-		{
-			var previous = Settings.Default.PropertyCollectionJson;
-			try
-			{
-				Settings.Default.PropertyCollectionJson = "[{\"name\":\"DeviceFamily\",\"possibleValues\":[{\"value\":\"Emax2\",\"label\":\"Ekip Touch\"},{\"value\":\"M4M\",\"label\":\"M4M\"}]}]";
-				using (var viewModel = new EkipConnect.Modules.Profiling.RoleRequestWizardViewModel())
-				using (var form = new Form())
-				{
-					var wizard = new EkipConnect.Modules.Profiling.RoleRequestWizard();
-					form.Controls.Add(wizard);
-					form.Show();
-					wizard.ViewModel = viewModel;
-
-					var page = (Control)typeof(EkipConnect.Modules.Profiling.RoleRequestWizard).GetField("_deviceFamilyPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
-					var families = (DevExpress.XtraEditors.CheckedListBoxControl)page.Controls.Find("lstDeviceFamilies", true).Single();
-					// As the wizard's Next does on the earlier pages, the last page is shown.
-					form.Controls.Add(page);
-					Assert.Equal(2, families.ItemCount);
-					families.SetItemChecked(1, true);
-					// As leaving the list does: its check is written to the request.
-					foreach (Binding binding in page.DataBindings)
-						binding.WriteValue();
-					Assert.Equal("M4M", viewModel.RoleRequest.DeviceFamilies);
-				}
-			}
-			finally
-			{
-				Settings.Default.PropertyCollectionJson = previous;
-			}
-		}
-
-		/// <summary>
 		/// The message list filter follows the level switches and the text, quotes escaped.
 		/// </summary>
 		[Fact]

@@ -47,7 +47,9 @@ namespace EkipConnect.Tools.Tests
         {
             var viewModel = new LoadSheddingViewModel();
             viewModel.SelectionViewModel.NewBasic();
-            using (var form = new System.Windows.Forms.Form())
+            // Left undisposed: the load view models stay subscribed to the device selection, and
+            // in the program their views live on with them.
+            var form = new System.Windows.Forms.Form();
             {
                 var view = new BasicView { ViewModel = viewModel.BasicViewModel };
                 form.Controls.Add(view);
@@ -62,6 +64,7 @@ namespace EkipConnect.Tools.Tests
                 viewModel.BasicViewModel.SelectedLoad = viewModel.BasicViewModel.Loads[2];
                 Assert.True(loadPanel.Visible);
                 Assert.False(configurator.Visible);
+                form.Hide();
             }
         }
 

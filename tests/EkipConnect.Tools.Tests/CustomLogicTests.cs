@@ -25,6 +25,8 @@ namespace EkipConnect.Tools.Tests
         {
             Directory.CreateDirectory(PathHelper.DeviceDescriptorCustomPath);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CustomLogicDevice.xml"), _path, true);
+            // Another class's test may have read the custom logic devices before this one was there.
+            DeviceInfoRepository.LoadDeviceInfos();
         }
 
         public void Dispose() => File.Delete(_path);
