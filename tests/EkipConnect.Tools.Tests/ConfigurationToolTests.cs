@@ -85,7 +85,8 @@ namespace EkipConnect.Tools.Tests
             adaptive.SolarPlant.Location = new GeoLocation(41.9, 12.5);
             var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
             viewModel.AdaptiveLoadShedding = adaptive;
-            using (var form = new Form { Width = 1400, Height = 900 })
+            // Left undisposed, as the load shedding page test's form.
+            var form = new Form { Width = 1400, Height = 900 };
             {
                 var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
                 form.Controls.Add(view);
@@ -97,6 +98,7 @@ namespace EkipConnect.Tools.Tests
                 Assert.True(allControls(view).OfType<SolarPlantConfigurator>().Single().Visible);
                 Assert.False(allControls(view).OfType<AdaptiveConfigurator>().Single().Visible);
                 Assert.Equal(adaptive.SolarPlant.Location.ToString(), view.Controls.Find("txtGeoCoordinates", true).Single().Text);
+                form.Hide();
             }
         }
 

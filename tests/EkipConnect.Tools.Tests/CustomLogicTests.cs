@@ -25,7 +25,9 @@ namespace EkipConnect.Tools.Tests
         {
             Directory.CreateDirectory(PathHelper.DeviceDescriptorCustomPath);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CustomLogicDevice.xml"), _path, true);
-            // Another class's test may have read the custom logic devices before this one was there.
+            // Another class's test may have read the descriptors and the custom logic devices
+            // before this one was there.
+            typeof(DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             DeviceInfoRepository.LoadDeviceInfos();
         }
 
