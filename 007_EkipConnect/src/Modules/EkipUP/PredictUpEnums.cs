@@ -9,27 +9,38 @@ namespace EkipConnect.Modules.EkipUP
     public enum PredictUpVersion
     {
         None = 0,
+        V1 = 1,
     }
 
     public enum PredictUpFamily
     {
         None = 0,
+        [Description("Emax 2")]
+        Emax2 = 1,
     }
 
     public enum PredictUpStandard
     {
         None = 0,
         UL = 1,
+        IEC = 2,
     }
 
     public enum PredictUpBreaker
     {
         None = 0,
+        [Description("E1.2")]
+        E1_2 = 1,
+        [Description("E2.2")]
+        E2_2 = 2,
     }
 
     public enum PredictUpPerformanceLevel
     {
         None = 0,
+        N = 1,
+        S = 2,
+        H = 3,
     }
 
     /// <summary>
@@ -51,5 +62,11 @@ namespace EkipConnect.Modules.EkipUP
     public enum PredictUpRatingCurrent
     {
         None = 0,
+        [Description("1000 A")]
+        _1000 = 1000,
+        [Description("1600 A")]
+        _1600 = 1600,
+        [Description("2000 A")]
+        _2000 = 2000,
     }
 }

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Linq;
+using EkipConnect.Helpers;
+using EkipConnect.Models;
+using EkipConnect.Modules.EkipUP;
+using EkipConnect.Modules.Titan;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// An Ekip Up (type code 143) and a Titan (type code 192) made by the device factory from their
+    /// shipped descriptors, talking Modbus TCP to a listener on this machine.
+    /// </summary>
+    public class EkipUpTitanFamilyTests
+    {
+        [Fact]
+        public void EkipUp_PredictTransferWritesTheShippedCatalogueValuesOfTheChosenBreaker()
+        {
+            // The wizard reads the catalogue where the program installs it.
+            Directory.CreateDirectory(PathHelper.DianaProgramDataPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diana", "PredictItems.json"), Path.Combine(PathHelper.DianaProgramDataPath, "PredictItems.json"), true);
+            using (var slave = new TestModbusSlave())
+            {
+                var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
+                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.V1, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC };
+                Assert.Equal(new[] { PredictUpBreaker.E1_2, PredictUpBreaker.E2_2 }, predict.BreakerCollection.ToArray());
+                predict.Breaker = PredictUpBreaker.E2_2;
+                predict.PerformanceLevel = PredictUpPerformanceLevel.S;
+                predict.RatingCurrent = PredictUpRatingCurrent._2000;
+                Assert.Equal("E2.2S-2000", predict.BreakerType);
+
+                predict.Transfer().Wait();
+
+                Assert.Equal(EkipConnect.Resources.Localization.SharedLocals.TransferSuccess, predict.CompletionMessage);
+                Assert.Equal(new short[] { 10000, 1100 }, slave.Holding.Skip(8426).Take(2).ToArray());
+                Assert.Equal(3100000, (slave.Holding[8428] << 16) | (ushort)slave.Holding[8429]);
+                Assert.Equal("E2.2S-2000", string.Concat(slave.Holding.Skip(8440).Take(5).Select(w => $"{(char)(w >> 8)}{(char)(w & 0xFF)}")));
+                Assert.Equal(3, slave.Holding[8448]);
+                Assert.Equal(66, slave.Holding[8452]);
+            }
+        }
+
+        [Fact]
+        public void Titan_BlockOffsetDialogReadsTheSdCardAndWritesTheOffset()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                slave.Holding[8192] = 0x0076;
+                slave.Holding[8193] = 0x2C00;
+                var titan = Assert.IsType<TitanBase>(DevicePagesTests.device(slave, 192, "Titan.xml"));
+                // The classic view's button runs the descriptor's ShowDialog action, whose view model the dialog factory builds.
+                var action = Assert.IsType<ShowDialogAction>(titan.ModbusMap.GetActionById("DataloggerAdvanced.Dialogs.BlockOffset"));
+                var viewModel = Assert.IsType<BlockOffsetViewModel>(new ShowDialogViewModelFactory().CreateViewModel(action.DialogType, titan));
+                Assert.Equal(7744512, titan.Configuration.NumberOfBlocks);
+
+                titan.Configuration.BlockOffset = 70000;
+                Assert.True(viewModel.WriteAll());
+                Assert.Equal(70000, (slave.Holding[8194] << 16) | (ushort)slave.Holding[8195]);
+            }
+        }
+    }
+}
