@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules.EkipUP;
@@ -39,6 +42,32 @@ namespace EkipConnect.Tests
                 Assert.Equal("E2.2S-2000", string.Concat(slave.Holding.Skip(8440).Take(5).Select(w => $"{(char)(w >> 8)}{(char)(w & 0xFF)}")));
                 Assert.Equal(3, slave.Holding[8448]);
                 Assert.Equal(66, slave.Holding[8452]);
+            }
+        }
+
+        [Fact]
+        public void EkipUp_PredictWizardShowsTheTransferResultAndItsNextButtonThenClosesIt()
+        {
+            Directory.CreateDirectory(PathHelper.DianaProgramDataPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diana", "PredictItems.json"), Path.Combine(PathHelper.DianaProgramDataPath, "PredictItems.json"), true);
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form())
+            {
+                var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
+                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.V1, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC, Breaker = PredictUpBreaker.E1_2, PerformanceLevel = PredictUpPerformanceLevel.N, RatingCurrent = PredictUpRatingCurrent._1000 };
+                var wizard = new PredictUpWizard { ViewModel = predict };
+                form.Controls.Add(wizard);
+                form.Show();
+                Control find(string name) => wizard.Controls.Find(name, true).First(x => x.Visible);
+                ((SimpleButton)find("btnNext")).PerformClick();
+                ((SimpleButton)find("btnTransfer")).PerformClick();
+                for (int i = 0; i < 100 && find("labelCompletion").Text != EkipConnect.Resources.Localization.SharedLocals.TransferSuccess; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                Assert.Equal(EkipConnect.Resources.Localization.SharedLocals.TransferSuccess, find("labelCompletion").Text);
+
+                var finish = (SimpleButton)find("pageNavigator1").Controls.Find("btnNext", false)[0];
+                Assert.True(finish.Visible);
+                finish.PerformClick();
+                Assert.False(form.Visible);
             }
         }
 

@@ -97,8 +97,11 @@ namespace DevExpress.XtraEditors
 			var value = accept && content != null ? GetPopupValue(content) : EditValue;
 			var args = new CloseUpEventArgs(value, accept);
 			Properties.RaiseCloseUp(this, args);
+			// The list taken off the popup would keep the keyboard focus; it goes back to the editor.
+			bool hadFocus = form.ContainsFocus;
 			form.Controls.Clear();
 			form.Close(); form.Dispose();
+			if (hadFocus) Focus();
 			if (args.AcceptValue) SetEditValueByUser(args.Value);
 			Properties.RaiseClosed(this, new ClosedEventArgs(mode));
 			UpdateDisplay();

@@ -44,6 +44,7 @@ namespace EkipConnect.Modules.EkipUP
         private LayoutControlItem layoutNavigation;
         private LabelControl labelCbSize;
         private LayoutControlItem layoutSize;
+        private LabelControl labelCompletion = new LabelControl { Name = "labelCompletion" };
 
         #endregion
 
@@ -53,6 +54,10 @@ namespace EkipConnect.Modules.EkipUP
         public PageTransfer()
         {
             InitializeComponent();
+            var layoutCompletion = layoutControlGroup1.AddItem(string.Empty, labelCompletion);
+            layoutCompletion.TextVisible = false;
+            layoutCompletion.OptionsTableLayoutItem.RowIndex = 7;
+            layoutCompletion.OptionsTableLayoutItem.ColumnSpan = 3;
 
             // This must come after InitializeComponent, because the handlers attach to controls
             // created there.
@@ -138,6 +143,30 @@ namespace EkipConnect.Modules.EkipUP
             // The value goes straight to the progress bar's Position with no checks. The bar's own
             // range decides what happens to values outside it.
             set { progressBarControl1.Position = value; }
+        }
+
+        /// <summary>
+        /// The transfer's result, shown with its image in the free row above the transfer button.
+        /// </summary>
+        public string CompletionMessage
+        {
+            get { return labelCompletion.Text; }
+            set { labelCompletion.Text = value; }
+        }
+
+        public Image CompletionImage
+        {
+            get { return labelCompletion.ImageOptions.Image; }
+            set { labelCompletion.ImageOptions.Image = value; }
+        }
+
+        /// <summary>
+        /// The navigator's Next button, which the wizard uses to close itself after the transfer.
+        /// </summary>
+        public bool NextVisible
+        {
+            get { return pageNavigator1.NextVisible; }
+            set { pageNavigator1.NextVisible = value; }
         }
 
         // ハンドラ実装

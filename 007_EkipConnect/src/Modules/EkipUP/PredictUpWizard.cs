@@ -77,6 +77,8 @@ namespace EkipConnect.Modules.EkipUP
                     return;
                 showSelection();
                 wizardControl1.NextPage();
+                // The focused button left with its page; the wizard keeps the focus, so Escape reaches it.
+                Focus();
             };
 
             _transferPage.PreviousClick += (s, e) => wizardControl1.PreviousPage();
@@ -85,10 +87,25 @@ namespace EkipConnect.Modules.EkipUP
             {
                 _transferPage.TransferVisible = false;
                 await _viewModel.Transfer().ConfigureAwait(true);
-                _transferPage.NavigationVisible = true;
+                _transferPage.NavigationVisible = _transferPage.NextVisible = true;
             };
             DataBinder.SetBinding(_transferPage, nameof(PageTransfer.ProgressVisible), _viewModel, nameof(PredictUpViewModel.ProgressVisible), BindingType.OneWay);
             DataBinder.SetBinding(_transferPage, nameof(PageTransfer.Progress), _viewModel, nameof(PredictUpViewModel.Progress), BindingType.OneWay);
+            DataBinder.SetBinding(_transferPage, nameof(PageTransfer.CompletionMessage), _viewModel, nameof(PredictUpViewModel.CompletionMessage), BindingType.OneWay);
+            DataBinder.SetBinding(_transferPage, nameof(PageTransfer.CompletionImage), _viewModel, nameof(PredictUpViewModel.CompletionImage), BindingType.OneWay);
+        }
+
+        /// <summary>
+        /// Escape closes the wizard, except while the transfer writes.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && _viewModel?.ProgressVisible != true)
+            {
+                ParentForm?.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void addSelector(string caption, string propertyName, Func<IEnumerable> choices)
