@@ -40,7 +40,7 @@ namespace EkipConnect.Tests
         }
 
         /// <summary>ASCII text two characters a register, the first in the high byte.</summary>
-        private static void setText(TestModbusSlave slave, int address, string text)
+        internal static void setText(TestModbusSlave slave, int address, string text)
         {
             for (int i = 0; i < 8; i++)
                 slave.Holding[address + i] = (short)((2 * i < text.Length ? text[2 * i] << 8 : 0) | (2 * i + 1 < text.Length ? text[2 * i + 1] : 0));
