@@ -1,12 +1,15 @@
 // Stand-in for the Syncfusion HTML-to-PDF converter (Syncfusion.HtmlConverter, Syncfusion.Pdf.HtmlToPdf): no browser
-// engine; the HTML file is parsed with HtmlAgilityPack and rendered as its plain text, one line per block element
-// (table cells separated by tabs), into a bitmap and onto PDF pages.
+// engine; the HTML file is parsed with HtmlAgilityPack and its body rendered as plain text, one line per block element
+// (table cells separated by tabs) wrapped to the width, into a bitmap and onto PDF pages.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using HtmlAgilityPack;
+using PdfSharp.Drawing;
+using StandIns.Pdf;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
 
@@ -61,6 +64,10 @@ namespace Syncfusion.HtmlConverter
 				if (t.Length > 0) lines.Add(t);
 			}
 			if (width <= 0) width = 794;
+			// Wrapped as the PDF writer wraps them at this width (pixels at 96 dpi), so the picture
+			// holds as many lines as the page gets.
+			FontFiles.Install();
+			lines = PdfDocument.Wrap(lines, new XFont("Arial", 10), width * 72.0 / 96).ToList();
 			using (var font = new Font(FontFamily.GenericSansSerif, 10f))
 			{
 				int lineHeight = font.Height;
@@ -87,7 +94,7 @@ namespace Syncfusion.HtmlConverter
 					continue;
 				}
 				var name = child.Name;
-				if (name == "script" || name == "style" || name == "head" && child.SelectSingleNode("title") == null) continue;
+				if (name == "script" || name == "style" || name == "head") continue;
 				bool block = blocks.Contains(name);
 				if (block) text.Append('\n');
 				if (name == "td" || name == "th") text.Append("\t ");

@@ -92,7 +92,7 @@ namespace Syncfusion.Pdf
 			}
 		}
 
-		static IEnumerable<string> Wrap(IEnumerable<string> lines, XFont font, double width)
+		internal static IEnumerable<string> Wrap(IEnumerable<string> lines, XFont font, double width)
 		{
 			using (var g = XGraphics.CreateMeasureContext(new XSize(2000, 2000), XGraphicsUnit.Point, XPageDirection.Downwards))
 			{
