@@ -225,7 +225,14 @@ namespace ModbusEngine
         private unsafe int readTerminal(byte[] buffer, int offset, int count, int timeout)
         {
             pollfd poll = new pollfd { fd = _fd, events = 1 };
-            if (sys_poll(&poll, 1, timeout) == 0)
+            // A poll interrupted by a signal (-1, e.g. the runtime's garbage collector) waits on for
+            // the time left, so a silent line ends in the time-out and never in a blocking read.
+            DateTime until = DateTime.UtcNow.AddMilliseconds(timeout);
+            int ready;
+            while ((ready = sys_poll(&poll, 1, timeout)) < 0 && (timeout = (int)Math.Ceiling((until - DateTime.UtcNow).TotalMilliseconds)) > 0)
+            {
+            }
+            if (ready <= 0)
                 throw new TimeoutException();
             fixed (byte* data = buffer)
             {

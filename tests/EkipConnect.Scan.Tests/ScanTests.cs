@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -69,6 +70,48 @@ namespace EkipConnect.Scan.Tests
 			await scanner.Scan(null, CancellationToken.None);
 
 			Assert.Empty(scanner.ScanInfoCollection);
+		}
+
+		/// <summary>
+		/// A serial scan through a socat pair, as the README runs it, over slaves 3, 4 and 247 with
+		/// the stand-in on 3: the silent addresses end in the time-out and the scan lists the device,
+		/// also while the runtime's collections (whose signals interrupt the port's waits) run.
+		/// </summary>
+		[Fact]
+		public async Task SerialScanPassesTheSilentSlavesAndListsTheDevice()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "scan" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string masterEnd = Path.Combine(folder, "master"), deviceEnd = Path.Combine(folder, "device");
+			var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={masterEnd} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
+			bool collecting = true;
+			try
+			{
+				for (int i = 0; i < 50 && !(File.Exists(masterEnd) && File.Exists(deviceEnd)); i++)
+					Thread.Sleep(100);
+				var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = 130, FirmwareVersion = new Version(2, 1), SerialNumber = "SN0001" };
+				new Thread(() => new RtuServer(slave).Run(deviceEnd + ",19200,8,One,Even")) { IsBackground = true }.Start();
+				// The stand-in opens its end before the scan asks.
+				Thread.Sleep(500);
+				new Thread(() => { while (collecting) { GC.Collect(); Thread.Sleep(5); } }) { IsBackground = true }.Start();
+				var scanner = new SerialScanner();
+				scanner.PortNameCollection.Add(masterEnd);
+				scanner.BaudrateCollection.Clear();
+				scanner.BaudrateCollection.Add(19200);
+
+				var scan = Task.Run(() => scanner.Scan(null, CancellationToken.None));
+				Assert.Same(scan, await Task.WhenAny(scan, Task.Delay(30000)));
+
+				var info = Assert.Single(scanner.ScanInfoCollection);
+				Assert.Equal(3, info.Protocol.SlaveAddress);
+				Assert.Equal(130, info.ReportSlaveId.SlaveId);
+			}
+			finally
+			{
+				collecting = false;
+				socat.Kill();
+				Directory.Delete(folder, true);
+			}
 		}
 	}
 }
