@@ -1,53 +1,152 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using EkipConnect;
+using EkipConnect.Models;
 using EkipConnect.Modules;
+using EkipConnect.Services.Communication;
+using EkipConnect.Services.Parsing;
 using Xunit;
 
 namespace EkipConnect.Tests
 {
 	public class ShellTests
 	{
+		private static readonly object sync = new object();
+
+		private static MainForm mainForm;
+
 		/// <summary>
 		/// The main window, made as Program.Main makes it, opens on the Scan page under its caption.
 		/// </summary>
 		[Fact]
 		public void MainFormOpensOnTheScanPage()
 		{
-			Exception failure = null;
-			Type shownModule = null;
-			string caption = null;
-			var thread = new Thread(() =>
+			onMainForm(form =>
+			{
+				Assert.Equal(typeof(ScanView), descendants(form).OfType<ModuleBase>().Single(x => x.Parent != null).GetType());
+				// The top bar shows the module's own caption.
+				Assert.Equal("Scan", descendants(form).OfType<MainArea>().Single().Caption);
+			});
+		}
+
+		/// <summary>
+		/// F12 toggles the developer tools after a page change: the key goes to the focused control,
+		/// which must be in the window, not on the page the change took out of it.
+		/// </summary>
+		[Fact]
+		public void F12TogglesTheDeveloperToolsAfterAPageChange()
+		{
+			onMainForm(form =>
+			{
+				var button = descendants(descendants(form).OfType<ScanView>().Single()).First(x => x.CanFocus && x is DevExpress.XtraEditors.SimpleButton);
+				button.Focus();
+				Assert.True(button.Focused);
+				bool visible = form.ViewModel.BottomAreaVisible;
+				try
+				{
+					// As a click on the left bar's Tools does.
+					form.ViewModel.BlackBar.ModuleName = "Tools";
+					Application.DoEvents();
+					var focused = new[] { button }.Concat(descendants(form)).First(x => x.Focused);
+					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+					focused.PreProcessMessage(ref key);
+					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
+				}
+				finally
+				{
+					form.ViewModel.BottomAreaVisible = visible;
+					form.ViewModel.BlackBar.ModuleName = "Scan";
+				}
+			});
+		}
+
+		/// <summary>
+		/// The heartbeat reads the device info on its own thread; a trip unit type read there
+		/// rebuilds the left bar's menu on the UI thread, where its entries can be shown and clicked.
+		/// </summary>
+		[Fact]
+		public void DeviceMenuIsRebuiltOnTheUiThreadWhenTheHeartbeatReadsTheTripUnitType()
+		{
+			onMainForm(form =>
+			{
+				var device = DeviceFactory.Create(139, new ModbusTcpProtocol { HostName = "127.0.0.1:1" });
+				device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "XT24.xml")));
+				device.BindModbusMap();
+				var bar = form.ViewModel.BlackBar;
+				bar.Device = device;
+				try
+				{
+					int rebuiltOn = 0;
+					bar.DeviceNavigationInfos.ListChanged += (s, e) => rebuiltOn = Thread.CurrentThread.ManagedThreadId;
+					Task.Run(() => device.ModbusMap.DeviceInfo.TripUnitType = "Ekip LSI XT4").Wait();
+					for (int i = 0; i < 100 && rebuiltOn == 0; i++)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					Assert.Equal(Thread.CurrentThread.ManagedThreadId, rebuiltOn);
+					Assert.Contains(bar.DeviceNavigationInfos, x => x.ModuleName == "Protections");
+				}
+				finally
+				{
+					bar.Device = null;
+				}
+			});
+		}
+
+		/// <summary>
+		/// Runs body on the main window's UI thread. The window is made once, as Program.Main makes it,
+		/// and runs on its own STA thread: its parts stay subscribed to the program's settings, so a
+		/// process holds one.
+		/// </summary>
+		private static void onMainForm(Action<MainForm> body)
+		{
+			lock (sync)
+			{
+				if (mainForm == null)
+				{
+					Exception failure = null;
+					var shown = new ManualResetEventSlim();
+					var thread = new Thread(() =>
+					{
+						try
+						{
+							Program.UiContext = new WindowsFormsSynchronizationContext();
+							SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+							var form = new MainForm();
+							form.Shown += (s, e) => { mainForm = form; shown.Set(); };
+							Application.Run(form);
+						}
+						catch (Exception ex)
+						{
+							failure = ex;
+							shown.Set();
+						}
+					}) { IsBackground = true };
+					thread.SetApartmentState(ApartmentState.STA);
+					thread.Start();
+					shown.Wait();
+					Assert.Null(failure);
+				}
+			}
+			Exception error = null;
+			mainForm.Invoke(new System.Action(() =>
 			{
 				try
 				{
-					Program.UiContext = new WindowsFormsSynchronizationContext();
-					SynchronizationContext.SetSynchronizationContext(Program.UiContext);
-					using (var form = new MainForm())
-					{
-						form.Show();
-						Application.DoEvents();
-						shownModule = descendants(form).OfType<ModuleBase>().Single(x => x.Parent != null).GetType();
-						caption = descendants(form).OfType<MainArea>().Single().Caption;
-						form.Close();
-					}
+					body(mainForm);
 				}
 				catch (Exception ex)
 				{
-					failure = ex;
+					error = ex;
 				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
-
-			Assert.Null(failure);
-			Assert.Equal(typeof(ScanView), shownModule);
-			// The top bar shows the module's own caption.
-			Assert.Equal("Scan", caption);
+			}));
+			Assert.Null(error);
 		}
 
 		private static IEnumerable<Control> descendants(Control control)

@@ -235,6 +235,14 @@ public class BlackBarViewModel : ViewModelBase, IPollable
     [SuppressMessage("ReSharper", "UnusedParameter.Local")]
     private void deviceInfoPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
+        // The device info is read on the heartbeat's thread; the menu is rebuilt on the UI thread,
+        // else its elements are made where no message loop runs them.
+        if (Program.MainForm.InvokeRequired)
+        {
+            Program.MainForm.BeginInvoke(new System.Action(() => deviceInfoPropertyChanged(sender, e)));
+            return;
+        }
+
         // Tag name, breaker type and trip unit type feed the displayed texts; other device
         // property changes are ignored.
         if (e.PropertyName == nameof(Device.TagName) ||

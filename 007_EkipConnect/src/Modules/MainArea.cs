@@ -124,6 +124,10 @@ namespace EkipConnect.Modules
 
                 // Clearing only detaches the old module. It is not disposed here, which keeps it
                 // usable from the cache.
+                // Under Mono the keyboard focus stays on a control of the detached module (or of
+                // another part taken out of the window, such as the left bar's old entries), where
+                // keys (F12) no longer reach the form, so the main area takes it.
+                bool hadFocus = panelMain.ContainsFocus || FindForm()?.ContainsFocus == false;
                 panelMain.Controls.Clear();
 
                 if (value != null)
@@ -132,6 +136,8 @@ namespace EkipConnect.Modules
                     panelMain.Controls.Add(_module);
                     bindModule();
                 }
+                if (hadFocus)
+                    Focus();
 
                 ResumeLayout();
                 Refresh();
