@@ -51,5 +51,31 @@ namespace EkipConnect.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// The switch data dialog's Upload data writes the edited fields to the switch, then its
+        /// save command; a new read gives the edit back.
+        /// </summary>
+        [Fact]
+        public void SwitchData_UploadWritesTheEditedFieldsAndTheSaveCommand()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                slave.Holding[8459] = 400;
+                var device = Assert.IsType<TruOneLcd>(DevicePagesTests.device(slave, 171, "TruOneLcd.xml"));
+                Assert.True(device.ReservedConfiguration.ReadProperties());
+                var viewModel = new EkipConnect.Modules.TruOne.SwitchDataViewModel(device);
+                Assert.Equal(400, viewModel.NominalCurrent);
+
+                viewModel.NominalCurrent = 630;
+                viewModel.WriteData();
+
+                Assert.Equal(630, slave.Holding[8459]);
+                Assert.Equal(1, slave.Holding[8464]);
+                device.ReservedConfiguration.NominalCurrent = 0;
+                Assert.True(device.ReservedConfiguration.ReadProperties());
+                Assert.Equal(630, new EkipConnect.Modules.TruOne.SwitchDataViewModel(device).NominalCurrent);
+            }
+        }
     }
 }

@@ -185,8 +185,7 @@ namespace EkipConnect.Models
             rc.SetBinding("SwitchPositions", _map.GetVariableById("SwitchData.SwitchInformation.SwitchPositions"));
             rc.SetBinding("NominalCurrent", _map.GetVariableById("SwitchData.SwitchInformation.NominalCurrent"));
             rc.SetBinding("PoleNumber", _map.GetVariableById("SwitchData.SwitchInformation.NumberOfPoles"));
-            // SaveSwitchData is an action, so the switch-data values above are presumably
-            // committed as a group through it and not written one by one.
+            // SaveSwitchData commits the switch-data values written before it.
             rc.SetBinding("SaveSwitchData", _map.GetActionById("SwitchData.SaveSwitchData.SaveSwitchData"));
         }
 

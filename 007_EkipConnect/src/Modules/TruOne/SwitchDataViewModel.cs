@@ -198,6 +198,7 @@ namespace EkipConnect.Modules.TruOne
             rc.FrameSize = FrameSize;
             rc.CablingDirection = CablingDirection;
             rc.CurrentModule = CurrentModule;
+            rc.WriteProperties();
             rc.SaveSwitchData();
         }
     }
