@@ -49,8 +49,8 @@ namespace EkipConnect.Tests
 				bool visible = form.ViewModel.BottomAreaVisible;
 				try
 				{
-					// As a click on the left bar's Tools does.
-					form.ViewModel.BlackBar.ModuleName = "Tools";
+					// As a page change from the left bar does (this page reads no files that other tests change).
+					form.ViewModel.BlackBar.ModuleName = "Provisioning";
 					Application.DoEvents();
 					var focused = new[] { button }.Concat(descendants(form)).First(x => x.Focused);
 					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
