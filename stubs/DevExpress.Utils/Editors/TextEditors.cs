@@ -263,7 +263,8 @@ namespace DevExpress.XtraEditors
 			maskBox.CharacterCasing = p.CharacterCasing;
 			maskBox.Font = EditFont;
 			maskBox.ForeColor = EditForeColor;
-			maskBox.BackColor = EditBackColor;
+			// A text box cannot be transparent: a transparent edit shows the form's colour behind its text.
+			maskBox.BackColor = EditBackColor.A < 255 ? SystemColors.Control : EditBackColor;
 			var a = p.Appearance.TextOptions.HAlignment;
 			maskBox.TextAlign = a == HorzAlignment.Center ? HorizontalAlignment.Center : a == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
 			if (p.AutoHeight && !maskBox.Multiline && !IsLoading) Height = Math.Max(Height, maskBox.PreferredHeight + 6);

@@ -246,6 +246,7 @@ namespace DevExpress.XtraBars.Navigation
             Elements = new AccordionControlElementCollection();
             Elements.SetControl(this);
             AutoScroll = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Appearance.AccordionControl.Changed += (s, e) =>
             {
                 if (Appearance.AccordionControl.Options.UseBackColor) BackColor = Appearance.AccordionControl.BackColor;
