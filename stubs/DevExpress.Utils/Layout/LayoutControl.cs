@@ -74,6 +74,8 @@ namespace DevExpress.XtraLayout
 		int initCount, updateCount;
 		bool dirty, arranging;
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
+		/// <summary>A control's own width and the width the layout last gave it: an item that keeps its control's width keeps the control's own one, not one a narrower earlier arrangement left it.</summary>
+		internal readonly Dictionary<Control, KeyValuePair<int, int>> ownWidths = new Dictionary<Control, KeyValuePair<int, int>>();
 
 		public LayoutControl()
 		{
@@ -466,7 +468,9 @@ namespace DevExpress.XtraLayout
 				// A fixed-height editor keeps its height in an area too small for it, so that a layout
 				// arranged before it got its size does not shrink the editor for good.
 				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && (lim.MaxH < area.Height || lim.MinH == lim.MaxH);
-				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : c.Width) : area.Width;
+				if (!owner.ownWidths.TryGetValue(c, out var own) || own.Value != c.Width) own = new KeyValuePair<int, int>(c.Width, c.Width);
+				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : own.Key) : area.Width;
+				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(0, w));
 				int h = keepHeight ? lim.MaxH : area.Height;
 				int al = (int)ci.ControlAlignment;
 				int x = (al & 0x444) != 0 ? area.Right - w : (al & 0x222) != 0 ? area.X + (area.Width - w) / 2 : area.X;
