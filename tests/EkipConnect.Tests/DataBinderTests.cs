@@ -61,6 +61,41 @@ namespace EkipConnect.Tests
 			}
 		}
 
+		private class Switch : NotifyPropertyChangedBase
+		{
+			private bool _allowed = true;
+
+			public bool Allowed
+			{
+				get => _allowed;
+				set => SetProperty(ref _allowed, value);
+			}
+		}
+
+		[Fact]
+		public void AButtonBoundToAModelStaysEnabledAfterADialog()
+		{
+			// As the hub discovery page's buttons: a message shown over the page disables the page's
+			// form while it is open.
+			var model = new Switch();
+			using (var form = new Form())
+			{
+				var button = new Button();
+				form.Controls.Add(button);
+				form.Show();
+				DataBinder.SetBinding(button, "Enabled", model, nameof(Switch.Allowed));
+
+				using (var dialog = new Form())
+				{
+					dialog.Shown += (s, e) => dialog.BeginInvoke((MethodInvoker)dialog.Close);
+					dialog.ShowDialog(form);
+				}
+
+				Assert.True(model.Allowed);
+				Assert.True(button.Enabled);
+			}
+		}
+
 		[Fact]
 		public void DisplayAttributesBuildAnEditorThatBindsToTheModel()
 		{

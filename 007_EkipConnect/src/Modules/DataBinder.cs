@@ -260,8 +260,10 @@ namespace EkipConnect.Modules
                                       Converter<object, object> view2ModelConverter = null,
                                       DataSourceUpdateMode updateMode = DataSourceUpdateMode.OnPropertyChanged)
         {
+            // Mono disables the forms behind a modal dialog through Enabled, which their controls
+            // report as their own; written back, it left the model (and the control) disabled.
             var binding = new Binding(controlPropertyName, model, modelPropertyName, true,
-                                      bindingType == BindingType.OneWay ? DataSourceUpdateMode.Never : updateMode);
+                                      bindingType == BindingType.OneWay || controlPropertyName == "Enabled" ? DataSourceUpdateMode.Never : updateMode);
             // An emptied control (no page selected) hands the model null, not DBNull.
             binding.DataSourceNullValue = null;
 
