@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using EkipConnect.Models.Service.Diana;
+using EkipConnect.Modules.Service.Diana;
+using EkipConnect.Resources.Localization;
 using Xunit;
 
 namespace EkipConnect.Service.Tests
@@ -59,6 +62,50 @@ namespace EkipConnect.Service.Tests
 
             Assert.False(maintenance.AllowDelete);
             Assert.False(maintenance.AllowUpload);
+        }
+
+        [Fact]
+        public void A_device_of_the_maintenance_opens_its_record_and_Back_returns_to_the_maintenance()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var panel = new Models.Service.Diana.Panel { Name = "Panel A" };
+            panel.ConnectedDevices.Add(new Equipment { Id = "E1", SerialNumber = "SN100", Name = "Feeder 1" });
+            plant.Panels.Add(panel);
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var viewModel = new DianaViewModel();
+
+            using (var form = new Form())
+            {
+                var view = new DianaView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.ViewModel = viewModel;
+                viewModel.MaintenanceViewModel.Maintenance = maintenance;
+                viewModel.SelectedIndex = 2;
+
+                // The maintenance page lists the panel's devices, the first one selected.
+                button(view, SharedLocals.Open).PerformClick();
+                Assert.Equal(3, viewModel.SelectedIndex);
+                Assert.Equal("SN100", viewModel.DeviceMaintenanceViewModel.DeviceMaintenance.SerialNumber);
+                Assert.Same(maintenance, viewModel.DeviceMaintenanceViewModel.Maintenance);
+
+                button(view, "Back").PerformClick();
+                Assert.Equal(2, viewModel.SelectedIndex);
+            }
+        }
+
+        private static Button button(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button b && b.Text == text && b.Visible)
+                    return b;
+                var found = button(c, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
     }
 }

@@ -3,21 +3,25 @@ using System.Windows.Forms;
 namespace EkipConnect.Modules.Service.Diana
 {
     /// <summary>
-    /// One device's maintenance: its title, the general information page and Save.
+    /// One device's maintenance: its title, the general information page, Save and Back to the
+    /// maintenance.
     /// </summary>
     public class DeviceMaintenanceView : DianaChildView
     {
         private readonly Label _lblTitle = new Label { Dock = DockStyle.Top, Height = 24 };
         private readonly GeneralInfoView _generalInfoView = new GeneralInfoView { Dock = DockStyle.Fill };
         private readonly Button _btnSave = new Button { Text = "Save", Dock = DockStyle.Bottom };
+        private readonly Button _btnBack = new Button { Text = "Back", Dock = DockStyle.Bottom };
         private DeviceMaintenanceViewModel _viewModel;
 
         public DeviceMaintenanceView()
         {
             Controls.Add(_generalInfoView);
             Controls.Add(_btnSave);
+            Controls.Add(_btnBack);
             Controls.Add(_lblTitle);
             _btnSave.Click += (s, e) => _viewModel?.Save();
+            _btnBack.Click += (s, e) => _viewModel?.NavigateTo("Maintenance");
         }
 
         public DeviceMaintenanceViewModel ViewModel

@@ -1,20 +1,32 @@
 using System.Windows.Forms;
+using EkipConnect.Models.Service.Diana;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Service.Diana
 {
     /// <summary>
-    /// One maintenance: its title and the client information page.
+    /// One maintenance: its title, the client information page and the selected panel's devices,
+    /// whose records Open edits and Upload sends.
     /// </summary>
     public class MaintenanceView : DianaChildView
     {
         private readonly Label _lblTitle = new Label { Dock = DockStyle.Top, Height = 24 };
         private readonly ClientInfoView _clientInfoView = new ClientInfoView { Dock = DockStyle.Fill };
+        private readonly ListBox _lstDevices = new ListBox { Dock = DockStyle.Bottom, Height = 120, DisplayMember = "Name" };
+        private readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+        private readonly Button _btnOpen = new Button { Text = SharedLocals.Open, AutoSize = true };
+        private readonly Button _btnUpload = new Button { Text = "Upload", AutoSize = true };
         private MaintenanceViewModel _viewModel;
 
         public MaintenanceView()
         {
+            _commands.Controls.AddRange(new Control[] { _btnOpen, _btnUpload });
             Controls.Add(_clientInfoView);
+            Controls.Add(_lstDevices);
+            Controls.Add(_commands);
             Controls.Add(_lblTitle);
+            _btnOpen.Click += (s, e) => { if (_lstDevices.SelectedItem is Equipment equipment) _viewModel?.Panels.NavigateToDeviceMaintenance(equipment.Id); };
+            _btnUpload.Click += async (s, e) => { if (_lstDevices.SelectedItem is Equipment equipment && _viewModel != null) await _viewModel.Panels.UploadDeviceMaintenance(equipment.Id).ConfigureAwait(true); };
         }
 
         public MaintenanceViewModel ViewModel
@@ -31,7 +43,10 @@ namespace EkipConnect.Modules.Service.Diana
         protected override void OnLoadedChanged()
         {
             if (Loaded && _viewModel?.Maintenance != null)
+            {
                 _lblTitle.Text = _viewModel.Title;
+                _lstDevices.DataSource = _viewModel.Panels.SelectedPanel?.Devices;
+            }
             _clientInfoView.Loaded = Loaded;
         }
     }
