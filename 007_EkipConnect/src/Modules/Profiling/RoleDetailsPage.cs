@@ -126,8 +126,17 @@ namespace EkipConnect.Modules.Profiling
             layoutRole = Root.AddItem("Role", cmbRole);
             Root.AddItem(string.Empty, lblDescription).TextVisible = false;
             layoutPeriod = Root.AddItem("Period (months)", spinPeriod);
-            Root.AddItem(string.Empty, btnPrevious).TextVisible = false;
-            Root.AddItem(string.Empty, btnNext).TextVisible = false;
+            // Previous and Next keep a button's size at the bottom right, below an empty space.
+            Root.AddItem(new EmptySpaceItem());
+            LayoutControlItem layoutPrevious = Root.AddItem(string.Empty, btnPrevious);
+            LayoutControlItem layoutNext = Root.AddItem(string.Empty, btnNext, layoutPrevious, DevExpress.XtraLayout.Utils.InsertType.Right);
+            Root.AddItem(new EmptySpaceItem(), layoutPrevious, DevExpress.XtraLayout.Utils.InsertType.Left);
+            foreach (LayoutControlItem item in new[] { layoutPrevious, layoutNext })
+            {
+                item.TextVisible = false;
+                item.SizeConstraintsType = SizeConstraintsType.Custom;
+                item.MinSize = item.MaxSize = new Size(128, 36);
+            }
             Controls.Add(layoutControl1);
             Name = "RoleDetailsPage";
             Size = new Size(850, 450);
