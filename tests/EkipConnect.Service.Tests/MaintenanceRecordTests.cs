@@ -50,6 +50,22 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_device_record_keeps_its_photo()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var record = new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) };
+            record.Photos.Add(new Photo { Image = new System.Drawing.Bitmap(20, 10) });
+            maintenance.DeviceMaintenances.Add(record);
+
+            SerializationManager.WriteLocal(maintenance, false);
+
+            var photo = SerializationManager.ReadLocalPlants(false).Single().Maintenances.Single().DeviceMaintenances.Single().Photos.Single();
+            Assert.Equal(new System.Drawing.Size(20, 10), photo.Image.Size);
+        }
+
+        [Fact]
         public void A_maintenance_with_an_uploaded_record_can_no_longer_be_deleted()
         {
             var maintenance = new Maintenance();

@@ -126,7 +126,8 @@ namespace EkipConnect.Models.Service.Diana
                         {
                             // The image is copied into a new Bitmap and the original disposed so
                             // the PNG file is not kept locked.
-                            var image = Image.FromFile(file);
+                            // Read through a stream: GDI+ under Mono opens the name as given, backslashes and all.
+                            var image = Image.FromStream(new MemoryStream(File.ReadAllBytes(file)));
 
                             Image newImage = new Bitmap(image);
 
@@ -183,7 +184,8 @@ namespace EkipConnect.Models.Service.Diana
 
                     // Files are named by list position, e.g. Image00.png, Image01.png; reading
                     // back follows file order, not this index.
-                    newImage.Save(Path.Combine(imageDirectoryName, string.Format("Image{0:00}.png", i)), ImageFormat.Png);
+                    using (var stream = File.Create(Path.Combine(imageDirectoryName, string.Format("Image{0:00}.png", i))))
+                        newImage.Save(stream, ImageFormat.Png);
 
                     newImage.Dispose();
                 }
