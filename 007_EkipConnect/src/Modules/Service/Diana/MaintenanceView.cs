@@ -10,7 +10,7 @@ namespace EkipConnect.Modules.Service.Diana
     /// </summary>
     public class MaintenanceView : DianaChildView
     {
-        private readonly Label _lblTitle = new Label { Dock = DockStyle.Top, Height = 24 };
+        private readonly DevExpress.XtraEditors.LabelControl _lblTitle = new DevExpress.XtraEditors.LabelControl { Dock = DockStyle.Top, AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None, Height = 24, AllowHtmlString = true };
         private readonly ClientInfoView _clientInfoView = new ClientInfoView { Dock = DockStyle.Fill };
         private readonly ListBox _lstDevices = new ListBox { Dock = DockStyle.Bottom, Height = 120, DisplayMember = "Name" };
         private readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
