@@ -66,6 +66,22 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_device_record_is_saved_as_a_report()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var record = new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) };
+            maintenance.DeviceMaintenances.Add(record);
+            string path = Path.Combine(Path.GetTempPath(), _user + ".pdf");
+
+            ReportHelper.GenerateDeviceMaintenanceReport(maintenance, record).ExportToPdf(path);
+
+            Assert.True(new FileInfo(path).Length > 0);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void A_maintenance_with_an_uploaded_record_can_no_longer_be_deleted()
         {
             var maintenance = new Maintenance();

@@ -256,7 +256,7 @@ namespace DevExpress.XtraTreeList
 namespace DevExpress.DataAccess.ObjectBinding
 {
 	/// <summary>A component handing an object (or list) on as a data source.</summary>
-	public class ObjectDataSource : Component, IListSource
+	public class ObjectDataSource : Component, IListSource, ISupportInitialize
 	{
 		public ObjectDataSource() { }
 		public ObjectDataSource(IContainer container) { container?.Add(this); }
@@ -264,6 +264,8 @@ namespace DevExpress.DataAccess.ObjectBinding
 		public string DataMember { get; set; }
 		public string Name { get; set; }
 		public bool ContainsListCollection { get { return false; } }
+		public void BeginInit() { }
+		public void EndInit() { }
 		public System.Collections.IList GetList()
 		{
 			object ds = DataSource is Type t ? null : DataSource;

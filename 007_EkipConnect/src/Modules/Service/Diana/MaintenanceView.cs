@@ -6,7 +6,7 @@ namespace EkipConnect.Modules.Service.Diana
 {
     /// <summary>
     /// One maintenance: its title, the client information page and the selected panel's devices,
-    /// whose records Open edits and Upload sends.
+    /// whose records Open edits, Upload sends and Report saves as a PDF.
     /// </summary>
     public class MaintenanceView : DianaChildView
     {
@@ -16,16 +16,18 @@ namespace EkipConnect.Modules.Service.Diana
         private readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
         private readonly Button _btnOpen = new Button { Text = SharedLocals.Open, AutoSize = true };
         private readonly Button _btnUpload = new Button { Text = "Upload", AutoSize = true };
+        private readonly Button _btnReport = new Button { Text = "Report", AutoSize = true };
         private MaintenanceViewModel _viewModel;
 
         public MaintenanceView()
         {
-            _commands.Controls.AddRange(new Control[] { _btnOpen, _btnUpload });
+            _commands.Controls.AddRange(new Control[] { _btnOpen, _btnUpload, _btnReport });
             Controls.Add(_clientInfoView);
             Controls.Add(_lstDevices);
             Controls.Add(_commands);
             Controls.Add(_lblTitle);
             _btnOpen.Click += (s, e) => { if (_lstDevices.SelectedItem is Equipment equipment) _viewModel?.Panels.NavigateToDeviceMaintenance(equipment.Id); };
+            _btnReport.Click += (s, e) => { if (_lstDevices.SelectedItem is Equipment equipment) _viewModel?.Panels.GenerateDeviceMaintenanceReport(equipment.Id); };
             _btnUpload.Click += async (s, e) => { if (_lstDevices.SelectedItem is Equipment equipment && _viewModel != null) await _viewModel.Panels.UploadDeviceMaintenance(equipment.Id).ConfigureAwait(true); };
         }
 
