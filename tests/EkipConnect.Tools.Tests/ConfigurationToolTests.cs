@@ -89,6 +89,63 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ScheduleSlotPowerLimitIsSetInTheDialogAndTransferred()
+        {
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            var device = (EkipTouch)DataLoggerTests.SelectedEkipTouch(slave);
+            try
+            {
+                using (var schedule = new ScheduleViewModel(device))
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = (ScheduleView)Services.Dialogs.DialogFactory.CreateControl(Services.Dialogs.DialogType.PowerControllerScheduling);
+                    view.ViewModel = schedule;
+                    form.Controls.Add(view);
+                    form.Show();
+                    ((DevExpress.XtraEditors.SimpleButton)allControls(view).OfType<DevExpress.XtraEditors.SimpleButton>().Single(x => x.Text == "+")).PerformClick();
+                    var slots = allControls(view).OfType<System.Windows.Forms.DataGridView>().Single(x => x.Columns.Count == 3);
+                    slots.Rows[0].Cells[1].Value = 8;
+                    slots.Rows[0].Cells[2].Value = "P2";
+                }
+                device.PowerController.PowerLimits["P2"].Value = 40;
+                device.PowerController.Write(new Progress<Helpers.ProgressInfo>());
+
+                Assert.Equal(40, holding(slave, 15001));
+                // The dialog opens on Monday: its first slot ends at 8 h under P2, the limit's index.
+                Assert.Equal(8, holding(slave, 15018));
+                Assert.Equal(1, holding(slave, 15022));
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
+        public void LoadConfiguratorNamesTheSelectedLoadAndItsPower()
+        {
+            var load = new EkipTouch().Loads[0];
+            load.Name = "Load 1";
+            var selected = new Modules.Tools.LoadControl.LoadViewModel();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = new Modules.Tools.LoadControl.LoadConfigurator { ViewModel = selected };
+                form.Controls.Add(view);
+                form.Show();
+                selected.Load = load;
+                var name = (DevExpress.XtraEditors.TextEdit)view.Controls.Find("txtName", true).Single();
+                Assert.Equal("Load 1", name.EditValue);
+
+                name.EditValue = "Heater";
+                ((DevExpress.XtraEditors.SpinEdit)view.Controls.Find("spinNominalPower", true).Single()).EditValue = 120m;
+            }
+
+            Assert.Equal("Heater", load.Name);
+            Assert.Equal(120, load.NominalPower);
+        }
+
+        [Fact]
         public void FilledAtsTemplateIsSavedWithItsTimes()
         {
             var viewModel = new MainViewModel();
@@ -185,6 +242,12 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>());
             Assert.Contains("-2", File.ReadAllText(csv));
+        }
+
+        private static int holding(DeviceStandIn.ModbusSlave slave, int address)
+        {
+            var answer = slave.Process(slave.SlaveAddress, new byte[] { 3, (byte)(address >> 8), (byte)address, 0, 1 });
+            return answer[2] << 8 | answer[3];
         }
 
         private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> allControls(System.Windows.Forms.Control parent)

@@ -25,11 +25,12 @@ namespace EkipConnect.Tools.Tests
     {
         private static readonly string Descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
 
-        [Fact]
-        public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
+        /// <summary>
+        /// An Ekip Touch on the stand-in <paramref name="slave"/>, played from the shipped
+        /// descriptor, connected and selected as the tools' device.
+        /// </summary>
+        internal static Device SelectedEkipTouch(ModbusSlave slave)
         {
-            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            var slave = new ModbusSlave { TypeCode = 132 };
             RegisterMap.Load(slave, Descriptor);
             int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
             var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
@@ -40,6 +41,15 @@ namespace EkipConnect.Tools.Tests
             device.Present = true;
             Session.Devices.Add(device);
             Session.Devices.SelectedDevice = device;
+            return device;
+        }
+
+        [Fact]
+        public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = SelectedEkipTouch(slave);
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");
             try
             {

@@ -23,7 +23,7 @@ namespace EkipConnect.Modules.Tools.PowerController
         private readonly ChartControl _chart = new ChartControl { Dock = DockStyle.Fill };
         private readonly Series _series = new Series("Power", ViewType.StepLine);
         private readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-        private readonly LabelControl _day = new LabelControl { AutoSizeMode = LabelAutoSizeMode.None, Width = 120 };
+        private readonly LabelControl _day = new LabelControl { AutoSizeMode = LabelAutoSizeMode.None, Width = 120, Height = 23 };
         private readonly ComboBoxEdit _copyDay = new ComboBoxEdit { Width = 120 };
         private readonly CheckEdit _summary = new CheckEdit { Text = "Week", Width = 80 };
         private SimpleButton _add;
@@ -37,6 +37,8 @@ namespace EkipConnect.Modules.Tools.PowerController
             _limitsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Value", HeaderText = "kW" });
             _slotsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "DisplayName", HeaderText = "Slot", ReadOnly = true });
             _slotsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Max", HeaderText = "Until (h)" });
+            _slotsGrid.Columns.Add(new DataGridViewComboBoxColumn { DataPropertyName = "PowerLimitName", HeaderText = "Limit" });
+            _slotsGrid.CellValueChanged += (s, e) => showChart();
             _chart.Series.Add(_series);
             _copyDay.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             _copyDay.Properties.Items.AddRange(Enum.GetValues(typeof(DayOfWeek)).Cast<object>().ToArray());
@@ -68,6 +70,7 @@ namespace EkipConnect.Modules.Tools.PowerController
                 _viewModel = value;
                 if (_viewModel == null) return;
                 _limitsGrid.DataSource = _viewModel.PowerLimits;
+                ((DataGridViewComboBoxColumn)_slotsGrid.Columns[2]).Items.AddRange(_viewModel.PowerLimits.Select(p => (object)p.Name).ToArray());
                 _add.SetBinding(nameof(Enabled), _viewModel, nameof(ScheduleViewModel.AddButtonEnabled), BindingType.OneWay);
                 _remove.SetBinding(nameof(Enabled), _viewModel, nameof(ScheduleViewModel.RemoveButtonEnabled), BindingType.OneWay);
                 _copyDay.SetBinding(nameof(ComboBoxEdit.EditValue), _viewModel, nameof(ScheduleViewModel.SourceCopyDay));
@@ -87,7 +90,11 @@ namespace EkipConnect.Modules.Tools.PowerController
             _day.Text = _viewModel.SelectedDayOfWeek.ToString();
             var day = _viewModel.SelectedDayScheduleViewModel;
             _slotsGrid.DataSource = day.TimeSlots.Where(t => t.IsActive).ToList();
+            showChart();
+        }
 
+        private void showChart()
+        {
             var child = _viewModel.SelectedChild;
             child.UpdateMainSeriesPoints();
             _series.Points.Clear();
