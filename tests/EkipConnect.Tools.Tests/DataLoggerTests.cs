@@ -45,6 +45,40 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void StopDelayMovedOnTheChartIsWrittenToTheDevice()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            // The write's notification hangs from the main form.
+            Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = SelectedEkipTouch(slave);
+            try
+            {
+                var download = Assert.IsType<DownloadViewModel>(new DataLoggerViewModel().Children.Single(x => x.Id == "DataLogger"));
+                download.DataLogger.ReadProperties();
+                var channel = download.Children.OfType<ChannelViewModel>().First();
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new ChannelView { ViewModel = channel };
+                    form.Controls.Add(view);
+                    form.Show();
+                    ((StopDelayChart)view.Controls.Find("stopDelayChart1", true).Single()).EditValue = 1.25;
+                    Assert.Equal(1.25, channel.StopDelay, 6);
+                    ((DevExpress.XtraEditors.SimpleButton)view.Controls.Find("btnWriteStopDelay", true).Single()).PerformClick();
+                }
+
+                channel.Channel.StopDelay = 0;
+                channel.Channel.ReadProperties();
+                Assert.Equal(1.25, channel.Channel.StopDelay, 6);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;

@@ -440,8 +440,14 @@ namespace EkipConnect.Modules.Tools.DataLogging
                 updateStartStopValue();
                 Refresh();
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(EditValue)));
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>
+        /// The event a two-way binding of EditValue listens to.
+        /// </summary>
+        public event EventHandler EditValueChanged;
 
         protected override void ApplyTheme(Theme theme)
         {
