@@ -215,6 +215,32 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void FrequencyViewShowsTheSpectrumOfTheFile()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            // 50 Hz sampled at 800 Hz: sixteen samples a period, two periods.
+            File.WriteAllLines(path, new[] { "*\tSampling Freq\t800\t*", "*\tNet Freq\t50\t*", "Channel#0" }
+                .Concat(Enumerable.Range(0, 32).Select(i => ((int)Math.Round(1000 * Math.Sin(2 * Math.PI * i / 16))).ToString())));
+            var viewModel = new DataViewerViewModel();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(new DataViewerView { ViewModel = viewModel, Dock = System.Windows.Forms.DockStyle.Fill });
+                form.Show();
+                viewModel.ParseFile(path);
+                viewModel.SelectedDomain = DomainType.Frequency;
+                var view = allControls(form).OfType<FrequencyDomainView>().Single();
+                var raw = allControls(view).OfType<DevExpress.XtraBars.Docking2010.WindowsUIButtonPanel>().SelectMany(p => p.Buttons.OfType<DevExpress.XtraBars.Docking2010.WindowsUIButton>()).Single(b => (string)b.Properties.Tag == "btnTagRaw");
+                // The file's columns are raw signals: the raw chart is offered and shows them.
+                Assert.True(raw.Visible);
+                raw.Properties.Checked = true;
+
+                var series = allControls(view).OfType<DevExpress.XtraCharts.ChartControl>().Single().Series.OfType<SignalSeries>().Single();
+                var peak = series.Points.OfType<DevExpress.XtraCharts.SeriesPoint>().OrderByDescending(p => p.Values[0]).First();
+                Assert.Equal(50, peak.NumericalArgument, 6);
+            }
+        }
+
+        [Fact]
         public void ExportSignalsDialogIsAnsweredWithItsOkButton()
         {
             var path = Path.Combine(_folder, "datalogger.dravevio");

@@ -87,6 +87,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             Children.Add(this.TimeDomain = new TimeDomainViewModel());
             Children.Add(this.FrequencyDomain = new FrequencyDomainViewModel());
+            // The frequency signals, rebuilt when the frequency view loads them, get their spectrum
+            // first, before the domain and its view scale their axis and cursors on it.
+            FrequencyDomain.Signals.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset) updateFrequencyFTTPoints(); };
         }
 
         private void subscribeToChanges()

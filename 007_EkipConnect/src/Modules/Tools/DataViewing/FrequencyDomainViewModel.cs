@@ -52,7 +52,11 @@ namespace EkipConnect.Modules.Tools.DataViewing
         /// </summary>
         public double MaxModule => Signals.Any(s => s.VisibleInLegend) ? getMaxValue(Signals.Where(s => s.VisibleInLegend)) : 1;
 
-        public bool RawChartVisible => Signals.OfType<RawSignalViewModel>().Any(s => s.Drawable && !s.Protected);
+        /// <summary>
+        /// The raw curves of signals that show them and the signals that are raw themselves (a data
+        /// logger file's untyped columns) are in the raw chart.
+        /// </summary>
+        public bool RawChartVisible => Signals.OfType<SignalViewModel>().Any(s => s.Group == SignalGroupType.Raw && s.Drawable && !s.Protected);
 
         public bool VoltageChartVisible => Signals.OfType<SignalViewModel>().Any(s => s.Group == SignalGroupType.Voltage && s.Drawable && !s.Protected);
 
