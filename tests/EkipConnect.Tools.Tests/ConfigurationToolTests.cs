@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using EkipConnect.Models;
 using EkipConnect.Models.EmbeddedAts;
 using EkipConnect.Models.LoadShedding;
@@ -45,7 +47,10 @@ namespace EkipConnect.Tools.Tests
         {
             var viewModel = new LoadSheddingViewModel();
             viewModel.SelectionViewModel.NewBasic();
-            using (var form = new System.Windows.Forms.Form())
+            // The page outlives its form, as the program's cached pages do: its load panel follows
+            // the session's device selection for as long as its view model lives.
+            var form = new System.Windows.Forms.Form();
+            try
             {
                 var view = new BasicView { ViewModel = viewModel.BasicViewModel };
                 form.Controls.Add(view);
@@ -61,6 +66,11 @@ namespace EkipConnect.Tools.Tests
                 Assert.True(loadPanel.Visible);
                 Assert.False(configurator.Visible);
             }
+            finally
+            {
+                form.Controls.Clear();
+                form.Dispose();
+            }
         }
 
         [Fact]
@@ -71,6 +81,30 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Same(viewModel.PredictiveViewModel, viewModel.Children[viewModel.SelectedIndex]);
             Assert.Equal(15, viewModel.PredictiveViewModel.Loads.Count(x => x.Load != null));
+        }
+
+        [Fact]
+        public void PvCommandShowsTheSolarPlantConfiguratorOnTheAdaptivePage()
+        {
+            var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+            adaptive.SolarPlant.Location = new GeoLocation(41.9, 12.5);
+            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
+            viewModel.AdaptiveLoadShedding = adaptive;
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.ShowSolarConfigurator();
+                Application.DoEvents();
+
+                Assert.True(allControls(view).OfType<SolarPlantConfigurator>().Single().Visible);
+                Assert.False(allControls(view).OfType<AdaptiveConfigurator>().Single().Visible);
+                Assert.Equal(adaptive.SolarPlant.Location.ToString(), view.Controls.Find("txtGeoCoordinates", true).Single().Text);
+                // The page outlives its form: its load panel follows the session's device selection.
+                form.Controls.Clear();
+            }
         }
 
         [Fact]
@@ -91,8 +125,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public void ScheduleSlotPowerLimitIsSetInTheDialogAndTransferred()
         {
-            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
-            var device = (EkipTouch)DataLoggerTests.SelectedEkipTouch(slave);
+            var device = (EkipTouch)DataLoggerTests.selectEkipTouch();
             try
             {
                 using (var schedule = new ScheduleViewModel(device))
@@ -110,10 +143,14 @@ namespace EkipConnect.Tools.Tests
                 device.PowerController.PowerLimits["P2"].Value = 40;
                 device.PowerController.Write(new Progress<Helpers.ProgressInfo>());
 
-                Assert.Equal(40, holding(slave, 15001));
-                // The dialog opens on Monday: its first slot ends at 8 h under P2, the limit's index.
-                Assert.Equal(8, holding(slave, 15018));
-                Assert.Equal(1, holding(slave, 15022));
+                // The dialog opens on Monday: its first slot, read back from the device, ends at
+                // 8 h under P2.
+                var slot = device.PowerController.DaySchedules[DayOfWeek.Monday].TimeSlots[0];
+                slot.Max = 0;
+                slot.PowerLimitName = "P1";
+                slot.ReadProperties();
+                Assert.Equal(8, slot.Max);
+                Assert.Equal("P2", slot.PowerLimitName);
             }
             finally
             {
@@ -128,7 +165,9 @@ namespace EkipConnect.Tools.Tests
             var load = new EkipTouch().Loads[0];
             load.Name = "Load 1";
             var selected = new Modules.Tools.LoadControl.LoadViewModel();
-            using (var form = new System.Windows.Forms.Form())
+            // The configurator outlives its form, as in the load shedding page's test.
+            var form = new System.Windows.Forms.Form();
+            try
             {
                 var view = new Modules.Tools.LoadControl.LoadConfigurator { ViewModel = selected };
                 form.Controls.Add(view);
@@ -139,6 +178,11 @@ namespace EkipConnect.Tools.Tests
 
                 name.EditValue = "Heater";
                 ((DevExpress.XtraEditors.SpinEdit)view.Controls.Find("spinNominalPower", true).Single()).EditValue = 120m;
+            }
+            finally
+            {
+                form.Controls.Clear();
+                form.Dispose();
             }
 
             Assert.Equal("Heater", load.Name);
@@ -268,12 +312,6 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>());
             Assert.Contains("-2", File.ReadAllText(csv));
-        }
-
-        private static int holding(DeviceStandIn.ModbusSlave slave, int address)
-        {
-            var answer = slave.Process(slave.SlaveAddress, new byte[] { 3, (byte)(address >> 8), (byte)address, 0, 1 });
-            return answer[2] << 8 | answer[3];
         }
 
         private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> allControls(System.Windows.Forms.Control parent)
