@@ -47,9 +47,10 @@ namespace EkipConnect.Tools.Tests
         {
             var viewModel = new LoadSheddingViewModel();
             viewModel.SelectionViewModel.NewBasic();
-            // Left undisposed: the load view models stay subscribed to the device selection, and
-            // in the program their views live on with them.
+            // The page outlives its form, as the program's cached pages do: its load panel follows
+            // the session's device selection for as long as its view model lives.
             var form = new System.Windows.Forms.Form();
+            try
             {
                 var view = new BasicView { ViewModel = viewModel.BasicViewModel };
                 form.Controls.Add(view);
@@ -64,7 +65,11 @@ namespace EkipConnect.Tools.Tests
                 viewModel.BasicViewModel.SelectedLoad = viewModel.BasicViewModel.Loads[2];
                 Assert.True(loadPanel.Visible);
                 Assert.False(configurator.Visible);
-                form.Hide();
+            }
+            finally
+            {
+                form.Controls.Clear();
+                form.Dispose();
             }
         }
 
@@ -85,8 +90,7 @@ namespace EkipConnect.Tools.Tests
             adaptive.SolarPlant.Location = new GeoLocation(41.9, 12.5);
             var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
             viewModel.AdaptiveLoadShedding = adaptive;
-            // Left undisposed, as the load shedding page test's form.
-            var form = new Form { Width = 1400, Height = 900 };
+            using (var form = new Form { Width = 1400, Height = 900 })
             {
                 var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
                 form.Controls.Add(view);
@@ -98,7 +102,8 @@ namespace EkipConnect.Tools.Tests
                 Assert.True(allControls(view).OfType<SolarPlantConfigurator>().Single().Visible);
                 Assert.False(allControls(view).OfType<AdaptiveConfigurator>().Single().Visible);
                 Assert.Equal(adaptive.SolarPlant.Location.ToString(), view.Controls.Find("txtGeoCoordinates", true).Single().Text);
-                form.Hide();
+                // The page outlives its form: its load panel follows the session's device selection.
+                form.Controls.Clear();
             }
         }
 
@@ -115,6 +120,73 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Same(viewModel.CommissioningViewModel, viewModel.SelectedChild);
             Assert.Equal(15, viewModel.CommissioningViewModel.PowerControllerProvider.PowerController.MeasurementTime);
+        }
+
+        [Fact]
+        public void ScheduleSlotPowerLimitIsSetInTheDialogAndTransferred()
+        {
+            var device = (EkipTouch)DataLoggerTests.selectEkipTouch();
+            try
+            {
+                using (var schedule = new ScheduleViewModel(device))
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = (ScheduleView)Services.Dialogs.DialogFactory.CreateControl(Services.Dialogs.DialogType.PowerControllerScheduling);
+                    view.ViewModel = schedule;
+                    form.Controls.Add(view);
+                    form.Show();
+                    ((DevExpress.XtraEditors.SimpleButton)allControls(view).OfType<DevExpress.XtraEditors.SimpleButton>().Single(x => x.Text == "+")).PerformClick();
+                    var slots = allControls(view).OfType<System.Windows.Forms.DataGridView>().Single(x => x.Columns.Count == 3);
+                    slots.Rows[0].Cells[1].Value = 8;
+                    slots.Rows[0].Cells[2].Value = "P2";
+                }
+                device.PowerController.PowerLimits["P2"].Value = 40;
+                device.PowerController.Write(new Progress<Helpers.ProgressInfo>());
+
+                // The dialog opens on Monday: its first slot, read back from the device, ends at
+                // 8 h under P2.
+                var slot = device.PowerController.DaySchedules[DayOfWeek.Monday].TimeSlots[0];
+                slot.Max = 0;
+                slot.PowerLimitName = "P1";
+                slot.ReadProperties();
+                Assert.Equal(8, slot.Max);
+                Assert.Equal("P2", slot.PowerLimitName);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
+        public void LoadConfiguratorNamesTheSelectedLoadAndItsPower()
+        {
+            var load = new EkipTouch().Loads[0];
+            load.Name = "Load 1";
+            var selected = new Modules.Tools.LoadControl.LoadViewModel();
+            // The configurator outlives its form, as in the load shedding page's test.
+            var form = new System.Windows.Forms.Form();
+            try
+            {
+                var view = new Modules.Tools.LoadControl.LoadConfigurator { ViewModel = selected };
+                form.Controls.Add(view);
+                form.Show();
+                selected.Load = load;
+                var name = (DevExpress.XtraEditors.TextEdit)view.Controls.Find("txtName", true).Single();
+                Assert.Equal("Load 1", name.EditValue);
+
+                name.EditValue = "Heater";
+                ((DevExpress.XtraEditors.SpinEdit)view.Controls.Find("spinNominalPower", true).Single()).EditValue = 120m;
+            }
+            finally
+            {
+                form.Controls.Clear();
+                form.Dispose();
+            }
+
+            Assert.Equal("Heater", load.Name);
+            Assert.Equal(120, load.NominalPower);
         }
 
         [Fact]
@@ -184,6 +256,32 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal("Channel#0 + Abs(Channel#1) * 2", expression.SignalName);
             Assert.Equal(new[] { 12.0, 24.0, 36.0 }, expression.CompositeSignal.TimePoints.Select(x => x.Y));
             Assert.Equal(0.002, expression.CompositeSignal.TimePoints.Last().X, 6);
+        }
+
+        [Fact]
+        public void FrequencyViewShowsTheSpectrumOfTheFile()
+        {
+            var path = Path.Combine(_folder, "datalogger.dravevio");
+            // 50 Hz sampled at 800 Hz: sixteen samples a period, two periods.
+            File.WriteAllLines(path, new[] { "*\tSampling Freq\t800\t*", "*\tNet Freq\t50\t*", "Channel#0" }
+                .Concat(Enumerable.Range(0, 32).Select(i => ((int)Math.Round(1000 * Math.Sin(2 * Math.PI * i / 16))).ToString())));
+            var viewModel = new DataViewerViewModel();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(new DataViewerView { ViewModel = viewModel, Dock = System.Windows.Forms.DockStyle.Fill });
+                form.Show();
+                viewModel.ParseFile(path);
+                viewModel.SelectedDomain = DomainType.Frequency;
+                var view = allControls(form).OfType<FrequencyDomainView>().Single();
+                var raw = allControls(view).OfType<DevExpress.XtraBars.Docking2010.WindowsUIButtonPanel>().SelectMany(p => p.Buttons.OfType<DevExpress.XtraBars.Docking2010.WindowsUIButton>()).Single(b => (string)b.Properties.Tag == "btnTagRaw");
+                // The file's columns are raw signals: the raw chart is offered and shows them.
+                Assert.True(raw.Visible);
+                raw.Properties.Checked = true;
+
+                var series = allControls(view).OfType<DevExpress.XtraCharts.ChartControl>().Single().Series.OfType<SignalSeries>().Single();
+                var peak = series.Points.OfType<DevExpress.XtraCharts.SeriesPoint>().OrderByDescending(p => p.Values[0]).First();
+                Assert.Equal(50, peak.NumericalArgument, 6);
+            }
         }
 
         [Fact]
