@@ -202,7 +202,7 @@ namespace EkipConnect.Modules
             if (contentContainer == tileContainer1)
                 return Resources.Localization.SharedLocals.Modules;
             if (contentContainer == communicationGroup)
-                return Resources.Localization.SharedLocals.ModulesComModules;
+                return Resources.Localization.SharedLocals.Communication;
             if (contentContainer == signallingGroup)
                 return Resources.Localization.SharedLocals.ModulesSignModules;
             if (contentContainer == synchrocheckPage)
