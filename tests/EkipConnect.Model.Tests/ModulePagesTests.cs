@@ -34,5 +34,41 @@ namespace EkipConnect.Tests
                 Assert.Contains(view.GetAllControls(), x => x.Name == "txtMacAddress");
             }
         }
+
+        [Fact]
+        public void Signalling4K_RefreshShowsThePolarityAndApplyWritesItButNotTheStatuses()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var modules = ModulesViewModelFactory.Create(device);
+                var viewModel = Assert.IsAssignableFrom<xKViewModel>(modules.Children["4K"]);
+                var view = new xKView { ViewModel = viewModel };
+                new Form { Controls = { view } }.Show();
+                var polarity = Assert.IsType<BooleanControl>(view.GetAllControls().Single(x => x.Name == "boolPolarity1"));
+                // The 4K module's presence register.
+                slave.Holding[9508] = 1;
+                slave.Holding[10465] = 1;
+                slave.Holding[10407] = 0x4f6e;
+                // The user opens I2, reads its polarity and clicks the other one.
+                view.GetAllControls().OfType<AccordionControl>().SelectMany(x => x.Elements).Single(x => x.ContentContainer != null && x.ContentContainer.Contains(polarity)).Expanded = true;
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    // Active closed: the editor starts on active open, the model's default.
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return !polarity.Value; }), "I2 polarity not shown");
+                    polarity.Value = true;
+                    viewModel.CommitChanges();
+                    Assert.Equal(0, slave.Holding[10465]);
+                    Assert.Equal(0x4f6e, slave.Holding[10407]);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
     }
 }

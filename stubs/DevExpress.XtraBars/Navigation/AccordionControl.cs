@@ -404,8 +404,9 @@ namespace DevExpress.XtraBars.Navigation
             foreach (var element in Elements)
                 y = place(element, 0, y, width, shown);
             foreach (var header in _headers.Values) if (!shown.Contains(header)) header.Visible = false;
+            // Every content container is a child of the accordion, shown or not, as the editors in it are.
             foreach (var container in all(Elements).Select(x => x.ContentContainer).Where(x => x != null))
-                if (!shown.Contains(container)) container.Visible = false;
+                if (!shown.Contains(container)) { container.Visible = false; if (container.Parent != this) Controls.Add(container); }
             AutoScrollMinSize = new Size(0, y - AutoScrollPosition.Y);
             ResumeLayout(true);
         }
