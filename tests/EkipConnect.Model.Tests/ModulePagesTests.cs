@@ -70,5 +70,15 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Modules_SynchrocheckTileShowsForAUnitWithTheModule()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var view = Assert.IsType<ModulesView>(ModulesViewFactory.CreateView(ekipTouch(slave)));
+                Assert.True(view.SynchrocheckVisible);
+            }
+        }
     }
 }
