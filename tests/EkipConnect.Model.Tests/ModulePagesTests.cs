@@ -25,6 +25,33 @@ namespace EkipConnect.Tests
         private static Emax2 ekipTouch(TestModbusSlave slave) => Assert.IsAssignableFrom<Emax2>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
 
         [Fact]
+        public void Measures_3TTemperatureFollowsTheDeviceWhilePolled()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The 3T-1 module's presence register.
+                slave.Holding[9487] = 1;
+                var monitoring = new MonitoringViewModelEmax2(device);
+                var measures = Assert.IsType<MeasuresViewModelEmax2>(monitoring.Children["Measures"]);
+                var t3 = Assert.IsType<Modules._3T._3T1MeasuresViewModel>(measures.Children["3T1"]);
+                monitoring.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    DevicePagesTests.setFloat(slave, 12362, 12f);
+                    Assert.True(DevicePagesTests.waitFor(() => t3.I41Measure.Value == 12), "I41 = " + t3.I41Measure.Value);
+                    DevicePagesTests.setFloat(slave, 12362, 14f);
+                    Assert.True(DevicePagesTests.waitFor(() => t3.I41Measure.Value == 14), "I41 = " + t3.I41Measure.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Communication_ModbusTcpPageBuildsWithItsTransparentValues()
         {
             using (var slave = new TestModbusSlave())
