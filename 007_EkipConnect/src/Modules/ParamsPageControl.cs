@@ -51,8 +51,7 @@ namespace EkipConnect.Modules
             var host = new ToolStripControlHost(menu) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = menu.Size };
             var dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(host);
-            // The menu raised the click that closes the drop-down, so it is disposed only afterwards.
-            dropDown.Closed += (s, e) => BeginInvoke(new System.Action(dropDown.Dispose));
+            // The drop-down is not disposed when it closes: the message loop still reads it on the next click.
 
             menu.CopyAllClick += (s, e) => { dropDown.Close(); _viewModel.CopyAllToClipboard(deviceData); };
             menu.CopyValuesClick += (s, e) => { dropDown.Close(); _viewModel.CopyValuesToClipboard(deviceData); };
