@@ -25,7 +25,7 @@ namespace EkipConnect.Tests
         private static Emax2 ekipTouch(TestModbusSlave slave) => Assert.IsAssignableFrom<Emax2>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
 
         [Fact]
-        public void Measures_3TTemperatureFollowsTheDeviceWhilePolled()
+        public void Measures_3TMeasuresFollowTheDeviceWhilePolled()
         {
             using (var slave = new TestModbusSlave())
             {
@@ -105,6 +105,28 @@ namespace EkipConnect.Tests
             {
                 var view = Assert.IsType<ModulesView>(ModulesViewFactory.CreateView(ekipTouch(slave)));
                 Assert.True(view.SynchrocheckVisible);
+            }
+        }
+
+        [Fact]
+        public void EventsLog_HistoryTableHasTheEventColumnsAndValues()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                slave.Holding[13188] = 5;
+                var history = new HistoryPageViewModel(device, Assert.IsType<HistoryPage>(device.ModbusMap.Pages["EventsLog"])) { Polled = true };
+                Assert.True(history.HistoryTable.Columns.Count > 1, "no columns");
+                history.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => history.HistoryTable.Rows.Cast<DataRow>().Any(x => Equals(x[1], "5"))), "event 5 not listed");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
             }
         }
     }

@@ -11,8 +11,9 @@ namespace EkipConnect.Modules
         {
             HistoryPage = page;
 
-            // Clone copies only the columns, so the rows are filled by updateHistoryTable and this
-            // table stays separate from the page's own.
+            // Clone copies only the columns (made by UpdateTable), so the rows are filled by
+            // updateHistoryTable and this table stays separate from the page's own.
+            page.UpdateTable();
             HistoryTable = page.HistoryTable.Clone();
             updateHistoryTable();
 
