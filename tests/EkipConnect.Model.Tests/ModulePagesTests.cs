@@ -129,5 +129,37 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EkitDashboard_WebWidgetShowsThePageLoadedBeforeItHadItsWindow()
+        {
+            var listener = new HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                var body = System.Text.Encoding.UTF8.GetBytes("<html><body>Ekit dashboard page</body></html>");
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            try
+            {
+                var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port };
+                var ekit = Assert.IsAssignableFrom<Models.Ekit.EkitBase>(DeviceFactory.Create(355, protocol));
+                ekit.ModbusMap.Protocol = protocol;
+                var widget = new WidgetWeb { ViewModel = new Modules.Ekit.WidgetWebViewModel(ekit) };
+                var browser = widget.GetAllControls().OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+                Assert.True(DevicePagesTests.waitFor(() => browser.Address != null), "page not loaded");
+                widget.CreateControl();
+                Func<bool> shown = () => { Application.DoEvents(); return browser.GetAllControls().Any(x => x is Label && x.Text.Contains("Ekit dashboard page")); };
+                Assert.True(DevicePagesTests.waitFor(shown), "page not shown");
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
     }
 }

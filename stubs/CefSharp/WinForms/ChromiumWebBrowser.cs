@@ -111,6 +111,16 @@ namespace CefSharp.WinForms
             }
         }
 
+        /// <summary>A page that arrived before the control had its window is shown once it has one.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_mainFrame.Source != null)
+            {
+                BeginInvoke(new Action(() => show(new Uri(Address), _mainFrame.Source)));
+            }
+        }
+
         private static string read(WebResponse response)
         {
             using (var reader = new StreamReader(response.GetResponseStream()))
