@@ -131,6 +131,33 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void LoRa_SerialNumberFollowsTheDeviceWhilePolled()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                slave.Holding[8249] = 1;
+                slave.Holding[9049] = 0x4c52;
+                slave.Holding[9050] = 0x3031;
+                var modules = ModulesViewModelFactory.Create(hub);
+                var lora = Assert.IsType<LoRaViewModel>(modules.Children["LoRa"]);
+                modules.SelectedId = "LoRa";
+                modules.ConfigurePoll();
+                hub.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => lora.SerialNumber == "LR01"), "serial number = " + lora.SerialNumber);
+                    slave.Holding[9050] = 0x3032;
+                    Assert.True(DevicePagesTests.waitFor(() => lora.SerialNumber == "LR02"), "serial number = " + lora.SerialNumber);
+                }
+                finally
+                {
+                    hub.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void EkitDashboard_WebWidgetShowsThePageLoadedBeforeItHadItsWindow()
         {
             var listener = new HttpListener();

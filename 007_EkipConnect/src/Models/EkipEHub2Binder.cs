@@ -271,8 +271,7 @@ namespace EkipConnect.Models
         /// </summary>
         private void bindModules()
         {
-            // The IO module is bound before LoRa, though each step only sets its own presence
-            // flag.
+            // The IO module is bound before LoRa; the IO step only sets its presence flag.
             bindEHub2IOModule();
             bindLoRaModule();
         }
@@ -306,6 +305,11 @@ namespace EkipConnect.Models
 
             // Lego l'indicazione di modulo presente
             DeviceBindingHelper.SetBinding(LoRaModule, "IsValid", _map.GetVariableById("Information.ExternalModules.LoraModule"));
+            // Matricola e versioni del modulo
+            DeviceBindingHelper.SetBinding(LoRaModule, "SerialNumber", _map.GetVariableById("LoRa.Information.SerialNumber"));
+            DeviceBindingHelper.SetBinding(LoRaModule, "SoftwareVersion", _map.GetVariableById("LoRa.Information.SWVersion"));
+            DeviceBindingHelper.SetBinding(LoRaModule, "BootVersion", _map.GetVariableById("LoRa.Information.BootVersion"));
+            DeviceBindingHelper.SetBinding(LoRaModule, "HardwareVersion", _map.GetVariableById("LoRa.Information.HWVersion"));
         }
     }
 }

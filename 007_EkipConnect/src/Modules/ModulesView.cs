@@ -161,7 +161,7 @@ namespace EkipConnect.Modules
                     ImageAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter,
                     ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.Squeeze,
                     ImageSize = new System.Drawing.Size(72, 72),
-                    Text = tileCaptions[i]
+                    Text = System.Net.WebUtility.HtmlDecode(tileCaptions[i])
                 };
                 tile.Elements.Add(element);
             }
@@ -212,7 +212,7 @@ namespace EkipConnect.Modules
             if (contentContainer == pageGroup1)
                 return Resources.Localization.SharedLocals.ModulesIOModule;
             if (contentContainer == pageGroup2)
-                return Resources.Localization.SharedLocals.ModulesLoRaModule;
+                return System.Net.WebUtility.HtmlDecode(Resources.Localization.SharedLocals.ModulesLoRaModule);
 
             // Containers not listed here set Caption to null.
             return null;

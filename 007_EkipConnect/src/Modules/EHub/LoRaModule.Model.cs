@@ -35,8 +35,9 @@ namespace EkipConnect.Modules.EHub
 
         #region I/O Functions
 
-        public void ConfigurePoll()
+        public override void ConfigurePoll()
          {
+            base.ConfigurePoll();
          }
 
 
