@@ -1,0 +1,192 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Navigation;
+using EkipConnect.Helpers;
+using EkipConnect.Models;
+using EkipConnect.Modules;
+using EkipConnect.Modules.EHub;
+using EkipConnect.Services.Communication;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    /// <summary>
+    /// Pages of an Ekip Touch, an E-Hub 2.0 and an Ekit built by the device factory from their
+    /// shipped descriptors, talking Modbus TCP to a listener on this machine (the Ekit's own web
+    /// page to an HTTP listener).
+    /// </summary>
+    public class ModulePagesTests
+    {
+        private static Emax2 ekipTouch(TestModbusSlave slave) => Assert.IsAssignableFrom<Emax2>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
+
+        [Fact]
+        public void Measures_3TMeasuresFollowTheDeviceWhilePolled()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The 3T-1 module's presence register.
+                slave.Holding[9487] = 1;
+                var monitoring = new MonitoringViewModelEmax2(device);
+                var measures = Assert.IsType<MeasuresViewModelEmax2>(monitoring.Children["Measures"]);
+                var t3 = Assert.IsType<Modules._3T._3T1MeasuresViewModel>(measures.Children["3T1"]);
+                monitoring.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    DevicePagesTests.setFloat(slave, 12362, 12f);
+                    Assert.True(DevicePagesTests.waitFor(() => t3.I41Measure.Value == 12), "I41 = " + t3.I41Measure.Value);
+                    DevicePagesTests.setFloat(slave, 12362, 14f);
+                    Assert.True(DevicePagesTests.waitFor(() => t3.I41Measure.Value == 14), "I41 = " + t3.I41Measure.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Communication_ModbusTcpPageBuildsWithItsTransparentValues()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var modules = ModulesViewModelFactory.Create(ekipTouch(slave));
+                var view = new ModbusTcpView { ViewModel = Assert.IsType<ModbusTcpViewModel>(modules.Children["ModbusTcp"]) };
+                Assert.Contains(view.GetAllControls(), x => x.Name == "txtMacAddress");
+            }
+        }
+
+        [Fact]
+        public void Signalling4K_RefreshShowsThePolarityAndApplyWritesItButNotTheStatuses()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var modules = ModulesViewModelFactory.Create(device);
+                var viewModel = Assert.IsAssignableFrom<xKViewModel>(modules.Children["4K"]);
+                var view = new xKView { ViewModel = viewModel };
+                new Form { Controls = { view } }.Show();
+                var polarity = Assert.IsType<BooleanControl>(view.GetAllControls().Single(x => x.Name == "boolPolarity1"));
+                // The 4K module's presence register.
+                slave.Holding[9508] = 1;
+                slave.Holding[10465] = 1;
+                slave.Holding[10407] = 0x4f6e;
+                // The user opens I2, reads its polarity and clicks the other one.
+                view.GetAllControls().OfType<AccordionControl>().SelectMany(x => x.Elements).Single(x => x.ContentContainer != null && x.ContentContainer.Contains(polarity)).Expanded = true;
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    // Active closed: the editor starts on active open, the model's default.
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return !polarity.Value; }), "I2 polarity not shown");
+                    polarity.Value = true;
+                    viewModel.CommitChanges();
+                    Assert.Equal(0, slave.Holding[10465]);
+                    Assert.Equal(0x4f6e, slave.Holding[10407]);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Modules_SynchrocheckTileShowsForAUnitWithTheModule()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var view = Assert.IsType<ModulesView>(ModulesViewFactory.CreateView(ekipTouch(slave)));
+                Assert.True(view.SynchrocheckVisible);
+            }
+        }
+
+        [Fact]
+        public void EventsLog_HistoryTableHasTheEventColumnsAndValues()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                slave.Holding[13188] = 5;
+                var history = new HistoryPageViewModel(device, Assert.IsType<HistoryPage>(device.ModbusMap.Pages["EventsLog"])) { Polled = true };
+                Assert.True(history.HistoryTable.Columns.Count > 1, "no columns");
+                history.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => history.HistoryTable.Rows.Cast<DataRow>().Any(x => Equals(x[1], "5"))), "event 5 not listed");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void LoRa_SerialNumberFollowsTheDeviceWhilePolled()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                slave.Holding[8249] = 1;
+                slave.Holding[9049] = 0x4c52;
+                slave.Holding[9050] = 0x3031;
+                var modules = ModulesViewModelFactory.Create(hub);
+                var lora = Assert.IsType<LoRaViewModel>(modules.Children["LoRa"]);
+                modules.SelectedId = "LoRa";
+                modules.ConfigurePoll();
+                hub.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => lora.SerialNumber == "LR01"), "serial number = " + lora.SerialNumber);
+                    slave.Holding[9050] = 0x3032;
+                    Assert.True(DevicePagesTests.waitFor(() => lora.SerialNumber == "LR02"), "serial number = " + lora.SerialNumber);
+                }
+                finally
+                {
+                    hub.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void EkitDashboard_WebWidgetShowsThePageLoadedBeforeItHadItsWindow()
+        {
+            var listener = new HttpListener();
+            int port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                var body = System.Text.Encoding.UTF8.GetBytes("<html><body>Ekit dashboard page</body></html>");
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            try
+            {
+                var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port };
+                var ekit = Assert.IsAssignableFrom<Models.Ekit.EkitBase>(DeviceFactory.Create(355, protocol));
+                ekit.ModbusMap.Protocol = protocol;
+                var widget = new WidgetWeb { ViewModel = new Modules.Ekit.WidgetWebViewModel(ekit) };
+                var browser = widget.GetAllControls().OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+                Assert.True(DevicePagesTests.waitFor(() => browser.Address != null), "page not loaded");
+                widget.CreateControl();
+                Func<bool> shown = () => { Application.DoEvents(); return browser.GetAllControls().Any(x => x is Label && x.Text.Contains("Ekit dashboard page")); };
+                Assert.True(DevicePagesTests.waitFor(shown), "page not shown");
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
