@@ -152,7 +152,7 @@ namespace DevExpress.XtraEditors
 	[ToolboxItem(false)]
 	public class MaskBox : TextBox
 	{
-		public MaskBox() { BorderStyle = System.Windows.Forms.BorderStyle.None; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+		public MaskBox() { BorderStyle = System.Windows.Forms.BorderStyle.None; }
 		internal TextEdit Owner { get; set; }
 		public MaskProperties Mask { get { return ((RepositoryItemTextEdit)Owner.Properties).Mask; } }
 	}
