@@ -60,6 +60,10 @@ namespace EkipConnect.Tests
                 new SimulationSerializer().ExportFile(m4m30(slave), file, null).Wait();
             }
 
+            // The factory reads the descriptor where the README's install step puts it.
+            System.IO.Directory.CreateDirectory(EkipConnect.Helpers.PathHelper.DeviceDescriptorPath);
+            System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml"), System.IO.Path.Combine(EkipConnect.Helpers.PathHelper.DeviceDescriptorPath, "M4M30.xml"), true);
+            typeof(EkipConnect.Services.Parsing.DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             var simulated = Assert.IsType<M4M30Modbus>(DeviceFactory.BuildAsync(287, new ModbusTcpProtocol { SimulationMode = true, SimulationFilename = file }).Result);
             // As the heartbeat does: the file answers Report Slave ID with its type code.
             simulated.CheckIfPresent();

@@ -269,9 +269,6 @@ namespace EkipConnect.Modules
 
             if (model2ViewConverter != null)
                 binding.Format += (s, e) => { e.Value = model2ViewConverter(e.Value); };
-            // .NET formats a null value as an empty string for a string property; Mono hands the
-            // control null.
-            binding.Format += (s, e) => { if (e.Value == null && e.DesiredType == typeof(string)) e.Value = string.Empty; };
 
             if (view2ModelConverter != null)
                 binding.Parse += (s, e) => { e.Value = view2ModelConverter(e.Value); };

@@ -133,7 +133,8 @@ namespace EkipConnect.Modules.Profiling
             DataBinder.SetBinding(_roleDetailsPage, nameof(RoleDetailsPage.RoleDescription), _viewModel.RoleRequest, nameof(RoleRequest.RoleDescription), BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(_roleDetailsPage, nameof(RoleDetailsPage.Period), _viewModel.RoleRequest, nameof(RoleRequest.Period), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            DataBinder.SetBinding(_deviceFamilyPage, nameof(DeviceFamilyPage.DeviceFamilies), _viewModel.RoleRequest, nameof(RoleRequest.DeviceFamilies), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
+            // No family chosen yet reaches the list as none (the list's setter takes no null).
+            DataBinder.SetBinding(_deviceFamilyPage, nameof(DeviceFamilyPage.DeviceFamilies), _viewModel.RoleRequest, nameof(RoleRequest.DeviceFamilies), BindingType.TwoWay, x => x ?? string.Empty, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(_deviceFamilyPage, nameof(DeviceFamilyPage.RequestReason), _viewModel.RoleRequest, nameof(RoleRequest.RequestReason), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             _userInfoPage.NextClick += (s, e) =>
