@@ -108,6 +108,30 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void AtsCommandShowsTheAtsConfiguratorWhoseGeneratorPowerReachesTheModel()
+        {
+            var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
+            viewModel.AdaptiveLoadShedding = adaptive;
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.ShowAtsConfigurator();
+                Application.DoEvents();
+
+                Assert.True(allControls(view).OfType<AtsConfigurator>().Single().Visible);
+                Assert.False(allControls(view).OfType<AdaptiveConfigurator>().Single().Visible);
+                ((DevExpress.XtraEditors.SpinEdit)view.Controls.Find("spnGeneratorPower", true).Single()).EditValue = 250m;
+                Assert.Equal(250, adaptive.AtsInfo.GeneratorPower);
+                // The page outlives its form: its load panel follows the session's device selection.
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void SavedPowerControllerReopensForCommissioning()
         {
             var provider = new EkipTouch();

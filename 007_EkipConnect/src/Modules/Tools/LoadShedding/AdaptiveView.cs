@@ -21,16 +21,19 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                     _viewModel = value;
                     var adaptiveConfigurator = new AdaptiveConfigurator { ViewModel = _viewModel, Dock = DockStyle.Fill };
                     var solarConfigurator = new SolarPlantConfigurator { ViewModel = _viewModel.SolarViewModel, Dock = DockStyle.Fill, Visible = false };
+                    var atsConfigurator = new AtsConfigurator { ViewModel = _viewModel.AtsViewModel, Dock = DockStyle.Fill, Visible = false };
                     var configurators = new Panel();
                     configurators.Controls.Add(adaptiveConfigurator);
                     configurators.Controls.Add(solarConfigurator);
+                    configurators.Controls.Add(atsConfigurator);
                     bindConfigurator(_viewModel, configurators);
-                    // The PV command shows the solar plant configurator in the panel, the others the adaptive one.
+                    // The PV command shows the solar plant configurator in the panel, ATS the ATS one, the others the adaptive one.
                     _viewModel.PropertyChanged += (s, e) =>
                     {
                         if (e.PropertyName != nameof(_viewModel.ConfiguratorType)) return;
                         solarConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Solar;
-                        adaptiveConfigurator.Visible = !solarConfigurator.Visible;
+                        atsConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Ats;
+                        adaptiveConfigurator.Visible = !solarConfigurator.Visible && !atsConfigurator.Visible;
                     };
                     addCommand(SharedLocals.Adaptive, _viewModel.ShowAdaptiveConfigurator);
                     addCommand("PV", _viewModel.ShowSolarConfigurator);
