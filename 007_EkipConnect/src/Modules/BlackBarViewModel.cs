@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Timers;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.InSiteProM;
 using EkipConnect.Modules.Tools.ImportExport;
@@ -237,27 +238,24 @@ public class BlackBarViewModel : ViewModelBase, IPollable
     {
         // The device info is read on the heartbeat's thread; the menu is rebuilt on the UI thread,
         // else its elements are made where no message loop runs them.
-        if (Program.MainForm.InvokeRequired)
+        ThreadHelper.ThreadSafeAction(() =>
         {
-            Program.MainForm.BeginInvoke(new System.Action(() => deviceInfoPropertyChanged(sender, e)));
-            return;
-        }
+            // Tag name, breaker type and trip unit type feed the displayed texts; other device
+            // property changes are ignored.
+            if (e.PropertyName == nameof(Device.TagName) ||
+                e.PropertyName == nameof(IBreaker.BreakerType) ||
+                e.PropertyName == nameof(DeviceInfo.TripUnitType))
+            {
+                updateDeviceInfo();
+            }
 
-        // Tag name, breaker type and trip unit type feed the displayed texts; other device
-        // property changes are ignored.
-        if (e.PropertyName == nameof(Device.TagName) ||
-            e.PropertyName == nameof(IBreaker.BreakerType) ||
-            e.PropertyName == nameof(DeviceInfo.TripUnitType))
-        {
-            updateDeviceInfo();
-        }
-
-        // A trip unit change can alter the available views, so navigation is rebuilt as well as
-        // the texts.
-        if (e.PropertyName == nameof(DeviceInfo.TripUnitType))
-        {
-            loadNavigationInfos();
-        }
+            // A trip unit change can alter the available views, so navigation is rebuilt as well as
+            // the texts.
+            if (e.PropertyName == nameof(DeviceInfo.TripUnitType))
+            {
+                loadNavigationInfos();
+            }
+        });
     }
 
     private void updateDeviceInfo()
