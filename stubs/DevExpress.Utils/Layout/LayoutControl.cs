@@ -76,6 +76,7 @@ namespace DevExpress.XtraLayout
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
 		/// <summary>A control's own width and the width the layout last gave it: an item that keeps its control's width keeps the control's own one, not one a narrower earlier arrangement left it.</summary>
 		internal readonly Dictionary<Control, KeyValuePair<int, int>> ownWidths = new Dictionary<Control, KeyValuePair<int, int>>();
+		internal int OwnWidth(Control c) { return ownWidths.TryGetValue(c, out var own) && own.Value == c.Width ? own.Key : c.Width; }
 
 		public LayoutControl()
 		{
@@ -428,7 +429,7 @@ namespace DevExpress.XtraLayout
 		{
 			var r = Inner(item);
 			if (!item.TextVisible) return Rectangle.Empty;
-			var ts = item.TextSize;
+			var ts = CaptionSize(item, r);
 			switch (item.TextLocation)
 			{
 				case Locations.Top: return new Rectangle(r.X, r.Y, r.Width, Math.Min(ts.Height, r.Height));
@@ -442,7 +443,7 @@ namespace DevExpress.XtraLayout
 		{
 			var r = Inner(item);
 			if (!item.TextVisible || item is SimpleSeparator) return r;
-			var ts = item.TextSize; int d = item.TextToControlDistance;
+			var ts = CaptionSize(item, r); int d = item.TextToControlDistance;
 			if (item.Parent != null && item.Parent.OptionsItemText.TextToControlDistance != 5) d = item.Parent.OptionsItemText.TextToControlDistance;
 			switch (item.TextLocation)
 			{
@@ -451,6 +452,20 @@ namespace DevExpress.XtraLayout
 				case Locations.Right: return new Rectangle(r.X, r.Y, Math.Max(0, r.Width - ts.Width - d), r.Height);
 				default: return new Rectangle(r.X + ts.Width + d, r.Y, Math.Max(0, r.Width - ts.Width - d), r.Height);
 			}
+		}
+
+		/// <summary>A table cell's item that does not fill its control to its client area keeps the control's own width there.</summary>
+		static bool KeepsOwnWidth(LayoutControlItem item)
+		{
+			return !item.FillControlToClientArea && item.Control != null && item.Parent != null && item.Parent.LayoutMode == LayoutMode.Table;
+		}
+		/// <summary>The caption's size; beside a control that keeps its own width, the caption gives way to it.</summary>
+		static Size CaptionSize(LayoutControlItem item, Rectangle inner)
+		{
+			var ts = item.TextSize;
+			if (!KeepsOwnWidth(item) || item.TextLocation == Locations.Top || item.TextLocation == Locations.Bottom) return ts;
+			int own = item.Owner?.OwnWidth(item.Control) ?? item.Control.Width;
+			return new Size(Math.Max(0, Math.Min(ts.Width, inner.Width - item.TextToControlDistance - own)), ts.Height);
 		}
 
 		static void Place(BaseLayoutItem item, Rectangle r, Graphics g, LayoutControl owner)
@@ -464,11 +479,11 @@ namespace DevExpress.XtraLayout
 				var area = ControlArea(ci);
 				var c = ci.Control;
 				var lim = ControlLimits(ci);
-				bool keepWidth = ci.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment || (lim.MaxW < Unlimited && lim.MaxW > 0 && lim.MaxW < area.Width);
+				bool keepWidth = KeepsOwnWidth(ci) || ci.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment || (lim.MaxW < Unlimited && lim.MaxW > 0 && lim.MaxW < area.Width);
 				// A fixed-height editor keeps its height in an area too small for it, so that a layout
 				// arranged before it got its size does not shrink the editor for good.
 				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && (lim.MaxH < area.Height || lim.MinH == lim.MaxH);
-				if (!owner.ownWidths.TryGetValue(c, out var own) || own.Value != c.Width) own = new KeyValuePair<int, int>(c.Width, c.Width);
+				var own = new KeyValuePair<int, int>(owner.OwnWidth(c), c.Width);
 				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : own.Key) : area.Width;
 				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(0, w));
 				int h = keepHeight ? lim.MaxH : area.Height;
