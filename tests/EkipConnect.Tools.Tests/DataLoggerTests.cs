@@ -82,6 +82,20 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ExtendedTriggerOperationsAreTallEnoughForTheirChoices()
+        {
+            using (var form = new System.Windows.Forms.Form { ClientSize = new System.Drawing.Size(1100, 600) })
+            {
+                var editor = new ExtendedTriggerEdit();
+                form.Controls.Add(editor);
+                form.Show();
+                Application.DoEvents();
+                foreach (var name in new[] { "radioOperation1", "radioOperation2", "radioOperation3" })
+                    Assert.True(editor.Controls.Find(name, true).Single().Height >= 20, name);
+            }
+        }
+
+        [Fact]
         public async Task RecordingIsDownloadedToAFileThatOpensInTheViewer()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;

@@ -707,6 +707,7 @@ namespace DevExpress.XtraLayout
 			for (int k = 0; k < sizes.Length; k++) r[k + 1] = r[k] + sizes[k];
 			return r;
 		}
+		/// <summary>Track sizes: percent tracks share what absolute and auto-size ones leave; without any, auto-size tracks take it, else the last track.</summary>
 		static int[] Tracks(int total, List<(SizeType type, double value)> defs, Func<int, int> autoSize)
 		{
 			var result = new int[defs.Count];
@@ -719,6 +720,11 @@ namespace DevExpress.XtraLayout
 				used += result[k];
 			}
 			int rest = Math.Max(0, total - used);
+			if (percent == 0 && defs.Count > 0)
+			{
+				var auto = Enumerable.Range(0, defs.Count).Where(k => defs[k].type == SizeType.AutoSize).ToList();
+				if (auto.Count == 0) result[defs.Count - 1] += rest; else foreach (var k in auto) result[k] += rest / auto.Count;
+			}
 			double acc = 0; int prev = 0;
 			for (int k = 0; k < defs.Count; k++)
 			{
