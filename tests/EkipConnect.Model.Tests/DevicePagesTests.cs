@@ -88,6 +88,38 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EHubConnectivity_DeviceTabKeepsItsGroupsSpacingAndItsToggles()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form { ClientSize = new System.Drawing.Size(150, 100) })
+            {
+                var hub = Assert.IsType<EkipEHub2>(device(slave, 73, "EkipEHub2.xml"));
+                Session.Devices.Add(hub);
+                Session.Devices.SelectedDevice = hub;
+                try
+                {
+                    var view = Assert.IsType<Modules.EHub.ConnectivityView>(Modules.EHub.CommunicationViewFactory.CreateView(hub));
+                    view.ViewModel = (Modules.EHub.ConnectivityViewModel)Modules.EHub.CommunicationViewModelFactory.CreateViewModel(hub);
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    form.ClientSize = new System.Drawing.Size(1070, 660);
+                    Application.DoEvents();
+                    Control find(string name) => view.Controls.Find(name, true).Single();
+                    // Port 1's group and Port 2's each keep 25 px of spacing round their frames.
+                    Assert.True(find("lblPort2Caption").Top - find("cmbPort1Protocol").Bottom >= 50);
+                    Assert.Equal(new UxToggleSwitch().Width, find("toggleEth2ForceStatic").Width);
+                }
+                finally
+                {
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(hub);
+                }
+            }
+        }
+
+        [Fact]
         public void EHubDashboard_PolledAddressFollowsTheDeviceRegisters()
         {
             using (var slave = new TestModbusSlave())

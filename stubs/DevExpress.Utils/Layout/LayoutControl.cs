@@ -76,7 +76,8 @@ namespace DevExpress.XtraLayout
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
 		/// <summary>A control's own width and the width the layout last gave it: an item that keeps its control's width keeps the control's own one, not one a narrower earlier arrangement left it.</summary>
 		internal readonly Dictionary<Control, KeyValuePair<int, int>> ownWidths = new Dictionary<Control, KeyValuePair<int, int>>();
-		internal int OwnWidth(Control c) { return ownWidths.TryGetValue(c, out var own) && own.Value == c.Width ? own.Key : c.Width; }
+		/// <summary>A control given a width of 0 gets 1 once its window is made, so 0 and 1 count as the same given width.</summary>
+		internal int OwnWidth(Control c) { return ownWidths.TryGetValue(c, out var own) && own.Value == Math.Max(1, c.Width) ? own.Key : c.Width; }
 
 		public LayoutControl()
 		{
@@ -485,7 +486,7 @@ namespace DevExpress.XtraLayout
 				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && (lim.MaxH < area.Height || lim.MinH == lim.MaxH);
 				var own = new KeyValuePair<int, int>(owner.OwnWidth(c), c.Width);
 				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : own.Key) : area.Width;
-				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(0, w));
+				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(1, w));
 				int h = keepHeight ? lim.MaxH : area.Height;
 				int al = (int)ci.ControlAlignment;
 				int x = (al & 0x444) != 0 ? area.Right - w : (al & 0x222) != 0 ? area.X + (area.Width - w) / 2 : area.X;
@@ -535,6 +536,7 @@ namespace DevExpress.XtraLayout
 				else
 				{
 					l = g is TabbedGroup ? ItemLimits(items[0]) : Of(items);
+					chrome += new Size(g.Spacing.Width, g.Spacing.Height);
 					l.MinW += chrome.Width; l.MinH += chrome.Height;
 					if (l.MaxW < Unlimited) l.MaxW += chrome.Width;
 					if (l.MaxH < Unlimited) l.MaxH += chrome.Height;
@@ -552,7 +554,8 @@ namespace DevExpress.XtraLayout
 			if (item is LayoutControlItem ci)
 			{
 				var cl = ControlLimits(ci);
-				int extraH = ci.Padding.Height, extraW = ci.Padding.Width;
+				// The item's spacing lies outside it, its padding inside: both take room beside the control.
+				int extraH = ci.Padding.Height + ci.Spacing.Height, extraW = ci.Padding.Width + ci.Spacing.Width;
 				if (ci.TextVisible && (ci.TextLocation == Locations.Top || ci.TextLocation == Locations.Bottom)) extraH += ci.TextSize.Height + ci.TextToControlDistance;
 				if (ci.TextVisible && (ci.TextLocation == Locations.Default || ci.TextLocation == Locations.Left || ci.TextLocation == Locations.Right)) extraW += ci.TextSize.Width + ci.TextToControlDistance;
 				if (cl.MaxH < Unlimited) { l.MinH = cl.MinH + extraH; l.MaxH = cl.MaxH + extraH; }
