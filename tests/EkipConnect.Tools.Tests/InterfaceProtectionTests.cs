@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
@@ -39,6 +41,24 @@ namespace EkipConnect.Tools.Tests
                 Assert.Equal(configType.InputsOutputs, view.ConfiguratorType);
                 var diagram = (DiagramControlExtended)view.Controls.Find("diagramControl1", true).Single();
                 Assert.EndsWith("2K1 O12", diagram.Shapes["UndervoltageRelease"].Content);
+            }
+        }
+
+        [Fact]
+        public void VoltageRestrainedPageClosesWithItsCloseLabel()
+        {
+            var viewModel = new ipsTileViewModel { InterfaceProtection = newEkipUpProtection() };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ipsTileView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.SelectedTile = viewModel.Tiles.Cast<tileViewModel>().First(x => x.ConfiguratorType == configType.VoltageRestrained);
+                var close = view.Controls.Find("labelClose", true).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(close, new object[] { EventArgs.Empty });
+
+                Assert.False(viewModel.ConfiguratorVisible);
             }
         }
 

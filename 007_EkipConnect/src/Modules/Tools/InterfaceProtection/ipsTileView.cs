@@ -126,7 +126,9 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     frequency.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     return frequency;
                 case configType.VoltageRestrained:
-                    return new configVoltageRestrained { ViewModel = _viewModel.VoltageRestrained };
+                    var voltageRestrained = new configVoltageRestrained { ViewModel = _viewModel.VoltageRestrained };
+                    voltageRestrained.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return voltageRestrained;
                 case configType.Plant:
                     var plant = new configPlant { ViewModel = _viewModel.Plant };
                     plant.CloseClick += (s, e) => _viewModel.HideConfigurator();
