@@ -6,6 +6,7 @@ using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
 using EkipConnect.Modules.Controls;
 using EkipConnect.Modules.Tools.InterfaceProtection;
+using EkipConnect.Resources.Localization;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -59,6 +60,24 @@ namespace EkipConnect.Tools.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(close, new object[] { EventArgs.Empty });
 
                 Assert.False(viewModel.ConfiguratorVisible);
+            }
+        }
+
+        [Fact]
+        public void TestTileIsEnabledOnceADeviceCanTakeTheProtection()
+        {
+            var viewModel = new ipsTileViewModel { InterfaceProtection = newEkipUpProtection() };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ipsTileView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.CandidateInterfaceProtector = new EkipUp();
+                Application.DoEvents();
+
+                var tiles = view.Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>()).OfType<Button>();
+                Assert.True(tiles.First(x => x.Text == SharedLocals.Test).Enabled);
             }
         }
 

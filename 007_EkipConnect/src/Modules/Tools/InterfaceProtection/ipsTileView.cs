@@ -47,6 +47,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     _viewModel.PropertyChanged += viewModel_PropertyChanged;
                     _viewModel.InterfaceProtectionChanged += (s, e) => initTiles();
                     _viewModel.RoleChanged += (s, e) => initTiles();
+                    // The Test tile is enabled once a device can take the protection, which the poll finds.
+                    _viewModel.CandidateInterfaceProtectorChanged += (s, e) => { if (InvokeRequired) BeginInvoke(new Action(initTiles)); else initTiles(); };
                     initTiles();
                     showConfigurator();
                 }
