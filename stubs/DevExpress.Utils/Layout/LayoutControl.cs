@@ -76,6 +76,8 @@ namespace DevExpress.XtraLayout
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
 		/// <summary>A control's own width and the width the layout last gave it: an item that keeps its control's width keeps the control's own one, not one a narrower earlier arrangement left it.</summary>
 		internal readonly Dictionary<Control, KeyValuePair<int, int>> ownWidths = new Dictionary<Control, KeyValuePair<int, int>>();
+		/// <summary>A control given a width of 0 gets 1 once its window is made, so 0 and 1 count as the same given width.</summary>
+		internal int OwnWidth(Control c) { return ownWidths.TryGetValue(c, out var own) && own.Value == Math.Max(1, c.Width) ? own.Key : c.Width; }
 
 		public LayoutControl()
 		{
@@ -428,7 +430,7 @@ namespace DevExpress.XtraLayout
 		{
 			var r = Inner(item);
 			if (!item.TextVisible) return Rectangle.Empty;
-			var ts = item.TextSize;
+			var ts = CaptionSize(item, r);
 			switch (item.TextLocation)
 			{
 				case Locations.Top: return new Rectangle(r.X, r.Y, r.Width, Math.Min(ts.Height, r.Height));
@@ -442,7 +444,7 @@ namespace DevExpress.XtraLayout
 		{
 			var r = Inner(item);
 			if (!item.TextVisible || item is SimpleSeparator) return r;
-			var ts = item.TextSize; int d = item.TextToControlDistance;
+			var ts = CaptionSize(item, r); int d = item.TextToControlDistance;
 			if (item.Parent != null && item.Parent.OptionsItemText.TextToControlDistance != 5) d = item.Parent.OptionsItemText.TextToControlDistance;
 			switch (item.TextLocation)
 			{
@@ -451,6 +453,20 @@ namespace DevExpress.XtraLayout
 				case Locations.Right: return new Rectangle(r.X, r.Y, Math.Max(0, r.Width - ts.Width - d), r.Height);
 				default: return new Rectangle(r.X + ts.Width + d, r.Y, Math.Max(0, r.Width - ts.Width - d), r.Height);
 			}
+		}
+
+		/// <summary>A table cell's item that does not fill its control to its client area keeps the control's own width there.</summary>
+		static bool KeepsOwnWidth(LayoutControlItem item)
+		{
+			return !item.FillControlToClientArea && item.Control != null && item.Parent != null && item.Parent.LayoutMode == LayoutMode.Table;
+		}
+		/// <summary>The caption's size; beside a control that keeps its own width, the caption gives way to it.</summary>
+		static Size CaptionSize(LayoutControlItem item, Rectangle inner)
+		{
+			var ts = item.TextSize;
+			if (!KeepsOwnWidth(item) || item.TextLocation == Locations.Top || item.TextLocation == Locations.Bottom) return ts;
+			int own = item.Owner?.OwnWidth(item.Control) ?? item.Control.Width;
+			return new Size(Math.Max(0, Math.Min(ts.Width, inner.Width - item.TextToControlDistance - own)), ts.Height);
 		}
 
 		static void Place(BaseLayoutItem item, Rectangle r, Graphics g, LayoutControl owner)
@@ -464,13 +480,13 @@ namespace DevExpress.XtraLayout
 				var area = ControlArea(ci);
 				var c = ci.Control;
 				var lim = ControlLimits(ci);
-				bool keepWidth = ci.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment || (lim.MaxW < Unlimited && lim.MaxW > 0 && lim.MaxW < area.Width);
+				bool keepWidth = KeepsOwnWidth(ci) || ci.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment || (lim.MaxW < Unlimited && lim.MaxW > 0 && lim.MaxW < area.Width);
 				// A fixed-height editor keeps its height in an area too small for it, so that a layout
 				// arranged before it got its size does not shrink the editor for good.
 				bool keepHeight = lim.MaxH < Unlimited && lim.MaxH > 0 && (lim.MaxH < area.Height || lim.MinH == lim.MaxH);
-				if (!owner.ownWidths.TryGetValue(c, out var own) || own.Value != c.Width) own = new KeyValuePair<int, int>(c.Width, c.Width);
+				var own = new KeyValuePair<int, int>(owner.OwnWidth(c), c.Width);
 				int w = keepWidth ? Math.Min(area.Width, lim.MaxW < Unlimited && lim.MaxW > 0 ? lim.MaxW : own.Key) : area.Width;
-				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(0, w));
+				owner.ownWidths[c] = new KeyValuePair<int, int>(own.Key, Math.Max(1, w));
 				int h = keepHeight ? lim.MaxH : area.Height;
 				int al = (int)ci.ControlAlignment;
 				int x = (al & 0x444) != 0 ? area.Right - w : (al & 0x222) != 0 ? area.X + (area.Width - w) / 2 : area.X;
@@ -520,6 +536,7 @@ namespace DevExpress.XtraLayout
 				else
 				{
 					l = g is TabbedGroup ? ItemLimits(items[0]) : Of(items);
+					chrome += new Size(g.Spacing.Width, g.Spacing.Height);
 					l.MinW += chrome.Width; l.MinH += chrome.Height;
 					if (l.MaxW < Unlimited) l.MaxW += chrome.Width;
 					if (l.MaxH < Unlimited) l.MaxH += chrome.Height;
@@ -537,7 +554,8 @@ namespace DevExpress.XtraLayout
 			if (item is LayoutControlItem ci)
 			{
 				var cl = ControlLimits(ci);
-				int extraH = ci.Padding.Height, extraW = ci.Padding.Width;
+				// The item's spacing lies outside it, its padding inside: both take room beside the control.
+				int extraH = ci.Padding.Height + ci.Spacing.Height, extraW = ci.Padding.Width + ci.Spacing.Width;
 				if (ci.TextVisible && (ci.TextLocation == Locations.Top || ci.TextLocation == Locations.Bottom)) extraH += ci.TextSize.Height + ci.TextToControlDistance;
 				if (ci.TextVisible && (ci.TextLocation == Locations.Default || ci.TextLocation == Locations.Left || ci.TextLocation == Locations.Right)) extraW += ci.TextSize.Width + ci.TextToControlDistance;
 				if (cl.MaxH < Unlimited) { l.MinH = cl.MinH + extraH; l.MaxH = cl.MaxH + extraH; }
@@ -692,6 +710,7 @@ namespace DevExpress.XtraLayout
 			for (int k = 0; k < sizes.Length; k++) r[k + 1] = r[k] + sizes[k];
 			return r;
 		}
+		/// <summary>Track sizes: percent tracks share what absolute and auto-size ones leave; without any, auto-size tracks take it, else the last track.</summary>
 		static int[] Tracks(int total, List<(SizeType type, double value)> defs, Func<int, int> autoSize)
 		{
 			var result = new int[defs.Count];
@@ -704,6 +723,11 @@ namespace DevExpress.XtraLayout
 				used += result[k];
 			}
 			int rest = Math.Max(0, total - used);
+			if (percent == 0 && defs.Count > 0)
+			{
+				var auto = Enumerable.Range(0, defs.Count).Where(k => defs[k].type == SizeType.AutoSize).ToList();
+				if (auto.Count == 0) result[defs.Count - 1] += rest; else foreach (var k in auto) result[k] += rest / auto.Count;
+			}
 			double acc = 0; int prev = 0;
 			for (int k = 0; k < defs.Count; k++)
 			{

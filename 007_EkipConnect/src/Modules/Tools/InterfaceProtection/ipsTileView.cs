@@ -47,6 +47,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     _viewModel.PropertyChanged += viewModel_PropertyChanged;
                     _viewModel.InterfaceProtectionChanged += (s, e) => initTiles();
                     _viewModel.RoleChanged += (s, e) => initTiles();
+                    // The Test tile is enabled once a device can take the protection, which the poll finds.
+                    _viewModel.CandidateInterfaceProtectorChanged += (s, e) => { if (InvokeRequired) BeginInvoke(new Action(initTiles)); else initTiles(); };
                     initTiles();
                     showConfigurator();
                 }
@@ -126,7 +128,9 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     frequency.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     return frequency;
                 case configType.VoltageRestrained:
-                    return new configVoltageRestrained { ViewModel = _viewModel.VoltageRestrained };
+                    var voltageRestrained = new configVoltageRestrained { ViewModel = _viewModel.VoltageRestrained };
+                    voltageRestrained.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    return voltageRestrained;
                 case configType.Plant:
                     var plant = new configPlant { ViewModel = _viewModel.Plant };
                     plant.CloseClick += (s, e) => _viewModel.HideConfigurator();
