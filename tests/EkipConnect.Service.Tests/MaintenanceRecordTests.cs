@@ -127,6 +127,47 @@ namespace EkipConnect.Service.Tests
             }
         }
 
+        [Fact]
+        public void A_device_record_has_its_breaker_page_whose_accessories_grid_adds_to_the_record()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var panel = new Models.Service.Diana.Panel { Name = "Panel A" };
+            panel.ConnectedDevices.Add(new Equipment { Id = "E1", SerialNumber = "SN100", Name = "Feeder 1" });
+            plant.Panels.Add(panel);
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var viewModel = new DianaViewModel();
+
+            using (var form = new Form())
+            {
+                var view = new DianaView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.ViewModel = viewModel;
+                viewModel.MaintenanceViewModel.Maintenance = maintenance;
+                viewModel.SelectedIndex = 2;
+
+                // A record whose breaker type is not known yet opens with its breaker page.
+                button(view, SharedLocals.Open).PerformClick();
+                Assert.NotNull(find<PolesResistanceControl>(view));
+                ((IButtonControl)find<DevExpress.XtraEditors.SimpleButton>(find<GridAccessories>(view))).PerformClick();
+                Assert.Single(viewModel.DeviceMaintenanceViewModel.DeviceMaintenance.Accessories);
+            }
+        }
+
+        private static T find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T found)
+                    return found;
+                var inner = find<T>(c);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
         private static Button button(Control parent, string text)
         {
             foreach (Control c in parent.Controls)

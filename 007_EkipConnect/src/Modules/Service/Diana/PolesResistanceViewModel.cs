@@ -41,7 +41,7 @@ namespace EkipConnect.Modules.Service.Diana
             // Returns the normalized form from parseCbType, not the stored string, so a setter
             // value compared with the stored one may differ even when the getter shows the same
             // text.
-            get => DeviceMaintenance == null ? null : parseCbType(DeviceMaintenance.CBType);
+            get => DeviceMaintenance?.CBType == null ? null : parseCbType(DeviceMaintenance.CBType);
             set
             {
                 if (DeviceMaintenance != null && DeviceMaintenance.CBType != value)
