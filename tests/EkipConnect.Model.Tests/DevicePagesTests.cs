@@ -88,7 +88,7 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
-        public void EHubConnectivity_DeviceTabKeepsItsGroupsSpacingAndItsToggles()
+        public void EHubConnectivity_DeviceTabKeepsItsGroupsSpacingItsSwitchAndItsEmptyAddresses()
         {
             using (var slave = new TestModbusSlave())
             using (var form = new Form { ClientSize = new System.Drawing.Size(150, 100) })
@@ -110,6 +110,8 @@ namespace EkipConnect.Tests
                     // Port 1's group and Port 2's each keep 25 px of spacing round their frames.
                     Assert.True(find("lblPort2Caption").Top - find("cmbPort1Protocol").Bottom >= 50);
                     Assert.Equal(new UxToggleSwitch().Width, find("toggleEth2ForceStatic").Width);
+                    // Ethernet 2's address, empty on this hub, still takes a text line.
+                    Assert.True(find("txtEth2IpAddress").Height >= find("txtEth2IpAddress").Font.Height);
                 }
                 finally
                 {

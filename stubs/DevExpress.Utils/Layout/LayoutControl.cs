@@ -512,7 +512,8 @@ namespace DevExpress.XtraLayout
 				return l;
 			}
 			bool fixedHeight = (c is TextEdit && !(c is MemoEdit)) || c is CheckEdit || (c is LabelControl lc && lc.AutoSize && lc.AutoSizeMode != LabelAutoSizeMode.Vertical) || c is ProgressBarControl || c is MarqueeProgressBarControl;
-			if (fixedHeight) { l.MinH = l.MaxH = c.Height; }
+			// An auto-size label keeps a text line's height while its bound text is empty.
+			if (fixedHeight) { l.MinH = l.MaxH = c is LabelControl ? Math.Max(c.Height, c.Font.Height) : c.Height; }
 			// A control's own minimum and maximum sizes bound its item too.
 			if (c.MinimumSize.Width > 0) l.MinW = c.MinimumSize.Width;
 			if (c.MinimumSize.Height > 0) l.MinH = c.MinimumSize.Height;
