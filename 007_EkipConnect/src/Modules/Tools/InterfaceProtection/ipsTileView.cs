@@ -48,7 +48,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     _viewModel.InterfaceProtectionChanged += (s, e) => initTiles();
                     _viewModel.RoleChanged += (s, e) => initTiles();
                     // The Test tile is enabled once a device can take the protection, which the poll finds.
-                    _viewModel.CandidateInterfaceProtectorChanged += (s, e) => { if (InvokeRequired) BeginInvoke(new Action(initTiles)); else initTiles(); };
+                    _viewModel.CandidateInterfaceProtectorChanged += (s, e) => { if (IsDisposed) return; if (InvokeRequired) BeginInvoke(new Action(initTiles)); else initTiles(); };
                     initTiles();
                     showConfigurator();
                 }
