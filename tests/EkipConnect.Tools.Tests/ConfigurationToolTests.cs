@@ -309,6 +309,16 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void FrequencyDomainCanBeChosenBeforeAFileIsOpened()
+        {
+            var viewModel = new DataViewerViewModel();
+
+            viewModel.SelectedDomain = DomainType.Frequency;
+
+            Assert.Empty(viewModel.FrequencyDomain.Signals);
+        }
+
+        [Fact]
         public void ExportSignalsDialogIsAnsweredWithItsOkButton()
         {
             var path = Path.Combine(_folder, "datalogger.dravevio");

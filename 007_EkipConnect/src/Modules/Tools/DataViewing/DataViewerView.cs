@@ -24,6 +24,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             Name = "DataViewerView";
             _titleLabel.AllowHtmlString = true;
+            _domainGroup.Properties.Columns = 2;
             _domainGroup.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(DomainType.Time, SharedLocals.Time));
             _domainGroup.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(DomainType.Frequency, SharedLocals.Frequency));
             _header.Controls.Add(_titleLabel);

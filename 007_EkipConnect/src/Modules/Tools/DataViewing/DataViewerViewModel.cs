@@ -256,6 +256,10 @@ namespace EkipConnect.Modules.Tools.DataViewing
         /// </summary>
         private void loadSignals()
         {
+            // Before a file is opened there is nothing to load.
+            if (_acquisition == null)
+                return;
+
             if (SelectedDomain == DomainType.Time && !TimeDomain.SignalsLoaded)
                 TimeDomain.LoadSignals(_acquisition.Signals);
 
