@@ -1,9 +1,14 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DeviceStandIn;
 using EkipConnect.Helpers;
+using EkipConnect.Models;
 using EkipConnect.Modules.SmartVision;
 using EkipConnect.Services.Dialogs;
 using Xunit;
@@ -49,6 +54,42 @@ namespace EkipConnect.Scan.Tests
 
 			Assert.False(close.IsEmpty);
 			Assert.True(inside.Contains(close), close + " lies outside " + inside);
+		}
+
+		/// <summary>
+		/// Hub discovery, E-Hub 2.0 chosen, manual addresses: the hub stand-in at address 1 is
+		/// listed, selected, and with a 16-character password the user may go on (Let me in).
+		/// </summary>
+		[Fact]
+		public void ManualDiscoveryListsTheEHubAndLetsTheUserIn()
+		{
+			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors");
+			Directory.CreateDirectory(PathHelper.DeviceDescriptorPath);
+			File.Copy(Path.Combine(shipped, "EkipEHub2.xml"), Path.Combine(PathHelper.DeviceDescriptorPath, "EkipEHub2.xml"), true);
+			var hub = new ModbusSlave { TypeCode = 73, SlaveAddress = 1, SerialNumber = "EHUB0001" };
+			RegisterMap.Load(hub, Path.Combine(shipped, "EkipEHub2.xml"));
+			int port = new TcpServer(hub).Start(IPAddress.Loopback, 0);
+			// The discovery's events are added on the main window's thread, here this one.
+			Program.MainForm = Program.MainForm ?? new Form();
+			Program.MainForm.Handle.ToString();
+			var provisioning = new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 };
+			var discovery = (HubDiscoveryViewModel)provisioning.Children["HubDiscovery"];
+			var options = new FindOptions();
+			options.HostNameCollection.Add("127.0.0.1:" + port);
+
+			var discovering = discovery.StartDiscovery(options);
+			// Finding no hub ends in a warning that waits for the user: he closes it.
+			var timer = new Timer { Interval = 500 };
+			timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(x => x != Program.MainForm).ToList().ForEach(x => x.Close());
+			timer.Start();
+			while (!discovering.IsCompleted)
+				Application.DoEvents();
+			timer.Stop();
+			discovery.HubPassword = "ABCDEFGH12345678";
+
+			Assert.IsType<EkipEHub2>(Assert.Single(discovery.HubCollection).Model);
+			Assert.Equal("EHUB0001", discovery.Hub.NetworkAdapterSerialNumber);
+			Assert.True(discovery.AllowLetMeIn);
 		}
 	}
 }

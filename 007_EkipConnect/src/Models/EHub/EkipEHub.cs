@@ -112,6 +112,7 @@ namespace EkipConnect.Models
 
         public void RefreshData()
         {
+            CheckIfPresent();
             Information.ReadProperties();
             Ethernet1.ReadProperties();
             Ethernet2.ReadProperties();
