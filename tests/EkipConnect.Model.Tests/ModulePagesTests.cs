@@ -63,6 +63,22 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_ThresholdEditorsTakeTheirRangesFromTheDescriptor()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var modules = ModulesViewModelFactory.Create(ekipTouch(slave));
+                foreach (var id in new[] { "3T1", "3T2" })
+                {
+                    var metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(Assert.IsAssignableFrom<_3TViewModel>(modules.Children[id]));
+                    new _3TMetadataProvider().BuildMetadata(metadata);
+                    var range = metadata.GetAttribute<DataAnnotation.Attributes.RangeAttribute>(nameof(_3TViewModel.T1SensorThresholdAValue) + Models.Breakers.Signalling._3TThreshold.ValueMinV310C);
+                    Assert.Equal(200, range.Max);
+                }
+            }
+        }
+
+        [Fact]
         public void Signalling4K_RefreshShowsThePolarityAndApplyWritesItButNotTheStatuses()
         {
             using (var slave = new TestModbusSlave())
