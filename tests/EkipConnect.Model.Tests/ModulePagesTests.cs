@@ -63,17 +63,21 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
-        public void Signalling3T_ThresholdEditorsTakeTheirRangesFromTheDescriptor()
+        public void Signalling3T_ThresholdEditorsTakeTheirRangesAndVariantFromTheDescriptor()
         {
             using (var slave = new TestModbusSlave())
             {
                 var modules = ModulesViewModelFactory.Create(ekipTouch(slave));
                 foreach (var id in new[] { "3T1", "3T2" })
                 {
-                    var metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(Assert.IsAssignableFrom<_3TViewModel>(modules.Children[id]));
+                    var viewModel = Assert.IsAssignableFrom<_3TViewModel>(modules.Children[id]);
+                    var metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(viewModel);
                     new _3TMetadataProvider().BuildMetadata(metadata);
                     var range = metadata.GetAttribute<DataAnnotation.Attributes.RangeAttribute>(nameof(_3TViewModel.T1SensorThresholdAValue) + Models.Breakers.Signalling._3TThreshold.ValueMinV310C);
                     Assert.Equal(200, range.Max);
+                    // The module's temperature variant register reads 0 (V3.09): its value editor shows.
+                    viewModel.Module.Inputs[1].ActiveThresholds[0].ReadProperties();
+                    Assert.True(metadata.GetAttribute<DataAnnotation.Attributes.ValidityAttribute>(nameof(_3TViewModel.T1SensorThresholdAValue) + Models.Breakers.Signalling._3TThreshold.ValueMaxV309).ValidPredicate());
                 }
             }
         }

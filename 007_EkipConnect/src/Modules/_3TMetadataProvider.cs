@@ -78,10 +78,9 @@ namespace EkipConnect.Modules
             var rangeT1SensorThresholdAHysteresis3 =    new EkipConnect.DataAnnotation.Attributes.RangeAttribute(rangeT1SensorThresholdAHysteresis2.Min * multiplier + sum, rangeT1SensorThresholdAHysteresis2.Max * multiplier + sum, rangeT1SensorThresholdAHysteresis2.Step * multiplier, String.Format("{{0:F{0}}} {1}", 2, "°F"));
 
             // Each variant property below is tied to one of these validity accessors, so only the
-            // editor whose variant applies to the connected device is shown or accepted. This one
-            // is read from the input's Hysteresis member with the V309 variant name. The next two
+            // editor whose variant applies to the connected device is shown or accepted. All three
             // are read from the first active threshold.
-            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
+            var validityHysteresisMaxT1SensorThresholdA = instance.Module.Inputs[1].ActiveThresholds[0].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMaxV309));
             // This is the validity for the Celsius variant of the newer firmware. It is read from
             // ActiveThresholds[0] of input 1, which must exist when metadata is built.
             var validityHysteresisMinT1SensorThresholdA = instance.Module.Inputs[1].ActiveThresholds[0].GetValidity(nameof(_3TThreshold.Hysteresis), nameof(_3TThreshold.HysteresisMinV310C));
@@ -158,7 +157,7 @@ namespace EkipConnect.Modules
             builder.Property(x => x.T1SensorThresholdCEnabled).DisplayName("res:ThresholdCEnable").RenderWith(EditorType.Switch).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
             builder.Property(x => x.T1SensorThresholdCValue, nameof(_3TThreshold.ValueMaxV309)).IsValid(validityHysteresisMaxT1SensorThresholdA).DisplayName("res:ThresholdCValue").InRange(rangeT1SensorThresholdAValue).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
             builder.Property(x => x.T1SensorThresholdCValue, nameof(_3TThreshold.ValueMinV310C)).IsValid(validityHysteresisMinT1SensorThresholdA).DisplayName("res:ThresholdCValue").InRange(rangeT1SensorThresholdAValue2).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
-            builder.Property(x => x.T1SensorThresholdCValue, nameof(_3TThreshold.ValueMinV310F)).IsValid(validityHysteresisMinT1SensorThresholdA2).DisplayName("res:ThresholdCValue").InRange(rangeT1SensorThresholdAValue5).RenderWith(EditorType.TrackBar).PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
+            builder.Property(x => x.T1SensorThresholdCValue, nameof(_3TThreshold.ValueMinV310F)).IsValid(validityHysteresisMinT1SensorThresholdA2).DisplayName("res:ThresholdCValue").InRange(rangeT1SensorThresholdAValue5).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
             builder.Property(x => x.T1SensorThresholdCHysteresis, nameof(_3TThreshold.HysteresisMaxV309)).IsValid(validityHysteresisMaxT1SensorThresholdA).DisplayName("res:ThresholdCHysteresis").InRange(rangeT1SensorThresholdAHysteresis).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
             builder.Property(x => x.T1SensorThresholdCHysteresis, nameof(_3TThreshold.HysteresisMinV310C)).IsValid(validityHysteresisMinT1SensorThresholdA).DisplayName("res:ThresholdCHysteresis").InRange(rangeT1SensorThresholdAHysteresis2).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
             builder.Property(x => x.T1SensorThresholdCHysteresis, nameof(_3TThreshold.HysteresisMinV310F)).IsValid(validityHysteresisMinT1SensorThresholdA2).DisplayName("res:ThresholdCHysteresis").InRange(rangeT1SensorThresholdAHysteresis3).RenderWith(EditorType.TrackBar).BindToEditor().PlaceInGroup("groupT1ThresholdC", TextPosition.Left, ContentAlignment.MiddleRight);
