@@ -63,6 +63,18 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Communication_IEC61850PageBuildsItsRows()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var modules = ModulesViewModelFactory.Create(ekipTouch(slave));
+                // The rows' spacers are layout items, sized with the titles and editors.
+                var view = new IEC61850View { ViewModel = Assert.IsType<IEC61850ViewModel>(modules.Children["IEC61850"]) };
+                Assert.Contains(view.GetAllControls(), x => x.Name.StartsWith("titleControl"));
+            }
+        }
+
+        [Fact]
         public void Signalling4K_RefreshShowsThePolarityAndApplyWritesItButNotTheStatuses()
         {
             using (var slave = new TestModbusSlave())

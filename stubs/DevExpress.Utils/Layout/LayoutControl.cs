@@ -552,7 +552,7 @@ namespace DevExpress.XtraLayout
 				return l;
 			}
 			if (item is SimpleLabelItem) { l.MinH = l.MaxH = Math.Max(item.Size.Height, item.AppearanceItemCaption.Font.Height + 4); }
-			if (item is LayoutControlItem ci)
+			if (item is LayoutControlItem ci && ci.Control != null)
 			{
 				var cl = ControlLimits(ci);
 				// The item's spacing lies outside it, its padding inside: both take room beside the control.

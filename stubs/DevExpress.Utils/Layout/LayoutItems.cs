@@ -230,7 +230,8 @@ namespace DevExpress.XtraLayout
 		}
 	}
 
-	public class EmptySpaceItem : BaseLayoutItem
+	/// <summary>An empty region; a control-less item, as in the library.</summary>
+	public class EmptySpaceItem : LayoutControlItem
 	{
 		public EmptySpaceItem() { TextVisible = false; }
 		public EmptySpaceItem(LayoutControlGroup parent) : this() { parent?.Add(this); }
@@ -251,7 +252,7 @@ namespace DevExpress.XtraLayout
 	public class SimpleLabelItem : EmptySpaceItem
 	{
 		public SimpleLabelItem() { TextVisible = true; }
-		public ImageOptions ImageOptions { get; } = new ImageOptions();
+		public new ImageOptions ImageOptions { get; } = new ImageOptions();
 		internal override Size PreferredSize { get { return Placed && !Size.IsEmpty ? Size : new Size(100, AppearanceItemCaption.Font.Height + 4); } }
 	}
 
