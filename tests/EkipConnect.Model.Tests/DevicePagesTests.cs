@@ -186,6 +186,20 @@ namespace EkipConnect.Tests
                 classic.PageArea.SelectedPage = classic.Pages.First(x => x.Id == "UnitConfiguration");
                 var page = classic.PageArea.Children.OfType<ParamsPageViewModel>().Single(x => x.Page.Id == "UnitConfiguration");
 
+                // The page as shown: expanding a group shows its rows, each editor laid out at a usable size.
+                var view = new ParamsPageControl { Dock = DockStyle.Fill, ViewModel = page };
+                using (var form = new Form { Size = new System.Drawing.Size(1200, 800), Controls = { view } })
+                {
+                    form.Show();
+                    var group = view.LeftAccordion.Elements.First(x => x.Visible);
+                    group.Expanded = true;
+                    Application.DoEvents();
+                    var rows = group.ContentContainer.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single().Controls.Cast<Control>().Where(x => x.Visible).ToList();
+                    Assert.NotEmpty(rows);
+                    Assert.All(rows, x => Assert.True(x.Width > 20 && x.Height > 10, x.Name + " " + x.Bounds));
+                    Assert.True(group.ContentContainer.Height > 20, "group content " + group.ContentContainer.Bounds);
+                }
+
                 // The page's editor for the variable, as the classic view builds it: 70000 is forced back to its maximum.
                 var editor = Assert.IsAssignableFrom<DevExpress.XtraEditors.SpinEdit>(PageEditorFactory.CreateControlForVariable(device.ModbusMap.GetVariableById("UnitConfiguration.PlantConfiguration.NetFrequency")));
                 // Its binding to the variable works once it is on a shown form, as on the page.
