@@ -70,7 +70,10 @@ namespace EkipConnect.Tests
                 var modules = ModulesViewModelFactory.Create(ekipTouch(slave));
                 // The rows' spacers are layout items, sized with the titles and editors.
                 var view = new IEC61850View { ViewModel = Assert.IsType<IEC61850ViewModel>(modules.Children["IEC61850"]) };
-                Assert.Contains(view.GetAllControls(), x => x.Name.StartsWith("titleControl"));
+                var titles = view.GetAllControls().Where(x => x.Name.StartsWith("titleControl")).ToList();
+                Assert.NotEmpty(titles);
+                // Each row's title keeps room for a short caption such as "IP address" (the titles were squeezed to a letter or two).
+                Assert.All(titles, x => Assert.True(((DevExpress.XtraLayout.LayoutControl)x.Parent).GetItemByControl(x).MinSize.Width >= 60, x.Text));
             }
         }
 

@@ -469,8 +469,21 @@ namespace DevExpress.XtraLayout
 			var c = ContentSize;
 			var pref = item.PreferredSize;
 			int w = c.Width > 0 ? c.Width : Math.Max(pref.Width, Placed ? Size.Width - Chrome.Width : pref.Width);
+			(item as LayoutGroup)?.Widen(w);
 			item.SetDesignBounds(new Rectangle(0, c.Height, w, pref.Height));
 			GrowToContent();
+		}
+		/// <summary>A group placed wider than its items spreads them across its width, as the library resizes a group's items with it.</summary>
+		void Widen(int width)
+		{
+			int c = ContentSize.Width, inner = width - Chrome.Width;
+			if (c <= 0 || inner <= c || LayoutMode == LayoutMode.Table) return;
+			foreach (var i in Items.Where(x => x.Placed).ToList())
+			{
+				int x = i.Location.X * inner / c, right = (i.Location.X + i.Size.Width) * inner / c;
+				(i as LayoutGroup)?.Widen(right - x);
+				i.SetDesignBounds(new Rectangle(x, i.Location.Y, right - x, i.Size.Height));
+			}
 		}
 		/// <summary>Places item beside target: Left/Right split target's width, Top/Bottom insert a band of target's width.</summary>
 		internal void InsertNextTo(BaseLayoutItem item, BaseLayoutItem target, InsertType insertType)
