@@ -63,6 +63,31 @@ namespace EkipConnect.Scan.Tests
 		[Fact]
 		public void ManualDiscoveryListsTheEHubAndLetsTheUserIn()
 		{
+			var discovery = (HubDiscoveryViewModel)discoverEHub().Children["HubDiscovery"];
+
+			Assert.IsType<EkipEHub2>(Assert.Single(discovery.HubCollection).Model);
+			Assert.Equal("EHUB0001", discovery.Hub.NetworkAdapterSerialNumber);
+			Assert.True(discovery.AllowLetMeIn);
+		}
+
+		/// <summary>
+		/// After the hub discovery, the publish page lists the hub: its descriptor has a cloud page.
+		/// </summary>
+		[Fact]
+		public void ThePublishPageListsTheDiscoveredEHub()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+
+			((System.Threading.Tasks.Task)typeof(PublishViewModel).GetMethod("LoadPublicableDevices", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(publish, null)).Wait();
+
+			Assert.Equal("EHUB0001", Assert.Single(publish.PublicableDevices).SerialNumber);
+		}
+
+		/// <summary>
+		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
+		/// </summary>
+		private static SmartVisionViewModel discoverEHub()
+		{
 			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors");
 			Directory.CreateDirectory(PathHelper.DeviceDescriptorPath);
 			File.Copy(Path.Combine(shipped, "EkipEHub2.xml"), Path.Combine(PathHelper.DeviceDescriptorPath, "EkipEHub2.xml"), true);
@@ -86,10 +111,7 @@ namespace EkipConnect.Scan.Tests
 				Application.DoEvents();
 			timer.Stop();
 			discovery.HubPassword = "ABCDEFGH12345678";
-
-			Assert.IsType<EkipEHub2>(Assert.Single(discovery.HubCollection).Model);
-			Assert.Equal("EHUB0001", discovery.Hub.NetworkAdapterSerialNumber);
-			Assert.True(discovery.AllowLetMeIn);
+			return provisioning;
 		}
 	}
 }
