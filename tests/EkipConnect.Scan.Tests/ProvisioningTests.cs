@@ -84,6 +84,17 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// A new plant's country is chosen from the countries of the machine's cultures.
+		/// </summary>
+		[Fact]
+		public void TheNewPlantFrameOffersCountries()
+		{
+			var country = (ImageComboBoxEdit)new PlantInfoControl().GetAllControls().Single(x => x.Name == "cmbCountry");
+
+			Assert.Contains(country.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => (string)x.Value == "IT");
+		}
+
+		/// <summary>
 		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
 		/// </summary>
 		private static SmartVisionViewModel discoverEHub()

@@ -300,7 +300,7 @@ namespace EkipConnect.Modules.SmartVision
                 // LCID 127 is the invariant culture, which has no region and would make the
                 // RegionInfo constructor throw; neutral cultures are also skipped because they
                 // carry no country.
-                if (culture.LCID != 127 && (culture.CultureTypes & CultureTypes.NeutralCultures) != CultureTypes.NeutralCultures)
+                if (culture.LCID != 127 && !culture.IsNeutralCulture)
                 {
                     RegionInfo region = new RegionInfo(culture.LCID);
                     string code = region.TwoLetterISORegionName;
