@@ -63,6 +63,42 @@ namespace EkipConnect.Scan.Tests
 		[Fact]
 		public void ManualDiscoveryListsTheEHubAndLetsTheUserIn()
 		{
+			var discovery = (HubDiscoveryViewModel)discoverEHub().Children["HubDiscovery"];
+
+			Assert.IsType<EkipEHub2>(Assert.Single(discovery.HubCollection).Model);
+			Assert.Equal("EHUB0001", discovery.Hub.NetworkAdapterSerialNumber);
+			Assert.True(discovery.AllowLetMeIn);
+		}
+
+		/// <summary>
+		/// After the hub discovery, the publish page lists the hub: its descriptor has a cloud page.
+		/// </summary>
+		[Fact]
+		public void ThePublishPageListsTheDiscoveredEHub()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+
+			((System.Threading.Tasks.Task)typeof(PublishViewModel).GetMethod("LoadPublicableDevices", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(publish, null)).Wait();
+
+			Assert.Equal("EHUB0001", Assert.Single(publish.PublicableDevices).SerialNumber);
+		}
+
+		/// <summary>
+		/// A new plant's country is chosen from the countries of the machine's cultures.
+		/// </summary>
+		[Fact]
+		public void TheNewPlantFrameOffersCountries()
+		{
+			var country = (ImageComboBoxEdit)new PlantInfoControl().GetAllControls().Single(x => x.Name == "cmbCountry");
+
+			Assert.Contains(country.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => (string)x.Value == "IT");
+		}
+
+		/// <summary>
+		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
+		/// </summary>
+		private static SmartVisionViewModel discoverEHub()
+		{
 			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors");
 			Directory.CreateDirectory(PathHelper.DeviceDescriptorPath);
 			File.Copy(Path.Combine(shipped, "EkipEHub2.xml"), Path.Combine(PathHelper.DeviceDescriptorPath, "EkipEHub2.xml"), true);
@@ -86,10 +122,7 @@ namespace EkipConnect.Scan.Tests
 				Application.DoEvents();
 			timer.Stop();
 			discovery.HubPassword = "ABCDEFGH12345678";
-
-			Assert.IsType<EkipEHub2>(Assert.Single(discovery.HubCollection).Model);
-			Assert.Equal("EHUB0001", discovery.Hub.NetworkAdapterSerialNumber);
-			Assert.True(discovery.AllowLetMeIn);
+			return provisioning;
 		}
 	}
 }
