@@ -18,9 +18,10 @@ namespace EkipConnect.Scan.Tests
 
 		/// <summary>
 		/// The descriptors go where the program looks for them, as the README's install step puts
-		/// them.
+		/// them, before any test runs: the program reads that folder once, at its first use.
 		/// </summary>
-		private static void installDescriptors()
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void installDescriptors()
 		{
 			Directory.CreateDirectory(PathHelper.DeviceDescriptorPath);
 			foreach (var file in Directory.GetFiles(Shipped, "*.xml"))
@@ -37,7 +38,6 @@ namespace EkipConnect.Scan.Tests
 		[Fact]
 		public async Task TcpScanFindsTheStandInAndTheFactoryBuildsItsModel()
 		{
-			installDescriptors();
 			int port = startStandIn(132, "EkipTouch.xml");
 			var scanner = new EthernetScanner();
 			scanner.HostNameCollection.Add("127.0.0.1:" + port);
