@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraEditors.ButtonPanel;
 using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
 using EkipConnect.Modules.Controls;
@@ -93,5 +95,42 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(backupOutput, protection.AutomaticReclosingEnabledOutputName);
             Assert.Equal("None", contacts.BackupFunctionOutputName);
         }
+
+        [Fact]
+        public void DiagramKeepsReportWithItsCommandsAndLeadsBackToTheTiles()
+        {
+            var viewModel = new ipsDiagramViewModel { InterfaceProtection = newEkipUpProtection() };
+            string child = null;
+            viewModel.NavigateToChild += x => child = x;
+            using (var view = new ipsDiagramView { ViewModel = viewModel })
+            {
+                Func<string, WindowsUIButtonPanel> panel = name => (WindowsUIButtonPanel)typeof(ipsDiagramView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                Assert.Contains(panel("windowsUIButtonPanel1").Buttons.OfType<IBaseButton>(), x => (string)x.Properties.Tag == "btnTagReport");
+                var tileView = panel("windowsUIButtonPanel2").Buttons.OfType<IBaseButton>().Single(x => (string)x.Properties.Tag == "btnTagTileView");
+
+                var click = (Delegate)typeof(WindowsUIButtonPanel).GetField("ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel("windowsUIButtonPanel2"));
+                click.DynamicInvoke(panel("windowsUIButtonPanel2"), new ButtonEventArgs(tileView));
+
+                Assert.Equal("Tiles", child);
+            }
+        }
+
+        [Fact]
+        public void DiagramScrollsToItsLowerShapes()
+        {
+            var viewModel = new ipsDiagramViewModel { InterfaceProtection = newEkipUpProtection() };
+            using (var form = new Form { Width = 1400, Height = 800 })
+            {
+                form.Controls.Add(new ipsDiagramView { Dock = DockStyle.Fill, ViewModel = viewModel });
+                form.Show();
+                var diagram = (DiagramControlExtended)form.Controls.Find("diagramControl1", true).Single();
+                diagram.Refresh();
+
+                var scrollBar = diagram.Controls.OfType<VScrollBar>().Single();
+                Assert.True(scrollBar.Visible);
+                Assert.True(scrollBar.Maximum >= diagram.Shapes["RemoteDisconnection"].Bounds.Bottom);
+            }
+        }
+
     }
 }

@@ -210,11 +210,17 @@ namespace DevExpress.XtraDiagram
 		DiagramShape connectorFrom; int connectorFromIndex; PointF connectorTo;
 		FactoryItemTool pendingItemTool;
 		DiagramMaskBox editor; DiagramShape editedItem;
+		readonly HScrollBar hScroll = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };
+		readonly VScrollBar vScroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
 
 		public DiagramControl()
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
 			BackColor = Color.White;
+			Controls.Add(hScroll);
+			Controls.Add(vScroll);
+			hScroll.Scroll += (s, e) => { origin = new PointF(e.NewValue, origin.Y); Invalidate(); };
+			vScroll.Scroll += (s, e) => { origin = new PointF(origin.X, e.NewValue); Invalidate(); };
 			Items = new DiagramItemCollection(this);
 			Commands = new DiagramCommands(this);
 			Controller = new DiagramController(this);
@@ -306,6 +312,27 @@ namespace DevExpress.XtraDiagram
 			float y = vertical == VertAlignment.Top ? point.Y : vertical == VertAlignment.Bottom ? point.Y - h : point.Y - h / 2;
 			origin = new PointF(x, y);
 			Invalidate();
+		}
+
+		/// <summary>A scroll bar shows along each side where the items reach beyond the visible part, as the library's do.</summary>
+		void UpdateScrollBars()
+		{
+			var b = ItemsBounds(Items);
+			var m = OptionsView.FitToDrawingMargin;
+			float w = (ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0)) / zoom, h = (ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0)) / zoom;
+			UpdateScrollBar(hScroll, b.Left - m.Left, b.Right + m.Right, w, origin.X);
+			UpdateScrollBar(vScroll, b.Top - m.Top, b.Bottom + m.Bottom, h, origin.Y);
+		}
+
+		static void UpdateScrollBar(ScrollBar bar, float start, float end, float view, float position)
+		{
+			start = Math.Min(start, position); end = Math.Max(end, position + view);
+			bool visible = view > 0 && end - start > view + 1;
+			if (bar.Visible != visible) bar.Visible = visible;
+			if (!visible) return;
+			int min = (int)Math.Floor(start), max = (int)Math.Ceiling(end);
+			bar.Minimum = min; bar.Maximum = max; bar.LargeChange = Math.Max(1, (int)view); bar.SmallChange = 20;
+			bar.Value = Math.Max(min, Math.Min(max - bar.LargeChange + 1, (int)position));
 		}
 
 		public void ZoomIn() { ZoomFactor = zoom * 1.25f; }
@@ -643,6 +670,7 @@ namespace DevExpress.XtraDiagram
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			UpdateScrollBars();
 			var g = e.Graphics;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			g.ScaleTransform(zoom, zoom);
