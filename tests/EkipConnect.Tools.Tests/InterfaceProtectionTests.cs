@@ -132,5 +132,13 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void VoltageEditorShowsThe59S1TripTime()
+        {
+            using (var editor = new configVoltage())
+            {
+                Assert.Equal($"{ipsConst.Time59S1:F2} s", editor.Controls.Find("labelControl2", true).Single().Text);
+            }
+        }
     }
 }
