@@ -22,6 +22,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                     var adaptiveConfigurator = new AdaptiveConfigurator { ViewModel = _viewModel, Dock = DockStyle.Fill };
                     var solarConfigurator = new SolarPlantConfigurator { ViewModel = _viewModel.SolarViewModel, Dock = DockStyle.Fill, Visible = false };
                     var atsConfigurator = new AtsConfigurator { ViewModel = _viewModel.AtsViewModel, Dock = DockStyle.Fill, Visible = false };
+                    adaptiveConfigurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    solarConfigurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     var configurators = new Panel();
                     configurators.Controls.Add(adaptiveConfigurator);
                     configurators.Controls.Add(solarConfigurator);

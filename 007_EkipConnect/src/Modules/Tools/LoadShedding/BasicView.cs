@@ -17,7 +17,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 if (_viewModel != value && _viewModel == null)
                 {
                     _viewModel = value;
-                    bindConfigurator(_viewModel, new BasicConfigurator { ViewModel = _viewModel });
+                    var configurator = new BasicConfigurator { ViewModel = _viewModel };
+                    configurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    bindConfigurator(_viewModel, configurator);
                     addCommand(SharedLocals.Basic, _viewModel.ShowBasicConfigurator);
                     addCommand(SharedLocals.Adaptive, _viewModel.TryAdaptive);
                 }

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using EkipConnect.Models;
+using EkipConnect.Modules.Controls;
+using EkipConnect.Modules.Tools.EmbeddedAts;
+using EkipConnect.Modules.Tools.LoadShedding;
+using Xunit;
+
+namespace EkipConnect.Tools.Tests
+{
+    /// <summary>
+    /// The load shedding pages' configurators and solar curve, and the embedded ATS template
+    /// diagram, on the pages the tools page opens.
+    /// </summary>
+    public class LoadSheddingTests
+    {
+        private static void clickClose(Control configurator)
+        {
+            var close = configurator.Controls.Find("labelClose", true).Single();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(close, new object[] { EventArgs.Empty });
+        }
+
+        private static IEnumerable<Control> descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(descendants(x)));
+
+        [Fact]
+        public void BasicConfiguratorClosesWithItsCloseLabel()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.BasicViewModel.ShowBasicConfigurator();
+
+                clickClose(descendants(view).OfType<BasicConfigurator>().Single());
+
+                Assert.False(viewModel.BasicViewModel.ConfiguratorVisible);
+                // The page outlives its form: its load panel follows the session's device selection.
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
+        public void SolarPlantConfiguratorClosesWithItsCloseLabel()
+        {
+            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
+            viewModel.AdaptiveLoadShedding = new EkipTouch().LoadSheddingManager.Adaptive;
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.ShowSolarConfigurator();
+
+                clickClose(descendants(view).OfType<SolarPlantConfigurator>().Single());
+
+                Assert.False(viewModel.ConfiguratorVisible);
+                form.Controls.Clear();
+            }
+        }
+
+    }
+}
