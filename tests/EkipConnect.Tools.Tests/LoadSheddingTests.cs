@@ -66,5 +66,21 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void SupervisingListsTheSolarPowerAsDaysAndPowers()
+        {
+            var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+            adaptive.SolarPlant.NominalPower = 10;
+            var viewModel = new LoadSheddingViewModel().SupervisingViewModel;
+            viewModel.LoadShedding = adaptive;
+            using (var view = new SupervisingView { ViewModel = viewModel })
+            {
+                var lines = view.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
+
+                Assert.Equal(365, lines.Count);
+                Assert.Matches(@"^01 \S+  \d+\.\d\d kW$", lines[0]);
+            }
+        }
+
     }
 }

@@ -40,7 +40,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         {
             _solarPowerList.Items.Clear();
             if (_viewModel.SolarPowerPoints != null)
-                _solarPowerList.Items.AddRange(_viewModel.SolarPowerPoints.Select(x => (object)x.ToString()).ToArray());
+                _solarPowerList.Items.AddRange(_viewModel.SolarPowerPoints.Select(x => (object)$"{x.Time:dd MMM}  {x.Value:0.00} kW").ToArray());
         }
 
         public override void OnLoad()
