@@ -82,5 +82,26 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void MainGeneratorTemplateShowsItsBreakersInItsDiagram()
+        {
+            var viewModel = new MainViewModel();
+            viewModel.TemplateSelectionViewModel.NewProject("MainGeneratorOpen");
+            using (var form = new Form { Width = 1600, Height = 1000 })
+            {
+                var view = new EditView { Dock = DockStyle.Fill, ViewModel = viewModel.TemplateEditingViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                var diagram = (DiagramControlExtended)view.Controls.Find("diagramControl1", true).Single();
+                foreach (var shape in new[] { diagram.Shapes["Main"], diagram.Shapes["Generator"] })
+                {
+                    var corner = diagram.PointToControl(new PointFloat(shape.Position.X + shape.Width, shape.Position.Y + shape.Height));
+                    Assert.InRange(corner.X, 0, diagram.ClientSize.Width);
+                    Assert.InRange(corner.Y, 0, diagram.ClientSize.Height);
+                }
+            }
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
         private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
         private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-        private readonly Panel _diagramPanel = new Panel { Dock = DockStyle.Top, Height = 320 };
+        private readonly Panel _diagramPanel = new Panel { Dock = DockStyle.Top, Height = 560 };
         private TemplateDiagram _diagram;
         private EditViewModel _viewModel;
 

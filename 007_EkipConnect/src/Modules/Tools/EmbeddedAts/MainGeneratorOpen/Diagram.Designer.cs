@@ -46,6 +46,9 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
             diagramControl1.Shapes["MainGeneratorOpen"].Content = "• " + AtsLocals.MainGenOpenTrans.ToUpperInvariant();
             diagramControl1.Shapes["Main"].Content = "• " + AtsLocals.MainBreaker.ToUpperInvariant();
             diagramControl1.Shapes["Generator"].Content = "• " + AtsLocals.GenBreaker.ToUpperInvariant();
+            // The template's page is larger than the control: it is fitted to the control so that
+            // the breakers below the title stay in view.
+            diagramControl1.Resize += (s, e) => diagramControl1.FitToDrawing();
 		}
 
 		private void diagramControl1_SelectedShapeChanged(object sender, System.EventArgs e)
