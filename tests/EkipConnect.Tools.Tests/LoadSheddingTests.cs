@@ -67,6 +67,27 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void PvShowsTheSolarPlantConfiguratorAfterTheAdaptiveOneClosed()
+        {
+            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
+            viewModel.AdaptiveLoadShedding = new EkipTouch().LoadSheddingManager.Adaptive;
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.ShowAdaptiveConfigurator();
+                viewModel.HideConfigurator();
+
+                viewModel.ShowSolarConfigurator();
+
+                Assert.True(descendants(view).OfType<SolarPlantConfigurator>().Single().Visible);
+                Assert.False(descendants(view).OfType<AdaptiveConfigurator>().Single().Visible);
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void SupervisingListsTheSolarPowerAsDaysAndPowers()
         {
             var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;

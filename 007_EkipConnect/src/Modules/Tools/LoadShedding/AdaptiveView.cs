@@ -35,7 +35,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                         if (e.PropertyName != nameof(_viewModel.ConfiguratorType)) return;
                         solarConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Solar;
                         atsConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Ats;
-                        adaptiveConfigurator.Visible = !solarConfigurator.Visible && !atsConfigurator.Visible;
+                        adaptiveConfigurator.Visible = _viewModel.ConfiguratorType != ConfiguratorType.Solar && _viewModel.ConfiguratorType != ConfiguratorType.Ats;
                     };
                     addCommand(SharedLocals.Adaptive, _viewModel.ShowAdaptiveConfigurator);
                     addCommand("PV", _viewModel.ShowSolarConfigurator);
