@@ -22,6 +22,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                     var adaptiveConfigurator = new AdaptiveConfigurator { ViewModel = _viewModel, Dock = DockStyle.Fill };
                     var solarConfigurator = new SolarPlantConfigurator { ViewModel = _viewModel.SolarViewModel, Dock = DockStyle.Fill, Visible = false };
                     var atsConfigurator = new AtsConfigurator { ViewModel = _viewModel.AtsViewModel, Dock = DockStyle.Fill, Visible = false };
+                    adaptiveConfigurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
+                    solarConfigurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     var configurators = new Panel();
                     configurators.Controls.Add(adaptiveConfigurator);
                     configurators.Controls.Add(solarConfigurator);
@@ -33,7 +35,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                         if (e.PropertyName != nameof(_viewModel.ConfiguratorType)) return;
                         solarConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Solar;
                         atsConfigurator.Visible = _viewModel.ConfiguratorType == ConfiguratorType.Ats;
-                        adaptiveConfigurator.Visible = !solarConfigurator.Visible && !atsConfigurator.Visible;
+                        adaptiveConfigurator.Visible = _viewModel.ConfiguratorType != ConfiguratorType.Solar && _viewModel.ConfiguratorType != ConfiguratorType.Ats;
                     };
                     addCommand(SharedLocals.Adaptive, _viewModel.ShowAdaptiveConfigurator);
                     addCommand("PV", _viewModel.ShowSolarConfigurator);
