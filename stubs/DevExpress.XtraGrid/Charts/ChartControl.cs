@@ -139,7 +139,7 @@ namespace DevExpress.XtraCharts
 		{
 			if (diagram is XYDiagram2D xy)
 			{
-				AxisBase axis = s.View is XYDiagramSeriesViewBase v ? v.AxisX : (s.View as SwiftPlotSeriesViewBase)?.AxisX;
+				AxisBase axis = s.View is XYDiagramSeriesViewBase v ? v.axisX : (s.View as SwiftPlotSeriesViewBase)?.axisX;
 				string name = s.View is XYDiagramSeriesViewBase v2 ? v2.AxisXName : (s.View as SwiftPlotSeriesViewBase)?.AxisXName;
 				return axis ?? xy.SecondaryAxesXList.FirstOrDefault(a => !string.IsNullOrEmpty(name) && a.Name == name) ?? xy.PrimaryAxisX;
 			}

@@ -127,7 +127,9 @@ namespace DevExpress.XtraCharts
 	/// <summary>Views drawn on an XY diagram, against an argument (X) axis and a value (Y) axis.</summary>
 	public abstract class XYDiagramSeriesViewBase : SeriesViewBase
 	{
-		public AxisXBase AxisX { get; set; }
+		internal AxisXBase axisX;
+		/// <summary>The axis given, else the diagram's (named by AxisXName, or the primary axis) once the series is on a chart.</summary>
+		public AxisXBase AxisX { get { return axisX ?? Series?.Chart?.AxisXOf(Series) as AxisXBase; } set { axisX = value; } }
 		public AxisYBase AxisY { get; set; }
 		public string AxisXName { get; set; } = "";
 		public string AxisYName { get; set; } = "";
@@ -188,7 +190,9 @@ namespace DevExpress.XtraCharts
 
 	public abstract class SwiftPlotSeriesViewBase : SeriesViewBase
 	{
-		public SwiftPlotDiagramAxisXBase AxisX { get; set; }
+		internal SwiftPlotDiagramAxisXBase axisX;
+		/// <summary>The axis given, else the diagram's (named by AxisXName, or the primary axis) once the series is on a chart.</summary>
+		public SwiftPlotDiagramAxisXBase AxisX { get { return axisX ?? Series?.Chart?.AxisXOf(Series) as SwiftPlotDiagramAxisXBase; } set { axisX = value; } }
 		public SwiftPlotDiagramAxisYBase AxisY { get; set; }
 		public string AxisXName { get; set; } = "";
 		public string AxisYName { get; set; } = "";

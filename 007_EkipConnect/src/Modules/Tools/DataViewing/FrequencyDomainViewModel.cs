@@ -104,10 +104,11 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             base.LoadSignals(signals);
 
-            // After base loading the view always restarts on the current chart. If the type was
-            // already Current, the setter does nothing, so the legend is refreshed explicitly
-            // below.
-            SelectedChartType = SignalGroupType.Current;
+            // After base loading the view restarts on the current chart, or on the first chart
+            // that has signals when there are no currents (a data logger file's columns are raw).
+            // If the type was already the same, the setter does nothing, so the legend is
+            // refreshed explicitly below.
+            SelectedChartType = CurrentChartVisible ? SignalGroupType.Current : VoltageChartVisible ? SignalGroupType.Voltage : RawChartVisible ? SignalGroupType.Raw : SignalGroupType.Current;
 
             updateLegendVisibilities();
             // Despite the method name, this turns on automatic axis scaling for every signal.
