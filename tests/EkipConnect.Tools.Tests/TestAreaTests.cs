@@ -16,6 +16,7 @@ using EkipConnect.Models.Testing;
 using EkipConnect.Modules.Tools.Testing;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Parsing;
+using EkipConnect.Services.Testing;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -112,6 +113,8 @@ namespace EkipConnect.Tools.Tests
                 form.Show();
                 var question = view.Controls.Cast<Control>().Single(x => x.Controls.OfType<SimpleButton>().Any(b => b.Text == "Tripped"));
                 Assert.False(question.Visible);
+                var warnings = view.Controls.Cast<Control>().Single(x => x.Controls.OfType<SimpleButton>().Any(b => b.Text == "Next"));
+                Assert.Equal(viewModel.SessionName + " > Trip test", warnings.Controls.OfType<LabelControl>().Single().Text);
 
                 // What Next does once the trip command has gone.
                 viewModel.TestWarningsVisible = false;
@@ -139,6 +142,61 @@ namespace EkipConnect.Tools.Tests
                 Assert.Equal(count + 1, viewModel.TestCollection.Count);
                 Assert.All(viewModel.TestCollection, x => Assert.True(x.Checked));
             }
+        }
+
+        [Fact]
+        public async Task CompletedTestTellsTheTrippedProtectionAndItsTime()
+        {
+            var slave = new ModbusSlave { TypeCode = 5 };
+            var device = ekipI(slave);
+            // Tripped on I after 120 ms.
+            slave.SetRegisters(13900, 1);
+            slave.SetRegisters(13901, 120);
+            slave.SetRegisters(13902, 1);
+            var viewModel = new TestProgressViewModel((ITestable)device, new Test(((ITestable)device).TestManager.Builder.BuildSignalCollection()) { Timeout = 1000 });
+
+            await viewModel.StartTest();
+
+            // The theme colour marks up the values (the label draws it), it is not text of its own.
+            Assert.StartsWith("Test completed. Tripped protection: <color=#", viewModel.CompletionInfo);
+            Assert.EndsWith(">120 ms</color>", viewModel.CompletionInfo);
+        }
+
+        [Fact]
+        public void SequenceOpenedFromAFileShowsItsAmplitudesInAmperes()
+        {
+            var slave = new ModbusSlave { TypeCode = 5 };
+            var device = ekipI(slave);
+            // In = 630 A.
+            slave.SetRegisters(546, 630);
+            device.ModbusMap.DeviceInfo.Read();
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".tsq");
+            var sequence = new TestSequence { Name = "Acceptance" };
+            sequence.TestCollection.Add(new Test(new SignalCollection { new Signal { Name = "I1", RelativeAmplitude = 2 } }) { Name = "I" });
+            new TestAreaSerializer().SerializeTestSequence(sequence, path);
+            var viewModel = new TestSequenceViewModel((ITestable)device);
+            // Types the file's name into the open dialog and opens it.
+            var opener = new System.Windows.Forms.Timer { Interval = 300 };
+            opener.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Controls.OfType<ComboBox>().Any());
+                if (dialog == null) return;
+                opener.Stop();
+                dialog.Controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(x => x.Text.Contains("Open")).PerformClick();
+            };
+            opener.Start();
+            try
+            {
+                viewModel.OpenTestSequence();
+            }
+            finally
+            {
+                opener.Dispose();
+                File.Delete(path);
+            }
+
+            Assert.Equal(1260, viewModel.TestCollection.Single().Signals["I1"].Amplitude);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace EkipConnect.Modules.Tools.Testing
         private readonly LabelControl _caption = new LabelControl { Location = new Point(12, 12), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(456, 20) };
         private readonly ProgressBarControl _progress = new ProgressBarControl { Location = new Point(12, 36), Size = new Size(456, 20) };
         private readonly ListBox _messages = new ListBox { Location = new Point(12, 62), Size = new Size(456, 200), DisplayMember = "Text" };
-        private readonly LabelControl _completion = new LabelControl { Location = new Point(12, 268), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(456, 36) };
+        private readonly LabelControl _completion = new LabelControl { Location = new Point(12, 268), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(456, 36), AllowHtmlString = true };
         private readonly SimpleButton _stop = new SimpleButton { Text = "Stop", Location = new Point(348, 310), Size = new Size(120, 30) };
         private readonly SimpleButton _repeat = new SimpleButton { Text = "Repeat", Location = new Point(12, 310), Size = new Size(120, 30) };
         private readonly SimpleButton _report = new SimpleButton { Text = "Report", Location = new Point(140, 310), Size = new Size(120, 30) };

@@ -420,6 +420,9 @@ namespace EkipConnect.Modules.Tools.Testing
                     var testSequence = _serializer.DeserializeTestSequence(ofd.FileName);
                     foreach (var test in testSequence.TestCollection)
                     {
+                        // As a single test opened from a file: the signals take this device's
+                        // ratings, so the views show their amplitudes in A or V.
+                        testBuilder.RefreshNominalValueRelativeAmplitudeFixed(test.Signals);
                         TestCollection.Add(test);
                     }
 

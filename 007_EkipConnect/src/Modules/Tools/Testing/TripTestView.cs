@@ -15,12 +15,13 @@ namespace EkipConnect.Modules.Tools.Testing
         private TripTestViewModel _viewModel;
         private readonly Panel _warningsPanel = new Panel { Dock = DockStyle.Fill };
         private readonly Panel _donePanel = new Panel { Dock = DockStyle.Fill };
+        private readonly LabelControl _caption = new LabelControl { Location = new Point(12, 12) };
 
         public TripTestView()
         {
             Name = "TripTestView";
             Size = new Size(420, 160);
-            _warningsPanel.Controls.Add(new LabelControl { Text = TestLocals.TestAreaCaption, Location = new Point(12, 12) });
+            _warningsPanel.Controls.Add(_caption);
             addButton(_warningsPanel, "Next", new Point(12, 110), () => _viewModel?.Next());
             _donePanel.Controls.Add(new LabelControl { Text = "Did the breaker trip?", Location = new Point(12, 12) });
             addButton(_donePanel, "Back", new Point(12, 110), () => _viewModel?.Back());
@@ -45,6 +46,7 @@ namespace EkipConnect.Modules.Tools.Testing
 
         private void showStep()
         {
+            _caption.Text = string.Format(TestLocals.TestAreaCaption, _viewModel.SessionName, "Trip test");
             _warningsPanel.Visible = _viewModel.TestWarningsVisible;
             _donePanel.Visible = _viewModel.TestDoneVisible;
         }
