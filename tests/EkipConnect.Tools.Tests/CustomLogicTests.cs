@@ -156,6 +156,28 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void CustomLogicOfAnEkipUpPlusFollowsItsLicenceOrEnableFlag()
+        {
+            var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipUpPlus.xml");
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            DeviceStandIn.RegisterMap.Load(slave, descriptor);
+            int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
+            var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = EkipConnect.Models.DeviceFactory.Create(168, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(descriptor));
+            device.BindModbusMap();
+            device.Present = true;
+            var provider = Assert.IsAssignableFrom<ICustomLogicProvider>(device);
+
+            // The unit holds the package; no subscription activates it and its flag is off.
+            Assert.False(provider.CustomLogicAvailable);
+            slave.SetRegisters(8414, 1);
+            Assert.True(provider.CustomLogicEnabled);
+            Assert.True(provider.CustomLogicAvailable);
+        }
+
+        [Fact]
         public void SimulatedRuleFollowsItsInputs()
         {
             var project = newProject();
