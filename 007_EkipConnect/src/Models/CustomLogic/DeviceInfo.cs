@@ -29,7 +29,7 @@ namespace EkipConnect.Models.CustomLogic
         public string DeviceId { get; set; }
         public string Name { get; set; }
         public int SlaveId { get; set; }
-        public int ProductId { get; set; }
+        public int? ProductId { get; set; }
         public Image LargeImage { get; set; }
         public Image SmallImage { get; set; }
         public RoleType PermittedRoles { get; set; } = AllRoles;
@@ -82,7 +82,7 @@ namespace EkipConnect.Models.CustomLogic
                     DeviceId = xcustomlogic.Element("device_id")?.Value ?? descriptor.SlaveId.ToString(),
                     Name = xcustomlogic.Element("name")?.Value ?? descriptor.Name,
                     SlaveId = descriptor.SlaveId,
-                    ProductId = xcustomlogic.Element("product_id").ConvertTo<int>(),
+                    ProductId = xcustomlogic.Element("product_id")?.ConvertTo<int>(),
                     LargeImage = image(xcustomlogic.Element("image")),
                     SmallImage = image(xcustomlogic.Element("small_image") ?? xcustomlogic.Element("image"))
                 };
