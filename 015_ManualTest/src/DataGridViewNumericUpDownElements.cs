@@ -65,7 +65,9 @@ namespace DataGridViewNumericUpDownElements
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts its own text box in as the grid's editor (.NET's only sets up a text box editor).
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DataGridViewNumericUpDownEditingControl pEditor = (DataGridViewNumericUpDownEditingControl)DataGridView.EditingControl;
             pEditor.DecimalPlaces = m_nDecimalPlaces;
             pEditor.Minimum = m_dMinimum;

@@ -103,6 +103,24 @@ namespace ManualTest.Tests
             Assert.Equal(0.0, set["IL1"].getMainShift());
         }
         [Fact]
+        public void EnteringATableCellOpensTheNumericEditorAndItsValueReachesTheChannel()
+        {
+            var set = ThreePhases(1.0);
+            var table = new AVTableControl(ref set);
+            table.setData();
+            using (var form = new Form())
+            {
+                form.Controls.Add(table);
+                form.Show();
+                var grid = (DataGridView)table.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells[4];
+                ((NumericUpDown)grid.EditingControl).Value = 80;
+                grid.EndEdit();
+            }
+            Assert.Equal(80.0, set["IL2"].getMainAmplitudeAbs(), 2);
+        }
+
+        [Fact]
         public void SettingsDialogAppliesItsChoicesToTheViews()
         {
             var form = new ManualTestForm(DeviceTypeEnum.acDevice);
