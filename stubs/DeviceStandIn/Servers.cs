@@ -85,6 +85,10 @@ namespace DeviceStandIn
                         if (!readAll(stream, pdu))
                             return;
                         byte[] reply = _slave.Process(header[6], pdu) ?? Gateway?.Forward(header[6], pdu);
+                        // A gateway whose device behind does not answer says so at once: exception 0x0B
+                        // (gateway target device failed to respond).
+                        if (reply == null && Gateway != null)
+                            reply = new byte[] { (byte)(pdu[0] | 0x80), 0x0B };
                         if (reply == null)
                             continue;
                         byte[] frame = new byte[7 + reply.Length];

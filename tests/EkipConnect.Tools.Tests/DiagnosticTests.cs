@@ -117,6 +117,43 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public async Task FirmwareCheckOfAStoppedDeviceBehindTheHubEndsAtOnce()
+        {
+            // The hub's gateway points at a port where nothing answers any more.
+            var stopped = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            stopped.Start();
+            var gateway = new Gateway("127.0.0.1:" + ((IPEndPoint)stopped.LocalEndpoint).Port);
+            stopped.Stop();
+            var host = "127.0.0.1:" + new TcpServer(new ModbusSlave { TypeCode = 73 }) { Gateway = gateway }.Start(IPAddress.Loopback, 0);
+            var hub = device(73, "EkipEHub2.xml", host, 247);
+            var ekipTouch = device(132, "EkipTouch.xml", host, 3);
+            ((ModbusTcpProtocol)ekipTouch.ModbusMap.Protocol).Timeout = 15000;
+            Session.Devices.Add(hub);
+            Session.Devices.Add(ekipTouch);
+            Session.Devices.SelectedDevice = hub;
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Device).Assembly.GetType("EkipConnect.Properties.Settings").GetProperty("Default").GetValue(null);
+            var addresses = settings["ScanTcpSlaveAddressCollection"];
+            settings["ScanTcpSlaveAddressCollection"] = "247,3";
+            try
+            {
+                var viewModel = new FirmwareDiagnosticViewModel();
+                await viewModel.Initialize(false);
+
+                var modbus = viewModel.PreconditionTiles.Last(x => x.Group != viewModel.PreconditionTiles[0].Group);
+                var verify = Task.Run(() => modbus.Verify());
+                Assert.Same(verify, await Task.WhenAny(verify, Task.Delay(5000)));
+                Assert.False(modbus.Verified);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(hub);
+                Session.Devices.Remove(ekipTouch);
+                settings["ScanTcpSlaveAddressCollection"] = addresses;
+            }
+        }
+
+        [Fact]
         public async Task CloudPublishingCheckProbesTheServiceItsShippedMatrixNames()
         {
             Directory.CreateDirectory(PathHelper.DiagnosticPath);
