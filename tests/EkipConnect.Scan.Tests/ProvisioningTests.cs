@@ -84,6 +84,26 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// The found hub's tile reads its name, and the publish page's list of existing plants
+		/// their names.
+		/// </summary>
+		[Fact]
+		public void TheFoundHubAndTheExistingPlantsReadAsNames()
+		{
+			var provisioning = discoverEHub();
+			var hub = ((HubDiscoveryViewModel)provisioning.Children["HubDiscovery"]).HubCollection.Single();
+			var plants = new PlantInfoViewModel((PublishViewModel)provisioning.Children["Publish"]);
+			var control = new PlantInfoControl { ViewModel = plants };
+			var list = (ComboBoxEdit)control.GetAllControls().Single(x => x.Name == "cmbExistingPlants");
+
+			plants.PlantCollection = new[] { new Models.Service.Diana.PlantInfo { Id = "P1", Name = "North Substation" } };
+			plants.SelectedPlant = plants.PlantCollection.Single();
+
+			Assert.Equal("E-Hub 2.0 Ekip E-Hub", hub.Caption);
+			Assert.Equal("North Substation", list.Text);
+		}
+
+		/// <summary>
 		/// A new plant's country is chosen from the countries of the machine's cultures.
 		/// </summary>
 		[Fact]

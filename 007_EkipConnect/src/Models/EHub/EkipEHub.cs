@@ -72,7 +72,7 @@ namespace EkipConnect.Models
 
         public string Description => DeviceType;
 
-        public string HostName => IpAddress;
+        public string HostName => Name;
 
         public string HostSerialNumber => SerialNumber;
 

@@ -76,6 +76,11 @@ namespace EkipConnect.Models.Service.Diana
 		#endregion
 
 		/// <summary>
+		/// The plant's name, the text its lists (the publish page's existing plants) show.
+		/// </summary>
+		public override string ToString() => Name;
+
+		/// <summary>
 		/// Preset whose Id matches EnvironmentalPresetId, or null when there is no match or no
 		/// list.
 		/// </summary>
