@@ -155,6 +155,26 @@ namespace EkipConnect.Service.Tests
             }
         }
 
+        [Fact]
+        public void The_breaker_page_offers_the_catalogue_CB_types_and_a_chosen_one_gives_the_accessories_their_breaker_type()
+        {
+            Directory.CreateDirectory(Helpers.PathHelper.DianaProgramDataPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diana", "PredictItems.json"), Path.Combine(Helpers.PathHelper.DianaProgramDataPath, "PredictItems.json"), true);
+            var viewModel = new DeviceMaintenanceViewModel { DeviceMaintenance = new DeviceMaintenance() };
+            using (var form = new Form())
+            {
+                var control = new PolesResistanceControl { ViewModel = viewModel.BreakerInfo.PolesResistance };
+                form.Controls.Add(control);
+                form.Show();
+                var cbType = (DevExpress.XtraEditors.ImageComboBoxEdit)control.Controls.Find("comboBoxCBType", true).Single();
+                Assert.Equal(new[] { "E1.2-1000", "E2.2-2000", "E2.2-1600" }, cbType.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(x => (string)x.Value));
+
+                cbType.EditValue = "E2.2-2000";
+            }
+            Assert.Equal("E2.2-2000", viewModel.DeviceMaintenance.CBType);
+            Assert.Equal(BreakerType.E2dot2, viewModel.BreakerInfo.Accessories.BreakerType);
+        }
+
         private static T find<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)

@@ -17,6 +17,7 @@ namespace EkipConnect.Models.Service.Diana
 
 		private bool _inSync;
 		private MaintenanceUploadStatus _uploadStatus;
+		private string _cbType;
 		#endregion
 
 		#region Constructors
@@ -55,7 +56,11 @@ namespace EkipConnect.Models.Service.Diana
 
 		public String CBTagName { get; set; }
 
-		public String CBType { get; set; }
+		public String CBType
+		{
+			get => _cbType;
+			set => SetProperty( ref _cbType, value );
+		}
 
 		public String ContactMode { get; set; }
 

@@ -69,8 +69,13 @@ namespace EkipConnect.Modules.Service.Diana
             DeviceMaintenanceChanged += (s, e) =>
             {
                 // The breaker type is copied from the model whenever a new device maintenance is
-                // assigned.
+                // assigned, and again whenever its CB type changes.
                 BreakerType = DeviceMaintenance.BreakerType;
+            };
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(DeviceMaintenance.CBType))
+                    BreakerType = DeviceMaintenance.BreakerType;
             };
         }
 
