@@ -175,6 +175,9 @@ namespace EkipConnect.Tools.Tests
             sequence.TestCollection.Add(new Test(new SignalCollection { new Signal { Name = "I1", RelativeAmplitude = 2 } }) { Name = "I" });
             new TestAreaSerializer().SerializeTestSequence(sequence, path);
             var viewModel = new TestSequenceViewModel((ITestable)device);
+            // Mono's open dialog starts on the desktop and stops on a message box where that folder
+            // does not exist (a new machine's root has none).
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             // Types the file's name into the open dialog and opens it.
             var opener = new System.Windows.Forms.Timer { Interval = 300 };
             opener.Tick += (s, e) =>
