@@ -88,6 +88,60 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Dashboard_DeviceSelectedAgainAfterAnotherFollowsItsRegisters()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var otherSlave = new TestModbusSlave())
+            using (var form = new Form())
+            {
+                var device = ekipTouch(slave);
+                var other = ekipTouch(otherSlave);
+                var il1 = device.MeasureCollection[nameof(device.MeasureCollection.IL1)];
+                Session.Devices.Add(device);
+                Session.Devices.Add(other);
+                // The dashboard as the main area shows it for the selected device.
+                DashboardView show()
+                {
+                    var view = (DashboardView)DashboardViewFactory.CreateView(Session.Devices.SelectedDevice);
+                    view.ViewModel = DashboardViewModelFactory.CreateViewModel(Session.Devices.SelectedDevice);
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    view.ViewModel.ConfigurePoll();
+                    Session.Devices.SelectedDevice.StartPoll();
+                    return view;
+                }
+                try
+                {
+                    Session.Devices.SelectedDevice = device;
+                    var first = show();
+                    setFloat(slave, 8438, 33f);
+                    Assert.True(waitFor(() => il1.Value == 33), "IL1 = " + il1.Value);
+                    // Another device is selected: the first one's page goes with its view model.
+                    Session.Devices.SelectedDevice = other;
+                    first.ViewModel.Dispose();
+                    first.Dispose();
+                    setFloat(slave, 8438, 50f);
+                    Thread.Sleep(2500);
+                    Assert.Equal(33, il1.Value);
+                    Session.Devices.SelectedDevice = device;
+                    show();
+                    Assert.True(waitFor(() => il1.Value == 50), "IL1 = " + il1.Value);
+                    setFloat(slave, 8438, 66f);
+                    Assert.True(waitFor(() => il1.Value == 66), "IL1 = " + il1.Value);
+                }
+                finally
+                {
+                    device.StopPoll();
+                    other.StopPoll();
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(device);
+                    Session.Devices.Remove(other);
+                }
+            }
+        }
+
+        [Fact]
         public void EHubConnectivity_DeviceTabKeepsItsGroupsSpacingItsSwitchAndItsEmptyAddresses()
         {
             using (var slave = new TestModbusSlave())

@@ -20,7 +20,11 @@ namespace EkipConnect.Models
                 if (_selectedDevice == value)
                     return;
                 if (_selectedDevice != null)
+                {
                     _selectedDevice.PropertyChanged -= selectedDevice_PropertyChanged;
+                    // Its poll was configured by the pages that go with the selection.
+                    _selectedDevice.StopPoll();
+                }
                 _selectedDevice = value;
                 if (_selectedDevice != null)
                     _selectedDevice.PropertyChanged += selectedDevice_PropertyChanged;

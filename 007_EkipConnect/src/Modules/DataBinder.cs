@@ -324,7 +324,9 @@ namespace EkipConnect.Modules
                             retry();
                         return;
                     }
-                    if (e.PropertyName != modelPropertyName || !binding.IsBinding)
+                    // A control disposed with its page is no longer followed: the model (a device's
+                    // measure) goes on changing on the poll thread after the page was removed.
+                    if (e.PropertyName != modelPropertyName || !binding.IsBinding || (binding.Control as Control)?.IsDisposed == true)
                         return;
                     // A model changed on a worker thread (a scan's progress) updates its control on the
                     // control's own thread.
