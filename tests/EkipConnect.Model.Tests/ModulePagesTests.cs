@@ -52,6 +52,40 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Measures_PanelsFollowA3TModuleSetPresentOrAbsentWhileConnected()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1000, 700) })
+            {
+                var device = ekipTouch(slave);
+                // 3T-2 present, 3T-1 absent when the page opens.
+                slave.Holding[9488] = 1;
+                var monitoring = new MonitoringViewModelEmax2(device);
+                var view = new MeasureView { ViewModel = Assert.IsType<MeasuresViewModelEmax2>(monitoring.Children["Measures"]), Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                Assert.Contains(view.GetAllControls(), x => x is Modules._3T._3T2View);
+                monitoring.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    slave.Holding[9487] = 1;
+                    slave.Holding[9488] = 0;
+                    Assert.True(DevicePagesTests.waitFor(() =>
+                    {
+                        Application.DoEvents();
+                        var controls = view.GetAllControls().ToList();
+                        return controls.Any(x => x is Modules._3T._3T1View) && !controls.Any(x => x is Modules._3T._3T2View);
+                    }), "the 3T-2 panel is not replaced by the 3T-1 panel");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Communication_ModbusTcpPageBuildsWithItsTransparentValues()
         {
             using (var slave = new TestModbusSlave())

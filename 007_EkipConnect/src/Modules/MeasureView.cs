@@ -33,6 +33,10 @@ namespace EkipConnect.Modules
                 {
                     _viewModel = value;
                     onSetViewModel();
+                    // The panels are rebuilt when the children change (a 3T module set present or
+                    // absent), as the dashboard and its measures widget do.
+                    if (_viewModel != null)
+                        _viewModel.ChildrenCollectionChanged += (s, e) => this.InvokeOnUiThreadIfRequired(onSetViewModel);
                 }
             }
         }

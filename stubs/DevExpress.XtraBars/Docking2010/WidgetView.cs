@@ -188,6 +188,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
                     EnsureControl(document);
                     frame = new WidgetFrame(this, document);
                     _frames[document] = frame;
+                    // Before it is shown: Mono recreates a shown panel's window when its border
+                    // changes and leaves the old child windows on screen, unpainted.
+                    frame.BorderStyle = DocumentProperties.ShowBorders ? BorderStyle.FixedSingle : BorderStyle.None;
                     Host.Controls.Add(frame);
                 }
                 frame.BorderStyle = DocumentProperties.ShowBorders ? BorderStyle.FixedSingle : BorderStyle.None;
