@@ -317,6 +317,52 @@ namespace EkipConnect.Tests
                 }
             }
         }
+        [Theory]
+        [InlineData(132, "EkipTouch.xml", 13218)]
+        [InlineData(139, "XT24.xml", 13265)]
+        public void Trips_ShowTheirCurrents(int type, string descriptor, int first)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = breaker(slave, type, descriptor);
+                // Two trips, 34 registers each: the number, then IL1-IL3 as floats from +4, 8 apart.
+                slave.Holding[first] = 1;
+                slave.Holding[first + 34] = 2;
+                setFloat(slave, first + 4, 95.5f);
+                setFloat(slave, first + 12, 90);
+                setFloat(slave, first + 20, 85);
+                setFloat(slave, first + 38, 250);
+                var trips = new TripsViewModel(device);
+                trips.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => trips.Trips.Count == 2 && trips.Trips[1].IL1 == "250 A"), string.Join("; ", trips.Trips.Select(x => x.IL1)));
+                    Assert.Equal(new[] { "95.5 A", "90 A", "85 A" }, new[] { trips.Trips[0].IL1, trips.Trips[0].IL2, trips.Trips[0].IL3 });
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void TripsView_TimeColumnShowsTheWholeTime()
+        {
+            // As wide as the page in a 1600x1000 window.
+            var view = new TripsView { Dock = DockStyle.Fill };
+            new Form { ClientSize = new System.Drawing.Size(1080, 500), Controls = { view } }.Show();
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)view.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            int width = 0;
+            waitFor(() => { Application.DoEvents(); return (width = Enumerable.Range(0, view.Width).Count(x => grid.CalcHitInfo(x, 5).Column?.FieldName == "TripTime")) > 0; });
+            using (var graphics = view.CreateGraphics())
+            {
+                float text = graphics.MeasureString("14 December 2026 14:11:00", grid.Appearance.Row.Font).Width;
+                Assert.True(text + 8 < width, text + " px in " + width);
+            }
+        }
+
         [Fact]
         public void Dashboard_CountersFollowTheDeviceRegisters()
         {

@@ -45,7 +45,8 @@ namespace EkipConnect.Modules
             gridView = new GridView();
             gridView.Columns.AddVisible("Index", "#");
             gridView.Columns.AddVisible("TripType", "Trip");
-            gridView.Columns.AddVisible("TripTime", "Time");
+            // The time ("14 December 2026 14:11:00") takes twice a column's share of the width.
+            gridView.Columns.AddVisible("TripTime", "Time").Width = 150;
             gridView.Columns.AddVisible("IL1", "IL1");
             gridView.Columns.AddVisible("IL2", "IL2");
             gridView.Columns.AddVisible("IL3", "IL3");
