@@ -134,6 +134,26 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling4K_StatusRowsGiveTheFourInputsAndOutputsEqualWidths()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var view = new xKView { ViewModel = Assert.IsAssignableFrom<xKViewModel>(ModulesViewModelFactory.Create(device).Children["4K"]), Dock = DockStyle.Fill };
+                new Form { ClientSize = new System.Drawing.Size(1080, 700), Controls = { view } }.Show();
+                Application.DoEvents();
+                // Two states each: I1 Off, I1 On ... O4 Open, O4 Closed (I3 and I4 as the device's registers say).
+                var states = view.GetAllControls().OfType<DevExpress.XtraEditors.LabelControl>().Where(x => System.Text.RegularExpressions.Regex.IsMatch(x.Text, "^[IO][1-4] ")).ToList();
+                Assert.Contains(states, x => x.Text == "I2 On");
+                Assert.Contains(states, x => x.Text == "O4 Closed");
+                var bounds = states.Select(x => x.RectangleToScreen(x.ClientRectangle)).ToList();
+                Assert.True(states.Max(x => x.Width) - states.Min(x => x.Width) <= 1 && !bounds.Any(a => bounds.Any(b => a != b && a.IntersectsWith(b))), string.Join(", ", states.Select((x, i) => x.Text + " " + bounds[i])));
+                Assert.All(states.Where(x => x.Text[0] == 'I'), x => Assert.True(TextRenderer.MeasureText(x.Text, x.Font).Width <= x.Width, x.Text + " " + x.Width));
+            }
+        }
+
+        [Fact]
         public void Modules_SynchrocheckTileShowsForAUnitWithTheModule()
         {
             using (var slave = new TestModbusSlave())

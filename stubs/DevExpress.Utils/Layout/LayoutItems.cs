@@ -125,7 +125,16 @@ namespace DevExpress.XtraLayout
 
 		public Point Location { get { return location; } set { location = value; Placed = true; Relayout(); } }
 		public Size Size { get { return size; } set { size = value; Placed = true; Relayout(); } }
-		public int Width { get { return size.Width; } set { Size = new Size(value, size.Height); } }
+		public int Width { get { return size.Width; } set { ResizeInRow(value - size.Width); Size = new Size(value, size.Height); } }
+		/// <summary>As the layout widens an item in a row: the items to its right move by the change, the last of them gives it.</summary>
+		void ResizeInRow(int delta)
+		{
+			var right = Parent?.Items.Where(i => i != this && i.location.X >= location.X + size.Width && i.location.Y < location.Y + size.Height && location.Y < i.location.Y + i.size.Height).ToList();
+			if (delta <= 0 || right == null || right.Count == 0) return;
+			foreach (var i in right) i.location.X += delta;
+			var last = right.OrderBy(i => i.location.X).Last();
+			last.size.Width = Math.Max(0, last.size.Width - delta);
+		}
 		public int Height { get { return size.Height; } set { Size = new Size(size.Width, value); } }
 		public int X { get { return location.X; } set { Location = new Point(value, location.Y); } }
 		public int Y { get { return location.Y; } set { Location = new Point(location.X, value); } }
