@@ -17,6 +17,8 @@ namespace EkipConnect.Modules.EHub
         private readonly DataGridView _digitalGrid = createGrid();
         private readonly FlowLayoutPanel _editorPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
         private IOViewModel _viewModel;
+        // The input whose edit ended last: OK saves it even when a click on another row ended the edit.
+        private object _edited;
 
         public IOView()
         {
@@ -85,6 +87,8 @@ namespace EkipConnect.Modules.EHub
             _tabs.SelectedIndexChanged += (s, e) => _viewModel.InputTypeSelectedIndex = _tabs.SelectedIndex;
             _analogGrid.CellClick += (s, e) => _viewModel.AnalogInputSelectedIndex = e.RowIndex;
             _digitalGrid.CellClick += (s, e) => _viewModel.DigitalInputSelectedIndex = e.RowIndex;
+            _analogGrid.CellEndEdit += (s, e) => _edited = _analogGrid.Rows[e.RowIndex].DataBoundItem;
+            _digitalGrid.CellEndEdit += (s, e) => _edited = _digitalGrid.Rows[e.RowIndex].DataBoundItem;
             // Set by hand: a binding does not update a control that is hidden (no handle yet).
             _editorPanel.Visible = _viewModel.EditorVisible;
             _viewModel.PropertyChanged += (s, e) =>
@@ -105,18 +109,19 @@ namespace EkipConnect.Modules.EHub
         /// </summary>
         private void onEditorCommand(bool save)
         {
-            if (_tabs.SelectedTab == _analogPage && _analogGrid.CurrentRow?.DataBoundItem is AnalogInput analogInput)
+            _analogGrid.EndEdit();
+            _digitalGrid.EndEdit();
+            if (_tabs.SelectedTab == _analogPage && (_edited ?? _analogGrid.CurrentRow?.DataBoundItem) is AnalogInput analogInput)
             {
-                _analogGrid.EndEdit();
                 if (save) _viewModel.SaveAnalogInput(analogInput);
                 else _viewModel.DiscardAnalogInput(analogInput);
             }
-            else if (_tabs.SelectedTab == _digitalPage && _digitalGrid.CurrentRow?.DataBoundItem is Models.Gateway.Signalling.DigitalInput digitalInput)
+            else if (_tabs.SelectedTab == _digitalPage && (_edited ?? _digitalGrid.CurrentRow?.DataBoundItem) is Models.Gateway.Signalling.DigitalInput digitalInput)
             {
-                _digitalGrid.EndEdit();
                 if (save) _viewModel.SaveDigitalInput(digitalInput);
                 else _viewModel.DiscardDigitalInput(digitalInput);
             }
+            _edited = null;
         }
     }
 }
