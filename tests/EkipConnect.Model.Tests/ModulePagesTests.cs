@@ -186,6 +186,42 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EHubIO_EditEndedByAClickOnAnotherRowIsSavedByOK()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                slave.Holding[8248] = 1;
+                slave.Holding[8672] = 7;
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsType<IOViewModel>(ModulesViewModelFactory.Create(hub).Children["EHub2IO"]);
+                var view = new IOView { ViewModel = viewModel };
+                new Form { ClientSize = new System.Drawing.Size(1080, 600), Controls = { view } }.Show();
+                viewModel.ConfigurePoll();
+                hub.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => viewModel.AnalogInputCollection[1].UpperBound == 7), "input 2 not read");
+                    var grid = view.GetAllControls().OfType<DataGridView>().First(x => x.Visible);
+                    // The user edits the second input's upper bound, then clicks the third row and OK.
+                    grid.CurrentCell = grid.Rows[1].Cells["UpperBound"];
+                    // As the click on the row does: the OK and Cancel buttons show.
+                    viewModel.AnalogInputSelectedIndex = 1;
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "50";
+                    grid.NotifyCurrentCellDirty(true);
+                    grid.CurrentCell = grid.Rows[2].Cells["UpperBound"];
+                    view.GetAllControls().OfType<Button>().Single(x => x.Text == Resources.Localization.SharedLocals.OK).PerformClick();
+                    Assert.Equal(50, slave.Holding[8672]);
+                }
+                finally
+                {
+                    hub.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void LoRa_SerialNumberFollowsTheDeviceWhilePolled()
         {
             using (var slave = new TestModbusSlave())
