@@ -66,6 +66,40 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// F12 toggles the developer tools after a dialog closed: the key goes to the focused
+		/// control, which must be in the window, not on the closed dialog's button.
+		/// </summary>
+		[Fact]
+		public void F12TogglesTheDeveloperToolsAfterADialogClosed()
+		{
+			onMainForm(form =>
+			{
+				descendants(descendants(form).OfType<ScanView>().Single()).First(x => x.CanFocus && x is DevExpress.XtraEditors.SimpleButton).Focus();
+				bool visible = form.ViewModel.BottomAreaVisible;
+				try
+				{
+					// The user closes a message with its OK button.
+					var ok = new Button { DialogResult = DialogResult.OK };
+					using (var dialog = new Form { Controls = { ok } })
+					{
+						dialog.Shown += (s, e) => dialog.BeginInvoke(new System.Action(() => { ok.Focus(); ok.PerformClick(); }));
+						dialog.ShowDialog(form);
+					}
+					Application.DoEvents();
+					var focused = descendants(form).FirstOrDefault(x => x.Focused);
+					Assert.NotNull(focused);
+					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+					focused.PreProcessMessage(ref key);
+					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
+				}
+				finally
+				{
+					form.ViewModel.BottomAreaVisible = visible;
+				}
+			});
+		}
+
+		/// <summary>
 		/// The heartbeat reads the device info on its own thread; a trip unit type read there
 		/// rebuilds the left bar's menu on the UI thread, where its entries can be shown and clicked.
 		/// </summary>

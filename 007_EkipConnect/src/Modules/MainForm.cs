@@ -80,6 +80,18 @@ namespace EkipConnect.Modules
             _viewModel.CheckForUpdate();
         }
 
+        /// <summary>
+        /// Under Mono a dialog disables this form while it is open and enables it again as it
+        /// closes, and the keyboard focus goes with the dialog, where keys (F12) no longer reach
+        /// this form, so the main area takes it.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (Enabled && !ContainsFocus)
+                mainArea.Focus();
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             _viewModel.Close();
