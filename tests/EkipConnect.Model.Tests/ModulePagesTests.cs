@@ -168,6 +168,26 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling4K_StatusRowsGiveTheFourInputsAndOutputsEqualWidths()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var view = new xKView { ViewModel = Assert.IsAssignableFrom<xKViewModel>(ModulesViewModelFactory.Create(device).Children["4K"]), Dock = DockStyle.Fill };
+                new Form { ClientSize = new System.Drawing.Size(1080, 700), Controls = { view } }.Show();
+                Application.DoEvents();
+                // Two states each: I1 Off, I1 On ... O4 Open, O4 Closed (I3 and I4 as the device's registers say).
+                var states = view.GetAllControls().OfType<DevExpress.XtraEditors.LabelControl>().Where(x => System.Text.RegularExpressions.Regex.IsMatch(x.Text, "^[IO][1-4] ")).ToList();
+                Assert.Contains(states, x => x.Text == "I2 On");
+                Assert.Contains(states, x => x.Text == "O4 Closed");
+                var bounds = states.Select(x => x.RectangleToScreen(x.ClientRectangle)).ToList();
+                Assert.True(states.Max(x => x.Width) - states.Min(x => x.Width) <= 1 && !bounds.Any(a => bounds.Any(b => a != b && a.IntersectsWith(b))), string.Join(", ", states.Select((x, i) => x.Text + " " + bounds[i])));
+                Assert.All(states.Where(x => x.Text[0] == 'I'), x => Assert.True(TextRenderer.MeasureText(x.Text, x.Font).Width <= x.Width, x.Text + " " + x.Width));
+            }
+        }
+
+        [Fact]
         public void Modules_SynchrocheckTileShowsForAUnitWithTheModule()
         {
             using (var slave = new TestModbusSlave())
@@ -195,6 +215,42 @@ namespace EkipConnect.Tests
                 finally
                 {
                     device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void EHubIO_EditEndedByAClickOnAnotherRowIsSavedByOK()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                slave.Holding[8248] = 1;
+                slave.Holding[8672] = 7;
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsType<IOViewModel>(ModulesViewModelFactory.Create(hub).Children["EHub2IO"]);
+                var view = new IOView { ViewModel = viewModel };
+                new Form { ClientSize = new System.Drawing.Size(1080, 600), Controls = { view } }.Show();
+                viewModel.ConfigurePoll();
+                hub.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => viewModel.AnalogInputCollection[1].UpperBound == 7), "input 2 not read");
+                    var grid = view.GetAllControls().OfType<DataGridView>().First(x => x.Visible);
+                    // The user edits the second input's upper bound, then clicks the third row and OK.
+                    grid.CurrentCell = grid.Rows[1].Cells["UpperBound"];
+                    // As the click on the row does: the OK and Cancel buttons show.
+                    viewModel.AnalogInputSelectedIndex = 1;
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "50";
+                    grid.NotifyCurrentCellDirty(true);
+                    grid.CurrentCell = grid.Rows[2].Cells["UpperBound"];
+                    view.GetAllControls().OfType<Button>().Single(x => x.Text == Resources.Localization.SharedLocals.OK).PerformClick();
+                    Assert.Equal(50, slave.Holding[8672]);
+                }
+                finally
+                {
+                    hub.StopPoll();
                 }
             }
         }
