@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Mvvm;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Docking2010.Views.Widget;
 using EkipConnect.Helpers;
@@ -34,9 +35,14 @@ namespace EkipConnect.Modules
                     _viewModel = value;
                     onSetViewModel();
                     // The panels are rebuilt when the children change (a 3T module set present or
-                    // absent), as the dashboard and its measures widget do.
+                    // absent), as the dashboard and its measures widget do, and the device is polled
+                    // again for the new panels' values.
                     if (_viewModel != null)
-                        _viewModel.ChildrenCollectionChanged += (s, e) => this.InvokeOnUiThreadIfRequired(onSetViewModel);
+                        _viewModel.ChildrenCollectionChanged += (s, e) => this.InvokeOnUiThreadIfRequired(() =>
+                        {
+                            onSetViewModel();
+                            Messenger.Default.Send(new PollMessage());
+                        });
                 }
             }
         }
