@@ -11,22 +11,13 @@ namespace EkipConnect.Resources.Tests
 {
     public class ImageResourceTests
     {
-        // ImageHelper (007) does not compile yet: this reads the manifest resource the way it does.
-        static Image GetImageFromResources(string name)
-        {
-            var resource = Assembly.Load("EkipConnect.Resources");
-            var stream = resource.GetManifestResourceStream("EkipConnect.Resources.Images." + name);
-            return stream == null ? null : Image.FromStream(stream);
-        }
-
         [Fact]
-        public void ImageNamedByTheCodeLoads()
+        public void ImageNamedByTheCodeHasTheSizeOfItsName()
         {
-            // ImageHelper.GetColoredRectangle colours this one.
-            var image = GetImageFromResources("Classic.RoundedSquare-32.png");
+            // The M4M 30 Configuration page's Read label shows only this image.
+            var image = EkipConnect.Helpers.ImageHelper.GetImageFromResources("Classic.Read-20.png");
 
-            Assert.NotNull(image);
-            Assert.Equal(new Size(1, 1), image.Size);
+            Assert.Equal(new Size(20, 20), image.Size);
         }
 
         [Fact]
