@@ -42,5 +42,16 @@ namespace EkipConnect.Resources.Tests
             Assert.NotNull(SharedLocals.ResourceManager.GetString("AtsPresentDescription", SharedLocals.Culture));
             Assert.NotNull(SharedLocals.ResourceManager.GetString("Open", SharedLocals.Culture));
         }
+
+        [Fact]
+        public void PredictWizardNamesItsTitleAndTheFieldsItTransfers()
+        {
+            // They read "Title" and "Layout version" (the resources' item names).
+            var wizard = new EkipConnect.Modules.EkipUP.PredictUpWizard();
+            var layout = (DevExpress.XtraLayout.LayoutControl)new EkipConnect.Modules.EkipUP.PageTransfer().Controls.Find("layoutControl1", true).Single();
+
+            Assert.Equal(SharedLocals.EkipUpPredictWizard, wizard.Controls.Find("labelTitle", true).Single().Text);
+            Assert.Contains("Version", layout.Items.Select(x => x.Text));
+        }
     }
 }

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using EkipConnect.Helpers;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.EkipUP
 {
@@ -52,6 +53,7 @@ namespace EkipConnect.Modules.EkipUP
         {
             wizardControl1.Pages.AddRange(new WizardPage[] { _paramsPage, _transferPage });
             wizardControl1.PageIndex = 0;
+            wizardControl1.Title = SharedLocals.EkipUpPredictWizard;
             wizardControl1.CloseClick += (s, e) => ParentForm?.Close();
         }
 
