@@ -97,7 +97,7 @@ namespace WebServices
             RoleManager.Map(app, options, tokens);
             LicenseProvider.Map(app);
             NotificationManager.Map(app, options);
-            Cloud.Map(app, tokens);
+            Cloud.Map(app, options, tokens);
             Plants.Map(app, tokens);
             Library.Map(app, options);
 
