@@ -115,21 +115,6 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
-		/// The publish page's existing plants are listed by their names.
-		/// </summary>
-		[Fact]
-		public void TheExistingPlantsAreListedByName()
-		{
-			var publish = (PublishViewModel)new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 }.Children["Publish"];
-			var plants = (ComboBoxEdit)new PlantInfoControl { ViewModel = publish.PlantInfoViewModel }.GetAllControls().Single(x => x.Name == "cmbExistingPlants");
-
-			publish.PlantInfoViewModel.PlantCollection = new[] { new EkipConnect.Models.Service.Diana.PlantInfo { Id = "P1", Name = "Plant A" } };
-			plants.SelectedIndex = 0;
-
-			Assert.Equal("Plant A", plants.Text);
-		}
-
-		/// <summary>
 		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
 		/// </summary>
 		private static SmartVisionViewModel discoverEHub()

@@ -121,14 +121,6 @@ namespace EkipConnect.Models.Service.Diana
 			}
 		}
 
-		/// <summary>
-		/// The plant as lists show it (the publish page's existing plants): its name.
-		/// </summary>
-		public override string ToString()
-		{
-			return Name;
-		}
-
 		public string Location { get; set; }
 		public string Address { get; set; }
 		public string PostCode { get; set; }
