@@ -183,7 +183,7 @@ namespace EkipConnect.Tests
                 Assert.Contains(states, x => x.Text == "O4 Closed");
                 var bounds = states.Select(x => x.RectangleToScreen(x.ClientRectangle)).ToList();
                 Assert.True(states.Max(x => x.Width) - states.Min(x => x.Width) <= 1 && !bounds.Any(a => bounds.Any(b => a != b && a.IntersectsWith(b))), string.Join(", ", states.Select((x, i) => x.Text + " " + bounds[i])));
-                Assert.All(states.Where(x => x.Text[0] == 'I'), x => Assert.True(TextRenderer.MeasureText(x.Text, x.Font).Width <= x.Width, x.Text + " " + x.Width));
+                Assert.All(states, x => Assert.True(TextRenderer.MeasureText(x.Text, x.Appearance.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width <= x.Width, x.Text + " " + x.Width));
             }
         }
 

@@ -105,6 +105,8 @@ namespace DevExpress.XtraEditors
 		}
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public virtual AppearanceObject Appearance { get; private set; }
+		// The font is Appearance.Font's: setting one sets the other.
+		public override Font Font { get { return base.Font; } set { base.Font = value; if (Appearance != null && Appearance.GetFont() != value) Appearance.Font = value; } }
 
 		protected virtual void ApplyAppearance()
 		{
