@@ -116,6 +116,18 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void DiagramCommandButtonsAndTileViewShowTheirImages()
+        {
+            using (var view = new ipsDiagramView { ViewModel = new ipsDiagramViewModel { InterfaceProtection = newEkipUpProtection() } })
+            {
+                var buttons = new[] { "windowsUIButtonPanel1", "windowsUIButtonPanel2" }.SelectMany(name => ((WindowsUIButtonPanel)typeof(ipsDiagramView).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).Buttons.OfType<WindowsUIButton>()).ToList();
+
+                Assert.Equal(7, buttons.Count);
+                Assert.All(buttons, x => Assert.Equal(new System.Drawing.Size(32, 32), x.Image?.Size));
+            }
+        }
+
+        [Fact]
         public void DiagramScrollsToItsLowerShapes()
         {
             var viewModel = new ipsDiagramViewModel { InterfaceProtection = newEkipUpProtection() };

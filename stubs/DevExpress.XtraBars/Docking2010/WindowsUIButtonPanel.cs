@@ -317,7 +317,9 @@ namespace DevExpress.XtraBars.Docking2010
             var tip = button == null ? null
                 : !string.IsNullOrEmpty(button.ToolTip) ? button.ToolTip
                 : !button.UseCaption ? button.Caption : null;
-            _toolTip.SetToolTip(this, tip);
+            // Shown at once under the hovered button: a tip set while the pointer is already on the panel never showed.
+            _toolTip.Hide(this);
+            if (!string.IsNullOrEmpty(tip)) _toolTip.Show(tip, this, _bounds[hovered].Left, _bounds[hovered].Bottom + 2);
             Invalidate();
         }
 
@@ -325,12 +327,14 @@ namespace DevExpress.XtraBars.Docking2010
         {
             base.OnMouseLeave(e);
             _hovered = _pressed = null;
+            _toolTip.Hide(this);
             Invalidate();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            _toolTip.Hide(this);
             if (e.Button == MouseButtons.Left) _pressed = buttonAt(e.Location);
             Invalidate();
         }
