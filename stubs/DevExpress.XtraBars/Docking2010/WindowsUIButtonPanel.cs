@@ -319,7 +319,9 @@ namespace DevExpress.XtraBars.Docking2010
                 : !button.UseCaption ? button.Caption : null;
             // Shown at once under the hovered button: a tip set while the pointer is already on the panel never showed.
             _toolTip.Hide(this);
-            if (!string.IsNullOrEmpty(tip)) _toolTip.Show(tip, this, _bounds[hovered].Left, _bounds[hovered].Bottom + 2);
+            // Mono's Show takes only a panel on a form (one on a drop-down keeps the tip of SetToolTip).
+            if (string.IsNullOrEmpty(tip) || !(TopLevelControl is Form)) _toolTip.SetToolTip(this, tip);
+            else _toolTip.Show(tip, this, _bounds[hovered].Left, _bounds[hovered].Bottom + 2);
             Invalidate();
         }
 
