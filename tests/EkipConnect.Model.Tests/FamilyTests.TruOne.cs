@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.TruOne;
 using EkipConnect.Services.Communication;
@@ -75,6 +77,22 @@ namespace EkipConnect.Tests
                 device.ReservedConfiguration.NominalCurrent = 0;
                 Assert.True(device.ReservedConfiguration.ReadProperties());
                 Assert.Equal(630, new EkipConnect.Modules.TruOne.SwitchDataViewModel(device).NominalCurrent);
+            }
+        }
+
+        [Fact]
+        public void SwitchData_KeyLabelsShowTheirWholeTextBesideTheirImage()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = Assert.IsType<TruOneLcd>(DevicePagesTests.device(slave, 171, "TruOneLcd.xml"));
+                var view = new EkipConnect.Modules.TruOne.SwitchDataView { ViewModel = new EkipConnect.Modules.TruOne.SwitchDataViewModel(device) };
+                new System.Windows.Forms.Form { ClientSize = view.Size, Controls = { view } }.Show();
+                System.Windows.Forms.Application.DoEvents();
+
+                var keys = view.GetAllControls().OfType<DevExpress.XtraEditors.LabelControl>().Where(x => x.ImageAlignToText == DevExpress.XtraEditors.ImageAlignToText.LeftCenter).ToList();
+                Assert.Equal(11, keys.Count);
+                Assert.All(keys, x => Assert.True(x.GetPreferredSize(System.Drawing.Size.Empty).Width <= x.Width, x.Text + " " + x.Width));
             }
         }
     }
