@@ -676,8 +676,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
                 if (!string.IsNullOrEmpty(element.Text))
                 {
                     var font = element.Appearance.Normal.Options.UseFont ? element.Appearance.Normal.Font : Font;
+                    // A text wider than the tile wraps, its lines growing upwards from the bottom.
+                    var height = Math.Max(22, g.MeasureString(element.Text, font, Width - 12).Height);
                     using (var b = new SolidBrush(fore))
-                        g.DrawString(element.Text, font, b, new RectangleF(6, Height - 24, Width - 12, 22));
+                        g.DrawString(element.Text, font, b, new RectangleF(6, Height - 2 - height, Width - 12, height));
                 }
             }
         }
