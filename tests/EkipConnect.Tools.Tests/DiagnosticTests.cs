@@ -84,9 +84,47 @@ namespace EkipConnect.Tools.Tests
             var touch = new ModbusSlave { TypeCode = 132, SlaveAddress = 3, SerialNumber = "SN0003" };
             RegisterMap.Load(touch, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml"));
             var gateway = new Gateway("127.0.0.1:" + new TcpServer(touch).Start(IPAddress.Loopback, 0));
+            await firmwareCheckBehindHub(gateway, async viewModel =>
+            {
+                var behind = viewModel.PreconditionTiles.Where(x => x.Group != viewModel.PreconditionTiles[0].Group).ToList();
+                Assert.Equal(2, behind.Count);
+                foreach (var tile in viewModel.PreconditionTiles.Where(x => x.Name == behind[1].Name))
+                {
+                    await tile.Verify();
+                    Assert.True(tile.Verified, tile.Group);
+                }
+            });
+        }
+
+        [Fact]
+        public async Task FirmwareCheckOfAStoppedDeviceBehindTheHubEndsAtOnce()
+        {
+            // The hub's gateway points at a port where nothing answers any more.
+            var stopped = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            stopped.Start();
+            var gateway = new Gateway("127.0.0.1:" + ((IPEndPoint)stopped.LocalEndpoint).Port);
+            stopped.Stop();
+            await firmwareCheckBehindHub(gateway, async viewModel =>
+            {
+                var modbus = viewModel.PreconditionTiles.Last(x => x.Group != viewModel.PreconditionTiles[0].Group);
+                var verify = Task.Run(() => modbus.Verify());
+                Assert.Same(verify, await Task.WhenAny(verify, Task.Delay(5000)));
+                Assert.False(modbus.Verified);
+            });
+        }
+
+        /// <summary>
+        /// An E-Hub 2.0 on its default address with an Ekip Touch at address 3 behind its gateway,
+        /// the hub selected and the diagnostic's options scanning both addresses: the firmware
+        /// diagnostic is initialized and checked. The Touch waits 15 s for an answer, longer than a
+        /// check may take.
+        /// </summary>
+        private static async Task firmwareCheckBehindHub(Gateway gateway, Func<FirmwareDiagnosticViewModel, Task> check)
+        {
             var host = "127.0.0.1:" + new TcpServer(new ModbusSlave { TypeCode = 73 }) { Gateway = gateway }.Start(IPAddress.Loopback, 0);
             var hub = device(73, "EkipEHub2.xml", host, 247);
             var ekipTouch = device(132, "EkipTouch.xml", host, 3);
+            ((ModbusTcpProtocol)ekipTouch.ModbusMap.Protocol).Timeout = 15000;
             Session.Devices.Add(hub);
             Session.Devices.Add(ekipTouch);
             Session.Devices.SelectedDevice = hub;
@@ -98,51 +136,7 @@ namespace EkipConnect.Tools.Tests
             {
                 var viewModel = new FirmwareDiagnosticViewModel();
                 await viewModel.Initialize(false);
-
-                var behind = viewModel.PreconditionTiles.Where(x => x.Group != viewModel.PreconditionTiles[0].Group).ToList();
-                Assert.Equal(2, behind.Count);
-                foreach (var tile in viewModel.PreconditionTiles.Where(x => x.Name == behind[1].Name))
-                {
-                    await tile.Verify();
-                    Assert.True(tile.Verified, tile.Group);
-                }
-            }
-            finally
-            {
-                Session.Devices.SelectedDevice = null;
-                Session.Devices.Remove(hub);
-                Session.Devices.Remove(ekipTouch);
-                settings["ScanTcpSlaveAddressCollection"] = addresses;
-            }
-        }
-
-        [Fact]
-        public async Task FirmwareCheckOfAStoppedDeviceBehindTheHubEndsAtOnce()
-        {
-            // The hub's gateway points at a port where nothing answers any more.
-            var stopped = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            stopped.Start();
-            var gateway = new Gateway("127.0.0.1:" + ((IPEndPoint)stopped.LocalEndpoint).Port);
-            stopped.Stop();
-            var host = "127.0.0.1:" + new TcpServer(new ModbusSlave { TypeCode = 73 }) { Gateway = gateway }.Start(IPAddress.Loopback, 0);
-            var hub = device(73, "EkipEHub2.xml", host, 247);
-            var ekipTouch = device(132, "EkipTouch.xml", host, 3);
-            ((ModbusTcpProtocol)ekipTouch.ModbusMap.Protocol).Timeout = 15000;
-            Session.Devices.Add(hub);
-            Session.Devices.Add(ekipTouch);
-            Session.Devices.SelectedDevice = hub;
-            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Device).Assembly.GetType("EkipConnect.Properties.Settings").GetProperty("Default").GetValue(null);
-            var addresses = settings["ScanTcpSlaveAddressCollection"];
-            settings["ScanTcpSlaveAddressCollection"] = "247,3";
-            try
-            {
-                var viewModel = new FirmwareDiagnosticViewModel();
-                await viewModel.Initialize(false);
-
-                var modbus = viewModel.PreconditionTiles.Last(x => x.Group != viewModel.PreconditionTiles[0].Group);
-                var verify = Task.Run(() => modbus.Verify());
-                Assert.Same(verify, await Task.WhenAny(verify, Task.Delay(5000)));
-                Assert.False(modbus.Verified);
+                await check(viewModel);
             }
             finally
             {
