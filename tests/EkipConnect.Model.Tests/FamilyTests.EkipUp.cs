@@ -27,7 +27,7 @@ namespace EkipConnect.Tests
             using (var slave = new TestModbusSlave())
             {
                 var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
-                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.V1, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC };
+                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.Automatic, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC };
                 Assert.Equal(new[] { PredictUpBreaker.E1_2, PredictUpBreaker.E2_2 }, predict.BreakerCollection.ToArray());
                 predict.Breaker = PredictUpBreaker.E2_2;
                 predict.PerformanceLevel = PredictUpPerformanceLevel.S;
@@ -54,7 +54,7 @@ namespace EkipConnect.Tests
             using (var form = new Form())
             {
                 var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
-                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.V1, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC, Breaker = PredictUpBreaker.E1_2, PerformanceLevel = PredictUpPerformanceLevel.N, RatingCurrent = PredictUpRatingCurrent._1000 };
+                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.Automatic, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC, Breaker = PredictUpBreaker.E1_2, PerformanceLevel = PredictUpPerformanceLevel.N, RatingCurrent = PredictUpRatingCurrent._1000 };
                 var wizard = new PredictUpWizard { ViewModel = predict };
                 form.Controls.Add(wizard);
                 form.Show();

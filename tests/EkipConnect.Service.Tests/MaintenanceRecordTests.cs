@@ -170,9 +170,13 @@ namespace EkipConnect.Service.Tests
                 Assert.Equal(new[] { "E1.2-1000", "E2.2-2000", "E2.2-1600" }, cbType.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(x => (string)x.Value));
 
                 cbType.EditValue = "E2.2-2000";
+                ((DevExpress.XtraEditors.ImageComboBoxEdit)control.Controls.Find("comboBoxMode", true).Single()).EditValue = "Automatic";
+                ((DevExpress.XtraEditors.ImageComboBoxEdit)control.Controls.Find("comboBoxPoles", true).Single()).EditValue = "3p";
             }
             Assert.Equal("E2.2-2000", viewModel.DeviceMaintenance.CBType);
             Assert.Equal(BreakerType.E2dot2, viewModel.BreakerInfo.Accessories.BreakerType);
+            // The catalogue's contact resistance for that type, mode and poles.
+            Assert.Equal(18, viewModel.BreakerInfo.PolesResistance.PreviousL1);
         }
 
         private static T find<T>(Control parent) where T : Control

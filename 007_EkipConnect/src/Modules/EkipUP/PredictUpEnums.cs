@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 namespace EkipConnect.Modules.EkipUP
 {
@@ -9,7 +10,7 @@ namespace EkipConnect.Modules.EkipUP
     public enum PredictUpVersion
     {
         None = 0,
-        V1 = 1,
+        Automatic = 1,
     }
 
     public enum PredictUpFamily
@@ -48,11 +49,11 @@ namespace EkipConnect.Modules.EkipUP
     /// </summary>
     public enum PredictUpCbSize
     {
-        [Description("3P")]
+        [Description("3P"), EnumMember(Value = "3p")]
         None = 0,
-        [Description("4P")]
+        [Description("4P"), EnumMember(Value = "4p")]
         _4P = 1,
-        [Description("4P F")]
+        [Description("4P F"), EnumMember(Value = "4p/f")]
         _4PF = 2,
     }
 
