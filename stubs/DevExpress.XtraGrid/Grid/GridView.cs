@@ -21,7 +21,7 @@ namespace DevExpress.XtraGrid.Drawing
 	{
 		public GridColumnInfoArgs(GridColumn column, Rectangle bounds)
 		{
-			Column = column; Bounds = bounds; CaptionRect = Rectangle.Inflate(bounds, -4, 0); Caption = column.GetCaption();
+			Column = column; Bounds = bounds; CaptionRect = Rectangle.Inflate(bounds, -4, 0); Caption = column.OptionsColumn.ShowCaption ? column.GetCaption() : string.Empty;
 		}
 		public GridColumn Column { get; private set; }
 		public Rectangle Bounds { get; set; }
