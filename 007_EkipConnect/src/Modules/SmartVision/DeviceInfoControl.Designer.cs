@@ -335,7 +335,9 @@ namespace EkipConnect.Modules.SmartVision {
             resources.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
             this.layoutControlItem1.Control = this.labelClose;
             this.layoutControlItem1.Location = new System.Drawing.Point(442, 0);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(20, 31);
             this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem1.Size = new System.Drawing.Size(20, 31);
             this.layoutControlItem1.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem1.TextVisible = false;

@@ -525,7 +525,9 @@ namespace EkipConnect.Modules.SmartVision
             resources.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
             this.layoutControlItem4.Control = this.labelClose;
             this.layoutControlItem4.Location = new System.Drawing.Point(769, 0);
+            this.layoutControlItem4.MinSize = new System.Drawing.Size(20, 31);
             this.layoutControlItem4.Name = "layoutControlItem4";
+            this.layoutControlItem4.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem4.Size = new System.Drawing.Size(20, 31);
             this.layoutControlItem4.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem4.TextVisible = false;
