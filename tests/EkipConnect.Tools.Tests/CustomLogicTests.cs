@@ -31,7 +31,12 @@ namespace EkipConnect.Tools.Tests
             DeviceInfoRepository.LoadDeviceInfos();
         }
 
-        public void Dispose() => File.Delete(_path);
+        public void Dispose()
+        {
+            File.Delete(_path);
+            // Tests of other classes read the descriptors again without it.
+            typeof(DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        }
     }
 
     public class CustomLogicTests : IClassFixture<CustomLogicDescriptor>, IDisposable

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors.ButtonPanel;
 using EkipConnect.Models;
 using EkipConnect.Models.InterfaceProtection;
+using EkipConnect.Modules;
 using EkipConnect.Modules.Controls;
 using EkipConnect.Modules.Tools.InterfaceProtection;
 using EkipConnect.Resources.Localization;
@@ -152,5 +154,29 @@ namespace EkipConnect.Tools.Tests
                 Assert.Equal($"{ipsConst.Time59S1:F2} s", editor.Controls.Find("labelControl2", true).Single().Text);
             }
         }
+
+        [Fact]
+        public void ToolsTileOpensTheInterfaceProtectionToolAlone()
+        {
+            // Passing through the page group's first page (load shedding) selected that tool, whose
+            // availability check then showed its banner over this one's page.
+            var viewModel = new ToolCollectionViewModel();
+            var selected = new List<string>();
+            viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == "SelectedId") selected.Add(viewModel.SelectedId); };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ToolCollectionView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                var tile = all(view).First(x => x.Text == SharedLocals.InterfaceProtectionSystem);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty });
+
+                Assert.Equal(new[] { "InterfaceProtection" }, selected);
+            }
+        }
+
+        private static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
     }
 }

@@ -221,11 +221,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 
         internal void OnTileClick(BaseTile tile)
         {
+            var document = (tile as Tile)?.Document;
+            // The tile's page is the one its page group turns to, so a handler that activates the
+            // group and then the document opens that page without passing through another.
+            foreach (var group in ContentContainers.OfType<PageGroup>().Where(x => x.Contains(document))) group.Select(document);
             var e = new TileClickEventArgs(tile);
             TileClick?.Invoke(this, e);
             if (e.Handled) return;
             var target = tile.ActivationTarget;
-            var document = (tile as Tile)?.Document;
             if (target != null)
             {
                 var c = target as BaseContentContainer;
