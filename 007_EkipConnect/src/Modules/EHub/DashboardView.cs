@@ -30,7 +30,7 @@ namespace EkipConnect.Modules.EHub
             gridClients = new GridControl { Dock = DockStyle.Fill, Name = "gridClients" };
             var view = new GridView();
             gridClients.MainView = view;
-            view.Columns.Add(new GridColumn { FieldName = nameof(ConnectedClient.IpAddress), Caption = nameof(ConnectedClient.IpAddress), Visible = true });
+            view.Columns.Add(new GridColumn { FieldName = nameof(ConnectedClient.IpAddress), Caption = SharedLocals.IPAddress, Visible = true });
             view.OptionsBehavior.Editable = false;
             view.OptionsView.ShowGroupPanel = false;
             view.OptionsView.ShowIndicator = false;
