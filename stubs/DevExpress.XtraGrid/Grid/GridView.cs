@@ -350,13 +350,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 				// An image value, or the image of an image combo box item, is drawn at the left of the cell, fitted to its height.
 				var textCell = Rectangle.Inflate(cell, -4, 0);
 				var img = value as Image ?? (item is RepositoryItemImageComboBox ic ? ImageCollection.GetImageListImage(ic.SmallImages, ic.Items.GetItem(value)?.ImageIndex ?? -1) : null);
+				// A combo box whose GlyphAlignment is Center shows its item's image alone, centered in the cell, without the text.
+				bool glyphOnly = item is RepositoryItemImageComboBox gc && gc.GlyphAlignment == HorzAlignment.Center;
 				if (img != null)
 				{
 					int h = Math.Min(img.Height, cell.Height - 4), w = img.Height == 0 ? 0 : img.Width * h / img.Height;
-					g.DrawImage(img, textCell.X, cell.Y + (cell.Height - h) / 2, w, h);
+					g.DrawImage(img, glyphOnly ? cell.X + (cell.Width - w) / 2 : textCell.X, cell.Y + (cell.Height - h) / 2, w, h);
 					if (value is Image) continue;
 					textCell.X += w + 4; textCell.Width -= w + 4;
 				}
+				if (glyphOnly) continue;
 				using (var fb = new SolidBrush(ForeColor(appearance, SystemColors.WindowText)))
 				using (var sf = appearance.GetStringFormat())
 					g.DrawString(args.DisplayText ?? "", appearance.Font, fb, textCell, sf);
