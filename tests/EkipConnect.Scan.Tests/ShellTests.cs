@@ -134,6 +134,48 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// A found device's row on the Scan page reads whole: the page's list draws as much of it as
+		/// a list wide enough for any text does (the status column shows its LED, not its name).
+		/// </summary>
+		[Fact]
+		public void FoundDeviceRowReadsWholeOnTheScanPage()
+		{
+			onMainForm(form =>
+			{
+				var device = DeviceFactory.Build(132);
+				device.ModbusMap.Protocol = new ModbusTcpProtocol { HostName = "127.0.0.1", SlaveAddress = 247 };
+				device.CommunicationEndPoint = CommunicationEndPoint.ModbusTcpModule;
+				Session.Devices.Add(device);
+				try
+				{
+					var grid = descendants(descendants(form).OfType<ScanView>().Single()).OfType<DeviceCollectionGrid>().Single();
+					using (var wide = new DeviceCollectionGrid { Size = new System.Drawing.Size(2000, grid.Height), DeviceCollection = Session.Devices, BackColor = grid.BackColor, ForeColor = grid.ForeColor, SelectionCellColor = grid.SelectionCellColor })
+					{
+						Assert.Equal(inked(wide.Controls[0]), inked(grid.Controls[0]));
+						wide.DeviceCollection = null;
+					}
+				}
+				finally
+				{
+					Session.Devices.Remove(device);
+				}
+			});
+		}
+
+		private static int inked(Control control)
+		{
+			using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+			{
+				control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+				int count = 0;
+				for (int x = 0; x < bitmap.Width; x++)
+					for (int y = 0; y < bitmap.Height; y++)
+						if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f) count++;
+				return count;
+			}
+		}
+
+		/// <summary>
 		/// Runs body on the main window's UI thread. The window is made once, as Program.Main makes it,
 		/// and runs on its own STA thread: its parts stay subscribed to the program's settings, so a
 		/// process holds one.
