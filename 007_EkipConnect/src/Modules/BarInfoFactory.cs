@@ -34,7 +34,7 @@ namespace EkipConnect.Modules
         }
         private static string[] ekipUpBarInfos(EkipUp ekipUp)
         {
-            return new string[] { "Ekip UP", ekipUp.TripUnitType };
+            return new string[] { ekipUp.FamilyName, ekipUp.TripUnitType };
         }
 
         private static string[] breakerBarInfos(Breaker breaker)

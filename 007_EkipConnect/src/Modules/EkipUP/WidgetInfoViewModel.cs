@@ -27,7 +27,7 @@ namespace EkipConnect.Modules.EkipUP
             _rightCaption = _ekipUp.TripUnitType;
 
             _leftInfos.Add(new Info("TagName"));
-            _leftInfos.Add(new Info("EkipUp") { Value = "Ekip UP" });
+            _leftInfos.Add(new Info("EkipUp") { Value = _ekipUp.FamilyName });
             _leftInfos.Add(new Info("PoleNumber"));
 
             _rightInfos.Add(new Info("NominalCurrent"));
