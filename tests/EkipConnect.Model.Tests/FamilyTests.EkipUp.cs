@@ -8,6 +8,8 @@ using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules.EkipUP;
 using EkipConnect.Modules.Titan;
+using EkipConnect.Modules.Tools.InterfaceProtection;
+using EkipConnect.Resources.Localization;
 using Xunit;
 
 namespace EkipConnect.Tests
@@ -68,6 +70,34 @@ namespace EkipConnect.Tests
                 Assert.True(finish.Visible);
                 finish.PerformClick();
                 Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void EkipUp_InterfaceProtectionNamesTheUnitsTripUnitVersionAmongWhatItLacks()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                DevicePagesTests.setText(slave, 8275, "Ekip Protect+");
+                DevicePagesTests.setText(slave, 8243, "2.21");
+                DevicePagesTests.setText(slave, 8235, "0");
+                DevicePagesTests.setText(slave, 8219, "2.24");
+                DevicePagesTests.setText(slave, 8211, "10");
+                var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
+                Session.Devices.Add(up);
+                Session.Devices.SelectedDevice = up;
+                new ipsChildViewModel().ConfigurePoll();
+                up.StartPoll();
+                try
+                {
+                    var expected = string.Format(SharedLocals.PreconditionTripUnitVersionBrief, "2.21", "0", "2.24.0");
+                    Assert.True(DevicePagesTests.waitFor(() => up.InterfaceProtection.InvalidReason?.Contains(expected) == true), up.InterfaceProtection.InvalidReason);
+                }
+                finally
+                {
+                    up.StopPoll();
+                    Session.Devices.Remove(up);
+                }
             }
         }
 
