@@ -134,6 +134,27 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// The left bar names an Ekip UP+ as such (EkipUpPlus derives from EkipUp).
+		/// </summary>
+		[Fact]
+		public void LeftBarNamesAnEkipUpPlusByItsFamily()
+		{
+			onMainForm(form =>
+			{
+				var bar = form.ViewModel.BlackBar;
+				bar.Device = DeviceFactory.Create(168, new ModbusTcpProtocol { HostName = "127.0.0.1:1" });
+				try
+				{
+					Assert.Equal("Ekip UP+", bar.DeviceInfo1);
+				}
+				finally
+				{
+					bar.Device = null;
+				}
+			});
+		}
+
+		/// <summary>
 		/// Runs body on the main window's UI thread. The window is made once, as Program.Main makes it,
 		/// and runs on its own STA thread: its parts stay subscribed to the program's settings, so a
 		/// process holds one.
