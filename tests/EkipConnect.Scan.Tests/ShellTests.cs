@@ -162,6 +162,27 @@ namespace EkipConnect.Tests
 			});
 		}
 
+		/// <summary>
+		/// The left bar names an Ekip UP+ as such (EkipUpPlus derives from EkipUp).
+		/// </summary>
+		[Fact]
+		public void LeftBarNamesAnEkipUpPlusByItsFamily()
+		{
+			onMainForm(form =>
+			{
+				var bar = form.ViewModel.BlackBar;
+				bar.Device = DeviceFactory.Create(168, new ModbusTcpProtocol { HostName = "127.0.0.1:1" });
+				try
+				{
+					Assert.Equal("Ekip UP+", bar.DeviceInfo1);
+				}
+				finally
+				{
+					bar.Device = null;
+				}
+			});
+		}
+
 		private static int inked(Control control)
 		{
 			using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
