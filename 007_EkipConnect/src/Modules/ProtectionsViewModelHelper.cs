@@ -6,7 +6,7 @@ namespace EkipConnect.Modules
 {
     /// <summary>
     /// Groups a set's protections by id: each id is the initials of a protection, and a second
-    /// protection of the same function (S2, UV2, 2I-RELT, ...) goes in the same group.
+    /// protection of the same function (S2, UV2, 2I, ...) goes in the same group.
     /// </summary>
     public static class ProtectionsViewModelHelper
     {
@@ -14,7 +14,7 @@ namespace EkipConnect.Modules
         {
             { "S", "S2" },
             { "S(V)", "S(V)2" },
-            { "2I", "2I-RELT" },
+            { "I", "2I" },
             { "UV", "UV2" },
             { "OV", "OV2" },
             { "UF", "UF2" },
@@ -26,7 +26,7 @@ namespace EkipConnect.Modules
         /// </summary>
         public static readonly string[] ProtectionOrder =
         {
-            "L", "S", "S(V)", "D", "I", "2I", "MCR", "G", "Gext", "MDGF", "Rc", "IU",
+            "L", "S", "S(V)", "D", "I", "MCR", "G", "Gext", "MDGF", "Rc", "IU",
             "UV", "OV", "VU", "RV", "27Vd", "59Vi", "59S1", "UF", "OF", "ROCOF",
             "RP", "RQ", "OQ", "OP", "UP",
         };
