@@ -1,0 +1,54 @@
+using System.Linq;
+using System.Windows.Forms;
+using EkipConnect.Helpers;
+using EkipConnect.Modules;
+using Xunit;
+
+namespace EkipConnect.Tests
+{
+    public class PageRowsTests
+    {
+        [Fact]
+        public void Protections_2IPageOpensWithItsThresholdBound()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = DevicePagesTests.device(slave, 132, "EkipTouch.xml");
+                Program.MainForm = Program.MainForm ?? new Form();
+                var protections = Assert.IsType<ProtectionsViewModel>(ProtectionsViewModelFactory.Create(device));
+                var set = protections.Children.OfType<ProtectionSetViewModel>().First();
+                var pages = set.ProtectionParamsCollectionViewModel.ProtectionParamsViewModelCollection;
+                var page = ProtectionParamsViewFactory.CreateView(pages.First(x => x.FirstProtection.Initials == "2I" || x.SecondProtection?.Initials == "2I"));
+                var threshold = ControlHelper.GetAllControls(page).Single(x => x.Name == "trkThreshold2I");
+                Assert.Equal(1, threshold.DataBindings.Count);
+            }
+        }
+
+        [Fact]
+        public void Protections_XTLPageShowsOneThresholdForItsCurve()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = DevicePagesTests.device(slave, 139, "XT24.xml");
+                Program.MainForm = Program.MainForm ?? new Form();
+                var protections = Assert.IsType<ProtectionsViewModel>(ProtectionsViewModelFactory.Create(device));
+                var set = protections.Children.OfType<ProtectionSetViewModel>().First();
+                protections.ProtectionSetName = set.Id;
+                set.OnProtectionSelected("L");
+                var l = set.ProtectionParamsCollectionViewModel.ProtectionParamsViewModelCollection["L"];
+                protections.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => l.FirstProtection.IsMemberValid("Threshold", "ThresholdI2tConst")));
+                    Assert.False(l.FirstProtection.IsMemberValid("Threshold", "ThresholdOtherCurves"));
+                    Assert.False(l.FirstProtection.IsMemberValid("Time", "TimeOtherCurves"));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+    }
+}
