@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Helpers;
+using EkipConnect.Models;
 using EkipConnect.Modules;
 using Xunit;
 
@@ -43,6 +44,32 @@ namespace EkipConnect.Tests
                     Assert.True(DevicePagesTests.waitFor(() => l.FirstProtection.IsMemberValid("Threshold", "ThresholdI2tConst")));
                     Assert.False(l.FirstProtection.IsMemberValid("Threshold", "ThresholdOtherCurves"));
                     Assert.False(l.FirstProtection.IsMemberValid("Time", "TimeOtherCurves"));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Configuration_PlantParametersShowOneNominalAndOneSecondaryVoltage()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsType<ConfigurationViewModelEkipTouch>(ConfigurationViewModelFactory.CreateViewModel(device));
+                // No voltage transformer (8324), discrete nominal voltages (8327).
+                configuration.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    var plant = device.Configuration;
+                    Assert.True(DevicePagesTests.waitFor(() => plant.IsMemberValid("NominalVoltage", "TransformerNotPresent")));
+                    Assert.False(plant.IsMemberValid("NominalVoltage", "TransformerPresent"));
+                    Assert.False(plant.IsMemberValid("NominalVoltage", "PrimaryVoltageMinV311"));
+                    Assert.False(plant.IsMemberValid("SecondaryVoltage", "SecondaryVoltageMinV311"));
                 }
                 finally
                 {
