@@ -561,6 +561,8 @@ namespace DevExpress.XtraLayout
 				if (ci.TextVisible && (ci.TextLocation == Locations.Default || ci.TextLocation == Locations.Left || ci.TextLocation == Locations.Right)) extraW += ci.TextSize.Width + ci.TextToControlDistance;
 				if (cl.MaxH < Unlimited) { l.MinH = cl.MinH + extraH; l.MaxH = cl.MaxH + extraH; }
 				else l.MinH = cl.MinH > 0 ? cl.MinH + extraH : 0;
+				// The caption's text region is never cut: the item is at least as high as its caption.
+				if (ci.TextVisible && !string.IsNullOrEmpty(ci.Text)) { l.MinH = Math.Max(l.MinH, ci.TextSize.Height + ci.Padding.Height + ci.Spacing.Height); l.MaxH = Math.Max(l.MaxH, l.MinH); }
 				if (cl.MaxW < Unlimited && ci.SizeConstraintsType != SizeConstraintsType.SupportHorzAlignment) { l.MinW = cl.MinW + extraW; l.MaxW = cl.MaxW + extraW; }
 			}
 			Custom(item, ref l);
