@@ -52,14 +52,16 @@ namespace EkipConnect.Tests
             }
         }
 
-        [Fact]
-        public void Configuration_PlantParametersShowOneNominalAndOneSecondaryVoltage()
+        [Theory]
+        [InlineData(132, "EkipTouch.xml")]
+        [InlineData(139, "XT24.xml")]
+        public void Configuration_PlantParametersShowOneNominalAndOneSecondaryVoltage(int type, string descriptor)
         {
             using (var slave = new TestModbusSlave())
             {
-                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
                 Program.MainForm = Program.MainForm ?? new Form();
-                var configuration = Assert.IsType<ConfigurationViewModelEkipTouch>(ConfigurationViewModelFactory.CreateViewModel(device));
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
                 // No voltage transformer (8324), discrete nominal voltages (8327).
                 configuration.ConfigurePoll();
                 device.StartPoll();
