@@ -104,6 +104,16 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void TripUnitTypeWarningNamesTheTypeReadAfterTheManagerWasMade()
+        {
+            var device = new EkipTouch();
+            var manager = device.LoadSheddingManager;
+            device.Information.TripUnitType = "Ekip Dip";
+
+            Assert.EndsWith("this unit is Ekip Dip", manager.Preconditions.First(x => !x.Verified).Message);
+        }
+
+        [Fact]
         public void MainGeneratorTemplateShowsItsBreakersInItsDiagram()
         {
             var viewModel = new MainViewModel();

@@ -26,7 +26,7 @@ namespace EkipConnect.Models.LoadShedding
             var preconditions = new PreconditionCollection
             {
                 new Precondition(true).VerifiedIf(() => information.TripUnitType.Contains("Ekip Touch") || information.TripUnitType.Contains("Ekip Hi-Touch") || information.TripUnitType.Contains("Ekip G Touch") || information.TripUnitType.Contains("Ekip G Hi-Touch"))
-                    .IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Touch", "Ekip Hi-Touch", "Ekip G Touch", "Ekip G Hi-Touch"))),
+                    .IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Touch", "Ekip Hi-Touch", "Ekip G Touch", "Ekip G Hi-Touch"))),
                 new Precondition(true).VerifiedIf(() => information.MeasuringModuleType != MeasuringModuleType.None)
                     .IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModuleNotPresent, SharedLocals.Measuring, SharedLocals.LoadShedding)),
                 new Precondition(true).VerifiedIf(() =>
