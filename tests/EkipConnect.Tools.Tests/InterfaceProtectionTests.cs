@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ using EkipConnect.Modules;
 using EkipConnect.Modules.Controls;
 using EkipConnect.Modules.Tools.InterfaceProtection;
 using EkipConnect.Resources.Localization;
+using EkipConnect.Services.Parsing;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -174,6 +176,29 @@ namespace EkipConnect.Tools.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty });
 
                 Assert.Equal(new[] { "InterfaceProtection" }, selected);
+            }
+        }
+
+        [Fact]
+        public void SelectionPageOfAnEkipUpPlusPollsWhatItsWarningWaitsFor()
+        {
+            // The warning is shown on the first completed poll; the Ekip UP+ descriptor gave the
+            // page nothing to poll, so no poll ran and the warning never came.
+            var device = new EkipUpPlus();
+            device.ModbusMap.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipUpPlus.xml")));
+            device.BindModbusMap();
+            Session.Devices.Add(device);
+            Session.Devices.SelectedDevice = device;
+            try
+            {
+                new ipsSelectionViewModel().ConfigurePoll();
+
+                Assert.NotEmpty(device.ModbusMap.PollManager.PollVariables);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
             }
         }
 
