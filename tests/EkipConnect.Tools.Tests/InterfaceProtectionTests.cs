@@ -202,6 +202,15 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void SelectionPageOfAnEkipUpPlusOffersOnlyItsOwnTiles()
+        {
+            var viewModel = new ipsSelectionViewModel { CandidateInterfaceProtector = new EkipUpPlus() };
+
+            Assert.Equal(3, viewModel.Tiles.Count);
+            Assert.DoesNotContain(viewModel.Tiles, x => x.Title.StartsWith(SharedLocals.EkipUp + ' '));
+        }
+
         private static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
     }
 }

@@ -114,9 +114,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 }
 
 
-            // EkipUpPlus is also tested with "is EkipUp" here; if EkipUpPlus derives from EkipUp,
-            // the later block overwrites this one when its permission is granted.
-            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
+            // EkipUpPlus derives from EkipUp, so it is kept out of this block.
+            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp && !(_candidateInterfaceProtector is EkipUpPlus)))
             {
                 Description = SharedLocals.EkipUp + ' ' + SharedLocals.IPSDescription;
             }
@@ -149,9 +148,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 }
 
 
-            // With the same type test as in initDescription, an EkipUpPlus candidate that derives
-            // from EkipUp would get both the EkipUp tiles and the EkipUpPlus tiles.
-            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp))
+            // As in initDescription, an EkipUpPlus candidate gets only the EkipUpPlus tiles.
+            if ((_candidateInterfaceProtector == null && SelectedDeviceType == DeviceFamily.EKIP_UP) || (_candidateInterfaceProtector != null && _candidateInterfaceProtector is EkipUp && !(_candidateInterfaceProtector is EkipUpPlus)))
             {
                 Tiles.Add(new tileSelection { Title = SharedLocals.EkipUp + ' ' + SharedLocals.IPSMainFeederRelay, Subtitle = SharedLocals.IPSFeature, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.Microgrid.png"), ThemeManager.Theme.Color), Action = NewMicrogridProtectionSystem });
                 Tiles.Add(new tileSelection { Title = SharedLocals.EkipUp + ' ' + SharedLocals.IPSGeneratorRelay, Subtitle = SharedLocals.IPSFeaturePlusAutoreclosing, Image = ImageColorizer.GetColoredImage(ImageHelper.GetImageFromResources("Tools.InterfaceProtection.LocalGenerator.png"), ThemeManager.Theme.Color), Action = NewGeneratorProtectionSystem });
