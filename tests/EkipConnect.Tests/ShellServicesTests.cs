@@ -49,6 +49,29 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// A protection's help pop-up closes when its page is taken out of the window (another
+		/// page chosen in the left bar).
+		/// </summary>
+		[Fact]
+		public void HelpPopupClosesWhenItsPageLeaves()
+		{
+			using (var form = new Form())
+			{
+				var page = new UserControl();
+				form.Controls.Add(page);
+				form.Show();
+				var info = new EkipConnect.Modules.InfoControl();
+				new EkipConnect.Services.Information.InformationService(info, page).ShowInfo(
+					new EkipConnect.Services.Information.InfoOptions { Title = "Threshold", Text = "Help", AttachToControl = page });
+				Assert.NotNull(info.FindForm());
+
+				form.Controls.Remove(page);
+				for (int i = 0; i < 50 && info.FindForm() != null; i++) { Application.DoEvents(); Thread.Sleep(20); }
+				Assert.Null(info.FindForm());
+			}
+		}
+
+		/// <summary>
 		/// The message list filter follows the level switches and the text, quotes escaped.
 		/// </summary>
 		[Fact]

@@ -220,6 +220,14 @@ namespace DevExpress.Utils
 			Visible = true;
 			beakForm.Controls.Add(this);
 			if (Options.CloseOnOuterClick) beakForm.Deactivate += (s, e) => HideBeakForm(true);
+			if (Options.CloseOnHidingOwner && owner != null)
+			{
+				// The owner counts as hidden when it is not visible or no longer on a form (its page was taken out of the window).
+				var watch = new Timer { Interval = 100 };
+				watch.Tick += (s, e) => { if (!owner.Visible || owner.FindForm() == null) HideBeakForm(true); };
+				beakForm.FormClosed += (s, e) => watch.Dispose();
+				watch.Start();
+			}
 			beakForm.Show(owner?.FindForm());
 			IsPopupOpen = true;
 			Shown?.Invoke(this, new FlyoutPanelEventArgs());
