@@ -32,6 +32,16 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void TripUnitTypeWarningNamesTheTypeReadAfterTheToolWasMade()
+        {
+            var device = new EkipTouch();
+            var protection = device.InterfaceProtection;
+            device.Information.TripUnitType = "Ekip Touch";
+
+            Assert.StartsWith(string.Format(SharedLocals.PreconditionTripUnitType, "Ekip Touch", SharedLocals.InterfaceProtection, "Ekip G Hi-Touch"), protection.InvalidReason);
+        }
+
+        [Fact]
         public void DiagramShowsTheOutputChosenInItsContactsEditor()
         {
             var viewModel = new ipsDiagramViewModel { InterfaceProtection = newEkipUpProtection() };

@@ -32,7 +32,7 @@ namespace EkipConnect.Models.InterfaceProtection
                 new Precondition(true)
                     .VerifiedIf(() => information.TripUnitType=="Ekip G Hi-Touch")
                     .IfNotVerifiedDisplay(
-                        string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.InterfaceProtection, "Ekip G Hi-Touch")),
+                        () => string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.InterfaceProtection, "Ekip G Hi-Touch")),
                 new Precondition(true)
                     .VerifiedIf(() => information.MeasuringModuleType==MeasuringModuleType.Pro)
                     .IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModule,SharedLocals.MeasuringPro)),

@@ -89,7 +89,7 @@ namespace EkipConnect.Models.InterfaceProtection
             {
                 new Precondition(true)
                     .VerifiedIf(() => (_ekipUp.TripUnitType == "Ekip Protect+") || _ekipUp.TripUnitType == "Ekip Control+")
-                    .IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.InterfaceProtection, "Ekip Protect+, Ekip Control+")),
+                    .IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.InterfaceProtection, "Ekip Protect+, Ekip Control+")),
 
                 new Precondition(true)
                     .VerifiedIf(() => information.MeasuringModuleType == MeasuringModuleType.Pro)
