@@ -27,7 +27,7 @@ namespace EkipConnect.Tools.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CustomLogicDevice.xml"), _path, true);
             // Another class's test may have read the descriptors and the custom logic devices
             // before this one was there.
-            typeof(DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            forgetDescriptors();
             DeviceInfoRepository.LoadDeviceInfos();
         }
 
@@ -35,8 +35,14 @@ namespace EkipConnect.Tools.Tests
         {
             File.Delete(_path);
             // Tests of other classes read the descriptors again without it.
-            typeof(DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            forgetDescriptors();
         }
+
+        /// <summary>
+        /// The program reads the descriptor folder once; the next read sees the folder as it is now.
+        /// </summary>
+        private static void forgetDescriptors() =>
+            typeof(DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
     }
 
     public class CustomLogicTests : IClassFixture<CustomLogicDescriptor>, IDisposable

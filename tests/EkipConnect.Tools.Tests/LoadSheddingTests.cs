@@ -50,24 +50,35 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public void SolarPlantConfiguratorClosesWithItsCloseLabel()
         {
-            var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
-            viewModel.AdaptiveLoadShedding = new EkipTouch().LoadSheddingManager.Adaptive;
-            using (var form = new Form { Width = 1400, Height = 900 })
+            onAdaptiveView((viewModel, view) =>
             {
-                var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
-                form.Controls.Add(view);
-                form.Show();
                 viewModel.ShowSolarConfigurator();
 
                 clickClose(descendants(view).OfType<SolarPlantConfigurator>().Single());
 
                 Assert.False(viewModel.ConfiguratorVisible);
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
         public void PvShowsTheSolarPlantConfiguratorAfterTheAdaptiveOneClosed()
+        {
+            onAdaptiveView((viewModel, view) =>
+            {
+                viewModel.ShowAdaptiveConfigurator();
+                viewModel.HideConfigurator();
+
+                viewModel.ShowSolarConfigurator();
+
+                Assert.True(descendants(view).OfType<SolarPlantConfigurator>().Single().Visible);
+                Assert.False(descendants(view).OfType<AdaptiveConfigurator>().Single().Visible);
+            });
+        }
+
+        /// <summary>
+        /// Runs body on an Ekip Touch's adaptive load shedding page, shown in a form.
+        /// </summary>
+        private static void onAdaptiveView(Action<AdaptiveViewModel, AdaptiveView> body)
         {
             var viewModel = new LoadSheddingViewModel().AdaptiveViewModel;
             viewModel.AdaptiveLoadShedding = new EkipTouch().LoadSheddingManager.Adaptive;
@@ -76,13 +87,8 @@ namespace EkipConnect.Tools.Tests
                 var view = new AdaptiveView { Dock = DockStyle.Fill, ViewModel = viewModel };
                 form.Controls.Add(view);
                 form.Show();
-                viewModel.ShowAdaptiveConfigurator();
-                viewModel.HideConfigurator();
-
-                viewModel.ShowSolarConfigurator();
-
-                Assert.True(descendants(view).OfType<SolarPlantConfigurator>().Single().Visible);
-                Assert.False(descendants(view).OfType<AdaptiveConfigurator>().Single().Visible);
+                body(viewModel, view);
+                // The page outlives its form: its load panel follows the session's device selection.
                 form.Controls.Clear();
             }
         }
