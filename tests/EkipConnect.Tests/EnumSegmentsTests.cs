@@ -14,6 +14,7 @@ namespace EkipConnect.Tests
 		{
 			public NominalFrequency NetFrequency { get; set; }
 			public ModbusRtuModuleBaudrate Baudrate { get; set; }
+			public SecondIMode SecondIMode { get; set; }
 		}
 
 		private static string[] segmentTexts(string property)
@@ -33,6 +34,8 @@ namespace EkipConnect.Tests
 			// when SharedLocals lacks the members' names.
 			Assert.Equal(new[] { "50 Hz", "60 Hz" }, segmentTexts(nameof(Settings.NetFrequency)));
 			Assert.Equal(new[] { "9600", "19200", "38400" }, segmentTexts(nameof(Settings.Baudrate)));
+			// The 2I protection's mode read "FunctionDependent".
+			Assert.Equal(new[] { "By function", "Active" }, segmentTexts(nameof(Settings.SecondIMode)));
 		}
 	}
 }

@@ -402,6 +402,7 @@ namespace EkipConnect.Models
     /// </summary>
     public enum SecondIMode
     {
+        [DescriptionResource("FunctionDependent", "Resources")]
         FunctionDependent = 0,
         Active = 1,
     }
