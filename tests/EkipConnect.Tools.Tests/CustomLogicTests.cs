@@ -166,11 +166,12 @@ namespace EkipConnect.Tools.Tests
             Assert.False(provider.CustomLogicAvailable);
         }
 
-        [Fact]
-        public void CustomLogicOfAnEkipUpPlusFollowsItsLicenceOrEnableFlag()
+        /// <summary>
+        /// An Ekip UP+ built from the shipped descriptor, connected to a stand-in of its own.
+        /// </summary>
+        private static ICustomLogicProvider ekipUpPlus(DeviceStandIn.ModbusSlave slave)
         {
             var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipUpPlus.xml");
-            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
             DeviceStandIn.RegisterMap.Load(slave, descriptor);
             int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
             var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
@@ -179,13 +180,36 @@ namespace EkipConnect.Tools.Tests
             device.ModbusMap.Parse(File.ReadAllText(descriptor));
             device.BindModbusMap();
             device.Present = true;
-            var provider = Assert.IsAssignableFrom<ICustomLogicProvider>(device);
+            return Assert.IsAssignableFrom<ICustomLogicProvider>(device);
+        }
+
+        [Fact]
+        public void CustomLogicOfAnEkipUpPlusFollowsItsLicenceOrEnableFlag()
+        {
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            var provider = ekipUpPlus(slave);
 
             // The unit holds the package; no subscription activates it and its flag is off.
             Assert.False(provider.CustomLogicAvailable);
             slave.SetRegisters(8414, 1);
             Assert.True(provider.CustomLogicEnabled);
             Assert.True(provider.CustomLogicAvailable);
+        }
+
+        [Fact]
+        public void ProgramUploadedToAnEkipUpPlusIsInItsRegistersAndDownloadsBack()
+        {
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            var project = newProject();
+            ProjectCompiler.UploadLogic(project, ekipUpPlus(slave), null, CancellationToken.None);
+
+            // FC 03: the first three registers of the program hold "DI1 A1".
+            var answer = slave.Process(247, new byte[] { 3, 10226 >> 8, 10226 & 0xFF, 0, 3 });
+            Assert.Equal("DI1 A1", System.Text.Encoding.ASCII.GetString(answer, 2, 6));
+            var other = new Project(CustomLogicDescriptor.DeviceId);
+            ProjectCompiler.DownloadLogic(other, ekipUpPlus(slave), null, CancellationToken.None);
+            Assert.Equal(project.GetProgram(), other.GetProgram());
+            Assert.Equal(5, other.Rules.Single().Nodes.Count);
         }
 
         [Fact]

@@ -2228,6 +2228,11 @@ namespace EkipConnect.Services.Parsing
                 int length = lst.Count();
                 variable.MapItem.Length = length;
 
+                string xchunksize;
+                int chunksize;
+                if (tryGetValue(xlist, "chunk_size", out xchunksize) && int.TryParse(xchunksize, out chunksize))
+                    variable.MapItem.ChunkSize = chunksize;
+
                 return variable;
             }
 

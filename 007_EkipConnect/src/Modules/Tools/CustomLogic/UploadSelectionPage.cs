@@ -349,10 +349,10 @@ namespace EkipConnect.Modules.Tools.CustomLogic
       // 
       layoutControlItem3.ContentVertAlignment = VertAlignment.Center;
       layoutControlItem3.Control = lblDifference;
-      layoutControlItem3.Location = new Point(0, 350);
+      layoutControlItem3.Location = new Point(0, 290);
       layoutControlItem3.Name = "layoutControlItem3";
-      layoutControlItem3.OptionsTableLayoutItem.RowIndex = 6;
-      layoutControlItem3.Size = new Size(637, 40);
+      layoutControlItem3.OptionsTableLayoutItem.RowIndex = 4;
+      layoutControlItem3.Size = new Size(637, 50);
       layoutControlItem3.TextSize = new Size(0, 0);
       layoutControlItem3.TextVisible = false;
       // 
