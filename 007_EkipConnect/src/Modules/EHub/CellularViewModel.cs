@@ -230,6 +230,9 @@ namespace EkipConnect.Modules.EHub
                     _ehub2.Configuration.Reboot();
 
                     WaitingService.ShowWait(EHubLocals.Rebooting);
+                    // Away until the heartbeat finds the hub again, which closes the box
+                    // (InternetSelectionViewModel).
+                    _ehub2.Present = false;
 
                     navigateToDashboard();
                 }

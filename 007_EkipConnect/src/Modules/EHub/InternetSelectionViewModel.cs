@@ -47,8 +47,8 @@ namespace EkipConnect.Modules.EHub
 
         private void subscribeToModelChanges()
         {
-            // The wait dialog opened by Disable is closed here once the device reports itself
-            // present again after rebooting.
+            // The wait dialog opened by a reboot (Disable, and the Wi-Fi and cellular set-ups) is
+            // closed here once the device reports itself present again after rebooting.
             Session.Devices.SelectedDevice.PropertyChanged += (s, e) =>
             {
                 if (e.PropertyName == "Present" && Session.Devices.SelectedDevice.Present)
@@ -153,6 +153,8 @@ namespace EkipConnect.Modules.EHub
                 // stored.
                 _ehub2.Configuration.Reboot();
                 WaitingService.ShowWait(EHubLocals.Rebooting);
+                // Away until the heartbeat finds the hub again, which closes the box.
+                _ehub2.Present = false;
                 // Leaves this screen because the hub is offline during the reboot; the wait stays
                 // open until the device is present again.
                 navigateToDashboard();
