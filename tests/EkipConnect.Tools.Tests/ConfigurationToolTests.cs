@@ -147,6 +147,33 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void EnterThatClosesTheOpenDialogLeavesTheOpenedProject()
+        {
+            var provider = new EkipTouch();
+            provider.PowerController.PowerLimits[0].Value = 150;
+            var path = Path.Combine(_folder, "limit.pwc");
+            PowerControllerSerializer.Serialize(provider.PowerController, path);
+            var viewModel = new PowerControllerViewModel();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                form.Controls.Add(new PowerControllerView { Dock = DockStyle.Fill, ViewModel = viewModel });
+                form.Show();
+                Application.DoEvents();
+                var newProject = allControls(form).OfType<FileView>().Single().Controls.OfType<FlowLayoutPanel>().First().Controls[0];
+                newProject.Focus();
+
+                // The dialog, opened from the tile, closes as Enter goes down; the key comes up
+                // over the focused tile.
+                viewModel.FileViewModel.OpenFile(path);
+                var keyUp = Message.Create(newProject.Handle, 0x0101, (IntPtr)Keys.Enter, IntPtr.Zero);
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(newProject, new object[] { keyUp });
+                form.Controls.Clear();
+            }
+
+            Assert.Equal(150, viewModel.CommissioningViewModel.GeneralParameters.ActualPowerLimit);
+        }
+
+        [Fact]
         public void ScheduleSlotPowerLimitIsSetInTheDialogAndTransferred()
         {
             var device = (EkipTouch)DataLoggerTests.selectEkipTouch();

@@ -219,7 +219,10 @@ namespace DevExpress.XtraEditors
 			var form = FindForm();
 			if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
 		}
-		protected override void OnKeyUp(KeyEventArgs e) { if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick(); base.OnKeyUp(e); }
+		// As the library's buttons: Enter clicks when it goes down, Space when it is let go after going down
+		// here, so a key that closed a dialog does not click the button under it.
+		protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.Enter) PerformClick(); else if (e.KeyCode == Keys.Space) pressed = true; base.OnKeyDown(e); }
+		protected override void OnKeyUp(KeyEventArgs e) { if (e.KeyCode == Keys.Space && pressed) { pressed = false; PerformClick(); } base.OnKeyUp(e); }
 		protected override void OnMouseEnter(EventArgs e) { hovered = true; Invalidate(); base.OnMouseEnter(e); }
 		protected override void OnMouseLeave(EventArgs e) { hovered = false; pressed = false; Invalidate(); base.OnMouseLeave(e); }
 		protected override void OnMouseDown(MouseEventArgs e) { pressed = e.Button == MouseButtons.Left; Invalidate(); base.OnMouseDown(e); }
