@@ -30,6 +30,25 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void CheckPageGoesBackToTheTiles()
+        {
+            var viewModel = new DiagnosticViewModel();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var view = new DiagnosticView { ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.Main.Tiles.First().OnClick();
+
+                var check = view.Controls.OfType<Modules.Tools.Diagnostic.ViewModels.Children.Main.EdcsDiagnosticView>().Single();
+                check.Controls.OfType<System.Windows.Forms.FlowLayoutPanel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(x => x.Text == "<").PerformClick();
+
+                Assert.Same(viewModel.Main, viewModel.Children[viewModel.SelectedIndex]);
+                Assert.IsType<Modules.Tools.Diagnostic.ViewModels.Children.Main.SelectionView>(view.Controls[0]);
+            }
+        }
+
+        [Fact]
         public async Task TileVerifiesAfterLoadingItsPreconditionsAndRunsTheMatchingAction()
         {
             string ran = null;

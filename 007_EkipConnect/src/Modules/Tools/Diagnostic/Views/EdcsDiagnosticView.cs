@@ -1,7 +1,8 @@
 namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
 {
     /// <summary>
-    /// Cloud data publishing check page: the endpoint tile and a command that verifies it.
+    /// Cloud data publishing check page: the endpoint tile, a command that verifies it and one back
+    /// to the start page.
     /// </summary>
     public class EdcsDiagnosticView : ChildView
     {
@@ -16,6 +17,7 @@ namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
                 commandsPanel.Controls.Clear();
                 if (_viewModel == null) return;
                 bindTiles(_viewModel.PreconditionTiles);
+                addCommand("<", () => _viewModel.NavigateTo("Main"));
                 addCommand("Start", async () => await _viewModel.Start());
             }
         }

@@ -4,8 +4,9 @@ using EkipConnect.Resources.Localization;
 namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
 {
     /// <summary>
-    /// Firmware and Modbus check page: the run commands, shown as the view model allows, the run
-    /// progress and the tiles of the master device and of the devices behind its hub.
+    /// Firmware and Modbus check page: a command back to the start page, the run commands, shown as
+    /// the view model allows, the run progress and the tiles of the master device and of the
+    /// devices behind its hub.
     /// </summary>
     public class FirmwareDiagnosticView : ChildView
     {
@@ -27,6 +28,7 @@ namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
                 _progressLabel.DataBindings.Clear();
                 if (_viewModel == null) return;
                 bindTiles(_viewModel.PreconditionTiles);
+                addCommand("<", () => _viewModel.NavigateTo("Main"));
                 addCommand("Start", async () => await _viewModel.Start(), _viewModel, nameof(FirmwareDiagnosticViewModel.StartButtonVisible));
                 addCommand("Stop", _viewModel.Stop, _viewModel, nameof(FirmwareDiagnosticViewModel.StopButtonVisible));
                 addCommand("Repeat", async () => await _viewModel.Repeat(), _viewModel, nameof(FirmwareDiagnosticViewModel.RepeatButtonVisible));
