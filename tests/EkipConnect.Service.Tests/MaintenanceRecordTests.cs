@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,14 +72,20 @@ namespace EkipConnect.Service.Tests
             var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
             var maintenance = new Maintenance();
             plant.Maintenances.Add(maintenance);
-            var record = new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) };
+            var record = new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", CBType = "E2.2", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) };
             maintenance.DeviceMaintenances.Add(record);
             string path = Path.Combine(Path.GetTempPath(), _user + ".pdf");
 
             ReportHelper.GenerateDeviceMaintenanceReport(maintenance, record).ExportToPdf(path);
 
-            Assert.True(new FileInfo(path).Length > 0);
+            // The breaker's rows show their names and values.
+            var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
             File.Delete(path);
+            Assert.Contains(SharedLocals.CbType, text);
+            Assert.Contains("E2.2", text);
+            Assert.Contains("SN100", text);
         }
 
         [Fact]

@@ -20,16 +20,15 @@ namespace DevExpress.XtraReports.Native
 		public string Path { get; }
 		public object Row { get; }
 
-		/// <summary>The value at a dotted path, read from the deepest level whose path starts the given one.</summary>
+		/// <summary>The value at a dotted path, read from the deepest level whose path starts the given one or whose row
+		/// has it (a band's fields are named relative to its data member, "[Name]" under "Items").</summary>
 		public object GetValue(string path)
 		{
 			path = (path ?? "").Trim();
 			for (var s = this; s != null; s = s.Parent)
 			{
-				string rest;
-				if (s.Path.Length == 0) rest = path;
-				else if (path.StartsWith(s.Path + ".", StringComparison.Ordinal)) rest = path.Substring(s.Path.Length + 1);
-				else continue;
+				string rest = path;
+				if (s.Path.Length > 0 && path.StartsWith(s.Path + ".", StringComparison.Ordinal)) rest = path.Substring(s.Path.Length + 1);
 				bool found;
 				var v = DataHelper.Navigate(s.Row, rest, out found);
 				if (found) return v;
