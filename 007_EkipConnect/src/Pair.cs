@@ -14,6 +14,14 @@ namespace EkipConnect
         public T Second;
 
         /// <summary>
+        /// The two values as a range, as a property grid shows it ("0.9 - 1.1").
+        /// </summary>
+        public override string ToString()
+        {
+            return $"{First} - {Second}";
+        }
+
+        /// <summary>
         /// Each element goes through Convert.ChangeType, so it must be convertible to T.
         /// </summary>
         public static implicit operator Pair<T>(Pair<object> po)

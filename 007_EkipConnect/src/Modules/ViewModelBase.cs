@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using EkipConnect.Attributes;
 using EkipConnect.Helpers;
 
@@ -14,19 +15,25 @@ public abstract class ViewModelBase : NotifyPropertyChangedBase, IDisposable
         Children = new ViewModelBaseCollection(this);
     }
 
-    // The layout builder and data binder walk down the view models only.
+    // The layout builder and data binder walk down the view models only; property grids list
+    // none of these members of the view model's own wiring.
     [Display(GenerateControl = "false")]
+    [Browsable(false)]
     public ViewModelBase ParentViewModel { get; set; }
 
     public event EventHandler IsValidChanged;
     public event EventHandler ChildrenCollectionChanged;
 
+    [Browsable(false)]
     public string Id { get; set; }
 
+    [Browsable(false)]
     public ViewModelBaseCollection Children { get; set; }
 
+    [Browsable(false)]
     public virtual bool IsValid => true;
 
+    [Browsable(false)]
     public virtual bool IsShown => false;
 
     protected void riseChildrenCollectionChanged()

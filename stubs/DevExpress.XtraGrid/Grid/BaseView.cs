@@ -459,10 +459,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
 
-		/// <summary>The text a cell shows: the value formatted by the column, then CustomColumnDisplayText.</summary>
+		/// <summary>The text a cell shows: the value formatted by the column (an enum value by its Description attribute
+		/// where it has one), then CustomColumnDisplayText.</summary>
 		public string GetDisplayText(GridColumn column, object value, int rowHandle, int listSourceRowIndex)
 		{
-			string text = column.DisplayFormat.GetDisplayText(value);
+			var field = value is Enum ? value.GetType().GetField(value.ToString()) : null;
+			var description = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+			string text = description != null ? description.Description : column.DisplayFormat.GetDisplayText(value);
 			if (column.ColumnEdit != null) text = column.ColumnEdit.GetDisplayText(value);
 			var args = new CustomColumnDisplayTextEventArgs(rowHandle, column, value, text) { ListSourceRowIndex = listSourceRowIndex };
 			CustomColumnDisplayText?.Invoke(this, args);
@@ -514,7 +517,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			foreach (PropertyDescriptor pd in helper.Properties)
 			{
 				if (!pd.IsBrowsable) continue;
-				var column = new GridColumn { FieldName = pd.Name, Name = "col" + pd.Name, Caption = pd.DisplayName };
+				// A DisplayName attribute captions the column; without one the caption is the field name in words.
+				var column = new GridColumn { FieldName = pd.Name, Name = "col" + pd.Name, Caption = pd.DisplayName == pd.Name ? "" : pd.DisplayName };
 				Columns.Add(column);
 				column.Visible = true;
 			}

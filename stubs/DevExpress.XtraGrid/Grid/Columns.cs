@@ -80,8 +80,9 @@ namespace DevExpress.XtraGrid.Columns
 		public string Caption { get; set; } = "";
 		public string CustomizationCaption { get; set; }
 		public string ToolTip { get; set; }
-		/// <summary>The caption shown in the header: the Caption, or the field name when none is set.</summary>
-		public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
+		/// <summary>The caption shown in the header: the Caption, or when none is set the field name split into words
+		/// ("CustomerName" reads "Customer Name").</summary>
+		public string GetCaption() { return string.IsNullOrEmpty(Caption) ? System.Text.RegularExpressions.Regex.Replace(FieldName ?? "", "(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ") : Caption; }
 
 		public int Width { get; set; } = 75;
 		public int MinWidth { get; set; } = 20;

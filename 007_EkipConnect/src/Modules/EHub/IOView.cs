@@ -1,4 +1,7 @@
+using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Resources.Localization;
 
@@ -63,11 +66,24 @@ namespace EkipConnect.Modules.EHub
                 MultiSelect = false
             };
             // The columns show the input's settings and values, not its binding state (parent
-            // device, validity, poll).
+            // device, validity, poll), headed by their names in words ("LowerBound" reads "Lower bound").
             grid.DataBindingComplete += (s, e) =>
             {
                 foreach (DataGridViewColumn column in grid.Columns)
+                {
                     column.Visible = typeof(DeviceBindableBase).GetProperty(column.DataPropertyName) == null;
+                    column.HeaderText = Regex.Replace(column.DataPropertyName, "(?<=[a-z])[A-Z]", m => " " + m.Value.ToLowerInvariant());
+                }
+            };
+            // A kind reads as its description ("0 V to +10 V"); the cell being edited keeps the kind's
+            // name, which is what the edit reads back.
+            grid.CellFormatting += (s, e) =>
+            {
+                if (e.Value is Enum kind && !(grid.IsCurrentCellInEditMode && grid.CurrentCell.RowIndex == e.RowIndex && grid.CurrentCell.ColumnIndex == e.ColumnIndex))
+                {
+                    e.Value = kind.ToDescription();
+                    e.FormattingApplied = true;
+                }
             };
             return grid;
         }

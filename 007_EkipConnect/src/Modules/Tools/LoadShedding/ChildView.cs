@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using EkipConnect.Helpers;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Tools.LoadShedding
@@ -20,8 +23,38 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             MultiSelect = false
         };
 
+        // The load list's columns and their headers; the rest of a load's model (its load and
+        // device, images, signals) stays out of the list.
+        protected readonly Dictionary<string, string> loadColumns = new Dictionary<string, string>
+        {
+            { nameof(LoadControl.LoadViewModel.Name), SharedLocals.Name },
+            { nameof(LoadControl.LoadViewModel.Enabled), SharedLocals.Enabled },
+            { nameof(LoadControl.LoadViewModel.ShedPriority), SharedLocals.ShedPriority },
+            { nameof(LoadControl.LoadViewModel.NominalPower), SharedLocals.NominalPower }
+        };
+
         public ChildView()
         {
+            loadsGrid.DataBindingComplete += (s, e) =>
+            {
+                // Taken out rather than hidden: under Mono hidden leading columns scroll the first shown one away.
+                foreach (var column in loadsGrid.Columns.Cast<DataGridViewColumn>().ToList())
+                {
+                    if (loadColumns.TryGetValue(column.DataPropertyName, out var text))
+                        column.HeaderText = text;
+                    else
+                        loadsGrid.Columns.Remove(column);
+                }
+            };
+            // A state reads as its description ("Open", "Tripped").
+            loadsGrid.CellFormatting += (s, e) =>
+            {
+                if (e.Value is Enum state)
+                {
+                    e.Value = state.ToDescription();
+                    e.FormattingApplied = true;
+                }
+            };
             Controls.Add(loadsGrid);
             Controls.Add(commandsPanel);
         }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Tools.LoadShedding
 {
@@ -16,6 +17,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         public SupervisingView()
         {
             loadsGrid.ReadOnly = true;
+            loadColumns.Add(nameof(LoadControl.LoadViewModel.InputStatus), SharedLocals.Status);
+            loadColumns.Add(nameof(LoadControl.LoadViewModel.InAlarm), SharedLocals.Alarm);
             Controls.Add(_solarPowerList);
         }
 
