@@ -163,6 +163,34 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// A found device's LED tells its state: each state draws its row otherwise, so a stopped
+		/// device (Disconnected) can be told from a live one.
+		/// </summary>
+		[Fact]
+		public void FoundDeviceLedDrawsEachStateOtherwise()
+		{
+			var device = DeviceFactory.Build(132);
+			device.ModbusMap.Protocol = new ModbusTcpProtocol { HostName = "127.0.0.1", SlaveAddress = 247 };
+			using (var grid = new DeviceCollectionGrid { Size = new System.Drawing.Size(600, 120), DeviceCollection = new DeviceCollection { device } })
+			{
+				var drawn = new HashSet<string>();
+				foreach (LedStatus status in Enum.GetValues(typeof(LedStatus)))
+				{
+					device.LedStatus = status;
+					using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+					{
+						grid.Controls[0].DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+						var pixels = new System.Text.StringBuilder();
+						for (int x = 0; x < 40; x++)
+							for (int y = 0; y < bitmap.Height; y++)
+								pixels.Append(bitmap.GetPixel(x, y).ToArgb());
+						Assert.True(drawn.Add(pixels.ToString()), status + " draws as another state does");
+					}
+				}
+			}
+		}
+
+		/// <summary>
 		/// The left bar names an Ekip UP+ as such (EkipUpPlus derives from EkipUp).
 		/// </summary>
 		[Fact]
