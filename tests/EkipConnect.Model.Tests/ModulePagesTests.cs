@@ -86,6 +86,27 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Measures_3TPanelKeepsRoomForItsFourValuesBesideEveryOtherPanel()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1000, 700) })
+            {
+                var device = ekipTouch(slave);
+                // 3T-1 and the measuring module, which adds the voltage, power and energy panels.
+                slave.Holding[9487] = 1;
+                slave.Holding[9481] = 1;
+                var monitoring = new MonitoringViewModelEmax2(device);
+                device.ModbusMap.Pages["Status"].Read();
+                var view = new MeasureView { ViewModel = Assert.IsType<MeasuresViewModelEmax2>(monitoring.Children["Measures"]), Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                var t3 = view.GetAllControls().Single(x => x is Modules._3T._3T1View);
+                // Its four values take 64 px each.
+                Assert.True(t3.Height >= 4 * 64, "the 3T-1 panel is " + t3.Height + " px high");
+            }
+        }
+
+        [Fact]
         public void Communication_ModbusTcpPageBuildsWithItsTransparentValues()
         {
             using (var slave = new TestModbusSlave())

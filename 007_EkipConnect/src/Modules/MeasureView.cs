@@ -15,8 +15,17 @@ namespace EkipConnect.Modules
     /// </summary>
     public class MeasureView : ThemedControl
     {
+        /// <summary>
+        /// The least height of a table row: a panel two rows high keeps its caption and the four
+        /// 64 px values of a 3T module, or the currents' chart, their three rows and the Max and
+        /// Min values (2 x 170 - 20 spacing - 28 caption = 292 px).
+        /// </summary>
+        private const int MIN_ROW_HEIGHT = 170;
+
         private MeasuresViewModelBase _viewModel;
+        private int _rowCount;
         private IContainer components;
+        private Panel tablePanel;
         private DocumentManager documentManager1;
         private WidgetView widgetView1;
 
@@ -60,6 +69,10 @@ namespace EkipConnect.Modules
             var usedRows = children.SelectMany(x => Enumerable.Range(x.RowIndex, System.Math.Max(1, x.RowSpan))).Distinct().OrderBy(x => x).ToList();
             var rows = System.Math.Max(1, usedRows.Count);
             var columns = children.Select(x => x.ColumnIndex + System.Math.Max(1, x.ColumnSpan)).DefaultIfEmpty(1).Max();
+            // The rows share the page's height but keep their least height; the page scrolls when
+            // they need more.
+            _rowCount = rows;
+            sizeTable();
             for (var i = 0; i < rows; i++)
                 widgetView1.Rows.Add(new RowDefinition());
             for (var i = 0; i < columns; i++)
@@ -73,6 +86,17 @@ namespace EkipConnect.Modules
                 doc.RowSpan = System.Math.Max(1, child.RowSpan);
                 doc.ColumnSpan = System.Math.Max(1, child.ColumnSpan);
             }
+        }
+
+        private void sizeTable()
+        {
+            tablePanel.Height = System.Math.Max(ClientSize.Height, _rowCount * MIN_ROW_HEIGHT);
+        }
+
+        protected override void OnResize(System.EventArgs e)
+        {
+            base.OnResize(e);
+            sizeTable();
         }
 
         /// <summary>
@@ -123,7 +147,10 @@ namespace EkipConnect.Modules
             components = new Container();
             documentManager1 = new DocumentManager(components);
             widgetView1 = new WidgetView(components);
-            documentManager1.ContainerControl = this;
+            tablePanel = new Panel { Dock = DockStyle.Top };
+            Controls.Add(tablePanel);
+            AutoScroll = true;
+            documentManager1.ContainerControl = tablePanel;
             documentManager1.View = widgetView1;
             documentManager1.ViewCollection.AddRange(new DevExpress.XtraBars.Docking2010.Views.BaseView[] { widgetView1 });
             widgetView1.DocumentProperties.AllowClose = false;
