@@ -135,7 +135,17 @@ namespace DevExpress.XtraLayout
 			var last = right.OrderBy(i => i.location.X).Last();
 			last.size.Width = Math.Max(0, last.size.Width - delta);
 		}
-		public int Height { get { return size.Height; } set { Size = new Size(size.Width, value); } }
+		public int Height { get { return size.Height; } set { ResizeInColumn(value - size.Height); Size = new Size(size.Width, value); } }
+		/// <summary>As the layout resizes a shown item in a column: the nearest item below it that can change height (no
+		/// separator, no fixed height) gives or takes the change, and the items between move by it.</summary>
+		void ResizeInColumn(int delta)
+		{
+			var below = Parent?.Items.Where(i => i != this && i.location.Y >= location.Y + size.Height && i.location.X < location.X + size.Width && location.X < i.location.X + i.size.Width).OrderBy(i => i.location.Y).ToList();
+			if (delta == 0 || IsHidden || below == null || below.Count == 0) return;
+			var giver = below.FirstOrDefault(i => !(i is SimpleSeparator) && !(i.maxSize.Height > 0 && i.maxSize.Height == i.minSize.Height)) ?? below.Last();
+			foreach (var i in below.Where(i => i.location.Y <= giver.location.Y)) i.location.Y += delta;
+			giver.size.Height = Math.Max(0, giver.size.Height - delta);
+		}
 		public int X { get { return location.X; } set { Location = new Point(value, location.Y); } }
 		public int Y { get { return location.Y; } set { Location = new Point(location.X, value); } }
 		public Rectangle Bounds { get { return new Rectangle(location, size); } set { location = value.Location; size = value.Size; Placed = true; Relayout(); } }
