@@ -52,6 +52,9 @@ namespace EkipConnect.Modules
             gridView.Columns.AddVisible("IL3", "IL3");
             gridView.Columns.AddVisible("ContactWear", "Contact wear");
             gridView.Columns.AddVisible("Notes", "Notes");
+            // A trip's notes take up to three lines (the threshold and the time, or a 59S1 trip's
+            // three voltages), so each row has room for three.
+            gridView.RowHeight = 3 * gridView.Appearance.Row.Font.Height + 6;
             gridView.GridControl = gridControl;
             gridView.Name = "gridView";
             gridView.OptionsBehavior.Editable = false;
