@@ -79,5 +79,49 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Theory]
+        [InlineData(132, "EkipTouch.xml")]
+        [InlineData(139, "XT24.xml")]
+        public void Configuration_ContinuousNominalVoltageShowsAndAppliesItsOwnRegisterAndBothVoltagesListTheirChoices(int type, string descriptor)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Voltage transformer (8324) and continuous nominal voltage (8327): the nominal
+                // voltage is 8318's; 8319 holds another value.
+                slave.Holding[8324] = 1;
+                slave.Holding[8327] = 1;
+                slave.Holding[8318] = 240;
+                slave.Holding[8319] = 333;
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
+                configuration.ConfigurePoll();
+                device.StartPoll();
+                var plant = device.Configuration;
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => plant.IsMemberValid("NominalVoltage", "PrimaryVoltageMinV311") && plant.NominalVoltage == 240), "NominalVoltage = " + plant.NominalVoltage);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+                configuration.Apply();
+                Assert.Equal(240, slave.Holding[8318]);
+                Assert.Equal(333, slave.Holding[8319]);
+
+                // The rows' drop-downs, initialised as the page initialises them.
+                var nominal = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                ControlInitializer.Init(nominal, plant, "NominalVoltage", "PrimaryVoltageMinV311");
+                Assert.Contains(nominal.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => 240.0.Equals(x.Value) && x.Description == "240 V");
+                var secondary = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                ControlInitializer.Init(secondary, plant, "SecondaryVoltage", "SecondaryVoltageMinV311");
+                Assert.Contains(secondary.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => 110.0.Equals(x.Value) && x.Description == "110 V");
+                var table = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                ControlInitializer.Init(table, plant, "NominalVoltage", "TransformerPresent");
+                Assert.Contains(table.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => 400.0.Equals(x.Value));
+            }
+        }
     }
 }

@@ -400,7 +400,7 @@ namespace EkipConnect.Models
         }
 
         /// <summary>
-        /// Lists the allowed values of a range variable, converted into property values.
+        /// Lists the allowed values of a range variable (or a float's labelled values), converted into property values.
         /// String2Property is preferred over RawValue2Property. The array is empty when there is no
         /// binding, no converter, or a variable of another type.
         /// </summary>
@@ -427,6 +427,9 @@ namespace EkipConnect.Models
                 if (binding.RawValue2Property != null)
                     return numericRangeVariable.ValueList.Select(x => binding.RawValue2Property(x)).ToArray();
             }
+            // A float's labelled values (its bounds) are its choices.
+            if (v is FloatVariable && binding.String2Property != null)
+                return (v as FloatVariable).Bounds.Select(x => binding.String2Property(x.Display)).ToArray();
             return Enumerable.Empty<object>().ToArray();
         }
 

@@ -136,15 +136,14 @@ namespace EkipConnect.Models
 
 			var cfg = _emax2d.Configuration;
 
-			// NominalVoltage is bound to four alternative variables, each tagged by the last
-			// argument. Each one goes through TrySetBinding, so a map that holds only some of
-			// these ids still binds the ones it has. The string/double converter pair with unit
-			// "V" and 0 decimals is the same for all four, so the property keeps one format
-			// whichever variable supplies it.
+			// NominalVoltage is bound to three alternative variables, each tagged by the last
+			// argument and shown by the page row of that name. Each one goes through TrySetBinding,
+			// so a map that holds only some of these ids still binds the ones it has. The
+			// string/double converter pair with unit "V" and 0 decimals is the same for all three,
+			// so the property keeps one format whichever variable supplies it.
 			DeviceBindingHelper.TrySetBinding(cfg, "NominalVoltage", _map, "UnitConfiguration.PlantConfiguration.PrimaryVoltageTransformerPresent", ConverterFactory.String2DoubleProperty(), ConverterFactory.DoubleProperty2String("V", 0), "TransformerPresent");
 			DeviceBindingHelper.TrySetBinding(cfg, "NominalVoltage", _map, "UnitConfiguration.PlantConfiguration.PrimaryVoltageTransformerNotPresent", ConverterFactory.String2DoubleProperty(), ConverterFactory.DoubleProperty2String("V", 0), "TransformerNotPresent");
 			DeviceBindingHelper.TrySetBinding(cfg, "NominalVoltage", _map, "UnitConfiguration.PlantConfiguration.PrimaryVoltageMinV311", ConverterFactory.String2DoubleProperty(), ConverterFactory.DoubleProperty2String("V", 0), "PrimaryVoltageMinV311");
-			DeviceBindingHelper.TrySetBinding(cfg, "NominalVoltage", _map, "UnitConfiguration.PlantConfiguration.PrimaryVoltage", ConverterFactory.String2DoubleProperty(), ConverterFactory.DoubleProperty2String("V", 0), "PrimaryVoltage");
 
 			// The info page rows are bound from 5 down to 1 and the enable flag comes last.
 			// Nothing shown depends on that order.

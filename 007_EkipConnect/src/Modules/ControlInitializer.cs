@@ -333,6 +333,18 @@ namespace EkipConnect.Modules
                 }
                 return;
             }
+
+            // Float with labelled values
+            if (variable is FloatVariable)
+            {
+                var bounds = (variable as FloatVariable).Bounds;
+
+                combo.Properties.Items.Clear();
+                for (var i = 0; i < bounds.Count; i++)
+                {
+                    combo.Properties.Items.Add(new ImageComboBoxItem(bounds[i].Display, element.GetAllowedValues(propertyName, bindingName)[i]));
+                }
+            }
         }
 
         private static void initCustomEventControl(CustomEventControl customEventControl, object model, string propertyName, string bindingName)
