@@ -538,5 +538,65 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        private static StatusFrameViewModel frame(WarningViewModelEmax2 warnings, string id) => warnings.Children.OfType<StatusFrameViewModel>().Single(x => x.Id == id);
+
+        private static string[] texts(WarningViewModelEmax2 warnings, string id) => frame(warnings, id).FrameCollection.Select(x => x.Text).ToArray();
+
+        [Fact]
+        public void Warnings_RowsReadTheBitsTexts()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // L prealarm, contact wear alarm, CB tripped.
+                slave.Holding[9773] = 1;
+                slave.Holding[9790] = 1;
+                slave.Holding[9491] = 1;
+                var warnings = Assert.IsType<WarningViewModelEmax2>(new MonitoringViewModelEmax2(device).Children["Warnings"]);
+                warnings.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => texts(warnings, "Trips").Length == 1 && texts(warnings, "Alarms").Length == 1 && texts(warnings, "Warnings").Length == 1));
+                    Assert.Equal(new[] { EkipConnect.Resources.Localization.SharedLocals.LPrealarm }, texts(warnings, "Warnings"));
+                    Assert.Equal(new[] { EkipConnect.Resources.Localization.SharedLocals.ContactWearAlarm }, texts(warnings, "Alarms"));
+                    Assert.Equal(new[] { "CB tripped" }, texts(warnings, "Trips"));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void Warnings_BitsOnBeforeTheTabShowsAreListed()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1000, 700) })
+            {
+                var device = ekipTouch(slave);
+                slave.Holding[9773] = 1;
+                var warnings = Assert.IsType<WarningViewModelEmax2>(new MonitoringViewModelEmax2(device).Children["Warnings"]);
+                // The tab's view is made when it opens; the first poll answers before it is on screen.
+                var view = new WarningsView { ViewModel = warnings, Dock = DockStyle.Fill };
+                warnings.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(waitFor(() => texts(warnings, "Warnings").Length == 1));
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+                var grid = EkipConnect.Helpers.ControlHelper.GetAllControls(view).OfType<DevExpress.XtraGrid.GridControl>().Single(x => x.DataSource == frame(warnings, "Warnings").FrameCollection);
+                Assert.True(grid.Visible, "the warning is not listed");
+            }
+        }
     }
 }

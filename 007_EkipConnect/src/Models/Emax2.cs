@@ -1,6 +1,7 @@
 using System.Linq;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.Firmware;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Models
 {
@@ -144,9 +145,15 @@ namespace EkipConnect.Models
             Status.MultiValues.Add(new StatusMultiValue("ProgrammingSource"));
         }
 
+        /// <summary>
+        /// Each bit reads as the shared resource text of its name. The names are looked up
+        /// regardless of case (CBTripped's text is CbTripped's): two resource names never differ
+        /// by case alone, as the resource compiler keeps only the first of such a pair.
+        /// </summary>
         private void addBits(string[] names, StatusKind kind)
         {
-            Status.Bits.AddRange(names.Select(x => new StatusBit(x) { Description = x, StatusKind = kind }));
+            SharedLocals.ResourceManager.IgnoreCase = true;
+            Status.Bits.AddRange(names.Select(x => new StatusBit(x) { Description = SharedLocals.ResourceManager.GetString(x, SharedLocals.Culture), StatusKind = kind }));
         }
     }
 

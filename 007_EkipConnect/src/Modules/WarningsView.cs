@@ -104,6 +104,9 @@ namespace EkipConnect.Modules
                 grid.Visible = !empty;
             }
             viewModel.FrameCollection.ListChanged += (s, e) => panel.InvokeOnUiThreadIfRequired(update);
+            // A change before the frame is on screen (no handle yet) is skipped above: the frame
+            // is brought up to date when it gets its handle.
+            panel.HandleCreated += (s, e) => update();
             update();
             return panel;
         }
