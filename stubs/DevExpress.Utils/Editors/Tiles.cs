@@ -65,10 +65,10 @@ namespace DevExpress.XtraEditors
 	{
 		string text = "";
 		internal TileItem Item;
-		/// <summary>A new text repaints the tile control that shows it.</summary>
+		/// <summary>A new text (as a new Image) repaints the tile control that shows it.</summary>
 		public string Text { get { return text; } set { text = value; Item?.Control?.Invalidate(); } }
 		public TileItemElementImageOptions ImageOptions { get; } = new TileItemElementImageOptions();
-		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; Item?.Control?.Invalidate(); } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		public TileItemContentAlignment ImageAlignment { get { return ImageOptions.ImageAlignment; } set { ImageOptions.ImageAlignment = value; } }
 		public TileItemImageScaleMode ImageScaleMode { get { return ImageOptions.ImageScaleMode; } set { ImageOptions.ImageScaleMode = value; } }
@@ -318,8 +318,9 @@ namespace DevExpress.XtraEditors
 			foreach (var t in CalcTiles())
 			{
 				DrawTile(e.Graphics, t.Key, t.Value);
+				// As the library, a button left at Visibility Auto shows only while its tile is hovered.
 				foreach (var b in ContextButtonBounds(t.Key, t.Value))
-					if (b.Key.Glyph != null) e.Graphics.DrawImage(b.Key.Glyph, b.Value);
+					if (b.Key.Glyph != null && (b.Key.Visibility == ContextItemVisibility.Visible || b.Key.Visibility == ContextItemVisibility.Auto && t.Key == hot)) e.Graphics.DrawImage(b.Key.Glyph, b.Value);
 			}
 		}
 		protected virtual void DrawTile(Graphics g, TileItem item, Rectangle r)
@@ -336,7 +337,10 @@ namespace DevExpress.XtraEditors
 				if (img != null)
 				{
 					var s = el.ImageSize.IsEmpty ? img.Size : el.ImageSize;
-					g.DrawImage(img, Place(inner, s, el.ImageAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.MiddleCenter : el.ImageAlignment));
+					// ImageLocation moves the image from its aligned place (from the tile's corner when Manual).
+					var ir = Place(inner, s, el.ImageAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.MiddleCenter : el.ImageAlignment);
+					ir.Offset(el.ImageOptions.ImageLocation);
+					g.DrawImage(img, ir);
 				}
 				if (!string.IsNullOrEmpty(el.Text))
 				{
