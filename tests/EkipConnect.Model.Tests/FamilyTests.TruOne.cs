@@ -55,6 +55,34 @@ namespace EkipConnect.Tests
         }
 
         /// <summary>
+        /// The configuration page's Source 2 setpoints group says what it holds, as Source 1's does,
+        /// rather than repeating its caption.
+        /// </summary>
+        [Fact]
+        public void Configuration_Source2SetpointsGroupIsDescribedLikeSource1()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "ekip-truone-" + Guid.NewGuid() + ".xml");
+            try
+            {
+                new SimulationSerializer().Serialize(new SimulatedDevice { SlaveId = 171 }, file);
+                var protocol = new ModbusTcpProtocol { HostName = "simulated", SimulationMode = true, SimulationFilename = file };
+                var device = Assert.IsType<TruOneLcd>(DeviceFactory.Create(171, protocol));
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(descriptor);
+                device.BindModbusMap();
+
+                var groups = Assert.IsType<Modules.ConfigurationViewModelTruOne>(Modules.ConfigurationViewModelFactory.CreateViewModel(device)).GroupCollection;
+
+                Assert.Equal("Source 2 pickup and dropout voltages and frequencies", groups["Source2Setpoints"].Description);
+                Assert.NotEqual(groups["Source2Setpoints"].Caption, groups["Source2Setpoints"].Description);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
         /// The switch data dialog's Upload data writes the edited fields to the switch, then its
         /// save command; a new read gives the edit back.
         /// </summary>

@@ -50,7 +50,7 @@ namespace EkipConnect.Modules
             GroupCollection.Add(new ConfigurationGroup("DigitalInputs") { Caption = SharedLocals.ConfigDigitalInputs, Description = SharedLocals.ConfigDigitalInputsDescription, ImageName = "Configuration.Import-24.png" });
             GroupCollection.Add(new ConfigurationGroup("DigitalOutputs") { Caption = SharedLocals.ConfigDigitalOutputs, Description = SharedLocals.ConfigDigitalOutputsDescription, ImageName = "Configuration.Export-24.png" });
             GroupCollection.Add(new ConfigurationGroup("Source1Setpoints") { Caption = SharedLocals.ConfigSource1Setpoints, Description = SharedLocals.ConfigSource1SetpointsDescription, ImageName = "Configuration.Slider-24.png" });
-            GroupCollection.Add(new ConfigurationGroup("Source2Setpoints") { Caption = SharedLocals.ConfigSource2Setpoints, Description = SharedLocals.ConfigSource2Setpoints, ImageName = "Configuration.Slider-24.png" });
+            GroupCollection.Add(new ConfigurationGroup("Source2Setpoints") { Caption = SharedLocals.ConfigSource2Setpoints, Description = SharedLocals.ConfigSource2SetpointsDescription1, ImageName = "Configuration.Slider-24.png" });
             GroupCollection.Add(new ConfigurationGroup("TimeDelays") { Caption = SharedLocals.ConfigTimeDelays, Description = SharedLocals.ConfigTimeDelaysDescription, ImageName = "Configuration.Time-24.png" });
             GroupCollection.Add(new ConfigurationGroup("Synchronization") { Caption = SharedLocals.ConfigSynchronization, Description = SharedLocals.ConfigSynchronizationDescription, ImageName = "Configuration.Refresh-24.png" });
             // "GeneratorExcerciser" must match the GroupName on the Event1..Event4 members exactly
