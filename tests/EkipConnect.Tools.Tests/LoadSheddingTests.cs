@@ -140,5 +140,32 @@ namespace EkipConnect.Tools.Tests
                 }
             }
         }
+
+        [Fact]
+        public void MainGeneratorTemplateSettingsShowByTheirNamesBelowItsDiagram()
+        {
+            var viewModel = new MainViewModel();
+            viewModel.TemplateSelectionViewModel.NewProject("MainGeneratorOpen");
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1024, 700) })
+            {
+                var view = new EditView { Dock = DockStyle.Fill, ViewModel = viewModel.TemplateEditingViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                var grid = view.Controls.OfType<PropertyGrid>().Single();
+                Assert.True(grid.Height > 8 * grid.Font.Height, $"the settings grid is {grid.Height} pixels high");
+                var root = grid.SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                var labels = descendantItems(root).Select(x => x.Label).ToList();
+                Assert.Contains("TS Delay", labels);
+                Assert.Contains("Thresholds of voltage for load shedding", labels);
+                Assert.DoesNotContain("TsDelay", labels);
+            }
+        }
+
+        private static IEnumerable<GridItem> descendantItems(GridItem item) =>
+            item.GridItems.Cast<GridItem>().SelectMany(x => new[] { x }.Concat(descendantItems(x)));
     }
 }

@@ -9,18 +9,19 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     public class EditView : ChildView
     {
         private readonly Label _titleLabel = new Label { Dock = DockStyle.Top, Height = 40 };
-        private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
-        private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+        private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Bottom, Height = 200, ToolbarVisible = false };
+        private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, ColumnCount = 2 };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-        private readonly Panel _diagramPanel = new Panel { Dock = DockStyle.Top, Height = 560 };
+        // The diagram fits itself to the room the settings, roles and commands leave it.
+        private readonly Panel _diagramPanel = new Panel { Dock = DockStyle.Fill };
         private TemplateDiagram _diagram;
         private EditViewModel _viewModel;
 
         public EditView()
         {
-            Controls.Add(_settingsGrid);
-            Controls.Add(_rolesPanel);
             Controls.Add(_diagramPanel);
+            Controls.Add(_rolesPanel);
+            Controls.Add(_settingsGrid);
             Controls.Add(_titleLabel);
             Controls.Add(_commandsPanel);
             addCommand("Save as...", () => _viewModel.SaveAs());

@@ -1,9 +1,12 @@
+using System.ComponentModel;
+using EkipConnect.DataAnnotation;
 using EkipConnect.Models.EmbeddedAts;
 using EkipConnect.Services.Information;
 
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
 {
+    [TypeDescriptionProvider(typeof(MetadataTypeDescriptionProvider))]
     public class TemplateViewModelBase : ViewModelBase
     {
         protected TemplateBase _template;
