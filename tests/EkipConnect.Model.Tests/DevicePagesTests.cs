@@ -3,7 +3,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevExpress.Mvvm;
 using EkipConnect.Models;
 using EkipConnect.Modules;
 using EkipConnect.Services.Communication;
@@ -224,6 +226,47 @@ namespace EkipConnect.Tests
                 finally
                 {
                     device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
+        public void ClassicView_ModulesSetPresentAfterLeavingItLeavePollingAndPageChangesWorking()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form())
+            {
+                var device = ekipTouch(slave);
+                var il1 = device.MeasureCollection[nameof(device.MeasureCollection.IL1)];
+                // The program's root view model: it restarts the poll on each PollMessage.
+                var app = new ApplicationViewModel();
+                Session.Devices.Add(device);
+                try
+                {
+                    // Connected: the dashboard opens; the classic view is visited once, then the measures.
+                    Session.Devices.SelectedDevice = device;
+                    app.MainArea.ModuleName = "ClassicView";
+                    form.Controls.Add(new PagesView { ViewModel = Assert.IsType<PagesViewModel>(app.MainArea.SelectedChild) });
+                    form.Show();
+                    app.MainArea.ModuleName = "Monitoring";
+                    // Synchrocheck, 3T-2, then Synchrocheck again change presence on the device.
+                    foreach (var presence in new[] { 9482, 9488, 9482 })
+                    {
+                        slave.Holding[presence] = (short)(1 - slave.Holding[presence]);
+                        setFloat(slave, 8438, presence);
+                        Assert.True(waitFor(() => il1.Value == presence), "IL1 = " + il1.Value);
+                        // A later round: the poll goes on after the one that read the change.
+                        setFloat(slave, 8438, presence + 1);
+                        Assert.True(waitFor(() => il1.Value == presence + 1), "IL1 = " + il1.Value);
+                        app.MainArea.ModuleName = "Dashboard";
+                        app.MainArea.ModuleName = "Monitoring";
+                    }
+                }
+                finally
+                {
+                    Messenger.Default.Unregister(app);
+                    // Removing the device stops its poll; bounded, as a poll stuck waiting for itself never ends.
+                    Task.Run(() => Session.Devices.Remove(device)).Wait(5000);
                 }
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Services.Profiling;
 
@@ -138,8 +139,13 @@ namespace EkipConnect.Modules
 
         private void onPageValidityChanged(object sender, EventArgs e)
         {
-            initSelectedPage();
-            risePageValidityChanged();
+            // Rules change on the poll, which a new selection or the navigator's rebuild restarts
+            // and so waits for, so both are handed to the UI thread.
+            ThreadHelper.SendOrPostToUiThread(() =>
+            {
+                initSelectedPage();
+                risePageValidityChanged();
+            });
         }
 
         private void onRoleChanged(object sender, EventArgs e)
