@@ -168,6 +168,36 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling4K_StatusRowsFollowTheDeviceWhilePolled()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                // The 4K module's presence register.
+                slave.Holding[9508] = 1;
+                var modules = ModulesViewModelFactory.Create(device);
+                var viewModel = Assert.IsType<_4KViewModel>(modules.Children["4K"]);
+                modules.SelectedId = "4K";
+                modules.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    // I1 and O4 as the device gives them: text of eight registers.
+                    DevicePagesTests.setText(slave, 10399, "On");
+                    DevicePagesTests.setText(slave, 10455, "Closed");
+                    Assert.True(DevicePagesTests.waitFor(() => viewModel.InputStatus0 && viewModel.OutputStatus3), "I1 On, O4 Closed not shown");
+                    DevicePagesTests.setText(slave, 10399, "Off");
+                    DevicePagesTests.setText(slave, 10455, "Open");
+                    Assert.True(DevicePagesTests.waitFor(() => !viewModel.InputStatus0 && !viewModel.OutputStatus3), "I1 Off, O4 Open not shown");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Signalling4K_StatusRowsGiveTheFourInputsAndOutputsEqualWidths()
         {
             using (var slave = new TestModbusSlave())

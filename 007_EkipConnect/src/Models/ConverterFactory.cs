@@ -48,6 +48,9 @@ namespace EkipConnect.Models
             if (variable is FloatVariable)
                 createConverterFloatVariable(binding);
 
+            if (variable is StringListVariable)
+                createConverterStringListVariable(binding);
+
         }
 
         private static bool canCreateConverter(VariableBinding binding)
@@ -330,6 +333,27 @@ namespace EkipConnect.Models
                     double parsed = 0;
                     double.TryParse(StringHelper.FirstWord(x), out parsed);
                     return parsed;
+                });
+            }
+        }
+
+        private static void createConverterStringListVariable(VariableBinding binding)
+        {
+            var propertyType = binding.PropertyType;
+
+            if (propertyType.IsEnum)
+            {
+                binding.Property2String = new Func<object, string>((x) =>
+                {
+                    return x.ToString();
+                });
+
+                binding.String2Property = new Func<string, object>((x) =>
+                {
+                    // The device gives the member's name as text ("On", "Closed"). A text that
+                    // names no member, such as the empty one before the first read, gives the
+                    // member whose value is 0.
+                    return Enum.IsDefined(propertyType, x) ? Enum.Parse(propertyType, x) : Enum.ToObject(propertyType, 0);
                 });
             }
         }
