@@ -464,6 +464,7 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.lblProtectionInfo2, "lblProtectionInfo2");
             this.lblProtectionInfo2.Appearance.Image = ((System.Drawing.Image)(resources.GetObject("lblProtectionInfo2.Appearance.Image")));
             this.lblProtectionInfo2.Appearance.Options.UseImage = true;
+            this.lblProtectionInfo2.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             this.lblProtectionInfo2.Name = "lblProtectionInfo2";
             this.lblProtectionInfo2.StyleController = this.layoutControl1;
             // 
@@ -472,6 +473,7 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.lblProtectionInfo, "lblProtectionInfo");
             this.lblProtectionInfo.Appearance.Image = ((System.Drawing.Image)(resources.GetObject("lblProtectionInfo.Appearance.Image")));
             this.lblProtectionInfo.Appearance.Options.UseImage = true;
+            this.lblProtectionInfo.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             this.lblProtectionInfo.Name = "lblProtectionInfo";
             this.lblProtectionInfo.StyleController = this.layoutControl1;
             // 
@@ -560,11 +562,11 @@ namespace EkipConnect.Modules
             // 
             resources.ApplyResources(this.itemTitle2, "itemTitle2");
             this.itemTitle2.Control = this.lblProtectionDescription2;
-            this.itemTitle2.Location = new System.Drawing.Point(23, 0);
+            this.itemTitle2.Location = new System.Drawing.Point(150, 0);
             this.itemTitle2.MaxSize = new System.Drawing.Size(0, 36);
             this.itemTitle2.MinSize = new System.Drawing.Size(183, 36);
             this.itemTitle2.Name = "itemTitle2";
-            this.itemTitle2.Size = new System.Drawing.Size(532, 36);
+            this.itemTitle2.Size = new System.Drawing.Size(405, 36);
             this.itemTitle2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.itemTitle2.TextSize = new System.Drawing.Size(0, 0);
             this.itemTitle2.TextVisible = false;
@@ -624,10 +626,10 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.layoutControlItem2, "layoutControlItem2");
             this.layoutControlItem2.Control = this.lblProtectionInfo2;
             this.layoutControlItem2.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlItem2.MaxSize = new System.Drawing.Size(23, 0);
-            this.layoutControlItem2.MinSize = new System.Drawing.Size(23, 21);
+            this.layoutControlItem2.MaxSize = new System.Drawing.Size(150, 0);
+            this.layoutControlItem2.MinSize = new System.Drawing.Size(150, 21);
             this.layoutControlItem2.Name = "layoutControlItem2";
-            this.layoutControlItem2.Size = new System.Drawing.Size(23, 36);
+            this.layoutControlItem2.Size = new System.Drawing.Size(150, 36);
             this.layoutControlItem2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem2.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem2.TextVisible = false;
@@ -736,11 +738,11 @@ namespace EkipConnect.Modules
             // 
             resources.ApplyResources(this.itemTitle, "itemTitle");
             this.itemTitle.Control = this.lblProtectionDescription;
-            this.itemTitle.Location = new System.Drawing.Point(23, 0);
+            this.itemTitle.Location = new System.Drawing.Point(150, 0);
             this.itemTitle.MaxSize = new System.Drawing.Size(0, 36);
             this.itemTitle.MinSize = new System.Drawing.Size(183, 36);
             this.itemTitle.Name = "itemTitle";
-            this.itemTitle.Size = new System.Drawing.Size(532, 36);
+            this.itemTitle.Size = new System.Drawing.Size(405, 36);
             this.itemTitle.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.itemTitle.TextSize = new System.Drawing.Size(0, 0);
             this.itemTitle.TextVisible = false;
@@ -800,10 +802,10 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
             this.layoutControlItem1.Control = this.lblProtectionInfo;
             this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlItem1.MaxSize = new System.Drawing.Size(23, 0);
-            this.layoutControlItem1.MinSize = new System.Drawing.Size(23, 25);
+            this.layoutControlItem1.MaxSize = new System.Drawing.Size(150, 0);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(150, 25);
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Size = new System.Drawing.Size(23, 36);
+            this.layoutControlItem1.Size = new System.Drawing.Size(150, 36);
             this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem1.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem1.TextVisible = false;

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress LayoutControl: arranges the items of its Root group inside its client
-// area and draws their captions, group frames, separators and tab headers; each item's control
-// is placed in the item's bounds (or table cell) less padding and caption.
+// area and draws their captions, group frames (an expand button toggles a group), separators and
+// tab headers; each item's control is placed in the item's bounds (or table cell) less padding and
+// caption.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -244,6 +245,7 @@ namespace DevExpress.XtraLayout
 				}
 				if (i is LayoutControlGroup g && g.GroupBordersVisible)
 				{
+					if (ItemArranger.ExpandButton(g).Contains(e.Location)) { g.Expanded = !g.Expanded; return; }
 					foreach (var b in ItemArranger.HeaderButtons(g))
 						if (b.Value.Contains(e.Location) && b.Key.Properties.Enabled) { g.RaiseCustomButtonClick(b.Key); Invalidate(); return; }
 				}
@@ -292,6 +294,7 @@ namespace DevExpress.XtraLayout
 					AppearanceHelper.DrawText(g, group.Text, a, a.Font, a.Options.UseForeColor ? a.ForeColor : SystemColors.ControlText, cap);
 				}
 				if (group is LayoutControlGroup lg)
+				{
 					foreach (var b in ItemArranger.HeaderButtons(lg))
 					{
 						var props = b.Key.Properties;
@@ -300,6 +303,11 @@ namespace DevExpress.XtraLayout
 						else if (props.UseCaption) AppearanceHelper.DrawText(g, props.Caption, a, a.Font, SystemColors.ControlText, b.Value, HorzAlignment.Center);
 						if (props.Checked) g.DrawRectangle(SystemPens.Highlight, b.Value);
 					}
+					// The expand button: a chevron pointing down while collapsed, up while expanded.
+					var eb = ItemArranger.ExpandButton(lg);
+					int cx = eb.X + eb.Width / 2, cy = eb.Y + eb.Height / 2, d = lg.Expanded ? -2 : 2;
+					if (!eb.IsEmpty) g.DrawLines(SystemPens.ControlText, new[] { new Point(cx - 4, cy - d), new Point(cx, cy + d), new Point(cx + 4, cy - d) });
+				}
 			}
 			if (group.Expanded)
 				foreach (var item in group.Items)
@@ -758,7 +766,7 @@ namespace DevExpress.XtraLayout
 		{
 			var list = new List<KeyValuePair<XtraEditors.ButtonPanel.IBaseButton, Rectangle>>();
 			if (!g.GroupBordersVisible || !g.TextVisible) return list;
-			int h = g.CaptionHeight - 2, right = g.ActualBounds.Right - 3;
+			int h = g.CaptionHeight - 2, right = g.ActualBounds.Right - 3 - ExpandButton(g).Width;
 			foreach (var b in g.CustomHeaderButtons.AsEnumerable().Reverse())
 			{
 				if (!b.Properties.Visible) continue;
@@ -768,6 +776,14 @@ namespace DevExpress.XtraLayout
 				list.Add(new KeyValuePair<XtraEditors.ButtonPanel.IBaseButton, Rectangle>(b, new Rectangle(right, g.ActualBounds.Y + 2, w, h)));
 			}
 			return list;
+		}
+
+		/// <summary>The group's expand button at the caption's right end; empty when ExpandButtonVisible is off or there is no caption.</summary>
+		public static Rectangle ExpandButton(LayoutControlGroup g)
+		{
+			if (!g.ExpandButtonVisible || !g.GroupBordersVisible || !g.TextVisible) return Rectangle.Empty;
+			int h = g.CaptionHeight - 2;
+			return new Rectangle(g.ActualBounds.Right - 3 - h, g.ActualBounds.Y + 2, h, h);
 		}
 	}
 }
