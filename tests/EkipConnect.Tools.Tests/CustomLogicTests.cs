@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using EkipConnect.Helpers;
 using EkipConnect.Models.Breakers.Signalling;
 using EkipConnect.Models.CustomLogic;
@@ -244,6 +245,34 @@ namespace EkipConnect.Tools.Tests
             xproject.Element("device_id").Value = "NO-SUCH-DEVICE";
 
             Assert.Throws<InvalidDataException>(() => ProjectSerializer.xmlToProject(xproject));
+        }
+
+        [Fact]
+        public void NodeDeletedInARuleViewLeavesTheRuleShown()
+        {
+            var project = newProject();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
+                form.Controls.Add(view);
+                form.Show();
+                // Rule changes reach the edit page through the UI context, which runs them in place
+                // on its own thread as the program's does.
+                Program.UiContext = new SynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+                var rules = view.Controls.OfType<TabControl>().Single();
+                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+                diagram.Focus();
+                diagram.SelectItem(diagram.Items.OfType<OperatorShape>().First());
+
+                // What the Delete key runs.
+                diagram.Commands.Execute(DevExpress.Diagram.Core.DiagramCommandsBase.DeleteCommand);
+                Application.DoEvents();
+
+                Assert.Equal(4, project.Rules.Single().Nodes.Count);
+                Assert.True(rules.SelectedTab.Contains(diagram));
+                Assert.Equal(4, diagram.Items.OfType<NodeShape>().Count());
+            }
         }
 
         private class FakeCustomLogicDevice : ICustomLogicProvider

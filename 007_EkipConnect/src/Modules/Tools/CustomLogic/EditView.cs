@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Models.CustomLogic;
@@ -57,10 +58,11 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             _operators.DoubleClick += (s, e) => popNode((_operators.SelectedItem as OperatorTile)?.Operator);
 
             diagram.ProjectChanged += (s, e) => createRuleViews();
-            diagram.RuleCollectionChanged += (s, e) => createRuleViews();
+            // A rule's own change (its nodes, its stored drawing) is drawn by its rule view, which
+            // may be amid the change: only a change of the rule list rebuilds the views.
+            diagram.RuleCollectionChanged += (s, e) => { if (e.ListChangedType != ListChangedType.ItemChanged) createRuleViews(); };
             diagram.SetRulesGraphicDetails += (s, e) =>
             {
-                // A stored drawing changes its rule, which rebuilds the rule views: the views are listed first.
                 foreach (var view in _rules.TabPages.Cast<TabPage>().SelectMany(x => x.Controls.OfType<RuleView>()).ToList())
                     view.SetRuleGraphicDetails();
             };
