@@ -689,7 +689,7 @@ namespace EkipConnect.Modules.Tools.PowerController
             layoutEnabled.Name = "layoutEnabled";
             layoutEnabled.Size = new Size(163, 21);
             layoutEnabled.SizeConstraintsType = SizeConstraintsType.SupportHorzAlignment;
-            layoutEnabled.TextSize = new Size(41, 12);
+            layoutEnabled.TextSize = new Size(48, 12);
 
             // simpleSeparator1
             simpleSeparator1.AllowHotTrack = false;
