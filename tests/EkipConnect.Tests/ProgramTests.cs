@@ -86,6 +86,27 @@ namespace EkipConnect.Tests
 		}
 
 		[Fact]
+		public void SavedMessageWrapsInsideTheOptionsPane()
+		{
+			try
+			{
+				using (var options = new OptionsControl())
+				{
+					find<ComboBoxEdit>(options.Pages.OfType<GeneralOptions>().Single(), "cmbLanguage").SelectedIndex = 1;
+					options.SaveOptions();
+					var saved = find<LabelControl>(options, "lblSaved");
+					Assert.Contains("next start", saved.Text);
+					Assert.True(saved.Right <= options.Width - SystemInformation.VerticalScrollBarWidth, $"message ends at {saved.Right}, pane is {options.Width} wide");
+				}
+			}
+			finally
+			{
+				Settings.Default.Reset();
+				Settings.Default.Save();
+			}
+		}
+
+		[Fact]
 		public void SignInEndsWithTheTokenOfTheEndPage()
 		{
 			using (var site = new LocalSite(request => request.Url.AbsolutePath == "/"

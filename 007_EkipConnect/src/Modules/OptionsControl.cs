@@ -126,7 +126,7 @@ namespace EkipConnect.Modules
             }
 
             btnSave = new SimpleButton { Name = "btnSave", Text = "Save", Bounds = new Rectangle(10, y, 120, 32) };
-            lblSaved = new LabelControl { Name = "lblSaved", Location = new Point(140, y + 8) };
+            lblSaved = new LabelControl { Name = "lblSaved", Location = new Point(140, y + 8), AutoSizeMode = LabelAutoSizeMode.Vertical, Width = 210 };
             Controls.AddRange(new Control[] { btnSave, lblSaved });
             Name = "OptionsControl";
             Size = new Size(380, 700);
