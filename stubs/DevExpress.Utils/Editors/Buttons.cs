@@ -219,6 +219,17 @@ namespace DevExpress.XtraEditors
 			var form = FindForm();
 			if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
 		}
+		/// <summary>The size AutoSize gives: the text and image as OnPaint lays them out, with its margins.</summary>
+		public override Size GetPreferredSize(Size proposed)
+		{
+			using (var g = AppearanceHelper.MeasureGraphics())
+			{
+				var ts = string.IsNullOrEmpty(Text) ? SizeF.Empty : g.MeasureString(HtmlText.Strip(Text), Appearance.Options.UseFont ? Appearance.Font : Font);
+				var img = ImageOptions.GetImage();
+				int w = (int)Math.Ceiling(ts.Width) + (img == null ? 0 : img.Width + 3) + 12;
+				return new Size(w, Math.Max(23, Math.Max((int)Math.Ceiling(ts.Height), img == null ? 0 : img.Height) + 8));
+			}
+		}
 		protected override void OnKeyUp(KeyEventArgs e) { if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick(); base.OnKeyUp(e); }
 		protected override void OnMouseEnter(EventArgs e) { hovered = true; Invalidate(); base.OnMouseEnter(e); }
 		protected override void OnMouseLeave(EventArgs e) { hovered = false; pressed = false; Invalidate(); base.OnMouseLeave(e); }

@@ -1698,7 +1698,7 @@ namespace EkipConnect.Modules.TruOne
             columnDefinition36.SizeType = System.Windows.Forms.SizeType.Percent;
             columnDefinition36.Width = 100D;
             columnDefinition37.SizeType = System.Windows.Forms.SizeType.Absolute;
-            columnDefinition37.Width = 28D;
+            columnDefinition37.Width = 78D;
             layoutControlGroup6.OptionsTableLayoutGroup.ColumnDefinitions.AddRange(new DevExpress.XtraLayout.ColumnDefinition[] {
                 columnDefinition36,
                 columnDefinition37});
