@@ -493,6 +493,15 @@ namespace DevExpress.XtraLayout
 				(i as LayoutGroup)?.Widen(right - x);
 				i.SetDesignBounds(new Rectangle(x, i.Location.Y, right - x, i.Size.Height));
 			}
+			// An auto-size label keeps its text's width, as the library keeps an item's minimum size: the item after it in the row gives up the difference.
+			foreach (var i in Items.OfType<LayoutControlItem>().Where(x => x.Placed && x.Control is DevExpress.XtraEditors.LabelControl l && l.AutoSize && l.AutoSizeMode != DevExpress.XtraEditors.LabelAutoSizeMode.Vertical).ToList())
+			{
+				int need = i.Control.GetPreferredSize(Size.Empty).Width + i.Padding.Width - i.Size.Width;
+				var next = Items.FirstOrDefault(x => x.Placed && x != i && x.Location.X == i.Location.X + i.Size.Width && x.Location.Y == i.Location.Y);
+				if (need <= 0 || next == null || next.Size.Width - need < 1) continue;
+				i.SetDesignBounds(new Rectangle(i.Location.X, i.Location.Y, i.Size.Width + need, i.Size.Height));
+				next.SetDesignBounds(new Rectangle(next.Location.X + need, next.Location.Y, next.Size.Width - need, next.Size.Height));
+			}
 		}
 		/// <summary>Places item beside target: Left/Right split target's width, Top/Bottom insert a band of target's width.</summary>
 		internal void InsertNextTo(BaseLayoutItem item, BaseLayoutItem target, InsertType insertType)
