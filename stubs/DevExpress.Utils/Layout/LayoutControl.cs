@@ -74,6 +74,7 @@ namespace DevExpress.XtraLayout
 		EventHandler resizableChanged;
 		int initCount, updateCount;
 		bool dirty, arranging;
+		VScrollBar vScroll;
 		readonly List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
 		/// <summary>A control's own width and the width the layout last gave it: an item that keeps its control's width keeps the control's own one, not one a narrower earlier arrangement left it.</summary>
 		internal readonly Dictionary<Control, KeyValuePair<int, int>> ownWidths = new Dictionary<Control, KeyValuePair<int, int>>();
@@ -189,6 +190,11 @@ namespace DevExpress.XtraLayout
 
 		protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if (initCount == 0 && updateCount == 0) ArrangeNow(); }
 		protected override void OnResize(EventArgs e) { base.OnResize(e); RequestLayout(); }
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			base.OnMouseWheel(e);
+			if (vScroll != null && vScroll.Visible) vScroll.Value = Math.Max(0, Math.Min(vScroll.Maximum - vScroll.LargeChange + 1, vScroll.Value - e.Delta * SystemInformation.MouseWheelScrollLines * Font.Height / 120));
+		}
 
 		/// <summary>Computes the bounds of every visible item and moves the controls.</summary>
 		void ArrangeNow()
@@ -199,8 +205,33 @@ namespace DevExpress.XtraLayout
 			{
 				dirty = false;
 				if (!root.Placed || root.Size.IsEmpty) root.SetDesignBounds(new Rectangle(Point.Empty, root.PreferredSize.IsEmpty ? ClientSize : root.PreferredSize));
+				// Items that need more height than the client area are scrolled (AutoScroll): not in a
+				// nested layout control, which its item gives the size its items need.
+				var area = ClientRectangle;
+				int need = ItemArranger.MinSize(root).Height;
+				bool scroll = need > area.Height && !(Parent is LayoutControl);
+				if (scroll && vScroll == null)
+				{
+					vScroll = new VScrollBar();
+					vScroll.ValueChanged += (s, e) => RequestLayout();
+					Controls.Add(vScroll);
+				}
+				if (vScroll != null)
+				{
+					vScroll.Visible = scroll;
+					if (scroll)
+					{
+						area.Width -= vScroll.Width;
+						vScroll.SetBounds(area.Right, 0, vScroll.Width, area.Height);
+						vScroll.BringToFront();
+						vScroll.LargeChange = Math.Max(1, area.Height);
+						vScroll.Maximum = need - 1;
+						vScroll.Value = Math.Min(vScroll.Value, need - area.Height);
+						area = new Rectangle(0, -vScroll.Value, area.Width, need);
+					}
+				}
 				using (var g = AppearanceHelper.MeasureGraphics())
-					ItemArranger.Arrange(root, ClientRectangle, g, this);
+					ItemArranger.Arrange(root, area, g, this);
 			}
 			finally { arranging = false; }
 			Invalidate();
