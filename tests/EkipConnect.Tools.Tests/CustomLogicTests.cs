@@ -275,6 +275,28 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void NodeDeletedWithTheDeleteKeyTakesItsConnectorsOffTheDrawing()
+        {
+            var project = newProject();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
+                form.Controls.Add(view);
+                form.Show();
+                Program.UiContext = new SynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+                diagram.Focus();
+                diagram.SelectItem(diagram.Items.OfType<OperatorShape>().First());
+
+                // What the Delete key runs.
+                diagram.Commands.Execute(DevExpress.Diagram.Core.DiagramCommandsBase.DeleteCommand);
+
+                Assert.Equal(project.Rules.Single().Connections.Count, diagram.Items.OfType<ConnectionShape>().Count());
+            }
+        }
+
         private class FakeCustomLogicDevice : ICustomLogicProvider
         {
             public string Program;

@@ -115,6 +115,13 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 {
                     copySelection();
                 }, (diagram, defaultCanExecute) => true);
+                // Delete, from the key as from the context menu, takes a node's connectors with it.
+                registrator.RegisterHandlerEx(DiagramCommandsBase.DeleteCommand, (diagram, defaultAction) =>
+                {
+                    // ToList takes a snapshot because deleting changes SelectedItems while it is being
+                    // walked.
+                    diagramControl1.SelectedItems.ToList().ForEach(x => deleteItem(x));
+                }, (diagram, defaultCanExecute) => defaultCanExecute());
             });
 
             // Paste only raises the event; the owner holding the clipboard is expected to call
@@ -718,9 +725,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
             if (e.Item == btnDelete && diagramControl1.SelectedItems.Any())
             {
-                // ToList takes a snapshot because deleting changes SelectedItems while it is being
-                // walked.
-                diagramControl1.SelectedItems.ToList().ForEach(x => deleteItem(x));
+                diagramControl1.Commands.Execute(DiagramCommandsBase.DeleteCommand);
             }
 
             if (e.Item == btnRename)
