@@ -297,6 +297,39 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void ConnectorDroppedOnAnOperatorsOutputSideEndsOnAnInput()
+        {
+            var project = newProject();
+            var rule = project.Rules.Single();
+            rule.Connections.Clear();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
+                form.Controls.Add(view);
+                form.Show();
+                Program.UiContext = new SynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+                var di1 = diagram.Items.OfType<InputSignalShape>().First(x => x.InputSignal.Mnemonic == "DI1");
+                var and = diagram.Items.OfType<OperatorShape>().First(x => x.Node.Name == "AND");
+
+                // The mouse pressed on DI1's right edge, where the connector tool takes over, and let go
+                // on AND's right edge, by its output.
+                Action<string, MouseButtons, DevExpress.Utils.PointFloat> mouse = (method, button, at) =>
+                    typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(diagram, new object[] { new MouseEventArgs(button, 1, (int)at.X, (int)at.Y, 0) });
+                var from = diagram.PointToControl(new DevExpress.Utils.PointFloat(di1.Bounds.Right - 2, di1.Bounds.Top + di1.Height / 2));
+                var to = diagram.PointToControl(new DevExpress.Utils.PointFloat(and.Bounds.Right - 2, and.Bounds.Top + and.Height / 2));
+                mouse("OnMouseMove", MouseButtons.None, from);
+                mouse("OnMouseDown", MouseButtons.Left, from);
+                mouse("OnMouseMove", MouseButtons.Left, to);
+                mouse("OnMouseUp", MouseButtons.Left, to);
+
+                Assert.Same(and.Node, rule.Connections.Single().EndPin?.ParentNode);
+            }
+        }
+
         private class FakeCustomLogicDevice : ICustomLogicProvider
         {
             public string Program;

@@ -623,7 +623,8 @@ namespace DevExpress.XtraDiagram
 			Invalidate();
 		}
 
-		/// <summary>The nearest connection point the QueryConnectionPoints handlers allow, or -1.</summary>
+		/// <summary>The nearest connection point the QueryConnectionPoints handlers allow, or -1; a point they mark
+		/// Positive (shown as taken) is not allowed.</summary>
 		int NearestPoint(DiagramShape shape, PointFloat doc, ConnectorPointType type)
 		{
 			var e = new DiagramQueryConnectionPointsEventArgs(shape, type, shape.ConnectionPoints.Count);
@@ -633,7 +634,7 @@ namespace DevExpress.XtraDiagram
 			for (int i = 0; i < shape.ConnectionPoints.Count; i++)
 			{
 				var st = e.ItemConnectionPointStates[i].State;
-				if (st == ConnectionElementState.Hidden || st == ConnectionElementState.Invalid || st == ConnectionElementState.Negative) continue;
+				if (st == ConnectionElementState.Hidden || st == ConnectionElementState.Invalid || st == ConnectionElementState.Negative || st == ConnectionElementState.Positive) continue;
 				var p = shape.GetConnectionPoint(i);
 				float d = (p.X - doc.X) * (p.X - doc.X) + (p.Y - doc.Y) * (p.Y - doc.Y);
 				if (d < bestD) { bestD = d; best = i; }

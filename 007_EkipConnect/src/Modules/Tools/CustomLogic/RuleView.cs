@@ -857,6 +857,12 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                         // When a connector is being ended, only the last connection point, the
                         // output, is highlighted.
                         e.ItemConnectionPointStates[hoveredShape.ConnectionPoints.Count - 1].State = ConnectionElementState.Positive;
+
+                        // Nor do the points past the node's input pins take a connector.
+                        for (int j = hoveredShape.Node.InputPins.Count; j < (hoveredShape.InputPoints?.Length ?? 0); j++)
+                        {
+                            e.ItemConnectionPointStates[j].State = ConnectionElementState.Positive;
+                        }
                     }
                 }
 
