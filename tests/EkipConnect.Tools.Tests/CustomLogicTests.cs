@@ -247,21 +247,28 @@ namespace EkipConnect.Tools.Tests
             Assert.Throws<InvalidDataException>(() => ProjectSerializer.xmlToProject(xproject));
         }
 
+        /// <summary>
+        /// The project's edit page shown in a form; rule changes reach it through the UI context,
+        /// which runs them in place on its own thread as the program's does.
+        /// </summary>
+        private static CustomLogicDiagramControl showEditPage(Form form, Project project)
+        {
+            var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
+            form.Controls.Add(view);
+            form.Show();
+            Program.UiContext = new SynchronizationContext();
+            SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+            return (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+        }
+
         [Fact]
-        public void NodeDeletedInARuleViewLeavesTheRuleShown()
+        public void NodeDeletedInARuleViewLeavesTheRuleShownWithoutItsConnectors()
         {
             var project = newProject();
             using (var form = new Form { Width = 1400, Height = 900 })
             {
-                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
-                form.Controls.Add(view);
-                form.Show();
-                // Rule changes reach the edit page through the UI context, which runs them in place
-                // on its own thread as the program's does.
-                Program.UiContext = new SynchronizationContext();
-                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
-                var rules = view.Controls.OfType<TabControl>().Single();
-                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+                var diagram = showEditPage(form, project);
+                var rules = form.Controls[0].Controls.OfType<TabControl>().Single();
                 diagram.Focus();
                 diagram.SelectItem(diagram.Items.OfType<OperatorShape>().First());
 
@@ -272,27 +279,6 @@ namespace EkipConnect.Tools.Tests
                 Assert.Equal(4, project.Rules.Single().Nodes.Count);
                 Assert.True(rules.SelectedTab.Contains(diagram));
                 Assert.Equal(4, diagram.Items.OfType<NodeShape>().Count());
-            }
-        }
-
-        [Fact]
-        public void NodeDeletedWithTheDeleteKeyTakesItsConnectorsOffTheDrawing()
-        {
-            var project = newProject();
-            using (var form = new Form { Width = 1400, Height = 900 })
-            {
-                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
-                form.Controls.Add(view);
-                form.Show();
-                Program.UiContext = new SynchronizationContext();
-                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
-                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
-                diagram.Focus();
-                diagram.SelectItem(diagram.Items.OfType<OperatorShape>().First());
-
-                // What the Delete key runs.
-                diagram.Commands.Execute(DevExpress.Diagram.Core.DiagramCommandsBase.DeleteCommand);
-
                 Assert.Equal(project.Rules.Single().Connections.Count, diagram.Items.OfType<ConnectionShape>().Count());
             }
         }
@@ -305,12 +291,7 @@ namespace EkipConnect.Tools.Tests
             rule.Connections.Clear();
             using (var form = new Form { Width = 1400, Height = 900 })
             {
-                var view = new EditView { Dock = DockStyle.Fill, ViewModel = new EditViewModel { Project = project } };
-                form.Controls.Add(view);
-                form.Show();
-                Program.UiContext = new SynchronizationContext();
-                SynchronizationContext.SetSynchronizationContext(Program.UiContext);
-                var diagram = (CustomLogicDiagramControl)view.Controls.Find("diagramControl1", true).Single();
+                var diagram = showEditPage(form, project);
                 var di1 = diagram.Items.OfType<InputSignalShape>().First(x => x.InputSignal.Mnemonic == "DI1");
                 var and = diagram.Items.OfType<OperatorShape>().First(x => x.Node.Name == "AND");
 
