@@ -118,6 +118,33 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Communication_ModbusTcpPasswordProtectAccessIsReadAndWritten()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                // The Modbus TCP module's presence register, and its access set to password required.
+                slave.Holding[9518] = 1;
+                slave.Holding[10833] = 1;
+                var viewModel = Assert.IsType<ModbusTcpViewModel>(ModulesViewModelFactory.Create(device).Children["ModbusTcp"]);
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => viewModel.PasswordProtectAccess == PasswordProtectAccessType.PasswordRequired), "password required not read");
+                    viewModel.PasswordProtectAccess = PasswordProtectAccessType.StandardMode;
+                    viewModel.CommitChanges();
+                    Assert.Equal(0, slave.Holding[10833]);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Signalling3T_ThresholdEditorsTakeTheirRangesAndVariantFromTheDescriptor()
         {
             using (var slave = new TestModbusSlave())

@@ -42,6 +42,7 @@ namespace EkipConnect.Models
             // write, true sends 0 and false sends 1. A raw 2 therefore reads as false and is
             // written back as 1, not 2.
             DeviceBindingHelper.SetBinding(module, "GratuitousArpEnabled", _map.GetVariableById("EkipCOMModbusTCP.SecurityFeatures.DisableGratuitousARP"), x => x == 0, x => (bool)x ? 0 : 1, null);
+            DeviceBindingHelper.SetBinding(module, "PasswordProtectAccess", _map.GetVariableById("EkipCOMModbusTCP.Password.PasswordProtectedAccess"), null, true);
             // The static address values are bound separately from the live Gateway, SubnetMask and
             // Address values above. Keep each static field paired with its own StaticIPAddress
             // register, not with the NetworkSettings one.
