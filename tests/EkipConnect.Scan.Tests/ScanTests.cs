@@ -54,6 +54,42 @@ namespace EkipConnect.Scan.Tests
 			Assert.NotNull(device.ModbusMap.GetVariableById("Information.GeneralParameters.CBSerialNumber"));
 		}
 
+		/// <summary>
+		/// A found device's state LED (the scan list's and the left bar's) blinks red while the
+		/// device has an alarm set (the Ekip Touch's L timing) and green once it is cleared.
+		/// </summary>
+		[Fact]
+		public async Task FoundDeviceShowsItsAlarmWhileSetAndOkOnceCleared()
+		{
+			var slave = new ModbusSlave { TypeCode = 132, FirmwareVersion = new Version(2, 1), SerialNumber = "SN0001" };
+			RegisterMap.Load(slave, Path.Combine(Shipped, "EkipTouch.xml"));
+			int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
+			slave.SetRegisters(9715, 1);
+			var scanner = new EthernetScanner();
+			scanner.HostNameCollection.Add("127.0.0.1:" + port);
+			scanner.SlaveAddressCollection.Add(247);
+			await scanner.Scan(null, CancellationToken.None);
+			var device = DeviceFactory.Build(Assert.Single(scanner.ScanInfoCollection));
+			bool waitFor(Func<bool> condition)
+			{
+				for (int i = 0; i < 100 && !condition(); i++)
+					Thread.Sleep(100);
+				return condition();
+			}
+
+			device.StartHeartbeat(100);
+			try
+			{
+				Assert.True(waitFor(() => device.LedStatus == LedStatus.AlarmOn || device.LedStatus == LedStatus.AlarmOff), "LED " + device.LedStatus);
+				slave.SetRegisters(9715, 0);
+				Assert.True(waitFor(() => device.LedStatus == LedStatus.OkOn || device.LedStatus == LedStatus.OkOff), "LED " + device.LedStatus);
+			}
+			finally
+			{
+				device.StopHeartbeat();
+			}
+		}
+
 		[Fact]
 		public async Task WrongSlaveAddressOrNoListenerFindsNothing()
 		{
