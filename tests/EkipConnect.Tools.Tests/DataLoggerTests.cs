@@ -32,9 +32,9 @@ namespace EkipConnect.Tools.Tests
         /// <summary>
         /// An Ekip Touch played by the device stand-in, added to the session and selected.
         /// </summary>
-        internal static Device selectEkipTouch()
+        internal static Device selectEkipTouch(ModbusSlave slave = null)
         {
-            var slave = new ModbusSlave { TypeCode = 132 };
+            slave = slave ?? new ModbusSlave { TypeCode = 132 };
             RegisterMap.Load(slave, Descriptor);
             int port = new TcpServer(slave).Start(IPAddress.Loopback, 0);
             var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };

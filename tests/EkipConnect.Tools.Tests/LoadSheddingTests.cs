@@ -110,6 +110,73 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void SupervisingStatusFollowsTheLoadsOfTheSelectedDevice()
+        {
+            // The poll loop hands its results to the program's UI context.
+            Program.UiContext = Program.UiContext ?? new System.Threading.SynchronizationContext();
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            var device = DataLoggerTests.selectEkipTouch(slave);
+            var viewModel = new LoadSheddingViewModel().SupervisingViewModel;
+            bool waitFor(Func<bool> condition)
+            {
+                for (int i = 0; i < 100 && !condition(); i++)
+                    System.Threading.Thread.Sleep(100);
+                return condition();
+            }
+            try
+            {
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                // Load 1 closed, then tripped.
+                slave.SetRegisters(15072, 1);
+                Assert.True(waitFor(() => viewModel.Loads[0].InputStatus == Models.LoadControl.LoadInputStatus.Closed), "load 1 " + viewModel.Loads[0].InputStatus);
+                slave.SetRegisters(15072, 2);
+                Assert.True(waitFor(() => viewModel.Loads[0].InputStatus == Models.LoadControl.LoadInputStatus.Tripped), "load 1 " + viewModel.Loads[0].InputStatus);
+            }
+            finally
+            {
+                device.StopPoll();
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
+        public void SupervisingSolarListFollowsTheOpenedProject()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lds" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            try
+            {
+                string save(double nominalPower)
+                {
+                    var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+                    adaptive.SolarPlant.NominalPower = nominalPower;
+                    var file = System.IO.Path.Combine(folder, nominalPower + ".lds");
+                    Models.LoadShedding.LoadSheddingSerializer.Serialize(adaptive, file);
+                    return file;
+                }
+                var loadShedding = new LoadSheddingViewModel();
+                loadShedding.SelectionViewModel.OpenFile(save(10));
+                using (var view = new SupervisingView { ViewModel = loadShedding.SupervisingViewModel })
+                {
+                    var list = view.Controls.OfType<ListBox>().Single();
+                    var first = list.Items.Cast<string>().ToList();
+
+                    loadShedding.SelectionViewModel.OpenFile(save(20));
+
+                    using (var opened = new SupervisingView { ViewModel = loadShedding.SupervisingViewModel })
+                        Assert.Equal(opened.Controls.OfType<ListBox>().Single().Items.Cast<string>(), list.Items.Cast<string>());
+                    Assert.NotEqual(first, list.Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void TripUnitTypeWarningNamesTheTypeReadAfterTheManagerWasMade()
         {
             var device = new EkipTouch();

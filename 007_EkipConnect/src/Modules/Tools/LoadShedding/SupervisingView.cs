@@ -32,7 +32,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                     _viewModel = value;
                     addCommand("<", () => _viewModel.NavigateTo("Selection"));
                     loadsGrid.DataSource = _viewModel.Loads;
-                    _viewModel.LoadSheddingChanged += (s, e) => loadsGrid.Refresh();
+                    _viewModel.LoadSheddingChanged += (s, e) => { loadsGrid.Refresh(); updateSolarPower(); };
                     _viewModel.SolarPowerChanged += (s, e) => updateSolarPower();
                     updateSolarPower();
                 }
