@@ -78,14 +78,15 @@ namespace EkipConnect.Service.Tests
 
             ReportHelper.GenerateDeviceMaintenanceReport(maintenance, record).ExportToPdf(path);
 
-            // The breaker's rows show their names and values.
-            var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            // The breaker's rows show each name beside its value, and the cover's footer is whole on
+            // the cover page.
+            var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = pdftotext.StandardOutput.ReadToEnd();
             pdftotext.WaitForExit();
             File.Delete(path);
-            Assert.Contains(SharedLocals.CbType, text);
-            Assert.Contains("E2.2", text);
+            Assert.Matches(SharedLocals.CbType + " +E2\\.2", text);
             Assert.Contains("SN100", text);
+            Assert.Matches("Approved by +Maintenance date +Page", text.Split('\f')[0]);
         }
 
         [Fact]

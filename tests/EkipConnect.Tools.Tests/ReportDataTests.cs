@@ -77,5 +77,22 @@ namespace EkipConnect.Tools.Tests
             report.ExportToPdf(stream, new DevExpress.XtraPrinting.PdfExportOptions());
             Assert.True(stream.Length > 0);
         }
+
+        [Fact]
+        public void ADeviceReportPrintsEachParameterBesideItsName()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReportDataTests_" + System.Guid.NewGuid().ToString("N") + ".pdf");
+
+            var deviceInfo = createDeviceInfo();
+            deviceInfo.PageInfoCollection[1].GroupInfoCollection[0].VariableInfoCollection.Add(new VariableInfo { Name = "t1", Value = "3.0" });
+
+            ReportEngine.CreateAndExportReport(path, deviceInfo).Wait();
+
+            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            System.IO.File.Delete(path);
+            Assert.Matches(@"t1 +3\.0", text);
+        }
     }
 }

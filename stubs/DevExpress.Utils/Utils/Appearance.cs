@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Linq;
 
 namespace DevExpress.Utils
 {
@@ -48,7 +49,7 @@ namespace DevExpress.Utils
 		public override string ToString() { return "{X=" + X + ", Y=" + Y + "}"; }
 	}
 
-	/// <summary>Reads a point back from its text, "{X=1.5, Y=2}", as item layouts are stored.</summary>
+	/// <summary>Reads a point back from its text, "{X=1.5, Y=2}" as item layouts are stored or "1.5, 2" as .resx files hold it.</summary>
 	public class PointFloatConverter : ExpandableObjectConverter
 	{
 		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
@@ -56,7 +57,7 @@ namespace DevExpress.Utils
 		{
 			if (!(value is string text)) return base.ConvertFrom(context, culture, value);
 			var parts = text.Trim('{', '}', ' ').Split(',');
-			return new PointFloat(float.Parse(parts[0].Split('=')[1], culture), float.Parse(parts[1].Split('=')[1], culture));
+			return new PointFloat(float.Parse(parts[0].Split('=').Last(), culture), float.Parse(parts[1].Split('=').Last(), culture));
 		}
 	}
 

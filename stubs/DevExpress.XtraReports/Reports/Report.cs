@@ -194,9 +194,11 @@ namespace DevExpress.XtraReports.Native
 			page = new Page(new SizeF(pageW * scale, pageH * scale));
 			pages.Add(page);
 			pageHasContent = false;
-			float top = report.Margins.Top, bottom = pageH - report.Margins.Bottom;
-			foreach (var b in report.Bands.OfType<TopMarginBand>()) PlaceStatic(b, 0, report.Margins.Top);
-			foreach (var b in report.Bands.OfType<BottomMarginBand>()) PlaceStatic(b, bottom, report.Margins.Bottom);
+			// A margin band's height is the page's margin there, as the library keeps the two equal.
+			float top = MarginHeight<TopMarginBand>(report.Margins.Top), bottomHeight = MarginHeight<BottomMarginBand>(report.Margins.Bottom);
+			float bottom = pageH - bottomHeight;
+			foreach (var b in report.Bands.OfType<TopMarginBand>()) PlaceStatic(b, 0, top);
+			foreach (var b in report.Bands.OfType<BottomMarginBand>()) PlaceStatic(b, bottom, bottomHeight);
 			foreach (var b in report.Bands.OfType<PageFooterBand>())
 			{
 				var placed = LayoutBand(b, pageScope);
@@ -214,6 +216,12 @@ namespace DevExpress.XtraReports.Native
 				Emit(placed, left, y);
 				y += BandHeight(b, placed);
 			}
+		}
+
+		float MarginHeight<T>(float margin) where T : Band
+		{
+			var band = report.Bands.OfType<T>().FirstOrDefault();
+			return band != null && band.HeightF > 0 ? band.HeightF : margin;
 		}
 
 		void PlaceStatic(Band band, float top, float height)
