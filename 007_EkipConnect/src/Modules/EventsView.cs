@@ -1,6 +1,8 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules
 {
@@ -51,6 +53,8 @@ namespace EkipConnect.Modules
             gridView.GridControl = gridControl;
             gridView.Name = "gridView";
             gridView.OptionsBehavior.Editable = false;
+            // The category is an EventKind: shown by its description, as EnumHelper gives it.
+            gridView.CustomColumnDisplayText += (s, e) => { if (e.Value is Enum value) e.DisplayText = value.ToDescription(); };
             gridControl.Dock = DockStyle.Fill;
             gridControl.MainView = gridView;
             gridControl.Name = "gridControl";

@@ -1,3 +1,5 @@
+using EkipConnect.DataAnnotation.Attributes;
+
 namespace EkipConnect.Modules.Tools.Diagnostic
 {
     /// <summary>
@@ -5,8 +7,11 @@ namespace EkipConnect.Modules.Tools.Diagnostic
     /// </summary>
     public enum PreconditionTileStatus
     {
+        [DescriptionResource("Idle")]
         Idle,
+        [DescriptionResource("VerificationInProgress")]
         VerificationInProgress,
+        [DescriptionResource("VerificationCompleted")]
         VerificationCompleted
     }
 }

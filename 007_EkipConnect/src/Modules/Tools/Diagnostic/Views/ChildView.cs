@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
 {
@@ -29,6 +30,15 @@ namespace EkipConnect.Modules.Tools.Diagnostic.ViewModels.Children.Main
             {
                 tilesGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = name, HeaderText = name, ReadOnly = true });
             }
+            // The status is a PreconditionTileStatus: shown by its description, as EnumHelper gives it.
+            tilesGrid.CellFormatting += (s, e) =>
+            {
+                if (e.Value is Enum value)
+                {
+                    e.Value = value.ToDescription();
+                    e.FormattingApplied = true;
+                }
+            };
             tilesGrid.CellDoubleClick += (s, e) =>
             {
                 if (e.RowIndex >= 0 && tilesGrid.Rows[e.RowIndex].DataBoundItem is PreconditionTile tile)
