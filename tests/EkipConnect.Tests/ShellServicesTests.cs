@@ -72,6 +72,20 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// A message too long for the short box goes to the long one, whose memo shows its text
+		/// without the markup the message carries.
+		/// </summary>
+		[Fact]
+		public void LongMessageBoxShowsNoMarkup()
+		{
+			using (var box = new EkipConnect.Modules.LongConfirmationBox())
+			{
+				box.Message = "<b>Upload logic</b> will upload the behavior.<br><b>Upload settings</b> will upload the <i>settings</i>.";
+				Assert.Equal("Upload logic will upload the behavior." + System.Environment.NewLine + "Upload settings will upload the settings.", box.Message);
+			}
+		}
+
+		/// <summary>
 		/// The message list filter follows the level switches and the text, quotes escaped.
 		/// </summary>
 		[Fact]

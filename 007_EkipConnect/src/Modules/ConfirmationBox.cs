@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -213,7 +214,8 @@ namespace EkipConnect.Modules
     }
 
     /// <summary>
-    /// For longer messages: the text in a read-only box that scrolls.
+    /// For longer messages: the text in a read-only box that scrolls. A memo draws no markup, so
+    /// the tags the messages carry (&lt;b&gt;, &lt;i&gt;, &lt;br&gt;) are taken out.
     /// </summary>
     public class LongConfirmationBox : ConfirmationBox
     {
@@ -232,7 +234,7 @@ namespace EkipConnect.Modules
         public override string Message
         {
             get { return memoMessage.Text; }
-            set { memoMessage.Text = value; }
+            set { memoMessage.Text = Regex.Replace(Regex.Replace(value, @"<br\s*/?>", Environment.NewLine, RegexOptions.IgnoreCase), @"</?[a-zA-Z][^<>]*>", ""); }
         }
     }
 }
