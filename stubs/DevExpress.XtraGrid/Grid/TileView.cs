@@ -208,11 +208,16 @@ namespace DevExpress.XtraGrid.Views.Tile
 				float x = inner.X + widths.Take(e.ColumnIndex).Sum(), y = inner.Y + heights.Take(e.RowIndex).Sum();
 				float w = widths.Skip(e.ColumnIndex).Take(colSpan).Sum(), h = heights.Skip(e.RowIndex).Take(rowSpan).Sum();
 				var cell = Rectangle.Round(new RectangleF(x, y, w, h));
+				// An element given a width or height (a colour strip) takes that much of its cell, from the cell's top left.
+				if (e.Width > 0 && !e.StretchHorizontal) cell.Width = Math.Min(cell.Width, e.Width);
+				if (e.Height > 0 && !e.StretchVertical) cell.Height = Math.Min(cell.Height, e.Height);
 				var ea = e.Appearance.Normal;
 				if (ea.Options.UseBackColor || !ea.BackColor.IsEmpty)
 					using (var b = new SolidBrush(ea.BackColor)) g.FillRectangle(b, cell);
 				if (e.Image != null) g.DrawImage(e.Image, cell.X, cell.Y + (cell.Height - Math.Min(cell.Height, e.Image.Height)) / 2, Math.Min(cell.Width, e.Image.Width), Math.Min(cell.Height, e.Image.Height));
-				if (e.TextVisible && !string.IsNullOrEmpty(e.Text))
+				var font = ea.Options.UseFont ? ea.Font : appearance.Font;
+				// Text is trimmed by whole characters: a cell narrower than one character shows none of it.
+				if (e.TextVisible && !string.IsNullOrEmpty(e.Text) && g.MeasureString(e.Text.Substring(0, 1), font).Width <= cell.Width)
 				{
 					var fore = ea.Options.UseForeColor ? ea.ForeColor : appearance.Options.UseForeColor ? appearance.ForeColor : SystemColors.ControlText;
 					using (var b = new SolidBrush(fore))
@@ -220,7 +225,7 @@ namespace DevExpress.XtraGrid.Views.Tile
 					{
 						string name = e.TextAlignment.ToString();
 						sf.Alignment = name.EndsWith("Center") ? StringAlignment.Center : name.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
-						g.DrawString(e.Text, ea.Options.UseFont ? ea.Font : appearance.Font, b, cell, sf);
+						g.DrawString(e.Text, font, b, cell, sf);
 					}
 				}
 			}
