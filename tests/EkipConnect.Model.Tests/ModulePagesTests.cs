@@ -118,6 +118,32 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Communication_ModbusTcpStaticAddressTypedKeyByKeyIsWrittenAndAnOctetAbove255Refused()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                Program.MainForm = Program.MainForm ?? new Form();
+                var device = ekipTouch(slave);
+                // The module's presence register.
+                slave.Holding[9518] = 1;
+                device.Modules.ModbusTcp.ReadValidity();
+                var viewModel = Assert.IsType<ModbusTcpViewModel>(ModulesViewModelFactory.Create(device).Children["ModbusTcp"]);
+                var view = new ModbusTcpView { ViewModel = viewModel };
+                new Form { Controls = { view } }.Show();
+                var address = Assert.IsType<IPAddressTextbox>(view.GetAllControls().Single(x => x.Name == "txtStaticAddress"));
+                // The user opens Static IP and types 192.168.1.1009: each key keeps a beginning of an address, the last one makes the fourth octet 1009.
+                view.GetAllControls().OfType<AccordionControl>().SelectMany(x => x.Elements).Single(x => x.ContentContainer != null && x.ContentContainer.Contains(address)).Expanded = true;
+                foreach (var key in "192.168.1.1009")
+                    address.MaskBox.SelectedText = key.ToString();
+                Assert.Equal("192.168.1.100", address.Text);
+                viewModel.CommitChanges();
+                // The static IP address registers hold the text, two characters a register.
+                var written = Enumerable.Range(10861, 8).SelectMany(x => new[] { (char)((ushort)slave.Holding[x] >> 8), (char)(slave.Holding[x] & 0xff) });
+                Assert.Equal("192.168.1.100", new string(written.ToArray()).TrimEnd('\0'));
+            }
+        }
+
+        [Fact]
         public void Signalling3T_ThresholdEditorsTakeTheirRangesAndVariantFromTheDescriptor()
         {
             using (var slave = new TestModbusSlave())

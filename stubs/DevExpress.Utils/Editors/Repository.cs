@@ -30,7 +30,8 @@ namespace DevExpress.XtraEditors.Mask
 		public bool BeepOnError { get; set; }
 		public AutoCompleteType AutoComplete { get; set; }
 		public System.Globalization.CultureInfo Culture { get; set; }
-		/// <summary>True when text is acceptable for the mask (regular expressions and numbers are checked).</summary>
+		/// <summary>True when text is acceptable for the mask (regular expressions and numbers are checked):
+		/// a regular expression takes a text being typed, one that the keys still to come can make a match.</summary>
 		public bool IsMatch(string text)
 		{
 			if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(EditMask)) return true;
@@ -38,10 +39,63 @@ namespace DevExpress.XtraEditors.Mask
 			{
 				case MaskType.RegEx:
 				case MaskType.Regular:
-					try { return System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + EditMask + ")$"); } catch (ArgumentException) { return true; }
+					int i = 0;
+					try { return System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + Beginnings(EditMask, ref i) + ")$"); } catch (ArgumentException) { return true; }
 				case MaskType.Numeric:
 					return decimal.TryParse(text, System.Globalization.NumberStyles.Any, Culture ?? System.Globalization.CultureInfo.CurrentCulture, out _) || text == "-";
 				default: return true;
+			}
+		}
+		/// <summary>A regular expression matching every beginning of the texts that the expression
+		/// <paramref name="mask"/> matches, read from <paramref name="i"/> to the end of its group: each atom
+		/// (a character, an escape, a class or a group) may stop part-way, the atoms after it then being absent.</summary>
+		static string Beginnings(string mask, ref int i)
+		{
+			var alternatives = new List<string>();
+			var atoms = new List<string>();
+			var beginnings = new List<string>();
+			while (true)
+			{
+				if (i == mask.Length || mask[i] == ')' || mask[i] == '|')
+				{
+					string sequence = "";
+					for (int k = atoms.Count - 1; k >= 0; k--)
+						sequence = k == atoms.Count - 1 ? beginnings[k] : "(?:" + beginnings[k] + "|" + atoms[k] + sequence + ")";
+					alternatives.Add(sequence);
+					atoms.Clear(); beginnings.Clear();
+					if (i == mask.Length || mask[i++] == ')') return string.Join("|", alternatives);
+					continue;
+				}
+				int start = i;
+				string beginning;
+				if (mask[i] == '(')
+				{
+					if (++i < mask.Length && mask[i] == '?') i = mask.IndexOfAny(new[] { ':', '>' }, i) + 1;
+					beginning = "(?:" + Beginnings(mask, ref i) + ")";
+				}
+				else
+				{
+					i = mask[i] == '[' ? mask.IndexOf(']', i) + 1 : i + (mask[i] == '\\' ? 2 : 1);
+					beginning = mask.Substring(start, i - start) + "?";
+				}
+				string atom = mask.Substring(start, i - start);
+				if (i < mask.Length && "?*+{".IndexOf(mask[i]) >= 0)
+				{
+					// n to m repeats begin with up to m - 1 whole ones.
+					string fewer = "*";
+					if (mask[i] == '{')
+					{
+						var counts = mask.Substring(i + 1, mask.IndexOf('}', i) - i - 1).Split(',');
+						if (counts.Length == 1 || counts[1] != "") fewer = "{0," + (int.Parse(counts[counts.Length - 1]) - 1) + "}";
+						i = mask.IndexOf('}', i);
+					}
+					else if (mask[i] == '?') fewer = "{0}";
+					i++;
+					beginning = "(?:" + atom + ")" + fewer + beginning;
+					atom = mask.Substring(start, i - start);
+				}
+				atoms.Add(atom);
+				beginnings.Add(beginning);
 			}
 		}
 	}
