@@ -215,10 +215,15 @@ namespace DevExpress.XtraEditors
 		public void PerformClick() { if (Enabled) OnClick(EventArgs.Empty); }
 		protected override void OnClick(EventArgs e)
 		{
+			if (LetGoOff(e)) return;
+			pressed = false; Invalidate(); // let go before Click runs (a message box it opens)
 			base.OnClick(e);
 			var form = FindForm();
 			if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
 		}
+		/// <summary>True for a click of a press let go off the button: the runtime (Mono) clicks wherever the
+		/// pressed button is let go, the library only on the button.</summary>
+		protected bool LetGoOff(EventArgs e) { return e is MouseEventArgs m && !ClientRectangle.Contains(m.Location); }
 		/// <summary>The size AutoSize gives: the text and image as OnPaint lays them out, with its margins.</summary>
 		public override Size GetPreferredSize(Size proposed)
 		{
@@ -264,7 +269,8 @@ namespace DevExpress.XtraEditors
 				{ e.Graphics.DrawImage(img, r.Right - img.Width, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); r.Width -= img.Width + 3; }
 				else { e.Graphics.DrawImage(img, r.X, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); r.X += img.Width + 3; r.Width -= img.Width + 3; }
 			}
-			var fore = Enabled ? (a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ForeColor) : SystemColors.GrayText;
+			// Disabled (its form behind a message box), a pressed button's caption is darker than its grey.
+			var fore = Enabled ? (a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ForeColor) : (state & ObjectState.Pressed) != 0 ? SystemColors.ControlDarkDark : SystemColors.GrayText;
 			AppearanceHelper.DrawText(e.Graphics, Text, a, a.Options.UseFont ? a.Font : Font, fore, r, HorzAlignment.Center);
 			if (Focused && ShowFocusRectangle) ControlPaint.DrawFocusRectangle(e.Graphics, ClientRectangle);
 		}
@@ -298,6 +304,7 @@ namespace DevExpress.XtraEditors
 		protected virtual void OnCheckedChanged(EventArgs e) { CheckedChanged?.Invoke(this, e); }
 		protected override void OnClick(EventArgs e)
 		{
+			if (LetGoOff(e)) return;
 			if (!Checked || GroupIndex < 0 || AllowAllUnchecked) Checked = !Checked;
 			base.OnClick(e);
 		}

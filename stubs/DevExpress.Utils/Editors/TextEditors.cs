@@ -200,7 +200,8 @@ namespace DevExpress.XtraEditors
 		public void Cut() { maskBox.Cut(); }
 		public override bool Focused { get { return maskBox.Focused || base.Focused; } }
 		public new bool Focus() { return maskBox.Focus(); }
-		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (maskBox.Visible) maskBox.Focus(); }
+		// Tabbed to, the editor shows the text box that its prompt hid.
+		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (TextEditable) maskBox.Visible = true; if (maskBox.Visible) maskBox.Focus(); }
 
 		/// <summary>True when the text box shows and edits the text (not hidden or disabled by TextEditStyle).</summary>
 		protected virtual bool TextEditable { get { return !(Properties is RepositoryItemButtonEdit b) || b.TextEditStyle == TextEditStyles.Standard; } }
@@ -311,13 +312,13 @@ namespace DevExpress.XtraEditors
 				int x = Properties.ContextImageOptions.Alignment == ContextImageAlignment.Far ? r.Right - img.Width : r.X;
 				e.Graphics.DrawImage(img, x, (Height - img.Height) / 2, img.Width, img.Height);
 			}
-			if (!maskBox.Visible)
-				AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), Properties.Appearance, EditFont, EditForeColor, TextBounds);
-			else if (EditValue == null && string.IsNullOrEmpty(maskBox.Text) && !string.IsNullOrEmpty(Properties.NullValuePrompt) && !ContainsFocus)
+			if (EditValue == null && string.IsNullOrEmpty(maskBox.Text) && !string.IsNullOrEmpty(Properties.NullValuePrompt) && !ContainsFocus)
 			{
 				maskBox.Visible = false; // the prompt is drawn in grey until the editor is entered
 				AppearanceHelper.DrawText(e.Graphics, Properties.NullValuePrompt, new AppearanceObject(), EditFont, SystemColors.GrayText, TextBounds);
 			}
+			else if (!maskBox.Visible)
+				AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), Properties.Appearance, EditFont, EditForeColor, TextBounds);
 			base.OnPaint(e);
 		}
 		protected override void OnMouseDown(MouseEventArgs e)
