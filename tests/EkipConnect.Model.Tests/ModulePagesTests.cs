@@ -124,18 +124,21 @@ namespace EkipConnect.Tests
             {
                 var device = ekipTouch(slave);
                 Program.MainForm = Program.MainForm ?? new Form();
-                // The Modbus TCP module's presence register, and its access set to password required.
+                // The Modbus TCP module's and the redundant one's presence registers, and each access set to password required.
                 slave.Holding[9518] = 1;
                 slave.Holding[10833] = 1;
-                var viewModel = Assert.IsType<ModbusTcpViewModel>(ModulesViewModelFactory.Create(device).Children["ModbusTcp"]);
-                viewModel.ConfigurePoll();
+                slave.Holding[9541] = 1;
+                slave.Holding[10968] = 1;
+                var modules = ModulesViewModelFactory.Create(device);
+                var viewModels = new[] { "ModbusTcp", "ModbusTcpRedundant" }.Select(x => Assert.IsType<ModbusTcpViewModel>(modules.Children[x])).ToList();
+                viewModels.ForEach(x => x.ConfigurePoll());
                 device.StartPoll();
                 try
                 {
-                    Assert.True(DevicePagesTests.waitFor(() => viewModel.PasswordProtectAccess == PasswordProtectAccessType.PasswordRequired), "password required not read");
-                    viewModel.PasswordProtectAccess = PasswordProtectAccessType.StandardMode;
-                    viewModel.CommitChanges();
+                    Assert.True(DevicePagesTests.waitFor(() => viewModels.All(x => x.PasswordProtectAccess == PasswordProtectAccessType.PasswordRequired)), "password required not read");
+                    viewModels.ForEach(x => { x.PasswordProtectAccess = PasswordProtectAccessType.StandardMode; x.CommitChanges(); });
                     Assert.Equal(0, slave.Holding[10833]);
+                    Assert.Equal(0, slave.Holding[10968]);
                 }
                 finally
                 {

@@ -102,6 +102,7 @@ namespace EkipConnect.Models
             DeviceBindingHelper.SetBinding(module, "IEEE1588Enabled", _map.GetVariableById("EkipCOMModbusTCPRedundant.Synchronizations.EnableIEEE1588"), null, true);
             // Inverted like the non-redundant module: register 0 reads as true, and true writes 0.
             DeviceBindingHelper.SetBinding(module, "GratuitousArpEnabled", _map.GetVariableById("EkipCOMModbusTCPRedundant.SecurityFeatures.DisableGratuitousARP"), x => x == 0, x => (bool)x ? 0 : 1, null);
+            DeviceBindingHelper.SetBinding(module, "PasswordProtectAccess", _map.GetVariableById("EkipCOMModbusTCPRedundant.Password.PasswordProtectedAccess"), null, true);
             DeviceBindingHelper.SetBinding(module, "ForceStaticAddress", _map.GetVariableById("EkipCOMModbusTCPRedundant.StaticIPAddress.ForceStaticIPAddress"), null, true);
             DeviceBindingHelper.SetBinding(module, "Function", _map.GetVariableById("EkipCOMModbusTCPRedundant.Settings.ModuleFunction"), null, true);
             DeviceBindingHelper.SetBinding(module, "StaticGateway", _map.GetVariableById("EkipCOMModbusTCPRedundant.StaticIPAddress.StaticGatewayAddress"), null, true);
