@@ -214,16 +214,29 @@ namespace DevExpress.XtraGrid.Views.Tile
 				var ea = e.Appearance.Normal;
 				if (ea.Options.UseBackColor || !ea.BackColor.IsEmpty)
 					using (var b = new SolidBrush(ea.BackColor)) g.FillRectangle(b, cell);
-				if (e.Image != null) g.DrawImage(e.Image, cell.X, cell.Y + (cell.Height - Math.Min(cell.Height, e.Image.Height)) / 2, Math.Min(cell.Width, e.Image.Width), Math.Min(cell.Height, e.Image.Height));
 				var font = ea.Options.UseFont ? ea.Font : appearance.Font;
 				// Text is trimmed by whole characters: a cell narrower than one character shows none of it.
-				if (e.TextVisible && !string.IsNullOrEmpty(e.Text) && g.MeasureString(e.Text.Substring(0, 1), font).Width <= cell.Width)
+				bool showText = e.TextVisible && !string.IsNullOrEmpty(e.Text) && g.MeasureString(e.Text.Substring(0, 1), font).Width <= cell.Width;
+				// The image sits in its cell by ImageAlignment; grouped to the text's left (ImageToTextAlignment Left), image and
+				// text are placed together that way, the text after the image.
+				bool beside = e.Image != null && showText && e.ImageToTextAlignment == TileControlImageToTextAlignment.Left;
+				if (e.Image != null)
+				{
+					var size = new Size(Math.Min(cell.Width, e.Image.Width), Math.Min(cell.Height, e.Image.Height));
+					int block = beside ? Math.Min(cell.Width, size.Width + 4 + (int)Math.Ceiling(g.MeasureString(e.Text, font).Width)) : size.Width;
+					string al = (e.ImageAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.MiddleCenter : e.ImageAlignment).ToString();
+					int ix = al.EndsWith("Center") ? cell.X + (cell.Width - block) / 2 : al.EndsWith("Right") ? cell.Right - block : cell.X;
+					int iy = al.StartsWith("Top") ? cell.Y : al.StartsWith("Bottom") ? cell.Bottom - size.Height : cell.Y + (cell.Height - size.Height) / 2;
+					g.DrawImage(e.Image, ix, iy, size.Width, size.Height);
+					if (beside) cell = Rectangle.FromLTRB(ix + size.Width + 4, cell.Y, cell.Right, cell.Bottom);
+				}
+				if (showText)
 				{
 					var fore = ea.Options.UseForeColor ? ea.ForeColor : appearance.Options.UseForeColor ? appearance.ForeColor : SystemColors.ControlText;
 					using (var b = new SolidBrush(fore))
 					using (var sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
 					{
-						string name = e.TextAlignment.ToString();
+						string name = beside ? "Left" : e.TextAlignment.ToString();
 						sf.Alignment = name.EndsWith("Center") ? StringAlignment.Center : name.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
 						g.DrawString(e.Text, font, b, cell, sf);
 					}
