@@ -332,7 +332,7 @@ namespace DevExpress.XtraReports.UI
 	}
 
 	public class VerticalHeaderBand : Band { }
-	/// <summary>Printed like a detail band: one copy per data row, one below the other.</summary>
+	/// <summary>Printed as one column per data row, beside the vertical header band's column.</summary>
 	public class VerticalDetailBand : Band
 	{
 		public VerticalBandLayout BandLayout { get; set; }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress report (DevExpress.XtraReports.UI.XtraReport): CreateDocument lays the bands out on
 // pages, one detail per data row, detail reports per data member, with bindings and BeforePrint applied; the pages
-// export to PDF (PDFsharp) and xlsx (ClosedXML). Controls without a size are stacked down their band.
+// export to PDF (PDFsharp) and xlsx (ClosedXML). Controls without a size are stacked down their band; a vertical
+// detail band prints one column per data row beside its header band's column.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -158,17 +159,53 @@ namespace DevExpress.XtraReports.Native
 			NewPage();
 			foreach (var b in report.Bands.OfType<ReportHeaderBand>()) PrintBand(b, pageScope);
 			foreach (var row in rowList) PrintLevel(report, new DataScope(null, path, row));
+			PrintVertical(rowList, path);
 			foreach (var b in report.Bands.OfType<ReportFooterBand>()) PrintBand(b, pageScope);
 			foreach (var p in pages) { p.OwnList = pages; p.OwnIndex = p.Index; }
 		}
 
 		void PrintLevel(XtraReportBase owner, DataScope scope)
 		{
-			foreach (var b in owner.Bands.Where(x => x is DetailBand || x is VerticalHeaderBand || x is VerticalDetailBand || x is GroupHeaderBand))
+			foreach (var b in owner.Bands.Where(x => x is DetailBand || x is GroupHeaderBand))
 				PrintBand(b, scope);
 			foreach (var d in owner.Bands.OfType<DetailReportBand>().OrderBy(x => x.Level))
 				PrintDetailReport(d, scope);
 			foreach (var b in owner.Bands.OfType<GroupFooterBand>()) PrintBand(b, scope);
+		}
+
+		/// <summary>The header band's captions at the left, then one column a row across the page and down.</summary>
+		void PrintVertical(List<object> rows, string path)
+		{
+			var detail = report.Bands.OfType<VerticalDetailBand>().FirstOrDefault();
+			if (detail == null) return;
+			var header = report.Bands.OfType<VerticalHeaderBand>().FirstOrDefault();
+			float x = contentW, stripH = 0;
+			foreach (var row in rows)
+			{
+				var scope = new DataScope(null, path, row);
+				pageScope = scope;
+				var placed = LayoutBand(detail, scope);
+				if (placed == null) continue;
+				float w = placed.Count == 0 ? detail.WidthF : Math.Max(detail.WidthF, placed.Max(p => p.Rect.Right));
+				if (x + w > contentW)
+				{
+					y += stripH;
+					var headerPlaced = header == null ? null : LayoutBand(header, scope);
+					stripH = Math.Max(BandHeight(detail, placed), headerPlaced == null ? 0 : BandHeight(header, headerPlaced));
+					if (y + stripH > contentBottom && pageHasContent) NewPage();
+					x = 0;
+					if (headerPlaced != null)
+					{
+						Emit(headerPlaced, left, y);
+						x = headerPlaced.Count == 0 ? header.WidthF : Math.Max(header.WidthF, headerPlaced.Max(p => p.Rect.Right));
+					}
+					pageHasContent = true;
+				}
+				Emit(placed, left + x, y);
+				x += w;
+				detail.OnAfterPrint();
+			}
+			y += stripH;
 		}
 
 		void PrintDetailReport(DetailReportBand d, DataScope scope)
