@@ -109,5 +109,22 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(200 * Math.Sqrt(2), points[1].Y, 6);
             Assert.Equal(90, points[1].X);
         }
+
+        [Fact]
+        public void ATestReportPrintsEachCaptionBesideItsValue()
+        {
+            var test = newTest(1);
+            test.DeviceInfo.TagName = "Feeder 7";
+            string pdf = Path.ChangeExtension(_path, ".pdf");
+
+            ReportHelper.generateReport(new TestCollection { test }).ExportToPdf(pdf);
+
+            var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            File.Delete(pdf);
+            Assert.Matches("Tag name +Feeder 7", text);
+            Assert.Matches("Notes +L protection", text);
+        }
     }
 }
