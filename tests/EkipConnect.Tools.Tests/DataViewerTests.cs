@@ -5,8 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraCharts;
+using EkipConnect.Helpers;
+using EkipConnect.Modules;
 using EkipConnect.Modules.Tools.DataViewing;
+using EkipConnect.Resources.Localization;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -71,6 +75,36 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(SignalGroupType.Raw, frequency.SelectedChartType);
             Assert.Equal(new[] { "Channel#0", "Channel#1" }, frequency.Signals.Where(s => s.VisibleInLegend).Select(s => s.Name));
             Assert.InRange(frequency.MaxModule, 990, 1010);
+        }
+
+        [Fact]
+        public void AFileWithoutChannelColumnsIsRefusedWithTheParsersReasonOnItsOwnLine()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");
+            File.WriteAllLines(path, new[] { "*\tNet Freq\t50\t*" });
+            string shown = null;
+            // The error box is modal: its message is read and the box closed once it shows.
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FlyoutDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                shown = dialog.GetAllControls().OfType<IConfirmationBox>().Single().Message;
+                dialog.Close();
+            };
+            timer.Start();
+            try
+            {
+                new DataViewerViewModel().ParseFile(path);
+            }
+            finally
+            {
+                timer.Dispose();
+                File.Delete(path);
+            }
+
+            Assert.Equal(DataViewerLocals.ErrorParsingFile + Environment.NewLine + "the file has no channel columns.", shown);
         }
     }
 }

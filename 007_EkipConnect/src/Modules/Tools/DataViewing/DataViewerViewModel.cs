@@ -384,7 +384,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 // The wait indicator is closed before the error box is shown so that it does not
                 // cover the message. The finally block closes it again.
                 WaitingService.CloseWait();
-                MessageService.ShowError(Resources.Localization.DataViewerLocals.ErrorParsingFile + ex.Message);
+                MessageService.ShowError(Resources.Localization.DataViewerLocals.ErrorParsingFile + Environment.NewLine + ex.Message);
             }
             finally
             {
