@@ -1,11 +1,11 @@
 // Part of the device stand-in: fills the slave's registers from a device descriptor of 007 (the
 // XML that DeviceDescriptorParser reads), so the program reads plausible values: the firmware
 // version and serial number of the command line in the device_info variables tagged SW_VERSION,
-// DEVICE_SERIAL_NUMBER and CB_SERIAL_NUMBER, the descriptor's name as TAG_NAME, rated current,
-// voltage and frequency, today's date and time in the datetime3 variables, and the OBIS code of no
-// measure (1.128.128.128.128.128, an unused meter channel) in the obiscode variables; a data logger page
-// gives the slave its DataLogger, recording 32-register samples (the page's size) at 4800 Hz on
-// every channel of the page, stopped and empty. Everything else stays 0.
+// DEVICE_SERIAL_NUMBER and CB_SERIAL_NUMBER, the descriptor's name (the words of it that fit) as
+// TAG_NAME, rated current, voltage and frequency, today's date and time in the datetime3 variables,
+// and the OBIS code of no measure (1.128.128.128.128.128, an unused meter channel) in the obiscode
+// variables; a data logger page gives the slave its DataLogger, recording 32-register samples (the
+// page's size) at 4800 Hz on every channel of the page, stopped and empty. Everything else stays 0.
 using System;
 using System.Linq;
 using System.Text;
@@ -33,7 +33,7 @@ namespace DeviceStandIn
                         slave.SetRegisters(address, text(slave.SerialNumber, variable));
                         continue;
                     case "TAG_NAME":
-                        slave.SetRegisters(address, text(name, variable));
+                        slave.SetRegisters(address, text(fitting(name, variable), variable));
                         continue;
                     case "NOMINAL_CURRENT":
                         slave.SetRegisters(address, 630);
@@ -97,6 +97,18 @@ namespace DeviceStandIn
         private static short word(int high, int low)
         {
             return (short)(high << 8 | low);
+        }
+
+        /// <summary>
+        /// The words of a name that fit the variable's characters, as a device's tag name holds no more
+        /// ("Ekip Touch XT2-XT4" in 16 characters is "Ekip Touch", not "Ekip Touch XT2-X").
+        /// </summary>
+        private static string fitting(string name, XElement variable)
+        {
+            int length = 2 * (variable.Element("list")?.Elements("label").Count() ?? 0);
+            while (name.Length > length && name.LastIndexOf(' ') > 0)
+                name = name.Substring(0, name.LastIndexOf(' '));
+            return name;
         }
 
         /// <summary>
