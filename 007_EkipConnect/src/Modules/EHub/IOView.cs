@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EkipConnect.Helpers;
@@ -73,6 +74,9 @@ namespace EkipConnect.Modules.EHub
                 {
                     column.Visible = typeof(DeviceBindableBase).GetProperty(column.DataPropertyName) == null;
                     column.HeaderText = Regex.Replace(column.DataPropertyName, "(?<=[a-z])[A-Z]", m => " " + m.Value.ToLowerInvariant());
+                    // A kind's column is as wide as its longest description, so a kind reads whole ("Open closed contact").
+                    if (column.ValueType != null && column.ValueType.IsEnum)
+                        column.Width = Math.Max(column.Width, Enum.GetValues(column.ValueType).Cast<Enum>().Max(x => TextRenderer.MeasureText(x.ToDescription(), grid.Font).Width) + 8);
                 }
             };
             // A kind reads as its description ("0 V to +10 V"); the cell being edited keeps the kind's
