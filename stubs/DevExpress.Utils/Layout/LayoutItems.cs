@@ -244,6 +244,8 @@ namespace DevExpress.XtraLayout
 			{
 				if (Placed && !Size.IsEmpty) return Size;
 				var c = control?.Size ?? new Size(100, 20);
+				// A label's item is at least a line of its font high (its bound text may come later), as the library's label gives its item its text's height.
+				if (control is DevExpress.XtraEditors.LabelControl) c.Height = Math.Max(c.Height, control.Font.Height);
 				return new Size(c.Width + Padding.Width, c.Height + Padding.Height);
 			}
 		}
@@ -503,14 +505,16 @@ namespace DevExpress.XtraLayout
 				(i as LayoutGroup)?.Widen(right - x);
 				i.SetDesignBounds(new Rectangle(x, i.Location.Y, right - x, i.Size.Height));
 			}
-			// An auto-size label keeps its text's width, as the library keeps an item's minimum size: the item after it in the row gives up the difference.
+			// An auto-size label keeps its text's width, as the library keeps an item's minimum size: the widest item after it in the row gives up the difference, those between move along.
 			foreach (var i in Items.OfType<LayoutControlItem>().Where(x => x.Placed && x.Control is DevExpress.XtraEditors.LabelControl l && l.AutoSize && l.AutoSizeMode != DevExpress.XtraEditors.LabelAutoSizeMode.Vertical).ToList())
 			{
 				int need = i.Control.GetPreferredSize(Size.Empty).Width + i.Padding.Width - i.Size.Width;
-				var next = Items.FirstOrDefault(x => x.Placed && x != i && x.Location.X == i.Location.X + i.Size.Width && x.Location.Y == i.Location.Y);
-				if (need <= 0 || next == null || next.Size.Width - need < 1) continue;
+				var after = Items.Where(x => x.Placed && x != i && x.Location.X >= i.Location.X + i.Size.Width && x.Location.Y == i.Location.Y).ToList();
+				var giver = after.OrderByDescending(x => x.Size.Width).FirstOrDefault();
+				if (need <= 0 || giver == null || giver.Size.Width - need < 1) continue;
 				i.SetDesignBounds(new Rectangle(i.Location.X, i.Location.Y, i.Size.Width + need, i.Size.Height));
-				next.SetDesignBounds(new Rectangle(next.Location.X + need, next.Location.Y, next.Size.Width - need, next.Size.Height));
+				foreach (var x in after.Where(x => x.Location.X <= giver.Location.X))
+					x.SetDesignBounds(new Rectangle(x.Location.X + need, x.Location.Y, x.Size.Width - (x == giver ? need : 0), x.Size.Height));
 			}
 		}
 		/// <summary>Places item beside target: Left/Right split target's width, Top/Bottom insert a band of target's width.</summary>
@@ -524,15 +528,19 @@ namespace DevExpress.XtraLayout
 			{
 				int w = Math.Min(pref.Width, Math.Max(1, t.Width / 2));
 				if (t.Width - w < 1) w = Math.Max(1, t.Width / 2);
+				// A label higher than the row (a larger font) makes the row as high as its text, and what lies below moves down.
+				int h = item is LayoutControlItem ci && ci.Control is DevExpress.XtraEditors.LabelControl ? Math.Max(t.Height, pref.Height) : t.Height;
+				foreach (var i in Items.Where(i => h > t.Height && i != item && i != target && i.Placed && i.Location.Y >= t.Bottom).ToList())
+					i.SetDesignBounds(new Rectangle(i.Location.X, i.Location.Y + h - t.Height, i.Size.Width, i.Size.Height));
 				if (insertType == InsertType.Right)
 				{
-					target.SetDesignBounds(new Rectangle(t.X, t.Y, t.Width - w, t.Height));
-					item.SetDesignBounds(new Rectangle(t.Right - w, t.Y, w, t.Height));
+					target.SetDesignBounds(new Rectangle(t.X, t.Y, t.Width - w, h));
+					item.SetDesignBounds(new Rectangle(t.Right - w, t.Y, w, h));
 				}
 				else
 				{
-					target.SetDesignBounds(new Rectangle(t.X + w, t.Y, t.Width - w, t.Height));
-					item.SetDesignBounds(new Rectangle(t.X, t.Y, w, t.Height));
+					target.SetDesignBounds(new Rectangle(t.X + w, t.Y, t.Width - w, h));
+					item.SetDesignBounds(new Rectangle(t.X, t.Y, w, h));
 				}
 			}
 			else
