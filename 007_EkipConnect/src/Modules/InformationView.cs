@@ -355,6 +355,11 @@ namespace EkipConnect.Modules
                 gridStatusMidRight.RefreshDataSource();
                 gridStatusBottomLeft.RefreshDataSource();
                 gridStatusBottomRight.RefreshDataSource();
+
+                // Each column fits its texts, so a long caption ("Number of manual operations")
+                // takes the room its short value leaves.
+                foreach (var view in new[] { gridView1, gridView2, gridView3, gridView4, gridView5, gridView6, gridView7 })
+                    view.BestFitColumns();
             };
         }
 

@@ -209,7 +209,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public event RowCellClickEventHandler RowCellClick;
 		public event RowClickEventHandler RowClick;
 
-		public void BestFitColumns() { LayoutChanged(); }
+		/// <summary>As the library, each visible column not of fixed width takes the width of its widest cell text (and caption where headers show); with ColumnAutoWidth the view then shares its width in those proportions. Nothing to measure leaves a width as it is.</summary>
+		public void BestFitColumns()
+		{
+			using (var g = DevExpress.XtraEditors.AppearanceHelper.MeasureGraphics())
+				foreach (var c in VisibleColumns.Where(x => !x.OptionsColumn.FixedWidth))
+				{
+					var font = c.AppearanceCell.Options.UseFont ? c.AppearanceCell.Font : Appearance.Row.Font;
+					float w = OptionsView.ShowColumnHeaders ? g.MeasureString(c.GetCaption(), Appearance.HeaderPanel.Font).Width : 0;
+					for (int h = 0; h < RowCount; h++) w = Math.Max(w, g.MeasureString(GetRowCellDisplayText(h, c) ?? "", font).Width);
+					if (w > 0) c.Width = Math.Max(c.MinWidth, (int)Math.Ceiling(w) + 12);
+				}
+			LayoutChanged();
+		}
 		public void CollapseAllGroups() { LayoutChanged(); }
 		public void ExpandAllGroups() { LayoutChanged(); }
 
