@@ -338,7 +338,8 @@ namespace DevExpress.XtraEditors
 		public event ButtonPressedEventHandler ButtonClick { add { Properties.ButtonClick += value; } remove { Properties.ButtonClick -= value; } }
 		public event ButtonPressedEventHandler ButtonPressed { add { Properties.ButtonPressed += value; } remove { Properties.ButtonPressed -= value; } }
 
-		protected int ButtonWidth(EditorButton b) { return b.Width > 0 ? b.Width : Math.Max(16, Math.Min(Height - 2, 20)); }
+		// A button is as wide as its image, as the library sizes a button to its glyph, so the text stays beside it.
+		protected int ButtonWidth(EditorButton b) { return b.Width > 0 ? b.Width : Math.Max(Math.Max(16, Math.Min(Height - 2, 20)), (b.ImageOptions.GetImage()?.Width ?? 0) + 4); }
 		/// <summary>Bounds of each visible button, right to left (left buttons from the left).</summary>
 		protected Rectangle GetButtonBounds(EditorButton button)
 		{
