@@ -455,10 +455,10 @@ namespace DevExpress.XtraLayout
 		}
 
 		/// <summary>Fills TextSize of a captioned item when it was not given.</summary>
-		static void Measure(LayoutControlItem item, Graphics g, LayoutControl owner, LayoutGroup group)
+		internal static void Measure(LayoutControlItem item, Graphics g, LayoutControl owner, LayoutGroup group)
 		{
 			if (!item.TextVisible || string.IsNullOrEmpty(item.Text)) return;
-			if (!item.TextSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize) return;
+			if (!item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize) return;
 			var a = item.AppearanceItemCaption;
 			var font = a.Options.UseFont ? a.Font : group.AppearanceItemCaption.Options.UseFont ? group.AppearanceItemCaption.Font : owner.Font;
 			var s = TextRenderer.MeasureText(g, HtmlText.Strip(item.Text), font);
@@ -609,7 +609,8 @@ namespace DevExpress.XtraLayout
 		}
 		static void Custom(BaseLayoutItem item, ref Limits l)
 		{
-			if (item.SizeConstraintsType != SizeConstraintsType.Custom) return;
+			// Only Default mode ignores the sizes set on the item; SupportHorzAlignment keeps them too (LayoutBuilder pins its captions so).
+			if (item.SizeConstraintsType == SizeConstraintsType.Default) return;
 			if (item.MinSize.Width > 0) l.MinW = item.MinSize.Width;
 			if (item.MinSize.Height > 0) l.MinH = item.MinSize.Height;
 			l.MaxW = item.MaxSize.Width > 0 ? Math.Max(item.MaxSize.Width, l.MinW) : Unlimited;

@@ -163,7 +163,13 @@ namespace DevExpress.XtraLayout
 		public event EventHandler Hidden;
 
 		public bool TextVisible { get { return textVisible; } set { textVisible = value; Relayout(); } }
-		public Size TextSize { get; set; }
+		internal Size textSize;
+		/// <summary>The caption's size; once the item is in a layout it is measured if not given, as the library measures the captions it holds (before they are first drawn).</summary>
+		public Size TextSize
+		{
+			get { if (textSize.IsEmpty && TextVisible && !string.IsNullOrEmpty(Text) && this is LayoutControlItem ci && Owner != null) using (var g = XtraEditors.AppearanceHelper.MeasureGraphics()) ItemArranger.Measure(ci, g, Owner, Parent); return textSize; }
+			set { textSize = value; }
+		}
 		public Locations TextLocation { get; set; }
 		public int TextToControlDistance { get; set; } = 5;
 		public TextAlignModeItem TextAlignMode { get; set; }
