@@ -145,6 +145,8 @@ namespace EkipConnect.Modules
             //
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(1280, 800);
+            // The window opens over the whole screen (its working area), where the pages' two columns have room.
+            Size = Screen.PrimaryScreen.WorkingArea.Size;
             MinimumSize = new Size(1024, 700);
             // Docked controls are laid out from the last added: the bar takes the left edge, the
             // developer tools the bottom of what is left, the main area the rest.
