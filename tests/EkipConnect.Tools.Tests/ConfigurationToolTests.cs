@@ -27,6 +27,13 @@ namespace EkipConnect.Tools.Tests
 
         public void Dispose() => Directory.Delete(_folder, true);
 
+        /// <summary>
+        /// The main form exists before any test runs, as the program makes it first: the notification
+        /// service binds to it at its first use, whichever test that is.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void makeMainForm() => Program.MainForm = new Form();
+
         [Fact]
         public void SavedBasicLoadSheddingReopensOnItsPage()
         {
