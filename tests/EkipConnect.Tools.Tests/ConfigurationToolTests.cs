@@ -360,8 +360,6 @@ namespace EkipConnect.Tools.Tests
             var viewModel = new DataViewerViewModel();
             viewModel.ParseFile(path);
             var csv = Path.Combine(_folder, "signals.csv");
-            // The export's notification hangs from the main form.
-            Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
 
             // The dialog is modal: its file name is typed, a signal ticked and its OK pressed once it shows.
             var timer = new System.Windows.Forms.Timer { Interval = 100 };

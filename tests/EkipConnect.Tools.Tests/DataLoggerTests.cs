@@ -52,8 +52,6 @@ namespace EkipConnect.Tools.Tests
         public void StopDelayMovedOnTheChartIsWrittenToTheDevice()
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            // The write's notification hangs from the main form.
-            Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
             var device = selectEkipTouch();
             try
             {
