@@ -81,6 +81,28 @@ namespace EkipConnect.Tests
         }
 
         [Theory]
+        [InlineData(0x0309, "ExtToroidTypeMaxv39", 8300)]
+        [InlineData(0x030A, "ExtToroidTypeMinv310", 8301)]
+        public void Configuration_UnitParametersShowAndApplyTheExternalToroidTypeOfTheFirmware(short version, string row, int register)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Firmware version (512, major and minor) and subversion (513).
+                slave.Holding[512] = version;
+                slave.Holding[513] = 5;
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, 132, "EkipTouch.xml"));
+                device.ReadInfo();
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
+
+                Assert.Equal(new[] { row }, new[] { "ExtToroidTypeMaxv39", "ExtToroidTypeMinv310" }.Where(x => device.Configuration.IsMemberValid("ExternalToroidType", x)));
+                device.Configuration.ExternalToroidType = ExternalToroidType.SGR;
+                configuration.Apply();
+                Assert.Equal(new[] { register }, slave.Writes.Select(x => x.Item1).Where(x => x == 8300 || x == 8301));
+            }
+        }
+
+        [Theory]
         [InlineData(132, "EkipTouch.xml")]
         [InlineData(139, "XT24.xml")]
         public void Configuration_ContinuousNominalVoltageShowsAndAppliesItsOwnRegisterAndBothVoltagesListTheirChoices(int type, string descriptor)
