@@ -110,7 +110,7 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
-        public void SupervisingStatusFollowsTheLoadsOfTheSelectedDevice()
+        public void SupervisingStatusAndAlarmFollowTheLoadsOfTheSelectedDevice()
         {
             // The poll loop hands its results to the program's UI context.
             Program.UiContext = Program.UiContext ?? new System.Threading.SynchronizationContext();
@@ -132,6 +132,9 @@ namespace EkipConnect.Tools.Tests
                 Assert.True(waitFor(() => viewModel.Loads[0].InputStatus == Models.LoadControl.LoadInputStatus.Closed), "load 1 " + viewModel.Loads[0].InputStatus);
                 slave.SetRegisters(15072, 2);
                 Assert.True(waitFor(() => viewModel.Loads[0].InputStatus == Models.LoadControl.LoadInputStatus.Tripped), "load 1 " + viewModel.Loads[0].InputStatus);
+                // Load 2 in alarm.
+                slave.SetRegisters(15088, 1);
+                Assert.True(waitFor(() => viewModel.Loads[1].InAlarm), "load 2 not in alarm");
             }
             finally
             {
