@@ -401,7 +401,9 @@ namespace DevExpress.XtraBars.Navigation
             SuspendLayout();
             var shown = new HashSet<Control>();
             int y = AutoScrollPosition.Y;
-            int width = ClientSize.Width;
+            // Mono's ClientSize takes in the vertical scrollbar, so the items are laid out beside it.
+            bool scrolled = VerticalScroll.Visible;
+            int width = ClientSize.Width - (scrolled ? SystemInformation.VerticalScrollBarWidth : 0);
             foreach (var element in Elements)
                 y = place(element, 0, y, width, shown);
             foreach (var header in _headers.Values) if (!shown.Contains(header)) header.Visible = false;
@@ -410,6 +412,8 @@ namespace DevExpress.XtraBars.Navigation
                 if (!shown.Contains(container)) { container.Visible = false; if (container.Parent != this) Controls.Add(container); }
             AutoScrollMinSize = new Size(0, y - AutoScrollPosition.Y);
             ResumeLayout(true);
+            // The scrollbar shown or hidden by the new height changes the width the items have.
+            if (VerticalScroll.Visible != scrolled) Relayout();
         }
 
         /// <summary>The height a content container needs: what a resizable content asks for, else what its controls cover.</summary>
