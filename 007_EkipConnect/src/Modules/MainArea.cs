@@ -176,8 +176,9 @@ namespace EkipConnect.Modules
             rightBarSuperTip.Items.Add(new ToolTipItem() { Text = "Options description" });
             _rightBarButton = new WindowsUIButton() { Caption = "Right Bar", Image = ImageHelper.GetImageFromResources("MainArea.Ellipsis.png"), UseCaption = false, SuperTip = rightBarSuperTip };
 
-            // This array defines which buttons survive clearModuleButtons.
-            _fixedButtons = new[] { _ideaTankButton, _userButton, _notificationButton, _helpButton, _rightBarButton };
+            // This array defines which buttons survive clearModuleButtons. The bell stays next to the
+            // options button, where the designer's badge offset puts its count.
+            _fixedButtons = new[] { _ideaTankButton, _userButton, _helpButton, _notificationButton, _rightBarButton };
             windowsUIButtonPanel1.Buttons.AddRange(_fixedButtons);
         }
 
@@ -409,7 +410,7 @@ namespace EkipConnect.Modules
 
                 // Each button is inserted at the front, so module buttons sit before the fixed
                 // ones and in reverse list order. For example, Buttons [A, B] gives the panel [B,
-                // A, Idea Tank, user, notification, help, options].
+                // A, Idea Tank, user, help, notification, options].
                 windowsUIButtonPanel1.Buttons.Insert(0, moduleButton);
             }
         }

@@ -201,7 +201,7 @@ namespace DevExpress.XtraBars.Docking2010
             if (besideText(button))
                 return new Size(Math.Max(32, imageSize.Width + textSize.Width + (imageSize.IsEmpty || textSize.IsEmpty ? 0 : 4) + 8),
                     Math.Max(32, Math.Max(imageSize.Height, textSize.Height) + 8));
-            return new Size(Math.Max(32, Math.Max(imageSize.Width, textSize.Width) + 8), Math.Max(32, imageSize.Height + textSize.Height + 8));
+            return new Size(Math.Max(32, Math.Max(imageSize.Width, textSize.Width + 8)), Math.Max(32, imageSize.Height + textSize.Height + 8));
         }
 
         static bool besideText(WindowsUIButton button)
