@@ -130,8 +130,8 @@ namespace EkipConnect.Models
             };
             // MinFile appears to be the first file index the channel uses. With 8 files, Channel1
             // starts at 0 and Channel2 at 4, which would give each channel four files.
-            DataLogger.Channels.Add(new Channel() { Name = "Channel1", MinFile = 0 });
-            DataLogger.Channels.Add(new Channel() { Name = "Channel2", MinFile = 4 });
+            DataLogger.Channels.Add(new Channel() { Name = "Channel 1", MinFile = 0 });
+            DataLogger.Channels.Add(new Channel() { Name = "Channel 2", MinFile = 4 });
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace EkipConnect.Models.LoadShedding
             var p = new ReportPage { Name = SharedLocals.UnitConfiguration };
             var groupPlant = new ReportGroup { Name = SharedLocals.PlantConfiguration };
             p.Groups.Add(groupPlant);
-            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = $"{_emax2d.Configuration.VoltageTransformerPresent}" });
+            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = _emax2d.Configuration.VoltageTransformerPresent ? SharedLocals.Present.ToUpper() : SharedLocals.NotPresent.ToUpper() });
             groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage}" });
             groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage}" });
             // Present or absent and enabled or disabled are shown in upper case to match the

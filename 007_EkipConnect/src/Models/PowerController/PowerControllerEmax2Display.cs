@@ -323,7 +323,7 @@ namespace EkipConnect.Models.PowerController
 
             deviceConfigPage.Groups.Add(plantConfigGroup);
 
-            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = $"{_emax2d.Configuration.VoltageTransformerPresent}" });
+            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = (_emax2d.Configuration.VoltageTransformerPresent ? SharedLocals.Present : SharedLocals.NotPresent) ?? "" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage}" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage}" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.NeutralVoltagePresent, Value = (_emax2d.Configuration.NeutralVoltagePresent ? SharedLocals.Present : SharedLocals.NotPresent) ?? "" });
@@ -483,7 +483,7 @@ namespace EkipConnect.Models.PowerController
             paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.DefaultPowerLimit, Value = $"{ PowerLimits[0].Value } kW" });
             paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.NumberControlledLoadsGenerator, Value = $"{ControlledLoads}" });
             paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.MeasurementTime, Value = $"{MeasurementTime} min" });
-            paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.ExternalSynchronizationSignal, Value = "Ekip Connect " + DigitalInput.GetNameByLoadInputId((int)ExternalSync) });
+            paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.ExternalSynchronizationSignal, Value = DigitalInput.GetNameByLoadInputId((int)ExternalSync) });
 
             powerControllerPage.Groups.Add(paramsGroup);
 
