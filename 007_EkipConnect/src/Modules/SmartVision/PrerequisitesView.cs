@@ -48,7 +48,7 @@ namespace EkipConnect.Modules.SmartVision
             foreach (var tile in _viewModel.TileCollection)
             {
                 var button = new SimpleButton { Size = new Size(220, 160), Tag = tile };
-                void show() => button.Text = tile.Caption + "\n" + tile.Description + "\n" + tile.Status +
+                void show() => button.Text = tile.Caption + "\n" + tile.Description + (tile.Status == PrerequisiteStatus.None ? "" : "\n" + tile.Status) +
                                              (string.IsNullOrEmpty(tile.Warning) ? "" : "\n" + tile.Warning);
                 show();
                 tile.PropertyChanged += (s, e) => show();

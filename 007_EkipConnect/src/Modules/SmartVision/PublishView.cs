@@ -487,6 +487,8 @@ namespace EkipConnect.Modules.SmartVision
             // Shows the enum member name instead of the grid's default formatting of the value.
             if (e.Column.FieldName == nameof(DeviceAdapter.Action))
                 e.DisplayText = ((DeviceActionType)e.Value).ToString();
+            else if (e.Column.FieldName == nameof(DeviceAdapter.AllowSendData))
+                e.DisplayText = (bool)e.Value ? SharedLocals.Enabled : SharedLocals.Disabled;
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 viewType?.GetProperty("ViewModel")?.SetValue(view, child);
                 _pages.Add(view);
                 int index = _pages.Count - 1;
-                addCommand(child.Id, () => _viewModel.SelectedIndex = index);
+                addCommand(child.Id == nameof(ProjectViewModel.HighLevel) ? "Overview" : child.Id, () => _viewModel.SelectedIndex = index);
             }
             addCommand("Upload", async () => await _viewModel.UploadProject());
             addCommand(SharedLocals.Download, async () => await _viewModel.DownloadProject());

@@ -68,6 +68,13 @@ namespace EkipConnect.Modules.Tools.Reports
             var display = _viewModel.DisplayViewModel;
 
             _reportsGrid.DataSource = selection.ReportInfos;
+            // The file path and the storage columns read their captions, not the property names.
+            _reportsGrid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in _reportsGrid.Columns)
+                    column.HeaderText = column.DataPropertyName == nameof(ReportInfo.Uri) ? SharedLocals.File
+                        : column.DataPropertyName == nameof(ReportInfo.StorageType) ? SharedLocals.Location : column.HeaderText;
+            };
             addCommand(_selectionCommands, "+", async () => await selection.NewReport());
             addCommand(_selectionCommands, SharedLocals.OpenFile, selection.OpenReport);
             addCommand(_selectionCommands, SharedLocals.Open, () => { if (selectedReport() != null) selection.ShowReport(selectedReport()); });
