@@ -44,7 +44,7 @@ namespace DeviceStandIn
                 ushort crc = (ushort)(packet[packet.Length - 2] << 8 | packet[packet.Length - 1]);
                 bool header = name == null && number == 0 && kind == SOH;
                 bool valid = packet[2] == 255 - number && number == (header ? 0 : expected % 256)
-                    && crc == (header ? crc16(packet, 0, 3 + length) : crc16(packet, 3, length));
+                    && crc == (header ? Crc16(packet, 0, 3 + length) : Crc16(packet, 3, length));
                 if (!valid)
                 {
                     stream.WriteByte(NAK);
@@ -78,7 +78,7 @@ namespace DeviceStandIn
             return true;
         }
 
-        private static ushort crc16(byte[] data, int offset, int length)
+        public static ushort Crc16(byte[] data, int offset, int length)
         {
             ushort crc = 0;
             for (int i = offset; i < offset + length; i++)

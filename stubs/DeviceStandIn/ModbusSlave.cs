@@ -3,7 +3,8 @@
 // and the identity given on the command line in its Report Slave ID answer. It answers the frames
 // of stubs/ModbusEngine/MasterProtocol.cs: FC 03, 04, 06, 16, 17, the reserved 0x64-0x67 (on the
 // same table), FC 20 file records (the data logger's recordings, zeros without one) and custom 0x41,
-// whose update takes a firmware file by YModem on the next connection.
+// whose update takes a firmware file by YModem on the next connection; a write of a module's boot
+// command starts the BootLoader on the RTU line.
 using System;
 using System.Text;
 
@@ -36,6 +37,9 @@ namespace DeviceStandIn
 
         /// <summary>The data logger of the descriptor's data logger page, if it has one.</summary>
         public DataLogger DataLogger { get; set; }
+
+        /// <summary>The boot loader of the descriptor's swupdate modules, if it has any.</summary>
+        public BootLoader BootLoader { get; set; }
 
         /// <summary>
         /// Sets registers from address on, as the device holds them before any request.
@@ -130,6 +134,7 @@ namespace DeviceStandIn
                 _registers[address + i] = (short)word(pdu, offset + 2 * i);
             }
             DataLogger?.Written(_registers, address, count);
+            BootLoader?.Written(_registers, address, count);
             byte[] reply = new byte[5];
             Array.Copy(pdu, reply, 5);
             return reply;

@@ -5,7 +5,8 @@
 // TAG_NAME, rated current, voltage and frequency, today's date and time in the datetime3 variables,
 // and the OBIS code of no measure (1.128.128.128.128.128, an unused meter channel) in the obiscode
 // variables; a data logger page gives the slave its DataLogger, recording 32-register samples (the
-// page's size) at 4800 Hz on every channel of the page, stopped and empty. Everything else stays 0.
+// page's size) at 4800 Hz on every channel of the page, stopped and empty; a swupdate section gives
+// it its BootLoader, whose modules read the command line's version. Everything else stays 0.
 using System;
 using System.Linq;
 using System.Text;
@@ -56,6 +57,8 @@ namespace DeviceStandIn
             var page = device.Elements("page").FirstOrDefault(x => x.Element("datalogger_page") != null);
             if (page != null)
                 slave.DataLogger = dataLogger(slave, page);
+            if (device.Element("swupdate") != null)
+                slave.BootLoader = new BootLoader(slave, device.Element("swupdate"));
         }
 
         /// <summary>
@@ -115,7 +118,7 @@ namespace DeviceStandIn
         /// ASCII text, two characters a register, the first in the high byte; as many registers as
         /// the variable's list has labels.
         /// </summary>
-        private static short[] text(string value, XElement variable)
+        internal static short[] text(string value, XElement variable)
         {
             int length = variable.Element("list")?.Elements("label").Count() ?? 0;
             byte[] bytes = Encoding.ASCII.GetBytes(value ?? "");

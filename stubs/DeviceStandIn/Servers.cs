@@ -1,6 +1,6 @@
 // Stand-in for a device's Modbus ports: a Modbus TCP server (MBAP frames, one thread per
 // connection) and a Modbus RTU server on a serial port (a frame ends after a silence), both
-// answering through one ModbusSlave.
+// answering through one ModbusSlave; other bytes on the serial line go to its BootLoader.
 using System;
 using System.IO;
 using System.IO.Ports;
@@ -145,11 +145,18 @@ namespace DeviceStandIn
                 // A frame ends after 20 ms without a byte.
                 int length = 0;
                 err = line.Receive(frame, 0, frame.Length, ref length, 20, DateTime.UtcNow.AddHours(1));
-                if (err == SerialLine.Timeout)
+                bool silence = err == SerialLine.Timeout;
+                if (silence)
                     err = SerialLine.Success;
                 ushort crc = RtuMasterProtocol.Crc16(frame, Math.Max(0, length - 2));
-                if (length < 4 || frame[length - 2] != (byte)crc || frame[length - 1] != (byte)(crc >> 8))
+                if (length < 4 || frame[length - 2] != (byte)crc || frame[length - 1] != (byte)(crc >> 8) || frame[0] != _slave.SlaveAddress && _slave.BootLoader?.Active == true)
+                {
+                    // Not Modbus: the boot loader's text, or the recovery's start sequence.
+                    byte[] text = _slave.BootLoader?.Take(frame, length, silence);
+                    if (text?.Length > 0)
+                        err = line.Send(text, text.Length, 1000);
                     continue;
+                }
                 byte[] pdu = new byte[length - 3];
                 Array.Copy(frame, 1, pdu, 0, pdu.Length);
                 byte[] reply = _slave.Process(frame[0], pdu);
