@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,7 @@ using DeviceStandIn;
 using EkipConnect.Models;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
+using EkipConnect.Modules.Tools.Firmware;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Parsing;
 using Xunit;
@@ -19,7 +21,7 @@ namespace EkipConnect.Tools.Tests
     /// descriptor: the module update enables update mode, then sends the file by YModem over
     /// Modbus TCP; the run is cancelled in the device's restart wait that follows. The updater
     /// reads the descriptor list, which is read once a process, so the custom logic tests'
-    /// descriptor is put in place first.
+    /// descriptor is put in place first. An Ekip Touch's update goes to the stand-in's boot loader.
     /// </summary>
     public class FirmwareTests : IClassFixture<CustomLogicDescriptor>
     {
@@ -65,6 +67,51 @@ namespace EkipConnect.Tools.Tests
             {
                 server.Stop();
                 File.Delete(file);
+                File.Delete(received);
+            }
+        }
+
+        /// <summary>
+        /// FIRMWARE UPDATE of an Ekip Touch's mainboard over a serial line (a socat pair), as the
+        /// wizard runs it: the stand-in's boot loader keeps every line of the HEX file and answers
+        /// the CRC that the file's name gives, so the update completes without a warning.
+        /// </summary>
+        [Fact]
+        public async Task ModuleUpdateSendsTheHexFileThroughTheBootLoader()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string master = Path.Combine(folder, "master"), deviceEnd = Path.Combine(folder, "device");
+            string received = Path.Combine(Path.GetTempPath(), "standin-firmware-EkipTouchMainboard.hex");
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={master} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50 && !File.Exists(deviceEnd); i++)
+                    Thread.Sleep(100);
+                var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = 132 };
+                string descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
+                RegisterMap.Load(slave, descriptor);
+                new Thread(() => new RtuServer(slave).Run(deviceEnd + ",19200,8,One,Even")) { IsBackground = true }.Start();
+                var protocol = new ModbusRtuProtocol { PortName = master, SlaveAddress = 3, Timeout = 1000 };
+                var device = DeviceFactory.Create(132, protocol);
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(File.ReadAllText(descriptor));
+                device.BindModbusMap();
+                var data = Enumerable.Range(0, 320).Select(i => (byte)(i * 7)).ToArray();
+                var records = Enumerable.Range(0, 20).Select(n => new byte[] { 16, (byte)(n >> 4), (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
+                    .Concat(new[] { new byte[] { 0, 0, 0, 1 } }).Select(x => x.Concat(new[] { (byte)-x.Sum(b => b) }));
+                string hex = string.Concat(records.Select(x => ":" + BitConverter.ToString(x.ToArray()).Replace("-", "") + "\n"));
+                string file = Path.Combine(folder, $"EkipTouchMainboard_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
+                File.WriteAllText(file, hex);
+                var viewModel = new ModuleUpdateViewModel((IFirmwareUpdatable)device) { FileName = file };
+                await viewModel.Update();
+                Assert.Equal(Modules.CompletionKind.Success, viewModel.CompletionInfo.CompletionKind);
+                Assert.Equal(hex, File.ReadAllText(received));
+            }
+            finally
+            {
+                socat.Kill();
+                Directory.Delete(folder, true);
                 File.Delete(received);
             }
         }
