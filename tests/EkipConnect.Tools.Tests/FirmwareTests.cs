@@ -97,8 +97,8 @@ namespace EkipConnect.Tools.Tests
                 device.ModbusMap.Protocol = protocol;
                 device.ModbusMap.Parse(File.ReadAllText(descriptor));
                 device.BindModbusMap();
-                var data = Enumerable.Range(0, 320).Select(i => (byte)(i * 7)).ToArray();
-                var records = Enumerable.Range(0, 20).Select(n => new byte[] { 16, (byte)(n >> 4), (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
+                var data = Enumerable.Range(0, 3360).Select(i => (byte)(i * 7)).ToArray();
+                var records = Enumerable.Range(0, 210).Select(n => new byte[] { 16, (byte)(n >> 4), (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
                     .Concat(new[] { new byte[] { 0, 0, 0, 1 } }).Select(x => x.Concat(new[] { (byte)-x.Sum(b => b) }));
                 string hex = string.Concat(records.Select(x => ":" + BitConverter.ToString(x.ToArray()).Replace("-", "") + "\n"));
                 string file = Path.Combine(folder, $"EkipTouchMainboard_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
