@@ -247,6 +247,7 @@ namespace EkipConnect.Models.Firmware
                            ParametersUpdateCommand = module.ParametersUpdateCommand,
                            AckChecking = module.AckChecking,
                            AckTimeout = module.AckTimeout,
+                           CheckLastBlock = module.CheckLastBlock,
                            BlockLines = module.BlockLines,
                            WriteAndPollInterval = module.WriteAndPollInterval
                        }));
@@ -274,6 +275,7 @@ namespace EkipConnect.Models.Firmware
                            ParametersUpdateCommand = module.ParametersUpdateCommand,
                            AckChecking = module.AckChecking,
                            AckTimeout = module.AckTimeout,
+                           CheckLastBlock = module.CheckLastBlock,
                            BlockLines = module.BlockLines,
                            WriteAndPollInterval = module.WriteAndPollInterval
                        }));
@@ -301,6 +303,7 @@ namespace EkipConnect.Models.Firmware
                            ParametersUpdateCommand = module.ParametersUpdateCommand,
                            AckChecking = module.AckChecking,
                            AckTimeout = module.AckTimeout,
+                           CheckLastBlock = module.CheckLastBlock,
                            BlockLines = module.BlockLines,
                            WriteAndPollInterval = module.WriteAndPollInterval
                        }));
