@@ -6,6 +6,7 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using DeviceStandIn;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
@@ -72,17 +73,50 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
-        /// FIRMWARE UPDATE of an Ekip Touch's mainboard over a serial line (a socat pair), as the
-        /// wizard runs it: the stand-in's boot loader keeps every line of the HEX file and answers
-        /// the CRC that the file's name gives, so the update completes without a warning.
+        /// FIRMWARE UPDATE of an Ekip Touch's mainboard over a serial line, as the wizard runs it.
         /// </summary>
         [Fact]
         public async Task ModuleUpdateSendsTheHexFileThroughTheBootLoader()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
+            await updateEkipTouch(Path.GetTempPath(), async (device, file) =>
+            {
+                var viewModel = new ModuleUpdateViewModel((IFirmwareUpdatable)device) { FileName = file };
+                await viewModel.Update();
+                return viewModel.CompletionInfo;
+            });
+        }
+
+        /// <summary>
+        /// SYSTEM UPDATE of an Ekip Touch over a serial line, as the wizard runs it, with the
+        /// mainboard's file in the firmware folder.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateSendsTheFolderHexFileThroughTheBootLoader()
+        {
+            await updateEkipTouch(Path.Combine(PathHelper.FirmwarePath, "Emax2"), async (device, file) =>
+            {
+                var viewModel = new SystemUpdateViewModel((IFirmwareUpdatable)device);
+                await viewModel.RefreshInfo();
+                await viewModel.Update();
+                return viewModel.CompletionInfo;
+            });
+        }
+
+        /// <summary>
+        /// Writes a mainboard HEX file of 211 lines (blocks of two, a last block of one) in folder
+        /// and runs the update on an Ekip Touch whose stand-in is at the other end of a socat pair:
+        /// it completes without a warning (the CRC that the file's name gives is the one the device
+        /// answers) and the stand-in's boot loader keeps every line of the file.
+        /// </summary>
+        private static async Task updateEkipTouch(string folder, Func<Device, string, Task<CompletionInfo>> update)
+        {
+            string ports = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ports);
             Directory.CreateDirectory(folder);
-            string master = Path.Combine(folder, "master"), deviceEnd = Path.Combine(folder, "device");
+            string master = Path.Combine(ports, "master"), deviceEnd = Path.Combine(ports, "device");
             string received = Path.Combine(Path.GetTempPath(), "standin-firmware-EkipTouchMainboard.hex");
+            var data = Enumerable.Range(0, 3360).Select(i => (byte)(i * 7)).ToArray();
+            string file = Path.Combine(folder, $"EkipTouchMainboard_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
             var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={master} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
             try
             {
@@ -97,21 +131,19 @@ namespace EkipConnect.Tools.Tests
                 device.ModbusMap.Protocol = protocol;
                 device.ModbusMap.Parse(File.ReadAllText(descriptor));
                 device.BindModbusMap();
-                var data = Enumerable.Range(0, 3360).Select(i => (byte)(i * 7)).ToArray();
                 var records = Enumerable.Range(0, 210).Select(n => new byte[] { 16, (byte)(n >> 4), (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
                     .Concat(new[] { new byte[] { 0, 0, 0, 1 } }).Select(x => x.Concat(new[] { (byte)-x.Sum(b => b) }));
                 string hex = string.Concat(records.Select(x => ":" + BitConverter.ToString(x.ToArray()).Replace("-", "") + "\n"));
-                string file = Path.Combine(folder, $"EkipTouchMainboard_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
                 File.WriteAllText(file, hex);
-                var viewModel = new ModuleUpdateViewModel((IFirmwareUpdatable)device) { FileName = file };
-                await viewModel.Update();
-                Assert.Equal(Modules.CompletionKind.Success, viewModel.CompletionInfo.CompletionKind);
+                var completion = await update(device, file);
+                Assert.Equal(Modules.CompletionKind.Success, completion.CompletionKind);
                 Assert.Equal(hex, File.ReadAllText(received));
             }
             finally
             {
                 socat.Kill();
-                Directory.Delete(folder, true);
+                Directory.Delete(ports, true);
+                File.Delete(file);
                 File.Delete(received);
             }
         }
