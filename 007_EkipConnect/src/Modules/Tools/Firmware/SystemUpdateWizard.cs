@@ -126,7 +126,7 @@ namespace EkipConnect.Modules.Tools.Firmware
                         // warning text.
                         switch((CompletionKind)x)
                         {
-                            case CompletionKind.Error: return "Sytem update error.";
+                            case CompletionKind.Error: return "System update error.";
                             case CompletionKind.Success: return "System update success.";
                         }
                         return "System update warning.";
