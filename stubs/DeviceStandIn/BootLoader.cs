@@ -71,7 +71,7 @@ namespace DeviceStandIn
                 && boot >= address && boot < address + count && registers[boot] == (int)x.Boot.Element("value"));
             if (module == null)
                 return;
-            Leave();
+            leave();
             _module = module;
         }
 
@@ -102,7 +102,7 @@ namespace DeviceStandIn
                     answer += "[I3]";
                 }
                 if (text.Contains("Q"))
-                    Leave();
+                    leave();
                 return Encoding.ASCII.GetBytes(answer);
             }
             return Encoding.ASCII.GetBytes(records(text, blockEnded));
@@ -167,13 +167,13 @@ namespace DeviceStandIn
             if (version.Success)
                 setVersion(_module, int.Parse(version.Groups[1].Value), int.Parse(version.Groups[2].Value), int.Parse(version.Groups[3].Value));
             Console.WriteLine($"Firmware of {_module.Info.Element("name").Value}: {_image.ToString().Count(x => x == '\n')} lines kept in {path}, CRC 0x{crc:X4}{(version.Success ? ", " + version.Value : "")}");
-            Leave();
+            leave();
         }
 
         /// <summary>
         /// Leaves the boot loader ("Q"), or what an update that was broken off left there.
         /// </summary>
-        private void Leave()
+        private void leave()
         {
             _module = null;
             _image = null;
