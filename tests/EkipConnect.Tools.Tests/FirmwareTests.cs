@@ -78,7 +78,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public async Task ModuleUpdateSendsTheHexFileThroughTheBootLoader()
         {
-            await updateEkipTouch(Path.GetTempPath(), async (device, file) =>
+            await updateOverSerial(132, "EkipTouch", "EkipTouchMainboard", Path.GetTempPath(), async (device, file) =>
             {
                 var viewModel = new ModuleUpdateViewModel((IFirmwareUpdatable)device) { FileName = file };
                 await viewModel.Update();
@@ -93,7 +93,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public async Task SystemUpdateSendsTheFolderHexFileThroughTheBootLoader()
         {
-            await updateEkipTouch(Path.Combine(PathHelper.FirmwarePath, "Emax2"), async (device, file) =>
+            await updateOverSerial(132, "EkipTouch", "EkipTouchMainboard", Path.Combine(PathHelper.FirmwarePath, "Emax2"), async (device, file) =>
             {
                 var viewModel = new SystemUpdateViewModel((IFirmwareUpdatable)device);
                 await viewModel.RefreshInfo();
@@ -103,31 +103,32 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
-        /// Writes a mainboard HEX file of 211 lines (blocks of two, a last block of one) in folder
-        /// and runs the update on an Ekip Touch whose stand-in is at the other end of a socat pair:
-        /// it completes without a warning (the CRC that the file's name gives is the one the device
-        /// answers) and the stand-in's boot loader keeps every line of the file.
+        /// Writes a HEX file of 211 lines (blocks of two, a last block of one) for the module that
+        /// fwidentifier names in folder, and runs the update on a device of that type whose stand-in
+        /// (from the shipped descriptor) is at the other end of a socat pair: it completes without a
+        /// warning (the CRC that the file's name gives is the one the device answers) and the
+        /// stand-in's boot loader keeps every line of the file.
         /// </summary>
-        private static async Task updateEkipTouch(string folder, Func<Device, string, Task<CompletionInfo>> update)
+        private static async Task updateOverSerial(int type, string descriptorName, string fwidentifier, string folder, Func<Device, string, Task<CompletionInfo>> update)
         {
             string ports = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ports);
             Directory.CreateDirectory(folder);
             string master = Path.Combine(ports, "master"), deviceEnd = Path.Combine(ports, "device");
-            string received = Path.Combine(Path.GetTempPath(), "standin-firmware-EkipTouchMainboard.hex");
+            string received = Path.Combine(Path.GetTempPath(), $"standin-firmware-{fwidentifier}.hex");
             var data = Enumerable.Range(0, 3360).Select(i => (byte)(i * 7)).ToArray();
-            string file = Path.Combine(folder, $"EkipTouchMainboard_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
+            string file = Path.Combine(folder, $"{fwidentifier}_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
             var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={master} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
             try
             {
                 for (int i = 0; i < 50 && !File.Exists(deviceEnd); i++)
                     Thread.Sleep(100);
-                var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = 132 };
-                string descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
+                var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = type };
+                string descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", descriptorName + ".xml");
                 RegisterMap.Load(slave, descriptor);
                 new Thread(() => new RtuServer(slave).Run(deviceEnd + ",19200,8,One,Even")) { IsBackground = true }.Start();
                 var protocol = new ModbusRtuProtocol { PortName = master, SlaveAddress = 3, Timeout = 1000 };
-                var device = DeviceFactory.Create(132, protocol);
+                var device = DeviceFactory.Create(type, protocol);
                 device.ModbusMap.Protocol = protocol;
                 device.ModbusMap.Parse(File.ReadAllText(descriptor));
                 device.BindModbusMap();
