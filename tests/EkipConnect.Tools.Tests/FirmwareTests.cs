@@ -1,13 +1,16 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using DeviceStandIn;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
+using EkipConnect.Modules.Tools.Firmware;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Parsing;
 using Xunit;
@@ -19,7 +22,7 @@ namespace EkipConnect.Tools.Tests
     /// descriptor: the module update enables update mode, then sends the file by YModem over
     /// Modbus TCP; the run is cancelled in the device's restart wait that follows. The updater
     /// reads the descriptor list, which is read once a process, so the custom logic tests'
-    /// descriptor is put in place first.
+    /// descriptor is put in place first. An Ekip Touch's update goes to the stand-in's boot loader.
     /// </summary>
     public class FirmwareTests : IClassFixture<CustomLogicDescriptor>
     {
@@ -64,6 +67,83 @@ namespace EkipConnect.Tools.Tests
             finally
             {
                 server.Stop();
+                File.Delete(file);
+                File.Delete(received);
+            }
+        }
+
+        /// <summary>
+        /// FIRMWARE UPDATE of an Ekip Touch's mainboard over a serial line, as the wizard runs it.
+        /// </summary>
+        [Fact]
+        public async Task ModuleUpdateSendsTheHexFileThroughTheBootLoader()
+        {
+            await updateOverSerial(132, "EkipTouch", "EkipTouchMainboard", Path.GetTempPath(), async (device, file) =>
+            {
+                var viewModel = new ModuleUpdateViewModel((IFirmwareUpdatable)device) { FileName = file };
+                await viewModel.Update();
+                return viewModel.CompletionInfo;
+            });
+        }
+
+        /// <summary>
+        /// SYSTEM UPDATE of an Ekip Touch over a serial line, as the wizard runs it, with the
+        /// mainboard's file in the firmware folder.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateSendsTheFolderHexFileThroughTheBootLoader()
+        {
+            await updateOverSerial(132, "EkipTouch", "EkipTouchMainboard", Path.Combine(PathHelper.FirmwarePath, "Emax2"), async (device, file) =>
+            {
+                var viewModel = new SystemUpdateViewModel((IFirmwareUpdatable)device);
+                await viewModel.RefreshInfo();
+                await viewModel.Update();
+                return viewModel.CompletionInfo;
+            });
+        }
+
+        /// <summary>
+        /// Writes a HEX file of 211 lines (blocks of two, a last block of one) for the module that
+        /// fwidentifier names in folder, and runs the update on a device of that type whose stand-in
+        /// (from the shipped descriptor) is at the other end of a socat pair: it completes without a
+        /// warning (the CRC that the file's name gives is the one the device answers) and the
+        /// stand-in's boot loader keeps every line of the file.
+        /// </summary>
+        private static async Task updateOverSerial(int type, string descriptorName, string fwidentifier, string folder, Func<Device, string, Task<CompletionInfo>> update)
+        {
+            string ports = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ports);
+            Directory.CreateDirectory(folder);
+            string master = Path.Combine(ports, "master"), deviceEnd = Path.Combine(ports, "device");
+            string received = Path.Combine(Path.GetTempPath(), $"standin-firmware-{fwidentifier}.hex");
+            var data = Enumerable.Range(0, 3360).Select(i => (byte)(i * 7)).ToArray();
+            string file = Path.Combine(folder, $"{fwidentifier}_v02_25_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={master} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50 && !File.Exists(deviceEnd); i++)
+                    Thread.Sleep(100);
+                var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = type };
+                string descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", descriptorName + ".xml");
+                RegisterMap.Load(slave, descriptor);
+                new Thread(() => new RtuServer(slave).Run(deviceEnd + ",19200,8,One,Even")) { IsBackground = true }.Start();
+                var protocol = new ModbusRtuProtocol { PortName = master, SlaveAddress = 3, Timeout = 1000 };
+                var device = DeviceFactory.Create(type, protocol);
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(File.ReadAllText(descriptor));
+                device.BindModbusMap();
+                var records = Enumerable.Range(0, 210).Select(n => new byte[] { 16, (byte)(n >> 4), (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
+                    .Concat(new[] { new byte[] { 0, 0, 0, 1 } }).Select(x => x.Concat(new[] { (byte)-x.Sum(b => b) }));
+                string hex = string.Concat(records.Select(x => ":" + BitConverter.ToString(x.ToArray()).Replace("-", "") + "\n"));
+                File.WriteAllText(file, hex);
+                var completion = await update(device, file);
+                Assert.Equal(Modules.CompletionKind.Success, completion.CompletionKind);
+                Assert.Equal(hex, File.ReadAllText(received));
+            }
+            finally
+            {
+                socat.Kill();
+                Directory.Delete(ports, true);
                 File.Delete(file);
                 File.Delete(received);
             }
