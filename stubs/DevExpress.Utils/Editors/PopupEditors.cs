@@ -125,7 +125,7 @@ namespace DevExpress.XtraEditors
 
 		public int SelectedIndex
 		{
-			get { return selectedIndex; }
+			get { return IndexOfValue(EditValue); }
 			set
 			{
 				if (value < -1 || value >= ItemList.Count) value = -1;
@@ -134,7 +134,7 @@ namespace DevExpress.XtraEditors
 		}
 		public object SelectedItem
 		{
-			get { return selectedIndex >= 0 && selectedIndex < ItemList.Count ? ItemList[selectedIndex] : null; }
+			get { int i = SelectedIndex; return i >= 0 ? ItemList[i] : null; }
 			set { int i = ItemList.IndexOf(value); if (i >= 0) SelectedIndex = i; else EditValue = value; }
 		}
 		protected override void OnEditValueChangedCore()
