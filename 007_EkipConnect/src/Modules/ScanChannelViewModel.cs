@@ -7,6 +7,7 @@ using EkipConnect.Models;
 using EkipConnect.Services.Message;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Notification;
+using EkipConnect.Services.Communication;
 using EkipConnect.Services.Scanning;
 using EkipConnect.Helpers;
 using EkipConnect.Services.Parsing;
@@ -146,7 +147,7 @@ namespace EkipConnect.Modules
 
                     if (device != null)
                     {
-                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.LinkModule : CommunicationEndPoint.ModbusTcpModule;
+                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.LinkModule : scanInfo.Protocol is ModbusTcpProtocol ? CommunicationEndPoint.ModbusTcpModule : CommunicationEndPoint.Undefined;
                         Session.Devices.Add(device);
                     }
                 }
