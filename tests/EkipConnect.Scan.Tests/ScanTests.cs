@@ -125,7 +125,7 @@ namespace EkipConnect.Scan.Tests
 			Settings.Default.ScanUseIpAddressCollection = true;
 			Settings.Default.ScanIpAddressCollection = "127.0.0.1:" + port;
 			Settings.Default.ScanTcpSlaveAddressCollection = "247";
-			Assert.Equal("Modbus TCP", (await scanned(new ScanTcpViewModel())).CommunicationEndPoint.ToDescription());
+			Assert.Equal("Modbus tcp", (await scanned(new ScanTcpViewModel())).CommunicationEndPoint.ToDescription());
 		}
 
 		private static async Task<Device> scanned(ScanChannelViewModel viewModel)

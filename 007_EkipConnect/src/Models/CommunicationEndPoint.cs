@@ -9,7 +9,7 @@ namespace EkipConnect.Models
         /// </summary>
         [DescriptionResource("Undefined")]
         Undefined = 0,
-        [DescriptionResource("ModbusTCP", "SharedLocals")]
+        [DescriptionResource("ModbusTcp")]
         ModbusTcpModule = 1,
         [DescriptionResource("COMHub")]
         HubModule = 2,
