@@ -125,7 +125,7 @@ namespace EkipConnect.Scan.Tests
 			Settings.Default.ScanUseIpAddressCollection = true;
 			Settings.Default.ScanIpAddressCollection = "127.0.0.1:" + port;
 			Settings.Default.ScanTcpSlaveAddressCollection = "247";
-			Assert.Equal("Modbus tcp", (await scanned(new ScanTcpViewModel())).CommunicationEndPoint.ToDescription());
+			Assert.Equal("Modbus TCP", (await scanned(new ScanTcpViewModel())).CommunicationEndPoint.ToDescription());
 		}
 
 		private static async Task<Device> scanned(ScanChannelViewModel viewModel)
@@ -218,10 +218,10 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
-		/// A device found on a serial port does not read the Modbus TCP end point.
+		/// A device found on a serial port reads the front panel end point, not Modbus TCP.
 		/// </summary>
 		[Fact]
-		public async Task SerialScanGivesTheFoundDeviceNoModbusTcpEndPoint()
+		public async Task SerialScanGivesTheFoundDeviceTheFrontPanelEndPoint()
 		{
 			var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = 132, FirmwareVersion = new Version(2, 1), SerialNumber = "SN0001" };
 			RegisterMap.Load(slave, Path.Combine(Shipped, "EkipTouch.xml"));
@@ -229,7 +229,7 @@ namespace EkipConnect.Scan.Tests
 			{
 				Settings.Default.ScanPortNameCollection = port;
 				Settings.Default.ScanBaudrateCollection = "19200";
-				Assert.Equal(CommunicationEndPoint.Undefined, (await scanned(new ScanSerialViewModel())).CommunicationEndPoint);
+				Assert.Equal("Front panel", (await scanned(new ScanSerialViewModel())).CommunicationEndPoint.ToDescription());
 			});
 		}
 

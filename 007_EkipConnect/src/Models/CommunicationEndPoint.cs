@@ -5,7 +5,7 @@ namespace EkipConnect.Models
     public enum CommunicationEndPoint
     {
         /// <summary>
-        /// The values 1, 2 and 4 are distinct bits, which allows them to be combined if needed.
+        /// The values 1, 2, 4 and 8 are distinct bits, which allows them to be combined if needed.
         /// </summary>
         [DescriptionResource("Undefined")]
         Undefined = 0,
@@ -14,6 +14,8 @@ namespace EkipConnect.Models
         [DescriptionResource("COMHub")]
         HubModule = 2,
         [DescriptionResource("Link")]
-        LinkModule = 4
+        LinkModule = 4,
+        [DescriptionResource("FrontPanel")]
+        FrontPanel = 8
     }
 }

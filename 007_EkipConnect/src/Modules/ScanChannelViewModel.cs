@@ -147,7 +147,7 @@ namespace EkipConnect.Modules
 
                     if (device != null)
                     {
-                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.LinkModule : scanInfo.Protocol is ModbusTcpProtocol ? CommunicationEndPoint.ModbusTcpModule : CommunicationEndPoint.Undefined;
+                        device.CommunicationEndPoint = (scanInfo.ReportSlaveId.IsLinkModule) ? CommunicationEndPoint.LinkModule : scanInfo.Protocol is ModbusTcpProtocol ? CommunicationEndPoint.ModbusTcpModule : CommunicationEndPoint.FrontPanel;
                         Session.Devices.Add(device);
                     }
                 }
