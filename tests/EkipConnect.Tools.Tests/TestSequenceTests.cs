@@ -117,7 +117,7 @@ namespace EkipConnect.Tools.Tests
             test.DeviceInfo.TagName = "Feeder 7";
             string pdf = Path.ChangeExtension(_path, ".pdf");
 
-            ReportHelper.generateReport(new TestCollection { test }).ExportToPdf(pdf);
+            ReportHelper.generateReport(new TestCollection { test, newTest(2) }).ExportToPdf(pdf);
 
             var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = pdftotext.StandardOutput.ReadToEnd();
@@ -125,6 +125,8 @@ namespace EkipConnect.Tools.Tests
             File.Delete(pdf);
             Assert.Matches("Tag name +Feeder 7", text);
             Assert.Matches("Notes +L protection", text);
+            // The two tests' pages are numbered as one document.
+            Assert.Equal(new[] { "1/2", "2/2" }, System.Text.RegularExpressions.Regex.Matches(text, @"\d+ ?/ ?\d+").Cast<System.Text.RegularExpressions.Match>().Select(x => x.Value.Replace(" ", "")));
         }
     }
 }
