@@ -136,6 +136,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Result {
+            get {
+                return ResourceManager.GetString("Result", resourceCulture);
+            }
+        }
+        
         public static string SeventhHarmonic {
             get {
                 return ResourceManager.GetString("SeventhHarmonic", resourceCulture);

@@ -47,6 +47,7 @@ namespace EkipConnect.Modules.Tools.Testing
 
         private void onSetViewModel()
         {
+            addColumns(_sessionsGrid, nameof(TestSession.Name), SharedLocals.Name, nameof(TestSession.CreationTime), SharedLocals.Time);
             _sessionsGrid.DataSource = _viewModel.SessionCollection;
             _sessionsGrid.SelectionChanged += (s, e) =>
             {
@@ -63,6 +64,16 @@ namespace EkipConnect.Modules.Tools.Testing
             addCommand(_testCommands, "Report", () => { if (selectedTest() != null) _viewModel.ShowReport(selectedTest()); });
             addCommand(_testCommands, "\u2193 PDF", () => { if (selectedTest() != null) _viewModel.DownloadReports(selectedTests()); });
             addCommand(_testCommands, "\u2715", () => { if (selectedTest() != null) _viewModel.RemoveTests(selectedTests()); });
+            addColumns(_testsGrid, nameof(Test.Name), SharedLocals.Name, nameof(Test.TestType), SharedLocals.Type, nameof(Test.Timestamp), SharedLocals.Time, nameof(Test.TestResultInfo), TestLocals.Result);
+            _testsGrid.Columns[3].FillWeight = 200;
+            // The type and the result read in words, the result as the test's report gives it.
+            _testsGrid.CellFormatting += (s, e) =>
+            {
+                if (e.Value is TestType type)
+                    e.Value = TestLocals.ResourceManager.GetString(type.ToString(), TestLocals.Culture);
+                else if (e.Value is TestResultInfo)
+                    e.Value = testReport.getResultType((Test)_testsGrid.Rows[e.RowIndex].DataBoundItem);
+            };
             _testsGrid.CellDoubleClick += (s, e) => { if (selectedTest() != null) _viewModel.ShowReport(selectedTest()); };
 
             _viewModel.TestCollectionChanged += (s, e) => _testsGrid.DataSource = _viewModel.TestCollection;
@@ -86,10 +97,21 @@ namespace EkipConnect.Modules.Tools.Testing
             {
                 Dock = DockStyle.Fill,
                 ReadOnly = true,
+                AutoGenerateColumns = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
                 AllowUserToAddRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false
             };
+        }
+
+        /// <summary>
+        /// Pairs of a property and the header of its column; the rest of the model stays out of the grid.
+        /// </summary>
+        private static void addColumns(DataGridView grid, params string[] columns)
+        {
+            for (int i = 0; i < columns.Length; i += 2)
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = columns[i], HeaderText = columns[i + 1] });
         }
 
         private static void addCommand(FlowLayoutPanel panel, string text, Action action)

@@ -147,7 +147,7 @@ namespace EkipConnect.Modules.Tools.Testing
             return result;
         }
 
-        private string getResultType(Test test)
+        internal static string getResultType(Test test)
         {
             // TripTest
             if (test.TestType == TestType.TripTest)
