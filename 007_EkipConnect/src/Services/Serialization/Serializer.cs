@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using EkipConnect.Helpers;
 using EkipConnect.Modbus;
 using EkipConnect.Models;
+using EkipConnect.Services.Communication;
 using EkipConnect.Services.Encrypting;
 using EkipConnect.Services.Parsing;
 
@@ -73,11 +74,12 @@ namespace EkipConnect.Services.Serialization
         }
 
         /// <summary>
-        /// A device model of the file's type (from its descriptor, offline) holding the file's
+        /// A device model of the file's type (from its descriptor, offline unless a protocol is
+        /// given: the M4M's model is picked by the product id read through it) holding the file's
         /// registers. Items the descriptor lacks (pages an exporter added) are rebuilt from the
         /// file with the variable type it names.
         /// </summary>
-        public Device DeserializeDevice(string filename)
+        public Device DeserializeDevice(string filename, ModbusProtocol protocol = null)
         {
             var info = SettingsManager.GetInfo(filename);
             if (!info.IsValid)
@@ -86,7 +88,7 @@ namespace EkipConnect.Services.Serialization
             }
             var byId = info.FormatVersion != null && info.FormatVersion >= FormatVersion;
 
-            var device = DeviceFactory.Build(info.SlaveId)
+            var device = DeviceFactory.Build(info.SlaveId, protocol)
                 ?? throw new InvalidDataException($"{filename}: no device model for type {info.SlaveId}.");
 
             var xdevice = XDocument.Parse(Encryption.ReadEncryptedFile(filename, Encoding.Unicode)).Descendants("device").First();

@@ -151,7 +151,7 @@ namespace EkipConnect.Services.Serialization
             CancellationToken token)
         {
             bool res = true;
-            var srcDevice = new Serializer().DeserializeDevice(filename);
+            var srcDevice = new Serializer().DeserializeDevice(filename, dstDevice.ModbusMap.Protocol);
 
             //step 1 - source/destination page validity
             progress.Report(new ImportProgress
