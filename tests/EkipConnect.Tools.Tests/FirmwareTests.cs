@@ -6,6 +6,7 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using DeviceStandIn;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
@@ -66,6 +67,54 @@ namespace EkipConnect.Tools.Tests
             finally
             {
                 server.Stop();
+                File.Delete(file);
+                File.Delete(received);
+            }
+        }
+
+        /// <summary>
+        /// SYSTEM UPDATE of a Titan over a serial line (a socat pair), as the wizard runs it: the
+        /// mainboard's file in the firmware folder is newer than the device, so it goes through
+        /// the stand-in's boot loader, and the settings are restored after it.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateSendsTheFolderFileThroughTheBootLoader()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "fw" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string master = Path.Combine(folder, "master"), deviceEnd = Path.Combine(folder, "device");
+            string received = Path.Combine(Path.GetTempPath(), "standin-firmware-TitanMainboard.hex");
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={master} pty,raw,echo=0,link={deviceEnd}") { UseShellExecute = false });
+            var data = Enumerable.Range(0, 160).Select(i => (byte)(i * 5)).ToArray();
+            string hex = string.Concat(Enumerable.Range(0, 10).Select(n => new byte[] { 16, 0, (byte)(n << 4), 0 }.Concat(data.Skip(16 * n).Take(16)))
+                .Concat(new[] { new byte[] { 0, 0, 0, 1 } }).Select(x => ":" + BitConverter.ToString(x.Concat(new[] { (byte)-x.Sum(b => b) }).ToArray()).Replace("-", "") + "\n"));
+            Directory.CreateDirectory(Path.Combine(PathHelper.FirmwarePath, "Emax2"));
+            string file = Path.Combine(PathHelper.FirmwarePath, "Emax2", $"TitanMainboard_v01_01_00_CRC_{FirmwareReceiver.Crc16(data, 0, data.Length):X4}.hex");
+            File.WriteAllText(file, hex);
+            try
+            {
+                for (int i = 0; i < 50 && !File.Exists(deviceEnd); i++)
+                    Thread.Sleep(100);
+                var slave = new ModbusSlave { SlaveAddress = 3, TypeCode = 192 };
+                string descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "Titan.xml");
+                RegisterMap.Load(slave, descriptor);
+                new Thread(() => new RtuServer(slave).Run(deviceEnd + ",19200,8,One,Even")) { IsBackground = true }.Start();
+                var protocol = new ModbusRtuProtocol { PortName = master, SlaveAddress = 3, Timeout = 1000 };
+                var device = DeviceFactory.Create(192, protocol);
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(File.ReadAllText(descriptor));
+                device.BindModbusMap();
+                var viewModel = new SystemUpdateViewModel((IFirmwareUpdatable)device);
+                await viewModel.RefreshInfo();
+                await viewModel.Update();
+                await viewModel.Restore();
+                Assert.Equal(Modules.CompletionKind.Success, viewModel.CompletionInfo.CompletionKind);
+                Assert.Equal(hex, File.ReadAllText(received));
+            }
+            finally
+            {
+                socat.Kill();
+                Directory.Delete(folder, true);
                 File.Delete(file);
                 File.Delete(received);
             }
