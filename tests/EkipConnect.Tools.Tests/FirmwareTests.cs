@@ -73,6 +73,33 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
+        /// SYSTEM UPDATE of an M4M 30 ends by restoring the settings it saved first: the backup
+        /// is read back into the model of the meter's type, which its product id picks.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateRestoresTheSettingsOfAnM4M()
+        {
+            var slave = new ModbusSlave { TypeCode = 287 };
+            RegisterMap.Load(slave, Descriptor);
+            slave.SetRegisters(0x8910, 7);
+            var server = new TcpServer(slave);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
+            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
+            device.BindModbusMap();
+            try
+            {
+                await new SaveSettingsAction(device, PathHelper.SettingsPath + "\\ecfub.enc").Execute(CancellationToken.None);
+                await device.FirmwareUpdater.RestoreSettings(new Progress<Services.Serialization.ImportProgress>(), CancellationToken.None);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        /// <summary>
         /// SYSTEM UPDATE of a Titan over a serial line (a socat pair), as the wizard runs it: the
         /// mainboard's file in the firmware folder is newer than the device, so it goes through
         /// the stand-in's boot loader, and the settings are restored after it.
