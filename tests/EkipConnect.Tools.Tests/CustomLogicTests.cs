@@ -35,8 +35,9 @@ namespace EkipConnect.Tools.Tests
         public void Dispose()
         {
             File.Delete(_path);
-            // Tests of other classes read the descriptors again without it.
+            // Tests of other classes read the descriptors and the custom logic devices again without it.
             forgetDescriptors();
+            DeviceInfoRepository.LoadDeviceInfos();
         }
 
         /// <summary>
