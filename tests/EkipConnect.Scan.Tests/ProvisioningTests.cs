@@ -126,7 +126,6 @@ namespace EkipConnect.Scan.Tests
 			RegisterMap.Load(hub, Path.Combine(shipped, "EkipEHub2.xml"));
 			int port = new TcpServer(hub).Start(IPAddress.Loopback, 0);
 			// The discovery's events are added on the main window's thread, here this one.
-			Program.MainForm = Program.MainForm ?? new Form();
 			Program.MainForm.Handle.ToString();
 			var provisioning = new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 };
 			var discovery = (HubDiscoveryViewModel)provisioning.Children["HubDiscovery"];

@@ -14,6 +14,8 @@ using EkipConnect.Modules.Scan;
 using EkipConnect.Services.Scanning;
 using Xunit;
 
+[assembly: TestFramework("EkipConnect.MainThreadTestFramework", "EkipConnect.Scan.Tests")]
+
 namespace EkipConnect.Scan.Tests
 {
 	using Settings = EkipConnect.Properties.Settings;

@@ -16,8 +16,6 @@ namespace EkipConnect.Tests
 {
 	public class ShellTests
 	{
-		private static readonly object sync = new object();
-
 		private static MainForm mainForm;
 
 		/// <summary>
@@ -225,53 +223,34 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
-		/// Runs body on the main window's UI thread. The window is made once, as Program.Main makes it,
-		/// and runs on its own STA thread: its parts stay subscribed to the program's settings, so a
-		/// process holds one.
+		/// Runs body on the main window, in its UI thread's synchronization context. The window is made
+		/// once, as Program.Main makes it, on the tests' thread, which runs its message loop
+		/// (MainThreadTestFramework): its parts stay subscribed to the program's settings, so a process
+		/// holds one.
 		/// </summary>
 		private static void onMainForm(Action<MainForm> body)
 		{
-			lock (sync)
+			var context = SynchronizationContext.Current;
+			try
 			{
 				if (mainForm == null)
 				{
-					Exception failure = null;
-					var shown = new ManualResetEventSlim();
-					var thread = new Thread(() =>
-					{
-						try
-						{
-							Program.UiContext = new WindowsFormsSynchronizationContext();
-							SynchronizationContext.SetSynchronizationContext(Program.UiContext);
-							var form = new MainForm();
-							form.Shown += (s, e) => { mainForm = form; shown.Set(); };
-							Application.Run(form);
-						}
-						catch (Exception ex)
-						{
-							failure = ex;
-							shown.Set();
-						}
-					}) { IsBackground = true };
-					thread.SetApartmentState(ApartmentState.STA);
-					thread.Start();
-					shown.Wait();
-					Assert.Null(failure);
+					Program.UiContext = new WindowsFormsSynchronizationContext();
+					SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+					var form = new MainForm();
+					form.Shown += (s, e) => mainForm = form;
+					form.Show();
+					for (int i = 0; i < 100 && mainForm == null; i++)
+						Application.DoEvents();
+					Assert.NotNull(mainForm);
 				}
+				SynchronizationContext.SetSynchronizationContext(Program.UiContext);
+				body(mainForm);
 			}
-			Exception error = null;
-			mainForm.Invoke(new System.Action(() =>
+			finally
 			{
-				try
-				{
-					body(mainForm);
-				}
-				catch (Exception ex)
-				{
-					error = ex;
-				}
-			}));
-			Assert.Null(error);
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
 		}
 
 		private static IEnumerable<Control> descendants(Control control)

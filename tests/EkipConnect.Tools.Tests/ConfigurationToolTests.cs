@@ -13,6 +13,10 @@ using EkipConnect.Modules.Tools.LoadShedding;
 using EkipConnect.Modules.Tools.PowerController;
 using Xunit;
 
+// The main form exists before any test runs, as the program makes it first: the notification service
+// binds to it at its first use, whichever test that is.
+[assembly: TestFramework("EkipConnect.MainThreadTestFramework", "EkipConnect.Tools.Tests")]
+
 namespace EkipConnect.Tools.Tests
 {
     /// <summary>
@@ -26,13 +30,6 @@ namespace EkipConnect.Tools.Tests
         public ConfigurationToolTests() => Directory.CreateDirectory(_folder);
 
         public void Dispose() => Directory.Delete(_folder, true);
-
-        /// <summary>
-        /// The main form exists before any test runs, as the program makes it first: the notification
-        /// service binds to it at its first use, whichever test that is.
-        /// </summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void makeMainForm() => Program.MainForm = new Form();
 
         [Fact]
         public void SavedBasicLoadSheddingReopensOnItsPage()
