@@ -46,6 +46,13 @@ namespace DevExpress.XtraEditors.Mask
 				default: return true;
 			}
 		}
+		/// <summary>False when a regular expression mask does not match the whole text (empty included):
+		/// the editor takes no such text as its value.</summary>
+		public bool IsComplete(string text)
+		{
+			if ((MaskType != MaskType.RegEx && MaskType != MaskType.Regular) || string.IsNullOrEmpty(EditMask)) return true;
+			try { return System.Text.RegularExpressions.Regex.IsMatch(text ?? "", "^(?:" + EditMask + ")$"); } catch (ArgumentException) { return true; }
+		}
 		/// <summary>A regular expression matching every beginning of the texts that the expression
 		/// <paramref name="mask"/> matches, read from <paramref name="i"/> to the end of its group: each atom
 		/// (a character, an escape, a class or a group) may stop part-way, the atoms after it then being absent.</summary>

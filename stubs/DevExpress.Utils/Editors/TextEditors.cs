@@ -214,7 +214,7 @@ namespace DevExpress.XtraEditors
 		{
 			if (updating) return;
 			if (!Properties.Mask.IsMatch(maskBox.Text)) { UpdateDisplay(); return; }
-			OnTextTyped(maskBox.Text);
+			if (Properties.Mask.IsComplete(maskBox.Text)) OnTextTyped(maskBox.Text);
 			OnTextChanged(EventArgs.Empty);
 		}
 		/// <summary>Turns typed text into EditValue.</summary>
@@ -222,7 +222,8 @@ namespace DevExpress.XtraEditors
 		{
 			SetEditValueByUser(Properties.RaiseParseEditValue(this, text));
 		}
-		protected virtual void ValidateText() { }
+		// Text that its mask does not match whole gives way to the value the editor holds.
+		protected virtual void ValidateText() { if (!Properties.Mask.IsComplete(maskBox.Text)) UpdateDisplay(); }
 
 		protected override void UpdateDisplay()
 		{
