@@ -303,6 +303,10 @@ namespace EkipConnect.Modules
             gridStatusMidRight.DataSource = _viewModel.StatusInfoMidRight;
             gridStatusBottomLeft.DataSource = _viewModel.StatusInfoBottomLeft;
             gridStatusBottomRight.DataSource = _viewModel.StatusInfoBottomRight;
+            // Each column fits its texts, so a long caption ("Number of manual operations")
+            // takes the room its short value leaves; the texts already read are fitted at once.
+            System.Action fitColumns = () => { foreach (var view in new[] { gridView1, gridView2, gridView3, gridView4, gridView5, gridView6, gridView7 }) view.BestFitColumns(); };
+            fitColumns();
 
             // These one-way bindings go through the caption properties above, which write to the
             // label or the layout item text.
@@ -355,11 +359,7 @@ namespace EkipConnect.Modules
                 gridStatusMidRight.RefreshDataSource();
                 gridStatusBottomLeft.RefreshDataSource();
                 gridStatusBottomRight.RefreshDataSource();
-
-                // Each column fits its texts, so a long caption ("Number of manual operations")
-                // takes the room its short value leaves.
-                foreach (var view in new[] { gridView1, gridView2, gridView3, gridView4, gridView5, gridView6, gridView7 })
-                    view.BestFitColumns();
+                fitColumns();
             };
         }
 
