@@ -688,7 +688,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             this.layoutControlItem8.Control = this.lblThreshold81L;
             this.layoutControlItem8.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem8.Name = "layoutControlItem3";
-            this.layoutControlItem8.Size = new System.Drawing.Size(41, 20);
+            this.layoutControlItem8.Size = new System.Drawing.Size(126, 20);
             this.layoutControlItem8.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem8.TextVisible = false;
             // 
@@ -696,7 +696,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // 
             resources.ApplyResources(this.layoutControlItem15, "layoutControlItem15");
             this.layoutControlItem15.Control = this.info81ltSxThresholds;
-            this.layoutControlItem15.Location = new System.Drawing.Point(41, 0);
+            this.layoutControlItem15.Location = new System.Drawing.Point(126, 0);
             this.layoutControlItem15.Name = "layoutControlItem4";
             this.layoutControlItem15.Size = new System.Drawing.Size(20, 20);
             this.layoutControlItem15.TextSize = new System.Drawing.Size(0, 0);
@@ -717,9 +717,9 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // 
             resources.ApplyResources(this.layoutStatus81ltSxThresholds, "layoutStatus81ltSxThresholds");
             this.layoutStatus81ltSxThresholds.Control = this.status81ltSxThresholds;
-            this.layoutStatus81ltSxThresholds.Location = new System.Drawing.Point(61, 0);
+            this.layoutStatus81ltSxThresholds.Location = new System.Drawing.Point(146, 0);
             this.layoutStatus81ltSxThresholds.Name = "layoutStatus81ltSxThresholds";
-            this.layoutStatus81ltSxThresholds.Size = new System.Drawing.Size(330, 20);
+            this.layoutStatus81ltSxThresholds.Size = new System.Drawing.Size(245, 20);
             this.layoutStatus81ltSxThresholds.TextSize = new System.Drawing.Size(0, 0);
             this.layoutStatus81ltSxThresholds.TextVisible = false;
             // 
@@ -1222,7 +1222,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             this.layoutControlItem3.Control = this.lblThreshold81H;
             this.layoutControlItem3.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem3.Name = "layoutControlItem3";
-            this.layoutControlItem3.Size = new System.Drawing.Size(41, 20);
+            this.layoutControlItem3.Size = new System.Drawing.Size(126, 20);
             this.layoutControlItem3.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem3.TextVisible = false;
             // 
@@ -1230,7 +1230,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // 
             resources.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
             this.layoutControlItem4.Control = this.info81gtSxThresholds;
-            this.layoutControlItem4.Location = new System.Drawing.Point(41, 0);
+            this.layoutControlItem4.Location = new System.Drawing.Point(126, 0);
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.Size = new System.Drawing.Size(20, 20);
             this.layoutControlItem4.TextSize = new System.Drawing.Size(0, 0);
@@ -1251,9 +1251,9 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // 
             resources.ApplyResources(this.layoutStatus81gtSxThresholds, "layoutStatus81gtSxThresholds");
             this.layoutStatus81gtSxThresholds.Control = this.status81gtSxThresholds;
-            this.layoutStatus81gtSxThresholds.Location = new System.Drawing.Point(61, 0);
+            this.layoutStatus81gtSxThresholds.Location = new System.Drawing.Point(146, 0);
             this.layoutStatus81gtSxThresholds.Name = "layoutStatus81gtSxThresholds";
-            this.layoutStatus81gtSxThresholds.Size = new System.Drawing.Size(330, 20);
+            this.layoutStatus81gtSxThresholds.Size = new System.Drawing.Size(245, 20);
             this.layoutStatus81gtSxThresholds.TextSize = new System.Drawing.Size(0, 0);
             this.layoutStatus81gtSxThresholds.TextVisible = false;
             // 
