@@ -97,6 +97,9 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainTieMainClosed
             diagramControl1.Shapes["Main1"].Content = "• " + Localization.AtsLocals.MainBreaker.ToUpperInvariant() + " 1";
             diagramControl1.Shapes["Main2"].Content = "• " + Localization.AtsLocals.MainBreaker.ToUpperInvariant() + " 2";
             diagramControl1.Shapes["BusTie"].Content = "• " + Localization.AtsLocals.BusTie.ToUpperInvariant();
+            // The template's page is larger than the control: it is fitted to the control so that
+            // the breakers below the title stay in view.
+            diagramControl1.Resize += (s, e) => diagramControl1.FitToDrawing();
         }
         #endregion private
 
