@@ -252,9 +252,11 @@ namespace DevExpress.XtraEditors.ViewInfo
 			ItemsInfo.Clear();
 			int n = Item.Items.Count;
 			if (n == 0) return;
-			int cols = Item.Columns > 0 ? Math.Min(Item.Columns, n) : 1;
-			int rows = (n + cols - 1) / cols;
 			var inner = Rectangle.Inflate(bounds, -2, -2);
+			// Columns 0: as many rows as the height holds, the items then spread over the columns they need.
+			int fit = Math.Max(1, inner.Height / Math.Max(13, font?.Height ?? 13));
+			int cols = Item.Columns > 0 ? Math.Min(Item.Columns, n) : (n + fit - 1) / fit;
+			int rows = (n + cols - 1) / cols;
 			int cw = inner.Width / cols, ch = inner.Height / rows;
 			for (int i = 0; i < n; i++)
 			{
