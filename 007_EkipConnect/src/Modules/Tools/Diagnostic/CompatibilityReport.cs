@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -28,6 +29,9 @@ namespace EkipConnect.Modules.Tools.Diagnostic
                 _viewModel = value;
                 gridReport.DataSource = _viewModel?.Items;
                 gridView.PopulateColumns();
+                // A row is as high as the detail with the most lines, so that each line shows.
+                int lines = _viewModel?.Items.OfType<DetailRow>().Select(x => (x.Text ?? "").Split('\n').Length).DefaultIfEmpty(1).Max() ?? 1;
+                gridView.RowHeight = lines * gridView.Appearance.Row.Font.Height + 8;
             }
         }
 
