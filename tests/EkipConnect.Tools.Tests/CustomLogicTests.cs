@@ -312,6 +312,37 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        [Fact]
+        public void OverviewShowsTheProjectsRulesAndOpensOneInEdit()
+        {
+            var project = newProject();
+            project.Rules.Add(new Rule { Name = "Alarm" });
+            new SystemProject { Name = "Plant" }.Projects.Add(project);
+            var viewModel = new ProjectViewModel { Project = project };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ProjectView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                view.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(x => x.Text == "Overview").PerformClick();
+                Application.DoEvents();
+                var diagram = view.Controls.Find("HighLevelView", true).Single().Controls.OfType<CustomLogicDiagramControl>().Single();
+                var shapes = diagram.Items.OfType<DevExpress.XtraDiagram.DiagramShape>().ToList();
+                Assert.Equal(new[] { "Trip lamp", "Alarm" }, shapes.Select(x => x.Content));
+
+                // A double click on "Alarm", as the mouse gives it.
+                var alarm = shapes[1];
+                var at = diagram.PointToControl(new DevExpress.Utils.PointFloat(alarm.Bounds.X + alarm.Width / 2, alarm.Bounds.Y + alarm.Height / 2));
+                foreach (var method in new[] { "OnMouseDown", "OnMouseClick", "OnMouseDoubleClick" })
+                    typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0) });
+                Application.DoEvents();
+
+                Assert.Same(viewModel.Edit, viewModel.Children[viewModel.SelectedIndex]);
+                Assert.Equal("Alarm", view.Controls.Find("EditView", true).Single().Controls.OfType<TabControl>().Single().SelectedTab.Text);
+            }
+        }
+
         private class FakeCustomLogicDevice : ICustomLogicProvider
         {
             public string Program;

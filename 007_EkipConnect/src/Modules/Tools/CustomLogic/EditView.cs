@@ -67,6 +67,9 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                     view.SetRuleGraphicDetails();
             };
             _rules.SelectedIndexChanged += (s, e) => diagram.SelectedRuleId = selectedRuleView?.Rule.Id;
+            // A rule chosen elsewhere (the overview page) is the one shown.
+            diagram.SelectedRuleIdChanged += (s, e) => _rules.SelectedTab = _rules.TabPages.Cast<TabPage>()
+                .FirstOrDefault(x => x.Controls.OfType<RuleView>().Any(v => v.Rule.Id == diagram.SelectedRuleId)) ?? _rules.SelectedTab;
             createRuleViews();
         }
 

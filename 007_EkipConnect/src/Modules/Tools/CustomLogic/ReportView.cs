@@ -335,20 +335,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             // survives because it reads from its own stream.
             using (var diagramControl = new DiagramControl())
             {
-                initHighLevelDiagram(diagramControl);
-
-                diagramControl.BeginUpdate();
-
-                diagramControl.Items.Clear();
-                diagramControl.Items.AddRange(ProjectLevelDesigner.GetDiagramItems(project));
-
-                // The Sugiyama layout runs before EndUpdate, and FitToDrawing runs after it, so
-                // the fit uses the final item positions.
-                diagramControl.ApplySugiyamaLayout();
-
-                diagramControl.EndUpdate();
-
-                diagramControl.FitToDrawing();
+                DrawHighLevelDiagram(diagramControl, project);
 
                 // This stream is not wrapped in a using block because GDI+ requires the source
                 // stream of Image.FromStream to stay open for the life of the image. It is kept in
@@ -383,7 +370,29 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             }
         }
 
-        private void initHighLevelDiagram(DiagramControl diagramControl)
+        /// <summary>
+        /// Draws the project's rules, each fed by the rules whose outputs it reads, as the report
+        /// and the project's overview page show them.
+        /// </summary>
+        internal static void DrawHighLevelDiagram(DiagramControl diagramControl, Project project)
+        {
+            initHighLevelDiagram(diagramControl);
+
+            diagramControl.BeginUpdate();
+
+            diagramControl.Items.Clear();
+            diagramControl.Items.AddRange(ProjectLevelDesigner.GetDiagramItems(project));
+
+            // The Sugiyama layout runs before EndUpdate, and FitToDrawing runs after it, so
+            // the fit uses the final item positions.
+            diagramControl.ApplySugiyamaLayout();
+
+            diagramControl.EndUpdate();
+
+            diagramControl.FitToDrawing();
+        }
+
+        private static void initHighLevelDiagram(DiagramControl diagramControl)
         {
             // initialize DiagramControl
             diagramControl.OptionsView.PaperKind = PaperKind.Letter;
