@@ -23,18 +23,28 @@ namespace EkipConnect.DataAnnotation
             return new Descriptor(base.GetTypeDescriptor(objectType, instance), instance);
         }
 
+        /// <summary>
+        /// The metadata that the provider named by the instance's <see cref="MetadataTypeAttribute"/>
+        /// builds for it; null when it names none.
+        /// </summary>
+        public static IMetadataProvider GetMetadata(object instance)
+        {
+            var metadataType = instance?.GetType().GetCustomAttribute<MetadataTypeAttribute>()?.MetadataClassType;
+            if (metadataType == null)
+                return null;
+
+            var metadata = (IMetadataProvider)Activator.CreateInstance(typeof(MetadataBuilder<>).MakeGenericType(instance.GetType()), instance);
+            metadataType.GetMethod("BuildMetadata").Invoke(Activator.CreateInstance(metadataType), new object[] { metadata });
+            return metadata;
+        }
+
         private class Descriptor : CustomTypeDescriptor
         {
             private readonly IMetadataProvider _metadata;
 
             public Descriptor(ICustomTypeDescriptor parent, object instance) : base(parent)
             {
-                var metadataType = instance?.GetType().GetCustomAttribute<MetadataTypeAttribute>()?.MetadataClassType;
-                if (metadataType == null)
-                    return;
-
-                _metadata = (IMetadataProvider)Activator.CreateInstance(typeof(MetadataBuilder<>).MakeGenericType(instance.GetType()), instance);
-                metadataType.GetMethod("BuildMetadata").Invoke(Activator.CreateInstance(metadataType), new object[] { _metadata });
+                _metadata = GetMetadata(instance);
             }
 
             public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)

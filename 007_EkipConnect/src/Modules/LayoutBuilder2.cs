@@ -50,6 +50,37 @@ namespace EkipConnect.Modules
         }
 
         /// <summary>
+        /// A page of its own for a view model: a group for each name and caption (no caption, no
+        /// header), filled from the metadata its MetadataType provider builds, else from its Display
+        /// attributes, and bound to the model.
+        /// </summary>
+        public LayoutControl BuildPage(object model, params (string Name, string Caption)[] groups)
+        {
+            var layout = new LayoutControl { UseLocalBindingContext = true };
+            var containers = groups.Select(x =>
+            {
+                var group = layout.Root.AddGroup(x.Caption);
+                group.Name = x.Name;
+                group.TextVisible = x.Caption != null;
+                return group;
+            }).ToArray();
+            var metadata = MetadataTypeDescriptionProvider.GetMetadata(model);
+
+            layout.BeginInit();
+            if (metadata != null)
+                Build(metadata, containers);
+            else
+                LayoutBuilder.Build(containers, model);
+            layout.EndInit();
+
+            if (metadata != null)
+                layout.GetControlsDictionary().Bind(metadata);
+            else
+                DataBinder.Bind(layout.GetAllControls(), model);
+            return layout;
+        }
+
+        /// <summary>
         /// Properties without a LayoutAttribute, or whose GroupName matches no container, are
         /// skipped silently and get no controls.
         /// </summary>

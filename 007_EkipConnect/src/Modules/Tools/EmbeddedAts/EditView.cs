@@ -9,7 +9,8 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     public class EditView : ChildView
     {
         private readonly Label _titleLabel = new Label { Dock = DockStyle.Top, Height = 40 };
-        private readonly PropertyGrid _settingsGrid = new PropertyGrid { Dock = DockStyle.Bottom, Height = 200, ToolbarVisible = false };
+        // The template's settings, laid out from its metadata beside the diagram.
+        private readonly Panel _settingsPanel = new Panel { Dock = DockStyle.Right, Width = 480 };
         private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, ColumnCount = 2 };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         // The diagram fits itself to the room the settings, roles and commands leave it.
@@ -21,7 +22,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
         {
             Controls.Add(_diagramPanel);
             Controls.Add(_rolesPanel);
-            Controls.Add(_settingsGrid);
+            Controls.Add(_settingsPanel);
             Controls.Add(_titleLabel);
             Controls.Add(_commandsPanel);
             addCommand("Save as...", () => _viewModel.SaveAs());
@@ -48,7 +49,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
         {
             _rolesPanel.Controls.Clear();
             _titleLabel.Text = _viewModel?.Template?.Name;
-            _settingsGrid.SelectedObject = _viewModel?.TemplateViewModel;
+            initSettings();
             initDiagram();
             if (_viewModel == null)
                 return;
@@ -64,6 +65,23 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 _rolesPanel.Controls.Add(new Label { Text = association.Role.Name, AutoSize = true });
                 _rolesPanel.Controls.Add(comboBox);
             }
+        }
+
+        /// <summary>
+        /// Each template's settings, from its MetadataType provider or its Display attributes, so
+        /// their editors keep to the ranges given there.
+        /// </summary>
+        private void initSettings()
+        {
+            foreach (Control control in _settingsPanel.Controls)
+                control.Dispose();
+            _settingsPanel.Controls.Clear();
+            if (_viewModel?.TemplateViewModel == null)
+                return;
+
+            var settings = new LayoutBuilder2().BuildPage(_viewModel.TemplateViewModel, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null));
+            settings.Dock = DockStyle.Fill;
+            _settingsPanel.Controls.Add(settings);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using EkipConnect.Attributes;
+using EkipConnect.DataAnnotation.Attributes;
 using EkipConnect.Helpers;
 using EkipConnect.Services.Notification;
 using EkipConnect.Services.Validation;
@@ -9,6 +10,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
     /// Special parameters have no read or write of their own; the properties pass straight through
     /// to the shared interface protection model.
     /// </summary>
+    [MetadataType(typeof(configSpecialParamsMetadataProvider))]
     public class configSpecialParamsViewModel : configBaseViewModel, IValidable
     {
         #region public properties

@@ -10,7 +10,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
     /// <summary>
     /// Tile editor page: a button for each visible tile, the commands of the edited protection,
     /// and the configurator of the selected tile. Tiles without a panel of their own show their
-    /// page in a property grid.
+    /// page laid out from its metadata.
     /// </summary>
     public class ipsTileView : ipsChildView
     {
@@ -144,19 +144,28 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                     contacts.CloseClick += (s, e) => _viewModel.HideConfigurator();
                     return contacts;
                 case configType.ReclosingConfiguration:
-                    return createGrid(_viewModel.Reclosing);
+                    return createPage(_viewModel.Reclosing, ("voltageStabilityGroup", SharedLocals.VoltageStability), ("frequencyStabilityGroup", SharedLocals.FrequencyStability), ("contactsGroup", SharedLocals.Contacts));
                 case configType.SpecialParams:
-                    return createGrid(_viewModel.SpecialParams);
+                    return createPage(_viewModel.SpecialParams, ("specialParamsGroup", SharedLocals.SpecialSettings));
                 case configType._4KModule:
-                    return createGrid(_viewModel.InterfaceProtection);
+                    return createPage(_viewModel._4KModule, ("_4KModuleGroup", SharedLocals._4KModule));
                 default:
                     return null;
             }
         }
 
-        private static Control createGrid(object page)
+        /// <summary>
+        /// Pages without a panel of their own are laid out from their view model's metadata, below
+        /// the selected tile's description of what the page is for.
+        /// </summary>
+        private Control createPage(object page, params (string Name, string Caption)[] groups)
         {
-            return new PropertyGrid { SelectedObject = page, ToolbarVisible = false };
+            var panel = new Panel();
+            var layout = new LayoutBuilder2().BuildPage(page, groups);
+            layout.Dock = DockStyle.Fill;
+            panel.Controls.Add(layout);
+            panel.Controls.Add(new Label { Dock = DockStyle.Top, Height = 30, Text = _viewModel.SelectedTile?.Description });
+            return panel;
         }
 
         protected override void Dispose(bool disposing)
