@@ -80,6 +80,28 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ReclosingPageShowsItsProvidersEditorsAndWritesTheProtection()
+        {
+            var protection = newEkipUpProtection();
+            protection.Scenario = InterfaceProtectionScenario.GeneratorProtection;
+            var viewModel = new ipsTileViewModel { InterfaceProtection = protection };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ipsTileView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+
+                viewModel.SelectedTile = viewModel.Tiles.Cast<tileViewModel>().First(x => x.ConfiguratorType == configType.ReclosingConfiguration);
+                Application.DoEvents();
+
+                Assert.Equal("MCCB Reset Output Contact", view.Controls.Find("titleControlReclosingResetOutputName", true).Single().Text);
+                var time = (UxTrackBar)view.Controls.Find("VoltageStabilityTime", true).Single();
+                time.Value = time.Properties.Maximum;
+                Assert.Equal(900, protection.VoltageStability.Time, 1);
+            }
+        }
+
+        [Fact]
         public void TestTileIsEnabledOnceADeviceCanTakeTheProtection()
         {
             var viewModel = new ipsTileViewModel { InterfaceProtection = newEkipUpProtection() };

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using EkipConnect.Models;
+using EkipConnect.Modules;
 using EkipConnect.Modules.Controls;
 using EkipConnect.Modules.Tools.EmbeddedAts;
 using EkipConnect.Modules.Tools.LoadShedding;
@@ -212,7 +213,7 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
-        public void MainGeneratorTemplateSettingsShowByTheirNamesBelowItsDiagram()
+        public void MainGeneratorTemplateSettingsKeepTheTsDelayToItsProvidersRange()
         {
             var viewModel = new MainViewModel();
             viewModel.TemplateSelectionViewModel.NewProject("MainGeneratorOpen");
@@ -223,19 +224,11 @@ namespace EkipConnect.Tools.Tests
                 form.Show();
                 Application.DoEvents();
 
-                var grid = view.Controls.OfType<PropertyGrid>().Single();
-                Assert.True(grid.Height > 8 * grid.Font.Height, $"the settings grid is {grid.Height} pixels high");
-                var root = grid.SelectedGridItem;
-                while (root.Parent != null)
-                    root = root.Parent;
-                var labels = descendantItems(root).Select(x => x.Label).ToList();
-                Assert.Contains("TS Delay", labels);
-                Assert.Contains("Thresholds of voltage for load shedding", labels);
-                Assert.DoesNotContain("TsDelay", labels);
+                Assert.Equal("TS Delay", view.Controls.Find("titleControlTsDelay", true).Single().Text);
+                var tsDelay = (UxTrackBar)view.Controls.Find("TsDelay", true).Single();
+                tsDelay.Value = tsDelay.Properties.Maximum;
+                Assert.Equal(30, ((Modules.Tools.EmbeddedAts.MainGeneratorOpen.TemplateViewModel)viewModel.TemplateEditingViewModel.TemplateViewModel).TsDelay);
             }
         }
-
-        private static IEnumerable<GridItem> descendantItems(GridItem item) =>
-            item.GridItems.Cast<GridItem>().SelectMany(x => new[] { x }.Concat(descendantItems(x)));
     }
 }

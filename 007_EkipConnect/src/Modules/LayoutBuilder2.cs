@@ -71,6 +71,9 @@ namespace EkipConnect.Modules
                 Build(metadata, containers);
             else
                 LayoutBuilder.Build(containers, model);
+            // A group the model has nothing for is left out.
+            foreach (var group in containers.Where(x => x.Items.Count == 0))
+                group.Visibility = LayoutVisibility.Never;
             layout.EndInit();
 
             if (metadata != null)

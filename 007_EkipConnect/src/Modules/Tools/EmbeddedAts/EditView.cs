@@ -10,7 +10,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     {
         private readonly Label _titleLabel = new Label { Dock = DockStyle.Top, Height = 40 };
         // The template's settings, laid out from its metadata beside the diagram.
-        private readonly Panel _settingsPanel = new Panel { Dock = DockStyle.Right, Width = 480 };
+        private readonly Panel _settingsPanel = new Panel { Dock = DockStyle.Right, Width = 600 };
         private readonly TableLayoutPanel _rolesPanel = new TableLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, ColumnCount = 2 };
         private readonly FlowLayoutPanel _commandsPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         // The diagram fits itself to the room the settings, roles and commands leave it.
