@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
@@ -80,7 +81,9 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 return;
 
             var settings = new LayoutBuilder2().BuildPage(_viewModel.TemplateViewModel, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null));
-            settings.Dock = DockStyle.Fill;
+            // As high as its editors need, not stretched over the column.
+            settings.Dock = DockStyle.Top;
+            settings.Height = settings.GetPreferredSize(Size.Empty).Height;
             _settingsPanel.Controls.Add(settings);
         }
 
