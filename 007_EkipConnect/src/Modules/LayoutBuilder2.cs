@@ -52,7 +52,7 @@ namespace EkipConnect.Modules
         /// <summary>
         /// A page of its own for a view model: a group for each name and caption (no caption, no
         /// header), filled from the metadata its MetadataType provider builds, else from its Display
-        /// attributes, and bound to the model.
+        /// attributes, and bound to the model; docked at the top.
         /// </summary>
         public LayoutControl BuildPage(object model, params (string Name, string Caption)[] groups)
         {
@@ -80,6 +80,9 @@ namespace EkipConnect.Modules
                 layout.GetControlsDictionary().Bind(metadata);
             else
                 DataBinder.Bind(layout.GetAllControls(), model);
+            // As high as its editors need, not stretched over the room it is given.
+            layout.Dock = DockStyle.Top;
+            layout.Height = layout.GetPreferredSize(Size.Empty).Height;
             return layout;
         }
 

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
@@ -74,17 +73,12 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
         /// </summary>
         private void initSettings()
         {
-            foreach (Control control in _settingsPanel.Controls)
-                control.Dispose();
-            _settingsPanel.Controls.Clear();
+            while (_settingsPanel.Controls.Count > 0)
+                _settingsPanel.Controls[0].Dispose();
             if (_viewModel?.TemplateViewModel == null)
                 return;
 
-            var settings = new LayoutBuilder2().BuildPage(_viewModel.TemplateViewModel, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null));
-            // As high as its editors need, not stretched over the column.
-            settings.Dock = DockStyle.Top;
-            settings.Height = settings.GetPreferredSize(Size.Empty).Height;
-            _settingsPanel.Controls.Add(settings);
+            _settingsPanel.Controls.Add(new LayoutBuilder2().BuildPage(_viewModel.TemplateViewModel, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null)));
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 				.DisplayInfo("res:_4KModule", "res:IPSTile4KPlantDescription", null, null)
 				.RenderWith(EditorType.Label)
 				.BindToEditor(null, null)
-				.PlaceInGroup("_4KModuleGroup", TextPosition.Left, ContentAlignment.MiddleRight);
+				.PlaceInGroup("_4KModuleGroup", TextPosition.Top, ContentAlignment.MiddleRight);
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 	{
 		public void BuildMetadata(MetadataBuilder<configSpecialParamsViewModel> builder)
 		{
-			foreach (var property in typeof(configSpecialParamsViewModel).GetProperties().Where(x => x.GetCustomAttribute<DisplayAttribute>() != null))
+			foreach (var property in typeof(configSpecialParamsViewModel).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(x => x.GetCustomAttribute<DisplayAttribute>() != null))
 			{
 				var display = property.GetCustomAttribute<DisplayAttribute>();
 				builder.Property<object>(property.Name)

@@ -160,10 +160,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         /// </summary>
         private Control createPage(object page, params (string Name, string Caption)[] groups)
         {
-            var panel = new Panel();
-            var layout = new LayoutBuilder2().BuildPage(page, groups);
-            layout.Dock = DockStyle.Fill;
-            panel.Controls.Add(layout);
+            var panel = new Panel { AutoScroll = true };
+            panel.Controls.Add(new LayoutBuilder2().BuildPage(page, groups));
             panel.Controls.Add(new Label { Dock = DockStyle.Top, Height = 30, Text = _viewModel.SelectedTile?.Description });
             return panel;
         }
