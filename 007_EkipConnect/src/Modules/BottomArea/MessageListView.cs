@@ -56,14 +56,19 @@ namespace EkipConnect.Modules.BottomArea
       DataBinder.SetBinding(chkErrors, nameof(CheckButton.Checked), _viewModel, nameof(MessageListViewModel.ShowErrors));
       DataBinder.SetBinding(chkWarnings, nameof(CheckButton.Checked), _viewModel, nameof(MessageListViewModel.ShowWarnings));
       DataBinder.SetBinding(chkMessages, nameof(CheckButton.Checked), _viewModel, nameof(MessageListViewModel.ShowMessages));
-      DataBinder.SetBinding(chkErrors, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.ErrorCount), BindingType.OneWay, x => x + " Errors");
-      DataBinder.SetBinding(chkWarnings, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.WarningCount), BindingType.OneWay, x => x + " Warnings");
-      DataBinder.SetBinding(chkMessages, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.MessageCount), BindingType.OneWay, x => x + " Messages");
+      DataBinder.SetBinding(chkErrors, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.ErrorCount), BindingType.OneWay, x => count(x, "error", "errors"));
+      DataBinder.SetBinding(chkWarnings, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.WarningCount), BindingType.OneWay, x => count(x, "warning", "warnings"));
+      DataBinder.SetBinding(chkMessages, nameof(CheckButton.Text), _viewModel, nameof(MessageListViewModel.MessageCount), BindingType.OneWay, x => count(x, "message", "messages"));
       DataBinder.SetBinding(txtFilter, nameof(TextEdit.Text), _viewModel, nameof(MessageListViewModel.FilterText));
       DataBinder.SetBinding(this, nameof(ActiveFilterString), _viewModel, nameof(MessageListViewModel.ActiveFilterString), BindingType.OneWay);
 
       btnClear.Click += (s, e) => _viewModel.ClearAll();
     }
+
+    /// <summary>
+    /// A count with its word, singular for one: "1 warning", "2 warnings".
+    /// </summary>
+    private static string count(object value, string one, string many) => value + " " + (Equals(value, 1) ? one : many);
 
     protected override void ApplyTheme(Theme theme)
     {
