@@ -88,6 +88,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string NewTest {
+            get {
+                return ResourceManager.GetString("NewTest", resourceCulture);
+            }
+        }
+        
         public static string NinthHarmonic {
             get {
                 return ResourceManager.GetString("NinthHarmonic", resourceCulture);

@@ -57,7 +57,7 @@ namespace EkipConnect.Modules.Tools.Testing
             addCommand(_sessionCommands, "+", _viewModel.AddSession);
             addCommand(_sessionCommands, "\u2715", () => { if (_sessionsGrid.CurrentRow?.DataBoundItem is TestSession session) _viewModel.RemoveSession(session); });
 
-            addCommand(_testCommands, TestLocals.TestName, _viewModel.AddTest);
+            addCommand(_testCommands, TestLocals.NewTest, _viewModel.AddTest);
             addCommand(_testCommands, "Trip test", _viewModel.AddTripTest);
             addCommand(_testCommands, SharedLocals.Test + " sequence", _viewModel.TestSequence);
             addCommand(_testCommands, SharedLocals.EditTestNotes, () => { if (selectedTest() != null) _viewModel.EditTestNotes(selectedTest()); });
