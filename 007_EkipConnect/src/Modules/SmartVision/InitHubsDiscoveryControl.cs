@@ -26,7 +26,7 @@ namespace EkipConnect.Modules.SmartVision
                 }
                 addButton(SmartVisionLocals.ManualDiscovery, async (s, e) => await _viewModel.StartManualDiscovery());
                 addButton("Auto discovery", async (s, e) => await _viewModel.StartAutoDiscovery());
-                addLabel(_viewModel, nameof(InitHubsDiscoveryViewModel.DiscoveryProgress));
+                addLabel(_viewModel, nameof(InitHubsDiscoveryViewModel.DiscoveryProgress), "{0}%");
                 var hubs = new ListBox { Width = 320, Height = 120, DisplayMember = nameof(HubViewModel.Caption) };
                 hubs.DataSource = _viewModel.HubCollection;
                 hubs.SelectedIndexChanged += (s, e) => _viewModel.SelectedHub = hubs.SelectedItem as HubViewModel;

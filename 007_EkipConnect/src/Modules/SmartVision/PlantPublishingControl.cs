@@ -16,7 +16,7 @@ namespace EkipConnect.Modules.SmartVision
                 clear();
                 addLabel(_viewModel, nameof(PlantPublishingViewModel.Caption));
                 addLabel(_viewModel, nameof(PlantPublishingViewModel.Description));
-                addLabel(_viewModel, nameof(PlantPublishingViewModel.Progress));
+                addLabel(_viewModel, nameof(PlantPublishingViewModel.Progress), "{0}%");
             }
         }
     }

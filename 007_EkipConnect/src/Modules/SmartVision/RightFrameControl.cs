@@ -31,12 +31,13 @@ namespace EkipConnect.Modules.SmartVision
             _panel.Controls.Clear();
         }
 
-        protected LabelControl addLabel(object model, string property)
+        /// <param name="format">How the value reads, e.g. "{0}%" for a percentage.</param>
+        protected LabelControl addLabel(object model, string property, string format = "{0}")
         {
             var label = new LabelControl { AutoSize = true, MaximumSize = new Size(320, 0) };
             if (model != null)
             {
-                DataBinder.SetBinding(label, "Text", model, property, BindingType.OneWay, x => x?.ToString() ?? "");
+                DataBinder.SetBinding(label, "Text", model, property, BindingType.OneWay, x => x == null ? "" : string.Format(format, x));
             }
             _panel.Controls.Add(label);
             return label;
