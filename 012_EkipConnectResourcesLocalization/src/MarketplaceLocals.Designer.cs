@@ -94,6 +94,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string Buyer {
+            get {
+                return ResourceManager.GetString("Buyer", resourceCulture);
+            }
+        }
+        
         public static string DeviceNotImplementLicense {
             get {
                 return ResourceManager.GetString("DeviceNotImplementLicense", resourceCulture);
@@ -148,6 +154,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string LicenseCount {
+            get {
+                return ResourceManager.GetString("LicenseCount", resourceCulture);
+            }
+        }
+        
         public static string LicenseNotFoundInCatalogue {
             get {
                 return ResourceManager.GetString("LicenseNotFoundInCatalogue", resourceCulture);
@@ -163,6 +175,12 @@ namespace EkipConnect.Resources.Localization {
         public static string OwnedBy {
             get {
                 return ResourceManager.GetString("OwnedBy", resourceCulture);
+            }
+        }
+        
+        public static string Owner {
+            get {
+                return ResourceManager.GetString("Owner", resourceCulture);
             }
         }
         

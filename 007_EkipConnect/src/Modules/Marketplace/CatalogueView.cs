@@ -103,6 +103,7 @@ namespace EkipConnect.Modules.Marketplace
             gridPackages.Dock = DockStyle.Fill;
             gridPackages.Name = "gridPackages";
             viewPackages = createView(gridPackages, nameof(PackageViewModel.Name), nameof(PackageViewModel.Description), nameof(PackageViewModel.PackageGroup));
+            viewPackages.Columns[nameof(PackageViewModel.PackageGroup)].Caption = SharedLocals.Type;
             gridAllInOne.Dock = DockStyle.Bottom;
             gridAllInOne.Height = 120;
             gridAllInOne.Name = "gridAllInOne";

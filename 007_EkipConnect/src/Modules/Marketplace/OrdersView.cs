@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Marketplace
 {
@@ -71,11 +72,11 @@ namespace EkipConnect.Modules.Marketplace
             btnActivate.Text = "Activate";
             panelTools.Controls.AddRange(new Control[] { btnRefresh, btnActivate });
             viewSubscriptions.GridControl = gridSubscriptions;
-            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.Name));
-            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.Status));
-            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.LicenseCount));
-            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.BuyerUsername));
-            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.OwnerUsername));
+            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.Name), SharedLocals.Name);
+            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.Status), SharedLocals.Status);
+            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.LicenseCount), MarketplaceLocals.LicenseCount);
+            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.BuyerUsername), MarketplaceLocals.Buyer);
+            viewSubscriptions.Columns.AddVisible(nameof(SubscriptionViewModel.OwnerUsername), MarketplaceLocals.Owner);
             viewSubscriptions.OptionsBehavior.Editable = false;
             // Only one row per product and status is marked visible by the view model.
             viewSubscriptions.ActiveFilterString = "[" + nameof(SubscriptionViewModel.Visible) + "]";
