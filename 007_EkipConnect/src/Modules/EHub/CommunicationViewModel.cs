@@ -361,7 +361,7 @@ namespace EkipConnect.Modules.EHub
                 Services.Notification.NotificationService.ShowNotification(new Services.Notification.NotificationOptions
                 {
                     NotificationType = Services.Notification.NotificationType.Success,
-                    Text = String.Format(Resources.Localization.EHubLocals.SettingsSaved, "RS-485 Port1")
+                    Text = String.Format(Resources.Localization.EHubLocals.SettingsSaved, "RS-485 Port 1")
                 });
             }
             else
@@ -369,7 +369,7 @@ namespace EkipConnect.Modules.EHub
                 Services.Notification.NotificationService.ShowNotification(new Services.Notification.NotificationOptions
                 {
                     NotificationType = Services.Notification.NotificationType.Error,
-                    Text = String.Format(Resources.Localization.EHubLocals.SettingsWriteFailed, "RS-485 Port1")
+                    Text = String.Format(Resources.Localization.EHubLocals.SettingsWriteFailed, "RS-485 Port 1")
                 });
             }
             // Cleared on failure too, so a failed write no longer shows as pending even though the
@@ -389,7 +389,7 @@ namespace EkipConnect.Modules.EHub
                 Services.Notification.NotificationService.ShowNotification(new Services.Notification.NotificationOptions
                 {
                     NotificationType = Services.Notification.NotificationType.Success,
-                    Text = String.Format(Resources.Localization.EHubLocals.SettingsSaved, "RS-485 Port2")
+                    Text = String.Format(Resources.Localization.EHubLocals.SettingsSaved, "RS-485 Port 2")
                 });
             }
             else
@@ -397,7 +397,7 @@ namespace EkipConnect.Modules.EHub
                 Services.Notification.NotificationService.ShowNotification(new Services.Notification.NotificationOptions
                 {
                     NotificationType = Services.Notification.NotificationType.Error,
-                    Text = String.Format(Resources.Localization.EHubLocals.SettingsWriteFailed, "RS-485 Port2")
+                    Text = String.Format(Resources.Localization.EHubLocals.SettingsWriteFailed, "RS-485 Port 2")
                 });
             }
         }
