@@ -101,8 +101,8 @@ namespace EkipConnect.Models.LoadShedding
             var groupPlant = new ReportGroup { Name = SharedLocals.PlantConfiguration };
             p.Groups.Add(groupPlant);
             groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = _emax2d.Configuration.VoltageTransformerPresent ? SharedLocals.Present.ToUpper() : SharedLocals.NotPresent.ToUpper() });
-            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage}" });
-            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage}" });
+            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage} V" });
+            groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage} V" });
             // Present or absent and enabled or disabled are shown in upper case to match the
             // YES/NO style of the other rows.
             groupPlant.Items.Add(new ValueReportItem { Name = SharedLocals.NeutralVoltagePresent, Value = _emax2d.Configuration.NeutralVoltagePresent ? SharedLocals.Present.ToUpper() : SharedLocals.NotPresent.ToUpper() });

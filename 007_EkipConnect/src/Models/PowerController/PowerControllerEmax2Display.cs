@@ -324,8 +324,8 @@ namespace EkipConnect.Models.PowerController
             deviceConfigPage.Groups.Add(plantConfigGroup);
 
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.VoltageTransformer, Value = (_emax2d.Configuration.VoltageTransformerPresent ? SharedLocals.Present : SharedLocals.NotPresent) ?? "" });
-            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage}" });
-            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage}" });
+            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.PrimaryVoltage, Value = $"{_emax2d.Configuration.NominalVoltage} V" });
+            plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.SecondaryVoltage, Value = $"{_emax2d.Configuration.SecondaryVoltage} V" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.NeutralVoltagePresent, Value = (_emax2d.Configuration.NeutralVoltagePresent ? SharedLocals.Present : SharedLocals.NotPresent) ?? "" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.NeutralVoltageValue, Value = $"{_emax2d.Configuration.NeutralProtectionValue}%" });
             plantConfigGroup.Items.Add(new ValueReportItem { Name = SharedLocals.NeutralVoltageEnable, Value = (_emax2d.Configuration.NeutralProtectionEnabled ? SharedLocals.Enabled : SharedLocals.Disabled) ?? "" });
@@ -477,7 +477,7 @@ namespace EkipConnect.Models.PowerController
                 Name = SharedLocals.GeneralParameters,
             };
 
-            paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.Enabled, Value = Enabled ? SharedLocals.Enabled.ToUpper() : SharedLocals.Disabled.ToUpper() });
+            paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.Enabled, Value = Enabled ? "YES" : "NO" });
             // The default power limit is assumed to be the first entry, so an empty PowerLimits
             // list throws here.
             paramsGroup.Items.Add(new ValueReportItem { Name = SharedLocals.DefaultPowerLimit, Value = $"{ PowerLimits[0].Value } kW" });

@@ -1,3 +1,5 @@
+using EkipConnect.DataAnnotation.Attributes;
+
 namespace EkipConnect.Models.Signalling
 {
     /// <summary>
@@ -5,8 +7,10 @@ namespace EkipConnect.Models.Signalling
     /// </summary>
     public enum ContactType
     {
+        [DescriptionResource("NormallyOpen", "SharedLocals")]
         NormallyOpen = 0,
 
+        [DescriptionResource("NormallyClosed", "SharedLocals")]
         NormallyClosed = 1
     }
 }

@@ -1,3 +1,5 @@
+using EkipConnect.DataAnnotation.Attributes;
+
 namespace EkipConnect.Models.Signalling
 {
     /// <summary>
@@ -5,8 +7,10 @@ namespace EkipConnect.Models.Signalling
     /// </summary>
     public enum SignallingInputPolarity
     {
+        [DescriptionResource("ActiveOpen", "SharedLocals")]
         ActiveOpen = 0,
 
+        [DescriptionResource("ActiveClosed", "SharedLocals")]
         ActiveClosed = 1
     }
 }

@@ -37,7 +37,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
         public string Caption =>
             DataLogger == null ?
             null :
-            $"Datalogger<color=#a0a0a0> - {DataLogger.ParentDevice?.TagName}</color>";
+            $"{SharedLocals.DataLogger}<color=#a0a0a0> - {DataLogger.ParentDevice?.TagName}</color>";
 
         /// <summary>
         /// The channel count prefix only appears when the logger has more than one channel; one

@@ -100,7 +100,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
 
                 new Precondition(verifyAtBinding:true)
                     .VerifiedIf(() =>SampleIndexRange.Maximum > SampleIndexRange.Minimum)
-                    .IfNotVerifiedDisplay(message:"Datalogger time range width must be greater than zero.")
+                    .IfNotVerifiedDisplay(message:"Data logger time range width must be greater than zero.")
             });
         }
 
