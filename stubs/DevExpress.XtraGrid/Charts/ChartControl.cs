@@ -367,6 +367,9 @@ namespace DevExpress.XtraCharts
 			int top = area.Y + xy.Margins.Top + font.Height / 2;
 			int bottom = area.Bottom - xy.Margins.Bottom - bottomSpace;
 			if (xy.Rotated) { left += 30; }
+			// As the library, the diagram leaves room for the half of the last argument label that stands past its end.
+			else if (rightAxes.Count == 0)
+				right -= (int)axesX.Where(a => a.Label.Visible && a.CustomLabels.Count == 0).Select(a => g.MeasureString(a.FormatValue(a.ActualVisualRange().max), a.Label.Font ?? font).Width / 2).DefaultIfEmpty(0).Max();
 			var panes = xy.VisiblePanes.ToList();
 			int gap = xy.PaneDistance;
 			float paneHeight = Math.Max(10, (bottom - top - gap * (panes.Count - 1)) / (float)Math.Max(1, panes.Count));

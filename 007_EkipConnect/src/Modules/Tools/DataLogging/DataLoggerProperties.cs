@@ -62,7 +62,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
             radioChannels = new RadioGroup { Name = "radioChannels", Location = new Point(12, 8), Size = new Size(308, 28) };
             labelRegisters = new LabelControl { Name = "labelRegisters", Location = new Point(12, 48), Text = DataLoggerLocals.RegistersInSample };
             comboRegisters = new ComboBoxEdit { Name = "comboRegisters", Location = new Point(200, 44), Size = new Size(120, 22) };
-            labelFrequency = new LabelControl { Name = "labelFrequency", Location = new Point(12, 80), Text = DataLoggerLocals.SamplingFrequency };
+            labelFrequency = new LabelControl { Name = "labelFrequency", Location = new Point(12, 80), Text = DataLoggerLocals.SamplingFrequency + " [Hz]" };
             comboFrequency = new ComboBoxEdit { Name = "comboFrequency", Location = new Point(200, 76), Size = new Size(120, 22) };
             labelMemoryType = new LabelControl { Name = "labelMemoryType", Location = new Point(12, 112), Text = DataLoggerLocals.MemoryType };
             comboMemoryType = new ComboBoxEdit { Name = "comboMemoryType", Location = new Point(200, 108), Size = new Size(120, 22) };

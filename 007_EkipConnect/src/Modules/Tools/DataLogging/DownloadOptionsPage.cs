@@ -100,7 +100,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
 
         private void browse()
         {
-            using (var dialog = new SaveFileDialog { Filter = "Datalogger files (*.dravevio)|*.dravevio", FileName = FileName })
+            using (var dialog = new SaveFileDialog { Filter = "Data logger files (*.dravevio)|*.dravevio", FileName = FileName })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     FileName = dialog.FileName;

@@ -159,7 +159,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
             resources.ApplyResources(wizardControl1, "wizardControl1");
             wizardControl1.Name = "wizardControl1";
             wizardControl1.PageIndex = -1;
-            wizardControl1.Title = "Download Datalogger";
+            wizardControl1.Title = "Download data logger";
             // 
             // DownloadWizard
             // 
