@@ -612,7 +612,8 @@ namespace DevExpress.XtraLayout
 			// Only Default mode ignores the sizes set on the item; SupportHorzAlignment keeps them too (LayoutBuilder pins its captions so).
 			if (item.SizeConstraintsType == SizeConstraintsType.Default) return;
 			if (item.MinSize.Width > 0) l.MinW = item.MinSize.Width;
-			if (item.MinSize.Height > 0) l.MinH = item.MinSize.Height;
+			// A control's own minimum height stays in force: a custom height below it cuts the control (a track bar's labels).
+			if (item.MinSize.Height > 0) l.MinH = item is LayoutControlItem ci && ci.Control != null ? Math.Max(item.MinSize.Height, l.MinH) : item.MinSize.Height;
 			l.MaxW = item.MaxSize.Width > 0 ? Math.Max(item.MaxSize.Width, l.MinW) : Unlimited;
 			l.MaxH = item.MaxSize.Height > 0 ? Math.Max(item.MaxSize.Height, l.MinH) : Unlimited;
 		}
