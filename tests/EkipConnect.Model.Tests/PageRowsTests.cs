@@ -103,6 +103,22 @@ namespace EkipConnect.Tests
         }
 
         [Theory]
+        [InlineData(132, "EkipTouch.xml", 0x030A, false)]
+        [InlineData(139, "XT24.xml", 0x030A, false)]
+        [InlineData(132, "EkipTouch.xml", 0x030B, true)]
+        public void Configuration_NominalVoltageTypeOffersContinuousOnlyWhereItsVoltagesExist(int type, string descriptor, short version, bool shown)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Firmware version (512, major and minor): the continuous voltages exist from 3.11.
+                slave.Holding[512] = version;
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
+                device.ReadInfo();
+                Assert.Equal(shown, device.Configuration.IsMemberValid("NominalVoltageType"));
+            }
+        }
+
+        [Theory]
         [InlineData(132, "EkipTouch.xml")]
         [InlineData(139, "XT24.xml")]
         public void Configuration_ContinuousNominalVoltageShowsAndAppliesItsOwnRegisterAndBothVoltagesListTheirChoices(int type, string descriptor)
