@@ -40,6 +40,13 @@ namespace EkipConnect.Modules
             bindUpdate();
             lblCheck.HyperlinkClick += (s, e) => _updateViewModel.CheckForUpdate();
             lblInstall.HyperlinkClick += (s, e) => _updateViewModel.Install();
+            // A description of more than one line moves the link and the pages below it down.
+            lblUpdate.SizeChanged += (s, e) =>
+            {
+                int top = progressDownload.Top, shift = System.Math.Max(lblUpdate.Bottom + 6, lblUpdate.Top + 24) - top;
+                foreach (Control control in Controls)
+                    if (control.Top >= top) control.Top += shift;
+            };
             btnSave.Click += (s, e) => SaveOptions();
             foreach (var page in _pages)
             {
