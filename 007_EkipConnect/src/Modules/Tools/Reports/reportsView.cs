@@ -18,7 +18,8 @@ namespace EkipConnect.Modules.Tools.Reports
             ReadOnly = true,
             AllowUserToAddRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-            MultiSelect = false
+            MultiSelect = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
         };
         private readonly FlowLayoutPanel _selectionCommands = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         private readonly FlowLayoutPanel _displayCommands = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
@@ -68,12 +69,16 @@ namespace EkipConnect.Modules.Tools.Reports
             var display = _viewModel.DisplayViewModel;
 
             _reportsGrid.DataSource = selection.ReportInfos;
-            // The file path and the storage columns read their captions, not the property names.
+            // The file path and the storage columns read their captions, not the property names;
+            // the columns fill the grid, the file path, the longest text, with three shares of it.
             _reportsGrid.DataBindingComplete += (s, e) =>
             {
                 foreach (DataGridViewColumn column in _reportsGrid.Columns)
+                {
                     column.HeaderText = column.DataPropertyName == nameof(ReportInfo.Uri) ? SharedLocals.File
                         : column.DataPropertyName == nameof(ReportInfo.StorageType) ? SharedLocals.Location : column.HeaderText;
+                    column.FillWeight = column.DataPropertyName == nameof(ReportInfo.Uri) ? 300 : 100;
+                }
             };
             addCommand(_selectionCommands, "+", async () => await selection.NewReport());
             addCommand(_selectionCommands, SharedLocals.OpenFile, selection.OpenReport);
