@@ -243,7 +243,8 @@ namespace DevExpress.XtraCharts
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			paintedVersion = ChartElement.Version;
+			// Only a paint of the whole chart shows every change: one of a part (where a closed dialog stood) leaves the rest stale.
+			if (e.ClipRectangle.Contains(ClientRectangle)) paintedVersion = ChartElement.Version;
 			DrawChart(e.Graphics, ClientRectangle);
 		}
 
