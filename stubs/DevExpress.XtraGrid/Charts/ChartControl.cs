@@ -405,6 +405,8 @@ namespace DevExpress.XtraCharts
 			var r = axis.ActualVisualRange();
 			if (axis.QualitativeArguments != null)
 				return Enumerable.Range(0, axis.QualitativeArguments.Count).Select(i => (double)i).Where(v => v >= r.min - 1e-9 && v <= r.max + 1e-9);
+			// A date axis with no points and no range set has no dates to mark (its 0 would read 30 December 1899): no labels, as in the library.
+			if (IsDateTimeAxis(axis) && axis.DataRange() == null && (axis.WholeRange.ExplicitMin ?? axis.VisualRange.ExplicitMin ?? axis.Range.ExplicitMin) == null) return Enumerable.Empty<double>();
 			bool horizontal = isArgument != xy.Rotated;
 			return Ticks(r.min, r.max, horizontal ? b.Width : b.Height, axis.NumericScaleOptions);
 		}
