@@ -350,7 +350,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             using (var openFileDialog = new XtraOpenFileDialog()
             {
-                Filter = "Datalogger Files (*.dravevio)|*.dravevio|All Files (*.*)|*.*"
+                Filter = "Data logger files (*.dravevio)|*.dravevio|All Files (*.*)|*.*"
             })
             {
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
