@@ -89,7 +89,7 @@ namespace EkipConnect.Models
             {
                 // Reached for an unsupported logger index, a device lacking the provider
                 // interface, or a channel index past the end.
-                throw new InvalidOperationException("Datalogger cannot be downloaded");
+                throw new InvalidOperationException("The data logger cannot be downloaded.");
             }
         }
 

@@ -15,7 +15,7 @@ namespace EkipConnect.Modules.Tools.DataLogging
 
         public DownloadProgressPage()
         {
-            Description = "Downloading the datalogger";
+            Description = "Downloading the data logger";
             Controls.AddRange(new Control[] { _btnStop, _progressBar, _lblFileName });
             _btnStop.Click += (s, e) => StopClick?.Invoke(this, EventArgs.Empty);
         }
