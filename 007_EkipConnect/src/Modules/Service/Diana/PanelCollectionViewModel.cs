@@ -375,9 +375,8 @@ namespace EkipConnect.Modules.Service.Diana
                 if (s.ShowDialog() == DialogResult.OK)
                 {
                     report.ExportToPdf(s.FileName);
-                    // Nothing is shown when the dialog is cancelled. The message uses the
-                    // suggested name, not the path the user chose.
-                    MessageService.ShowSuccess(string.Format(DianaLocals.ReportSuccessSaved, fileName));
+                    // Nothing is shown when the dialog is cancelled.
+                    MessageService.ShowSuccess(string.Format(DianaLocals.ReportSuccessSaved, s.FileName));
                 }
             }
             catch (IOException ex)
