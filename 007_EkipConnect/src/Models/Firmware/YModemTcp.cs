@@ -14,15 +14,14 @@ namespace EkipConnect.Models.Firmware
         /// <summary>
         /// Socket TCP
         /// </summary>
-        private readonly Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp)
-        { ReceiveTimeout = 10000 };
+        private Socket _socket;
         #endregion // Field
 
         #region ~Properties~
         /// <summary>
         /// Stato connessione socket
         /// </summary>
-        public override bool IsOpen => _socket.Connected;
+        public override bool IsOpen => _socket != null && _socket.Connected;
 
         /// <summary>
         /// Nome host
@@ -84,6 +83,7 @@ namespace EkipConnect.Models.Firmware
         /// <returns></returns>
         public override void Open()
         {
+            _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { ReceiveTimeout = 10000 };
             _socket.Connect(HostName, Port);
         }
 
@@ -93,7 +93,7 @@ namespace EkipConnect.Models.Firmware
         /// <returns></returns>
         public override void Close()
         {
-            // Closing disposes the socket, so this object cannot be opened again afterwards.
+            // Closing disposes the socket; the next Open makes a new one.
             _socket.Shutdown(SocketShutdown.Both);
             _socket.Close();
         }
