@@ -1,15 +1,15 @@
 using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using EkipConnect.Helpers;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Tools.Firmware
 {
     /// <summary>
-    /// The serial port selection dialog's content: the machine's serial ports, the chosen one going
-    /// to the view model's PortName.
+    /// The serial port selection dialog's content: the machine's serial ports (those of the device
+    /// map, as the port check reads them), the chosen one going to the view model's PortName.
     /// </summary>
     public class SerialSelectionControl : ThemedControl
     {
@@ -30,7 +30,7 @@ namespace EkipConnect.Modules.Tools.Firmware
                 _viewModel = value;
                 if (_viewModel == null) return;
                 comboPort.Properties.Items.Clear();
-                comboPort.Properties.Items.AddRange(SerialPort.GetPortNames());
+                comboPort.Properties.Items.AddRange(SerialPortHelper.GetPortNames());
                 comboPort.SetBinding(nameof(ComboBoxEdit.EditValue), _viewModel, nameof(SerialSelectionViewModel.PortName));
             }
         }
