@@ -12,7 +12,9 @@ using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.Tools.Firmware;
 using EkipConnect.Services.Communication;
+using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Parsing;
+using Microsoft.Win32;
 using Xunit;
 
 namespace EkipConnect.Tools.Tests
@@ -33,6 +35,52 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public async Task ModuleUpdateSendsTheFirmwareFileToTheDevice()
         {
+            await updateM4M(1);
+        }
+
+        /// <summary>
+        /// A second update in one run of the program sends its file over the updater's YModem
+        /// link too, which the first one closed.
+        /// </summary>
+        [Fact]
+        public async Task ASecondModuleUpdateSendsItsFileToo()
+        {
+            await updateM4M(2);
+        }
+
+        /// <summary>
+        /// RECOVER MODULE with no device: a socat link that the port check finds in the device
+        /// map is offered by the Serial port dialog.
+        /// </summary>
+        [Fact]
+        public void TheSerialPortDialogOffersThePortsOfTheDeviceMap()
+        {
+            string name = "EkipTest" + Guid.NewGuid().ToString("N"), link = Path.Combine(Path.GetTempPath(), name);
+            using (var map = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM"))
+            {
+                map.SetValue(name, link);
+                try
+                {
+                    var control = DialogFactory.CreateControl(DialogType.SerialSelection);
+                    ((SerialSelectionControl)control).ViewModel = new SerialSelectionViewModel { DeviceId = 132 };
+                    var ports = control.GetAllControls().OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single().Properties.Items;
+
+                    Assert.Contains(link, SerialPortHelper.GetPortNames());
+                    Assert.Contains(link, ports.Cast<object>());
+                }
+                finally
+                {
+                    map.DeleteValue(name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs the module update of one M4M 30 stand-in the given number of times, each with a
+        /// file of its own that the stand-in must keep whole.
+        /// </summary>
+        private static async Task updateM4M(int runs)
+        {
             var slave = new ModbusSlave { TypeCode = 287 };
             RegisterMap.Load(slave, Descriptor);
             slave.SetRegisters(0x8910, 7);
@@ -45,30 +93,39 @@ namespace EkipConnect.Tools.Tests
             device.ModbusMap.Protocol = protocol;
             device.ModbusMap.Parse(File.ReadAllText(Descriptor));
             device.BindModbusMap();
-            string name = "M4M30FW" + Guid.NewGuid().ToString("N") + ".enc";
-            string file = Path.Combine(Path.GetTempPath(), name), received = Path.Combine(Path.GetTempPath(), "standin-firmware-" + name);
-            var content = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7)).ToArray();
-            File.WriteAllBytes(file, content);
             try
             {
-                var updater = device.FirmwareUpdater;
-                var options = new UpdateModuleOptions { FileName = file, ModuleName = updater.ModuleUpdaterCollection.First().Name };
-                using (var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(60)))
+                for (int run = 0; run < runs; run++)
                 {
-                    var update = updater.UpdateModule(options, cancel.Token);
-                    while (!File.Exists(received) && !update.IsCompleted)
-                        await Task.Delay(200);
-                    await Task.Delay(500);
-                    cancel.Cancel();
-                    await Assert.ThrowsAnyAsync<OperationCanceledException>(() => update);
+                    string name = "M4M30FW" + Guid.NewGuid().ToString("N") + ".enc";
+                    string file = Path.Combine(Path.GetTempPath(), name), received = Path.Combine(Path.GetTempPath(), "standin-firmware-" + name);
+                    var content = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7 + run)).ToArray();
+                    File.WriteAllBytes(file, content);
+                    try
+                    {
+                        var updater = device.FirmwareUpdater;
+                        var options = new UpdateModuleOptions { FileName = file, ModuleName = updater.ModuleUpdaterCollection.First().Name };
+                        using (var cancel = new CancellationTokenSource(TimeSpan.FromSeconds(60)))
+                        {
+                            var update = updater.UpdateModule(options, cancel.Token);
+                            while (!File.Exists(received) && !update.IsCompleted)
+                                await Task.Delay(200);
+                            await Task.Delay(500);
+                            cancel.Cancel();
+                            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => update);
+                        }
+                        Assert.Equal(content, File.ReadAllBytes(received));
+                    }
+                    finally
+                    {
+                        File.Delete(file);
+                        File.Delete(received);
+                    }
                 }
-                Assert.Equal(content, File.ReadAllBytes(received));
             }
             finally
             {
                 server.Stop();
-                File.Delete(file);
-                File.Delete(received);
             }
         }
 
