@@ -1,3 +1,5 @@
+using EkipConnect.DataAnnotation.Attributes;
+
 namespace EkipConnect.Models.Firmware
 {
 	/// <summary>
@@ -5,9 +7,13 @@ namespace EkipConnect.Models.Firmware
 	/// </summary>
 	public enum UpdateActionStatus
 	{
+		[DescriptionResource("Waiting", "FirmwareUpdateLocals")]
 		Todo,
+		[DescriptionResource("InProgress", "SharedLocals")]
 		Doing,
+		[DescriptionResource("Completed", "SharedLocals")]
 		Done,
+		[DescriptionResource("Error", "SharedLocals")]
 		Error
 	}
 }

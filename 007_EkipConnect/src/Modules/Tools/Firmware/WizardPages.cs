@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using EkipConnect.Helpers;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Serialization;
@@ -411,7 +412,7 @@ namespace EkipConnect.Modules.Tools.Firmware
                         updater.Name,
                         updater.ModuleVersion?.ToString(),
                         updater.Parent == null ? null : updater.RepositoryFileVersion?.ToString(),
-                        updater.ModuleUpdateStatus.ToString()
+                        updater.ModuleUpdateStatus.ToDescription()
                     }) { Tag = updater, Checked = updater.IsSelected });
             _refreshing = false;
         }
@@ -453,7 +454,7 @@ namespace EkipConnect.Modules.Tools.Firmware
         {
             _lstActions.Columns.Add("Step", 300);
             _lstActions.Columns.Add("Status", 120);
-            _lstActions.Columns.Add(string.Empty, 400);
+            _lstActions.Columns.Add("Details", 400);
             Controls.AddRange(new Control[] { _lstActions, _lblCaption, _btnNext });
             _btnNext.Click += (s, e) => NextClick?.Invoke(this, EventArgs.Empty);
         }
@@ -492,7 +493,7 @@ namespace EkipConnect.Modules.Tools.Firmware
             _lstActions.Items.Clear();
             if (_updateActions != null)
                 foreach (var action in _updateActions)
-                    _lstActions.Items.Add(new ListViewItem(new[] { action.Name, action.Status.ToString(), action.Waiting ? "..." : action.Text }));
+                    _lstActions.Items.Add(new ListViewItem(new[] { action.Name, action.Status.ToDescription(), action.Waiting && action.Status == UpdateActionStatus.Doing ? "..." : action.Text }));
         }
     }
 }
