@@ -72,8 +72,8 @@ namespace EkipConnect.Modules.Tools.Firmware
     }
 
     /// <summary>
-    /// The modules the chosen file can go to. The focused module is the one the update is for;
-    /// with SelectMany every checked module is selected too.
+    /// The modules the chosen file can go to. The focused module is the one the update is for,
+    /// and the one ticked.
     /// </summary>
     public class ModuleSelectionPage : WizardPage
     {
@@ -99,15 +99,10 @@ namespace EkipConnect.Modules.Tools.Firmware
             };
             _lstModules.ItemCheck += (s, e) =>
             {
-                if (_refreshing)
-                    return;
-                if (ModuleSelectionType == ModuleSelectionType.SelectOne && e.NewValue == CheckState.Checked)
-                    for (int i = 0; i < _lstModules.Items.Count; i++)
-                        if (i != e.Index)
-                            _lstModules.SetItemChecked(i, false);
-                var updater = moduleAt(e.Index);
-                if (updater != null)
-                    updater.IsSelected = e.NewValue == CheckState.Checked;
+                // The tick follows the focused module, the one the update is sent to (selectModule),
+                // and leaves the modules' selection for the system update as it is.
+                if (!_refreshing)
+                    e.NewValue = e.CurrentValue;
             };
             _chkSkipParams.CheckedChanged += (s, e) => SkipParamsChanged?.Invoke(this, EventArgs.Empty);
             _btnChangeFile.Click += (s, e) => ChangeFileClick?.Invoke(this, EventArgs.Empty);
@@ -187,15 +182,12 @@ namespace EkipConnect.Modules.Tools.Firmware
             selectModule();
         }
 
-        private ModuleUpdater moduleAt(int index)
-        {
-            return _moduleInfoCollection?.ElementAtOrDefault(index);
-        }
-
         private void selectModule()
         {
             _refreshing = true;
             _lstModules.SelectedIndex = _moduleName == null ? -1 : _lstModules.Items.IndexOf(_moduleName);
+            for (int i = 0; i < _lstModules.Items.Count; i++)
+                _lstModules.SetItemChecked(i, i == _lstModules.SelectedIndex);
             _refreshing = false;
         }
     }
