@@ -76,7 +76,8 @@ namespace ModbusEngine
                     tries++;
                     err = transactOnce(slaveAddr, request, counted, f->timeout, out reply);
                     _lastTransaction = DateTime.UtcNow;
-                    if (err == Success)
+                    // A broadcast on a serial line (address 0) has no reply to check.
+                    if (err == Success && reply != null)
                         err = checkReply(request, counted, reply);
                     if (err != Success)
                         Module1.log(4, $"Modbus slave {slaveAddr} function {request[0]} try {tries}: error {err}");

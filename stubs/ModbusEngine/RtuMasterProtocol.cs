@@ -60,7 +60,9 @@ namespace ModbusEngine
         protected override int transactOnce(int slaveAddr, byte[] request, bool counted, int timeout, out byte[] reply)
         {
             reply = null;
-            if (slaveAddr == 0)
+            // Address 0 is the broadcast: a write goes to every slave and none answers; nothing is
+            // read from it.
+            if (slaveAddr == 0 && counted)
                 return IllegalSlaveAddress;
             byte[] frame = new byte[request.Length + 3];
             frame[0] = (byte)slaveAddr;
@@ -72,6 +74,8 @@ namespace ModbusEngine
             int err = _line.Send(frame, frame.Length, timeout);
             if (err != SerialLine.Success)
                 return err == SerialLine.Timeout ? SendTimeoutError : IoError;
+            if (slaveAddr == 0)
+                return Success;
 
             // Address, function code and one more byte tell the length: 5 bytes for an exception,
             // 5 + n for a counted reply, 8 for an echo.
