@@ -235,6 +235,46 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void EkipUpPlusThatCanTakeTheProtectionShowsThe4KModuleTypeItReports()
+        {
+            // The Ekip UP+ descriptor had none of what the tool checks and polls: the unit never
+            // took the protection, and its 4K module type was not read.
+            Program.UiContext = Program.UiContext ?? new System.Threading.SynchronizationContext();
+            var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipUpPlus.xml");
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            DeviceStandIn.RegisterMap.Load(slave, descriptor);
+            slave.SetRegisters(8275, 0x456B, 0x6970, 0x2050, 0x726F, 0x7465, 0x6374);
+            foreach (var address in new[] { 8375, 8397, 8398, 8401, 8415, 9481, 9482, 9499, 9502, 9503, 9508, 10499 })
+                slave.SetRegisters(address, 1);
+            int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
+            var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = DeviceFactory.Create(168, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(descriptor));
+            device.BindModbusMap();
+            device.Present = true;
+            Session.Devices.Add(device);
+            Session.Devices.SelectedDevice = device;
+            var viewModel = new ipsTileViewModel { InterfaceProtection = new EkipUpPlus().InterfaceProtection };
+            try
+            {
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                for (int i = 0; i < 100 && viewModel._4KModule._4KModuleType != Models.Breakers.Signalling._4KModuleType._4KB; i++)
+                    System.Threading.Thread.Sleep(100);
+
+                Assert.Same(device, viewModel.CandidateInterfaceProtector);
+                Assert.Equal(Models.Breakers.Signalling._4KModuleType._4KB, viewModel._4KModule._4KModuleType);
+            }
+            finally
+            {
+                device.StopPoll();
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public void SelectionPageOfAnEkipUpPlusOffersOnlyItsOwnTiles()
         {
             var viewModel = new ipsSelectionViewModel { CandidateInterfaceProtector = new EkipUpPlus() };
