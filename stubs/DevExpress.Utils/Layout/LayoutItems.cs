@@ -512,9 +512,10 @@ namespace DevExpress.XtraLayout
 				i.SetDesignBounds(new Rectangle(x, i.Location.Y, right - x, i.Size.Height));
 			}
 			// An auto-size label keeps its text's width, as the library keeps an item's minimum size: the widest item after it in the row gives up the difference, those between move along.
+			// That width is the text as drawn, which under Mono runs a pixel past the width the label measures (else a pinned title loses its last letter's edge).
 			foreach (var i in Items.OfType<LayoutControlItem>().Where(x => x.Placed && x.Control is DevExpress.XtraEditors.LabelControl l && l.AutoSize && l.AutoSizeMode != DevExpress.XtraEditors.LabelAutoSizeMode.Vertical).ToList())
 			{
-				int need = i.Control.GetPreferredSize(Size.Empty).Width + i.Padding.Width - i.Size.Width;
+				int need = i.Control.GetPreferredSize(Size.Empty).Width + 1 + i.Padding.Width - i.Size.Width;
 				var after = Items.Where(x => x.Placed && x != i && x.Location.X >= i.Location.X + i.Size.Width && x.Location.Y == i.Location.Y).ToList();
 				var giver = after.OrderByDescending(x => x.Size.Width).FirstOrDefault();
 				if (need <= 0 || giver == null || giver.Size.Width - need < 1) continue;
