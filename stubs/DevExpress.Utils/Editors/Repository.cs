@@ -20,9 +20,12 @@ namespace DevExpress.XtraEditors.Mask
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class MaskProperties
 	{
-		public string EditMask { get; set; } = "";
-		public MaskType MaskType { get; set; }
-		public bool UseMaskAsDisplayFormat { get; set; }
+		string editMask = ""; MaskType maskType; bool useMaskAsDisplayFormat;
+		/// <summary>Raised when the mask changes: the editor shows its value through the new mask.</summary>
+		public event EventHandler AfterChange;
+		public string EditMask { get { return editMask; } set { editMask = value; AfterChange?.Invoke(this, EventArgs.Empty); } }
+		public MaskType MaskType { get { return maskType; } set { maskType = value; AfterChange?.Invoke(this, EventArgs.Empty); } }
+		public bool UseMaskAsDisplayFormat { get { return useMaskAsDisplayFormat; } set { useMaskAsDisplayFormat = value; AfterChange?.Invoke(this, EventArgs.Empty); } }
 		public bool IgnoreMaskBlank { get; set; } = true;
 		public bool SaveLiteral { get; set; } = true;
 		public bool ShowPlaceHolders { get; set; } = true;
@@ -42,9 +45,22 @@ namespace DevExpress.XtraEditors.Mask
 					int i = 0;
 					try { return System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + Beginnings(EditMask, ref i) + ")$"); } catch (ArgumentException) { return true; }
 				case MaskType.Numeric:
-					return decimal.TryParse(text, System.Globalization.NumberStyles.Any, Culture ?? System.Globalization.CultureInfo.CurrentCulture, out _) || text == "-";
+					return decimal.TryParse(Number(text), System.Globalization.NumberStyles.Any, Culture ?? System.Globalization.CultureInfo.CurrentCulture, out _) || text == "-";
 				default: return true;
 			}
+		}
+		/// <summary>The number in a text that a numeric mask shows, without the literal text the mask puts
+		/// around it (the " s" of "##0.00 s"): "2.50 s" and "2.5" both give "2.5".</summary>
+		public string Number(string text)
+		{
+			if (MaskType != MaskType.Numeric || string.IsNullOrEmpty(EditMask) || text == null) return text;
+			string zero;
+			try { zero = 0m.ToString(EditMask, Culture ?? System.Globalization.CultureInfo.CurrentCulture); } catch (FormatException) { return text; }
+			int first = zero.IndexOf('0'), last = zero.LastIndexOf('0');
+			if (first < 0) return text;
+			if (text.StartsWith(zero.Substring(0, first))) text = text.Substring(first);
+			string suffix = zero.Substring(last + 1);
+			return suffix.Length > 0 && text.EndsWith(suffix) ? text.Substring(0, text.Length - suffix.Length) : text;
 		}
 		/// <summary>False when a regular expression mask does not match the whole text (empty included):
 		/// the editor takes no such text as its value.</summary>
@@ -457,6 +473,7 @@ namespace DevExpress.XtraEditors.Repository
 		public override string EditorTypeName { get { return "TextEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public MaskProperties Mask { get; } = new MaskProperties();
+		public RepositoryItemTextEdit() { Mask.AfterChange += (s, e) => OnPropertiesChanged(); }
 		public int MaxLength { get; set; }
 		public string NullValuePrompt { get; set; }
 		public bool NullValuePromptShowForEmptyValue { get; set; }

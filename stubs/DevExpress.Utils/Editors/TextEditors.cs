@@ -228,7 +228,7 @@ namespace DevExpress.XtraEditors
 		protected override void UpdateDisplay()
 		{
 			if (maskBox == null) return;
-			string text = ContainsFocus && TextEditable && !(EditValue is DateTime) ? Convert.ToString(Properties.RaiseFormatEditValue(this, EditValue)) ?? "" : GetDisplayText();
+			string text = ContainsFocus && TextEditable && !(EditValue is DateTime) && Properties.Mask.MaskType != MaskType.Numeric ? Convert.ToString(Properties.RaiseFormatEditValue(this, EditValue)) ?? "" : GetDisplayText();
 			if (EditValue == null && !ContainsFocus && !string.IsNullOrEmpty(Properties.NullValuePrompt)) text = "";
 			if (maskBox.Text != text)
 			{
@@ -434,7 +434,7 @@ namespace DevExpress.XtraEditors
 			get { return base.EditValue; }
 			set
 			{
-				if (value is string s) value = decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : (object)null;
+				if (value is string s) value = decimal.TryParse(Properties.Mask.Number(s), NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : (object)null;
 				else if (value != null && !(value is DBNull) && !(value is decimal)) try { value = Convert.ToDecimal(value, CultureInfo.InvariantCulture); } catch (Exception) { }
 				base.EditValue = value;
 			}
@@ -442,7 +442,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnTextTyped(string text)
 		{
 			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput == DefaultBoolean.True) SetEditValueByUser(null); return; }
-			if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) SetEditValueByUser(Properties.IsFloatValue ? d : Math.Round(d));
+			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) SetEditValueByUser(Properties.IsFloatValue ? d : Math.Round(d));
 		}
 		protected override void ValidateText() { var v = Properties.Clamp(Value); if (v != Value) SetEditValueByUser(v); UpdateDisplay(); }
 		public void Spin(bool up) { if (!ReadOnly) SetEditValueByUser(Properties.Clamp(Value + (up ? Properties.Increment : -Properties.Increment))); }
