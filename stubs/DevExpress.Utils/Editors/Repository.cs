@@ -49,13 +49,15 @@ namespace DevExpress.XtraEditors.Mask
 				default: return true;
 			}
 		}
+		/// <summary>The mask as a .NET format string: a doubled '%' shows one '%' and the value is not made a percentage.</summary>
+		internal string FormatString { get { return EditMask.Replace("%%", "\\%"); } }
 		/// <summary>The number in a text that a numeric mask shows, without the literal text the mask puts
 		/// around it (the " s" of "##0.00 s"): "2.50 s" and "2.5" both give "2.5".</summary>
 		public string Number(string text)
 		{
 			if (MaskType != MaskType.Numeric || string.IsNullOrEmpty(EditMask) || text == null) return text;
 			string zero;
-			try { zero = 0m.ToString(EditMask, Culture ?? System.Globalization.CultureInfo.CurrentCulture); } catch (FormatException) { return text; }
+			try { zero = 0m.ToString(FormatString, Culture ?? System.Globalization.CultureInfo.CurrentCulture); } catch (FormatException) { return text; }
 			int first = zero.IndexOf('0'), last = zero.LastIndexOf('0');
 			if (first < 0) return text;
 			if (text.StartsWith(zero.Substring(0, first))) text = text.Substring(first);
@@ -490,7 +492,7 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			if (Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Mask.EditMask) && editValue is IFormattable f && Mask.MaskType != MaskType.RegEx)
 				// A numeric mask of whole digits ("d") shows a decimal or floating value as an integer.
-				return GetDisplayText(new FormatInfo { FormatString = Mask.EditMask }, Mask.EditMask.StartsWith("d", StringComparison.OrdinalIgnoreCase) && (editValue is decimal || editValue is double || editValue is float) ? Convert.ToInt64(editValue) : editValue);
+				return GetDisplayText(new FormatInfo { FormatString = Mask.FormatString }, Mask.EditMask.StartsWith("d", StringComparison.OrdinalIgnoreCase) && (editValue is decimal || editValue is double || editValue is float) ? Convert.ToInt64(editValue) : editValue);
 			return base.GetDisplayText(editValue);
 		}
 		public override void Assign(RepositoryItem item)

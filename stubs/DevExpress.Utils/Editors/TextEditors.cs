@@ -466,7 +466,7 @@ namespace DevExpress.XtraEditors
 		{
 			var p = Properties;
 			if (p.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(p.Mask.EditMask) && EditValue is decimal d)
-				try { return p.GetDisplayText(new FormatInfo { FormatString = p.Mask.EditMask }, d); } catch (FormatException) { }
+				try { return p.GetDisplayText(new FormatInfo { FormatString = p.Mask.FormatString }, d); } catch (FormatException) { }
 			return base.GetDisplayText();
 		}
 		protected override void OnPaint(PaintEventArgs e)
