@@ -492,7 +492,10 @@ namespace DevExpress.XtraBars.Navigation
             control.Anchor = AnchorStyles.Right;
         }
 
-        Rectangle contextButtonBounds(int index) => new Rectangle(Width - 24 * (index + 1) - 6, (Height - 16) / 2, 16, 16);
+        bool hasExpandButton => _element.Style == ElementStyle.Group || _element.ContentContainer != null;
+
+        // The context buttons sit left of the expand button, so a click on the one never reaches the other.
+        Rectangle contextButtonBounds(int index) => new Rectangle(Width - 24 * (index + (hasExpandButton ? 2 : 1)) - 6, (Height - 16) / 2, 16, 16);
 
         public AccordionContextButton ContextButtonAt(Point p)
         {
@@ -547,7 +550,7 @@ namespace DevExpress.XtraBars.Navigation
 
         internal void DrawExpandButton(Graphics g)
         {
-            if (_element.Style != ElementStyle.Group && _element.ContentContainer == null) return;
+            if (!hasExpandButton) return;
             var a = CurrentAppearance();
             var fore = a.Options.UseForeColor ? a.ForeColor : _owner.ForeColor;
             int cx = Width - 14, cy = Height / 2;
