@@ -283,6 +283,18 @@ namespace EkipConnect.Tools.Tests
             Assert.DoesNotContain(viewModel.Tiles, x => x.Title.StartsWith(SharedLocals.EkipUp + ' '));
         }
 
+        [Fact]
+        public void SelectionPageOffersTheTemplatesOfTheDeviceTypeChosen()
+        {
+            using (var view = new ipsSelectionView { ViewModel = new ipsSelectionViewModel() })
+            {
+                var button = all(view).First(x => x.Text == SharedLocals.EkipUpPlus);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+
+                Assert.Contains(all(view), x => x.Text.StartsWith(SharedLocals.EkipUpPlus + ' ' + SharedLocals.IPSMainFeederRelay));
+            }
+        }
+
         private static IEnumerable<Control> all(Control parent) => parent.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
     }
 }
