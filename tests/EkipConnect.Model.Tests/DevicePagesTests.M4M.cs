@@ -1,3 +1,4 @@
+using System.Linq;
 using EkipConnect.Models;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.M4M;
@@ -18,7 +19,7 @@ namespace EkipConnect.Tests
             slave.Holding[0x8910] = 7;
             slave.Holding[0x2002] = 0x0105;
             // No alarm and no pulse output quantity: the OBIS code of no measure.
-            foreach (var obis in new[] { 11009, 11012 })
+            foreach (var obis in new[] { 11026, 11012 })
             {
                 slave.Holding[obis] = 0x0180;
                 slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
@@ -103,6 +104,27 @@ namespace EkipConnect.Tests
                 {
                     device.StopPoll();
                 }
+            }
+        }
+
+        [Fact]
+        public void Configuration_WrittenAlarmThresholdLandsOnItsOwnRegisterAndNoOtherVariable()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                var before = (short[])slave.Holding.Clone();
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.ALARMS_ID };
+                // THD of voltage L1, whose threshold travels in steps of 0.1 %.
+                configuration.AlarmObisCode = "1.0.32.7.124.255";
+                configuration.AlarmThreshold = 44.4;
+                configuration.Write().Wait();
+
+                var alarm = device.ModbusMap.Pages.Single(x => x.Id == "Configuration").FindVariableGroupById("Alarms").Variables.Select(x => x.MapItem).ToArray();
+                Assert.Equal(444, slave.Holding[device.ModbusMap.GetVariableById("Configuration.Alarms.Threshold").MapItem.Address]);
+                foreach (var other in device.ModbusMap.Pages.SelectMany(x => x.Variables).Select(x => x.MapItem).Except(alarm))
+                    for (int i = other.Address; i < other.Address + other.Registers.Length; i++)
+                        Assert.True(before[i] == slave.Holding[i], other.Parent.NamePath + " changed at " + i);
             }
         }
 
