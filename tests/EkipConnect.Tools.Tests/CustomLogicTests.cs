@@ -121,7 +121,7 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(1.5, status.DelayOn);
             var output = reloaded.ProjectSettings.PhysicalOutputSettings.Single();
             Assert.True(output.Set);
-            Assert.Equal("K51 Output 1", output.DigitalOutputFullName);
+            Assert.Equal("2K1 O11", output.DigitalOutputFullName);
             Assert.Equal(ContactType.NormallyClosed, output.ContactType);
             Assert.Equal(500, reloaded.Rules.Single().Nodes.OfType<DelayOperator>().Single().DelayOn);
         }
@@ -145,7 +145,7 @@ namespace EkipConnect.Tools.Tests
             Assert.True(rule.Nodes.OfType<AndOperator>().Single().InputPins[1].Negated);
             Assert.Equal(device.Program, other.GetProgram());
             Assert.Equal(9, rule.InstructionCount);
-            Assert.Equal("K51 Output 1", other.ProjectSettings.PhysicalOutputSettings.Single().DigitalOutputFullName);
+            Assert.Equal("2K1 O11", other.ProjectSettings.PhysicalOutputSettings.Single().DigitalOutputFullName);
             Assert.Equal("0x0001", other.ProjectSettings.ProgrammableStatusSettings.Single().Trigger);
         }
 
@@ -341,6 +341,60 @@ namespace EkipConnect.Tools.Tests
                 Assert.Same(viewModel.Edit, viewModel.Children[viewModel.SelectedIndex]);
                 Assert.Equal("Alarm", view.Controls.Find("EditView", true).Single().Controls.OfType<TabControl>().Single().SelectedTab.Text);
             }
+        }
+
+        [Fact]
+        public void SettingsPageListsTheSettingsAndAnOutputSetThereIsUploaded()
+        {
+            var project = newProject();
+            project.ProjectSettings.PhysicalOutputSettings.Single().Clear();
+            project.ProjectSettings.ProgrammableStatusSettings.Single().Clear();
+            new SystemProject { Name = "Plant" }.Projects.Add(project);
+            var viewModel = new ProjectViewModel { Project = project };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ProjectView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                view.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(x => x.Text == "Settings").PerformClick();
+                Application.DoEvents();
+                var page = view.Controls.Find("SettingsView", true).Single();
+                var statuses = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)page.Controls.Find("StatusGrid", true).Single()).MainView;
+                var grid = (DevExpress.XtraGrid.GridControl)page.Controls.Find("PhysicalOutputGrid", true).Single();
+                var outputs = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                Assert.True(statuses.GridControl.Visible);
+                Assert.Equal("Status A", statuses.GetRowCellValue(0, "Name"));
+                Assert.Equal("Output 1", outputs.GetRowCellValue(0, "Name"));
+
+                // The output's editor is modal: its output and contact type are picked and OK pressed once it shows.
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    var choices = dialog.GetAllControls().OfType<DevExpress.XtraEditors.ComboBoxEdit>().ToList();
+                    choices[0].SelectedIndex = 0;
+                    choices[1].SelectedIndex = (int)ContactType.NormallyClosed;
+                    dialog.GetAllControls().OfType<DevExpress.XtraEditors.SimpleButton>().Single(x => x.Text == EkipConnect.Resources.Localization.SharedLocals.OK).PerformClick();
+                };
+                timer.Start();
+                // A double click on the output's row, as the mouse gives it.
+                int y = Enumerable.Range(0, grid.Height).First(i => outputs.CalcHitInfo(20, i).InRow);
+                typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 20, y, 0) });
+                timer.Dispose();
+                Assert.Equal("2K1 O11", outputs.GetRowCellValue(0, "PhysicalOutputName"));
+            }
+
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            slave.SetRegisters(9502, 1);
+            ProjectSerializer.UploadSettings(project, ekipUpPlus(slave), null, CancellationToken.None);
+
+            // FC 03: 2K1 O11's signal source and contact type.
+            var answer = slave.Process(247, new byte[] { 3, 8545 >> 8, 8545 & 0xFF, 0, 3 });
+            Assert.Equal(project.ProjectSettings.PhysicalOutputSettings.Single().SignalSource, answer[3]);
+            Assert.Equal((int)ContactType.NormallyClosed, answer[7]);
         }
 
         private class FakeCustomLogicDevice : ICustomLogicProvider

@@ -537,15 +537,12 @@ namespace EkipConnect.Models
         }
 
         /// <summary>
-        /// Writes each programmable status of the settings. Physical output settings have no
-        /// place in the unit's model, so settings that hold any are refused before anything is
-        /// written.
+        /// Writes each programmable status of the settings, then each physical output setting to
+        /// the unit's digital output of that full name (module and output, e.g. "2K1 O11").
         /// </summary>
         public void UploadSettings(string xml, IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
         {
             var xSettings = XElement.Parse(xml);
-            if (xSettings.Elements("physicalOutputSetting").Any())
-                throw new NotSupportedException(Log.Error("Physical output settings cannot be written to this unit", LogSender.CustomLogic));
             var xStatuses = xSettings.Elements("programmableStatusSetting").ToList();
             int step = 0;
             foreach (var xStatus in xStatuses)
@@ -557,6 +554,20 @@ namespace EkipConnect.Models
                 status.DelayOff = (double)xStatus.Element("delayOff");
                 if (!status.WriteProperties())
                     throw new InvalidOperationException(Log.Error($"Error while writing programmable status {status.Name}", LogSender.CustomLogic));
+            }
+            foreach (var xOutput in xSettings.Elements("physicalOutputSetting"))
+            {
+                var name = xOutput.Element("physicalOutputName").Value;
+                var output = DigitalOutputs.FirstOrDefault(x => x.FullName == name)
+                    ?? throw new InvalidOperationException(Log.Error($"The unit has no output {name}", LogSender.CustomLogic));
+                reportCustomLogic(progress, token, $"Writing physical output {name}", 100);
+                output.SignalSource = (int)xOutput.Element("signalSource");
+                output.ContactType = (Signalling.ContactType)(int)xOutput.Element("contactType");
+                output.Latched = (bool)xOutput.Element("latched");
+                output.Delay = (double)xOutput.Element("delay");
+                output.MinActivationTime = (SignallingOutputMinActivationTime)(int)xOutput.Element("minActivationTime");
+                if (!output.WriteProperties())
+                    throw new InvalidOperationException(Log.Error($"Error while writing physical output {name}", LogSender.CustomLogic));
             }
         }
 
