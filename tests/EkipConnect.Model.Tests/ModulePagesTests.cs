@@ -194,6 +194,56 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_ThresholdsAfterAUnitChangeWhileConnectedAreTheDevicesAndApplyWritesThem()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Firmware 3.10 (512), 3T-1 present (9487), its temperatures in °C (14166 = 1):
+                // PT100 1 threshold A 150 °C (12442).
+                slave.Holding[512] = 0x030A;
+                slave.Holding[9487] = 1;
+                slave.Holding[14166] = 1;
+                slave.Holding[12442] = 150;
+                var device = ekipTouch(slave);
+                device.ReadInfo();
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsAssignableFrom<_3TViewModel>(ModulesViewModelFactory.Create(device).Children["3T1"]);
+                var view = new _3TView { ViewModel = viewModel, Dock = DockStyle.Fill };
+                new Form { Controls = { view } }.Show();
+                var threshold = viewModel.Module.Inputs[1].ActiveThresholds[0];
+                // The user opens PT1's threshold A, where its value and hysteresis sliders (V3.09, °C, °F) are.
+                var slider = view.GetAllControls().Single(x => x.Name == nameof(_3TViewModel.T1SensorThresholdAValue) + Models.Breakers.Signalling._3TThreshold.ValueMinV310F);
+                var group = view.GetAllControls().OfType<AccordionControl>().SelectMany(x => x.Elements).Single(x => x.Elements.Any(y => y.ContentContainer != null && y.ContentContainer.Contains(slider)));
+                group.Expanded = group.Elements.Single(x => x.ContentContainer != null && x.ContentContainer.Contains(slider)).Expanded = true;
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return viewModel.T1SensorThresholdAValue == 150; }), "150 °C not shown");
+                    // The unit set to °F on the device: the threshold 302 °F (12444) and its hysteresis 45 °F (12437);
+                    // then the page's Refresh, which polls the page again.
+                    DevicePagesTests.setFloat(slave, 12444, 302f);
+                    DevicePagesTests.setFloat(slave, 12437, 45f);
+                    slave.Holding[14166] = 2;
+                    device.StopPoll();
+                    viewModel.ConfigurePoll();
+                    device.StartPoll();
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return threshold.Value != 150 && threshold.IsMemberValid(nameof(threshold.Value), Models.Breakers.Signalling._3TThreshold.ValueMinV310F); }), "°F not read");
+                    for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Equal(302, viewModel.T1SensorThresholdAValue, 2);
+                    Assert.Equal(45, viewModel.T1SensorThresholdAHysteresis, 2);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+                viewModel.CommitChanges();
+                Assert.Equal(302f, BitConverter.ToSingle(BitConverter.GetBytes(slave.Holding[12444] << 16 | (ushort)slave.Holding[12445]), 0));
+                Assert.Equal(45f, BitConverter.ToSingle(BitConverter.GetBytes(slave.Holding[12437] << 16 | (ushort)slave.Holding[12438]), 0));
+            }
+        }
+
+        [Fact]
         public void Communication_IEC61850PageBuildsItsRows()
         {
             using (var slave = new TestModbusSlave())

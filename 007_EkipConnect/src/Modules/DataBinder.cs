@@ -331,10 +331,29 @@ namespace EkipConnect.Modules
                     // A model changed on a worker thread (a scan's progress) updates its control on the
                     // control's own thread.
                     if (binding.Control is Control control && control.InvokeRequired)
-                        control.BeginInvoke((Action)binding.ReadValue);
+                        control.BeginInvoke((Action)(() => readValue(binding)));
                     else
-                        binding.ReadValue();
+                        readValue(binding);
                 };
+        }
+
+        /// <summary>
+        /// On .NET a binding's own push into its control does not write back; Mono's does, so a
+        /// control that clamps or snaps the value to its own range (the hidden slider of another
+        /// unit bound to the same property) would hand that value to the model.
+        /// </summary>
+        private static void readValue(Binding binding)
+        {
+            var mode = binding.DataSourceUpdateMode;
+            binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            try
+            {
+                binding.ReadValue();
+            }
+            finally
+            {
+                binding.DataSourceUpdateMode = mode;
+            }
         }
 
         public static void ClearBinding(this IBindableComponent component, string controlPropertyName)
@@ -353,20 +372,20 @@ namespace EkipConnect.Modules
         public static void UpdateBindings(this Control ctrl)
         {
             foreach (Binding binding in ctrl.DataBindings)
-                binding.ReadValue();
+                readValue(binding);
 
             var children = ControlHelper.GetAllControls(ctrl);
 
             foreach (var child in children)
                 foreach (Binding binding in child.DataBindings)
-                    binding.ReadValue();
+                    readValue(binding);
 
             // Layout items have their own DataBindings, so they are walked separately under each
             // LayoutControl root.
             foreach (var layout in children.OfType<LayoutControl>())
                 foreach (var item in LayoutControlHelper.AllBaseItems(layout.Root))
                     foreach (Binding binding in item.DataBindings)
-                        binding.ReadValue();
+                        readValue(binding);
         }
 
         public static void ClearBindings(this Control ctrl)
