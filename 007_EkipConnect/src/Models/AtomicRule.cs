@@ -27,6 +27,10 @@ namespace EkipConnect.Models
         /// <returns>Ritorna true se la regola è verificata.</returns>
         private bool isVerified()
         {
+            // A rule bound to a firmware range reads a register that other versions do not have.
+            if (!VersionValid)
+                return false;
+
             switch (CompareOperator)
             {
                 case CompareOperator.Equal:

@@ -1581,6 +1581,18 @@ namespace EkipConnect.Services.Parsing
             if (tryGetValue(xrule, "tag", out xtag))
                 rule.Tag = xtag;
 
+            //min_version
+            string xminversion;
+            Version minversion;
+            if (tryGetValue(xrule, "min_version", out xminversion) && Version.TryParse(xminversion, out minversion))
+                rule.MinVersion = minversion;
+
+            //max_version
+            string xmaxversion;
+            Version maxversion;
+            if (tryGetValue(xrule, "max_version", out xmaxversion) && Version.TryParse(xmaxversion, out maxversion))
+                rule.MaxVersion = maxversion;
+
             //address
             string xaddress;
             int address;
