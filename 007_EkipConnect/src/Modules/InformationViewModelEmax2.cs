@@ -337,11 +337,12 @@ namespace EkipConnect.Modules
                     : ImageHelper.GetImageFromResources("Dashboard.NotTripped-64.png"),
                 ThemeManager.Theme.Color);
 
-            // Wear is printed with two decimals, for example 12.5 gives "12.50 %".
+            // Wear is printed with two decimals, for example 12.5 gives "12.50 %"; a count the
+            // descriptor does not have (not read) is left blank, and the refresh goes on.
             SegmentedOptions.ThirdSegmentText = string.Format("<size=48>{0:F2} %</size>",
-                _emax2.Statistics.ContactWear.Value);
+                _emax2.Statistics.ContactWear);
             SegmentedOptions.FourthSegmentText = string.Format("<size=48>{0}</size>",
-                _emax2.Statistics.NumberOfOperations.Value);
+                _emax2.Statistics.NumberOfOperations);
         }
 
         /// <summary>
