@@ -102,6 +102,37 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ReclosingPageFollowsTheTemplateInUse()
+        {
+            // The page was built once, from the first template's contacts, and kept after Start over.
+            var selection = new ipsSelectionViewModel { SelectedDeviceType = DeviceFamily.EKIP_TOUCH };
+            selection.NewGeneratorProtectionSystem();
+            var viewModel = new ipsTileViewModel { InterfaceProtection = selection.SelectedInterfaceProtection };
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new ipsTileView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.SelectedTile = viewModel.Tiles.Cast<tileViewModel>().First(x => x.ConfiguratorType == configType.ReclosingConfiguration);
+                Application.DoEvents();
+
+                selection.SelectedDeviceType = DeviceFamily.EKIP_UP_PLUS;
+                selection.NewGeneratorProtectionSystem();
+                viewModel.InterfaceProtection = selection.SelectedInterfaceProtection;
+                Application.DoEvents();
+
+                var inputs = (DevExpress.XtraEditors.ImageComboBoxEdit)view.Controls.Find("ReclosingEnableInputName", true).Single();
+                Assert.Equal(new[] { "None" }.Concat(viewModel.InterfaceProtection.Inputs.Select(x => x.FullName)),
+                             inputs.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(x => x.Value));
+
+                selection.SelectedDeviceType = DeviceFamily.EKIP_TOUCH;
+                selection.NewMicrogridProtectionSystem();
+                viewModel.InterfaceProtection = selection.SelectedInterfaceProtection;
+                Assert.False(viewModel.ConfiguratorVisible);
+            }
+        }
+
+        [Fact]
         public void TestTileIsEnabledOnceADeviceCanTakeTheProtection()
         {
             var viewModel = new ipsTileViewModel { InterfaceProtection = newEkipUpProtection() };

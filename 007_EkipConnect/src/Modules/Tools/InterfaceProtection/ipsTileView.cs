@@ -45,7 +45,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 {
                     _viewModel = value;
                     _viewModel.PropertyChanged += viewModel_PropertyChanged;
-                    _viewModel.InterfaceProtectionChanged += (s, e) => initTiles();
+                    _viewModel.InterfaceProtectionChanged += (s, e) => { initTiles(); dropPages(); };
                     _viewModel.RoleChanged += (s, e) => initTiles();
                     // The Test tile is enabled once a device can take the protection, which the poll finds.
                     _viewModel.CandidateInterfaceProtectorChanged += (s, e) => { if (IsDisposed) return; if (InvokeRequired) BeginInvoke(new Action(initTiles)); else initTiles(); };
@@ -113,6 +113,26 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 _configurators[type] = configurator;
             }
             _configuratorPanel.Controls.Add(configurator);
+        }
+
+        /// <summary>
+        /// Pages laid out from metadata take their rows and choices from the protection open when
+        /// they were built, so another protection drops them; a tile it does not show closes.
+        /// </summary>
+        private void dropPages()
+        {
+            foreach (var type in new[] { configType.ReclosingConfiguration, configType.SpecialParams, configType._4KModule })
+            {
+                if (_configurators.TryGetValue(type, out Control page))
+                {
+                    _configurators.Remove(type);
+                    page.Dispose();
+                }
+            }
+            if (_viewModel.SelectedTile != null && !_viewModel.SelectedTile.Visible)
+                _viewModel.HideConfigurator();
+            else
+                showConfigurator();
         }
 
         private Control createConfigurator(configType type)
