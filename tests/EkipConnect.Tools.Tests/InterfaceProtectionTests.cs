@@ -306,6 +306,33 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void EkipUpPlusTransferPutsThePagesValuesInTheUnitsRegisters()
+        {
+            // EkipUpPlus.xml had none of the variables the write sets: each property wrote nothing
+            // and passed, so the transfer ended well and no register changed.
+            var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipUpPlus.xml");
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            DeviceStandIn.RegisterMap.Load(slave, descriptor);
+            int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
+            var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
+            var device = DeviceFactory.Create(168, protocol);
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(descriptor));
+            device.BindModbusMap();
+            var selection = new ipsSelectionViewModel { SelectedDeviceType = DeviceFamily.EKIP_UP_PLUS };
+            selection.NewMicrogridProtectionSystem();
+            var viewModel = new ipsTileViewModel { InterfaceProtection = selection.SelectedInterfaceProtection };
+            viewModel.Voltage.Time27S1 = 1.5;
+
+            InterfaceProtectionBase.Copy(viewModel.InterfaceProtection, ((EkipUpPlus)device).InterfaceProtection);
+            ((EkipUpPlus)device).InterfaceProtection.Write(new Progress<Helpers.ProgressInfo>());
+
+            // Undervoltage (27S1) time of set A, in hundredths of a second.
+            var answer = slave.Process(247, new byte[] { 3, 12588 >> 8, 12588 & 0xFF, 0, 1 });
+            Assert.Equal(150, answer[2] << 8 | answer[3]);
+        }
+
+        [Fact]
         public void SelectionPageOfAnEkipUpPlusOffersOnlyItsOwnTiles()
         {
             var viewModel = new ipsSelectionViewModel { CandidateInterfaceProtector = new EkipUpPlus() };
