@@ -53,7 +53,7 @@ namespace EkipConnect.Scan.Tests
 				slave.SetRegisters(cwCoefficientA, 77);
 				slave.SetRegisters(operatingMode, 5);
 				var import = new ImportSettingsViewModel(device) { FileName = file };
-				await import.Import(x => !(x is Page) || x.Name == "CBSetting");
+				await import.Import(x => !(x is Page) || x.Name == "Circuit-breaker settings");
 
 				Assert.Equal(CompletionKind.Success, import.CompletionInfo.CompletionKind);
 				Assert.Equal(33, register(slave, cwCoefficientA));
