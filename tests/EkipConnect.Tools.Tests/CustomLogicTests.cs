@@ -127,6 +127,26 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void StatusDelayTypedWithADecimalIsTakenAsTyped()
+        {
+            var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();
+            using (var viewModel = new ProgrammableStatusViewModel(status))
+            using (var form = new Form { Controls = { new ProgrammableStatusView { ViewModel = viewModel } } })
+            {
+                form.Show();
+                var delayOn = (DevExpress.XtraEditors.SpinEdit)form.Controls.Find("spinDelayOn", true).Single();
+                delayOn.Focus();
+                Application.DoEvents();
+                // The user selects the box's text and types 12.3, key by key.
+                delayOn.SelectAll();
+                foreach (var key in "12.3")
+                    delayOn.MaskBox.SelectedText = key.ToString();
+
+                Assert.Equal(12.3, viewModel.DelayOnValue);
+            }
+        }
+
+        [Fact]
         public void UploadedProgramDownloadsBackIntoRules()
         {
             var device = new FakeCustomLogicDevice();

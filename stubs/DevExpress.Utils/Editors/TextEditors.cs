@@ -230,6 +230,10 @@ namespace DevExpress.XtraEditors
 			if (maskBox == null) return;
 			string text = ContainsFocus && TextEditable && !(EditValue is DateTime) && Properties.Mask.MaskType != MaskType.Numeric ? Convert.ToString(Properties.RaiseFormatEditValue(this, EditValue)) ?? "" : GetDisplayText();
 			if (EditValue == null && !ContainsFocus && !string.IsNullOrEmpty(Properties.NullValuePrompt)) text = "";
+			// While editing, text that a numeric mask reads as the value stays as typed: the mask-filled display
+			// ("12.30 s" once "3" follows "12." in "12.0 s") would be read back as another number.
+			if (maskBox.Focused && Properties.Mask.MaskType == MaskType.Numeric && EditValue is decimal value
+				&& decimal.TryParse(Properties.Mask.Number(maskBox.Text), NumberStyles.Any, CultureInfo.CurrentCulture, out var typed) && typed == value) text = maskBox.Text;
 			if (maskBox.Text != text)
 			{
 				updating = true;
