@@ -148,11 +148,14 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>The text box inside a TextEdit.</summary>
+	/// <summary>The text box inside a TextEdit.
+	/// Mono keeps a single-line text box at the font's height, which cuts underscores and the tails of g, p and y:
+	/// the box is a multi-line one that takes no Return and does not wrap, so it keeps the height it is given.</summary>
 	[ToolboxItem(false)]
 	public class MaskBox : TextBox
 	{
-		public MaskBox() { BorderStyle = System.Windows.Forms.BorderStyle.None; }
+		public MaskBox() { BorderStyle = System.Windows.Forms.BorderStyle.None; Multiline = true; WordWrap = false; }
+		protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); if (!AcceptsReturn && (e.KeyChar == '\r' || e.KeyChar == '\n')) e.Handled = true; }
 		internal TextEdit Owner { get; set; }
 		public MaskProperties Mask { get { return ((RepositoryItemTextEdit)Owner.Properties).Mask; } }
 	}
@@ -273,7 +276,7 @@ namespace DevExpress.XtraEditors
 			maskBox.BackColor = EditBackColor.A < 255 ? SystemColors.Control : EditBackColor;
 			var a = p.Appearance.TextOptions.HAlignment;
 			maskBox.TextAlign = a == HorzAlignment.Center ? HorizontalAlignment.Center : a == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-			if (p.AutoHeight && !maskBox.Multiline && !IsLoading) Height = Math.Max(Height, maskBox.PreferredHeight + 6);
+			if (p.AutoHeight && !maskBox.AcceptsReturn && !IsLoading) Height = Math.Max(Height, maskBox.PreferredHeight + 6);
 			LayoutMaskBox();
 		}
 		protected override void OnStyleControllerChanged() { base.OnStyleControllerChanged(); ApplyProperties(); }
@@ -282,12 +285,12 @@ namespace DevExpress.XtraEditors
 			if (maskBox == null) return;
 			var r = TextBounds;
 			if (Properties.ContextImage != null) { int w = Properties.ContextImage.Width + 4; if (Properties.ContextImageOptions.Alignment == ContextImageAlignment.Far) r.Width -= w; else { r.X += w; r.Width -= w; } }
-			if (maskBox.Multiline) { r.Inflate(0, -2); maskBox.Bounds = r; }
+			if (maskBox.AcceptsReturn) { r.Inflate(0, -2); maskBox.Bounds = r; }
 			else
 			{
-				int h = maskBox.PreferredHeight;
-				var ha = Properties.Appearance.TextOptions.VAlignment;
-				maskBox.Bounds = new Rectangle(r.X, r.Y + Math.Max(0, (r.Height - h) / 2), Math.Max(1, r.Width), Math.Min(h, r.Height));
+				// The line's text starts some pixels down the box: the box is that much taller than the font.
+				int h = Math.Max(1, Math.Min(maskBox.PreferredHeight + 5, r.Height - 2));
+				maskBox.Bounds = new Rectangle(r.X, r.Y + (r.Height - h) / 2, Math.Max(1, r.Width), h);
 			}
 		}
 		protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); LayoutMaskBox(); }
