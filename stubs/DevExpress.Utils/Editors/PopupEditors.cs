@@ -68,9 +68,10 @@ namespace DevExpress.XtraEditors
 				Name = PopupFormName, FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual,
 				TopMost = true, KeyPreview = true
 			};
+			// Sized before the content fills it: filled first, the content takes the new form's default size.
+			popup.Size = PopupSize(content);
 			content.Dock = DockStyle.Fill;
 			popup.Controls.Add(content);
-			popup.Size = PopupSize(content);
 			var p = PointToScreen(new Point(0, Height));
 			var screen = Screen.FromControl(this).WorkingArea;
 			if (p.Y + popup.Height > screen.Bottom) p.Y = PointToScreen(Point.Empty).Y - popup.Height;

@@ -51,13 +51,13 @@ namespace EkipConnect.Modules.Tools.Firmware
             labelPort.Text = FirmwareUpdateLocals.ConfigSerialPort;
             comboPort.Location = new Point(160, 12);
             comboPort.Name = "comboPort";
-            comboPort.Size = new Size(148, 22);
+            comboPort.Size = new Size(300, 22);
             comboPort.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             Controls.Add(comboPort);
             Controls.Add(labelPort);
             Controls.Add(new DialogButtons(Resources.Localization.SharedLocals.OK, true));
             Name = "SerialSelectionControl";
-            Size = new Size(320, 86);
+            Size = new Size(472, 86);
             ResumeLayout(false);
         }
     }
