@@ -68,6 +68,8 @@ namespace EkipConnect.Modules
             lblSaved.Text = _pages.OfType<GeneralOptions>().Any(x => x.RestartNeeded)
                 ? "Options saved. The new language shows at the next start."
                 : "Options saved.";
+            // A second line goes below the button: the pane scrolls to show it.
+            ScrollControlIntoView(lblSaved);
         }
 
         private void bindUpdate()
