@@ -164,7 +164,7 @@ namespace DevExpress.XtraEditors
 	public class TextEdit : BaseEdit
 	{
 		internal readonly MaskBox maskBox;
-		bool updating;
+		bool updating, typing;
 		ContextMenuStrip menu;
 
 		public TextEdit()
@@ -217,7 +217,7 @@ namespace DevExpress.XtraEditors
 		{
 			if (updating) return;
 			if (!Properties.Mask.IsMatch(maskBox.Text)) { UpdateDisplay(); return; }
-			if (Properties.Mask.IsComplete(maskBox.Text)) OnTextTyped(maskBox.Text);
+			if (Properties.Mask.IsComplete(maskBox.Text)) { typing = true; try { OnTextTyped(maskBox.Text); } finally { typing = false; } }
 			OnTextChanged(EventArgs.Empty);
 		}
 		/// <summary>Turns typed text into EditValue.</summary>
@@ -233,9 +233,9 @@ namespace DevExpress.XtraEditors
 			if (maskBox == null) return;
 			string text = ContainsFocus && TextEditable && !(EditValue is DateTime) && Properties.Mask.MaskType != MaskType.Numeric ? Convert.ToString(Properties.RaiseFormatEditValue(this, EditValue)) ?? "" : GetDisplayText();
 			if (EditValue == null && !ContainsFocus && !string.IsNullOrEmpty(Properties.NullValuePrompt)) text = "";
-			// While editing, text that a numeric mask reads as the value stays as typed: the mask-filled display
+			// Typed text that a numeric mask reads as the value stays as typed: the mask-filled display
 			// ("12.30 s" once "3" follows "12." in "12.0 s") would be read back as another number.
-			if (maskBox.Focused && Properties.Mask.MaskType == MaskType.Numeric && EditValue is decimal value
+			if (typing && Properties.Mask.MaskType == MaskType.Numeric && EditValue is decimal value
 				&& decimal.TryParse(Properties.Mask.Number(maskBox.Text), NumberStyles.Any, CultureInfo.CurrentCulture, out var typed) && typed == value) text = maskBox.Text;
 			if (maskBox.Text != text)
 			{
