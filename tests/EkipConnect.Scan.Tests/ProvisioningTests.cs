@@ -84,6 +84,21 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// The publish page's Add device offers the device kinds of the settings; a kind reached
+		/// through the hub is built at the hub's address and can be added.
+		/// </summary>
+		[Fact]
+		public void AddDeviceOffersTheDeviceKindsAtTheHubsAddress()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+			var add = publish.DeviceAddViewModel;
+
+			add.SelectedNode = add.TreeNodes.First(x => x.SlaveId != null && x.DefaultIpAddress == "hub");
+
+			Assert.Equal(publish.Hub.IpAddress, Assert.Single(add.DeviceCollection).IpAddress);
+		}
+
+		/// <summary>
 		/// The found hub's tile reads its name, and the publish page's list of existing plants
 		/// their names.
 		/// </summary>

@@ -17,9 +17,11 @@ namespace EkipConnect.Settings.Edcs {
             }
         }
         
+        // The kinds Add device offers on the publish page: devices that report no serial number, reached
+        // through the hub at its address under their own slave address (categories have no SlaveId).
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("[]")]
+        [global::System.Configuration.DefaultSettingValueAttribute("[{\"NodeId\":\"Others\",\"DisplayName\":\"Other makers' devices\"},{\"NodeId\":\"Ups\",\"DisplayName\":\"UPS and voltage conditioners\"},{\"NodeId\":\"Devices\",\"DisplayName\":\"Meters and relays\"},{\"NodeId\":\"57\",\"ParentNodeId\":\"Devices\",\"SlaveId\":57,\"DisplayName\":\"M2M RTU\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":2},{\"NodeId\":\"257\",\"ParentNodeId\":\"Devices\",\"SlaveId\":257,\"DisplayName\":\"REF 542\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":3},{\"NodeId\":\"274\",\"ParentNodeId\":\"Ups\",\"SlaveId\":274,\"DisplayName\":\"PowerValue\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":4},{\"NodeId\":\"275\",\"ParentNodeId\":\"Ups\",\"SlaveId\":275,\"DisplayName\":\"UPScale\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":5},{\"NodeId\":\"316\",\"ParentNodeId\":\"Ups\",\"SlaveId\":316,\"DisplayName\":\"PCS 120\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":6},{\"NodeId\":\"311\",\"ParentNodeId\":\"Ups\",\"SlaveId\":311,\"DisplayName\":\"UPS ELSP\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":7},{\"NodeId\":\"283\",\"ParentNodeId\":\"Ups\",\"SlaveId\":283,\"DisplayName\":\"PCS100 AVC\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":8},{\"NodeId\":\"1028\",\"ParentNodeId\":\"Others\",\"SlaveId\":1028,\"DisplayName\":\"Compact NSX\",\"DType\":\"CompactNsx\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":9},{\"NodeId\":\"1029\",\"ParentNodeId\":\"Others\",\"SlaveId\":1029,\"DisplayName\":\"Nemo D4\",\"DType\":\"NemoD4\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":10},{\"NodeId\":\"1030\",\"ParentNodeId\":\"Others\",\"SlaveId\":1030,\"DisplayName\":\"GE Entelliguard G\",\"DType\":\"GeEntelliGuardG\",\"DefaultIpAddress\":\"hub\",\"DefaultSlaveAddress\":11}]")]
         public string ManualDeviceDataJson {
             get {
                 return ((string)(this["ManualDeviceDataJson"]));
