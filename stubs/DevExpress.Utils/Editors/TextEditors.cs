@@ -214,7 +214,10 @@ namespace DevExpress.XtraEditors
 		{
 			if (updating) return;
 			if (!Properties.Mask.IsMatch(maskBox.Text)) { UpdateDisplay(); return; }
-			if (Properties.Mask.IsComplete(maskBox.Text)) OnTextTyped(maskBox.Text);
+			// Text that a regular expression mask does not match whole ("192.168") is not yet the editor's text:
+			// a binding to Text, as to EditValue, takes only a whole match.
+			if (!Properties.Mask.IsComplete(maskBox.Text)) return;
+			OnTextTyped(maskBox.Text);
 			OnTextChanged(EventArgs.Empty);
 		}
 		/// <summary>Turns typed text into EditValue.</summary>
