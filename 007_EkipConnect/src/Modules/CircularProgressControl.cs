@@ -81,8 +81,15 @@ namespace EkipConnect.Modules
             {
                 return;
             }
-            var size = System.Math.Min(Width, Height) - 8;
-            var ring = new Rectangle((Width - size) / 2, (Height - size) / 2, size, size);
+            // The ring takes the room below the caption, the marquee and the description, so it
+            // never crosses them.
+            var top = labelDescription.Bottom + 4;
+            var size = System.Math.Min(Width, Height - top) - 8;
+            if (size <= 0)
+            {
+                return;
+            }
+            var ring = new Rectangle((Width - size) / 2, top + (Height - top - size) / 2, size, size);
             var color = TextColor.IsEmpty ? ForeColor : TextColor;
             using (var pen = new Pen(color, 4))
             {

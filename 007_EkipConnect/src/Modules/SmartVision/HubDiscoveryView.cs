@@ -129,6 +129,10 @@ namespace EkipConnect.Modules.SmartVision
 					: "Ekip Hubs " + SmartVisionLocals.Found.ToLowerInvariant();
 			});
 
+			// The hubs found are named once the search has ended, above their list
+			// (lblEkipHubsFoundTitle); under the running ring the search is still going on.
+			layoutControlItem25.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+
 			DataBinder.SetBinding(lblEkipHubsFoundTitle, "Text", _viewModel.Parent, nameof(SmartVisionViewModel.HubKind), BindingType.OneWay, (h) =>
 			{
 				return ((HubKind)h) == HubKind.EkipEHub2
