@@ -784,6 +784,8 @@ namespace EkipConnect.Modules.SmartVision
                     // A rejected device is skipped and the rest are still added.
                     continue;
                 }
+                // A device added by hand gets its action as the found ones got theirs from the plant.
+                device.SetAction(PlantId);
                 PublicableDevices.Add(device);
                 //Telemetry
                 Telemetry.TrackEvent("Add Device", new Dictionary<string, string>()
