@@ -165,6 +165,7 @@ namespace DevExpress.XtraEditors
 	{
 		internal readonly MaskBox maskBox;
 		bool updating, typing;
+		string shownText;
 		ContextMenuStrip menu;
 
 		public TextEdit()
@@ -215,9 +216,21 @@ namespace DevExpress.XtraEditors
 
 		void MaskBox_TextChanged(object sender, EventArgs e)
 		{
-			if (updating) return;
-			if (!Properties.Mask.IsMatch(maskBox.Text)) { UpdateDisplay(); return; }
-			if (Properties.Mask.IsComplete(maskBox.Text)) { typing = true; try { OnTextTyped(maskBox.Text); } finally { typing = false; } }
+			if (updating) { shownText = maskBox.Text; return; }
+			// A key that the mask refuses is not taken: the text goes back to what it was before it.
+			if (!Properties.Mask.IsMatch(maskBox.Text))
+			{
+				if (shownText == null || !Properties.Mask.IsMatch(shownText)) { UpdateDisplay(); return; }
+				updating = true;
+				try { int sel = Math.Max(0, maskBox.SelectionStart - (maskBox.Text.Length - shownText.Length)); maskBox.Text = shownText; maskBox.SelectionStart = Math.Min(sel, shownText.Length); }
+				finally { updating = false; }
+				return;
+			}
+			shownText = maskBox.Text;
+			// Text that a regular expression mask does not match whole ("192.168") is not yet the editor's text:
+			// a binding to Text, as to EditValue, takes only a whole match.
+			if (!Properties.Mask.IsComplete(maskBox.Text)) return;
+			typing = true; try { OnTextTyped(maskBox.Text); } finally { typing = false; }
 			OnTextChanged(EventArgs.Empty);
 		}
 		/// <summary>Turns typed text into EditValue.</summary>
