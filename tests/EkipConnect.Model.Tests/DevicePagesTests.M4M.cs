@@ -129,6 +129,41 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_ComplexAlarmComponentPickedOnScreenReachesTheViewModel()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.ALARMS_ID };
+                // Alarm 1 on THD of voltage L1, so it is offered as a component; no component chosen yet.
+                configuration.AlarmObisCode = "1.0.32.7.124.255";
+                configuration.Component1 = configuration.Component2 = configuration.Component3 = configuration.Component4 = 0xFF;
+                Session.Devices.Add(device);
+                Session.Devices.SelectedDevice = device;
+                try
+                {
+                    var view = new ConfigurationView { ViewModel = configuration };
+                    using (var form = new System.Windows.Forms.Form { Controls = { view } })
+                    {
+                        form.Show();
+                        var component = (DevExpress.XtraEditors.ImageComboBoxEdit)typeof(ConfigurationView).GetField("cmbComponent1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                        component.ShowPopup();
+                        // "None", then the one alarm with a quantity.
+                        component.PopupForm.Controls.OfType<System.Windows.Forms.ListBox>().Single().SelectedIndex = 1;
+                        component.ClosePopup();
+                        Assert.Equal(0, configuration.Component1);
+                    }
+                }
+                finally
+                {
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(device);
+                }
+            }
+        }
+
+        [Fact]
         public void Configuration_GeneralShowsTheTagNameTextAndTheMeterClock()
         {
             using (var slave = new TestModbusSlave())

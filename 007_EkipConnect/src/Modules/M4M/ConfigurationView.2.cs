@@ -191,7 +191,7 @@ namespace EkipConnect.Modules.M4M
                 cmb.Properties.Items.Clear();
                 // The 0xFF value marks "no component", kept apart from the alarm indexes that
                 // follow, which start at 0.
-                cmb.Properties.Items.Add(new ImageComboBoxItem("None", 0xFF));
+                cmb.Properties.Items.Add(new ImageComboBoxItem("None", (object)0xFF));
                 for (int i = 0; i < _viewModel.Alarms.Count; i++)
                 {
                     string alarmObisCode = _viewModel.Alarms[i].ObisCode;
@@ -199,7 +199,7 @@ namespace EkipConnect.Modules.M4M
                     // the alarm's position in the list, so the numbering can skip entries.
                     if (!string.IsNullOrEmpty(alarmObisCode) && alarmObisCode != ObisConst.OBIS_CODE_NONE && obisDictionary.Contains(alarmObisCode))
                     {
-                        cmb.Properties.Items.Add(new ImageComboBoxItem(obisDictionary[alarmObisCode].Description, i));
+                        cmb.Properties.Items.Add(new ImageComboBoxItem(obisDictionary[alarmObisCode].Description, (object)i));
                     }
                 }
             }
