@@ -102,8 +102,9 @@ namespace EkipConnect.Models.M4M
                 add(ObisMeasure.Input1 + input - 1, 130, D_ENERGY, input, ObisAggregate.Inputs).IsEnergy = true;
             }
 
-            // An unused channel reads the code of no measure, which the channel lists look up too.
-            Add(new ObisItem { ObisCode = ObisConst.OBIS_CODE_NONE, Measure = ObisMeasure.Unknown, Description = ObisMeasure.Unknown.ToDescription() });
+            // An unused channel or alarm reads the code of no measure, which the channel lists and
+            // the alarm quantities look up too (an alarm is cleared by choosing it).
+            Add(new ObisItem { ObisCode = ObisConst.OBIS_CODE_NONE, Measure = ObisMeasure.Unknown, Description = ObisMeasure.Unknown.ToDescription(), MonitoredByAlarm = true });
         }
 
         public static ObisDictionary Instance => _instance ?? (_instance = new ObisDictionary());
