@@ -387,6 +387,8 @@ namespace EkipConnect.Modules.M4M
             add(layoutControlGroup9, layoutControlItem47, lblOperationComp).TextVisible = false;
             add(layoutControlGroup9, layoutControlItem48, chkAnd).TextVisible = false;
             add(layoutControlGroup9, layoutControlItem49, chkOr).TextVisible = false;
+            chkAnd.Text = SharedLocals.And;
+            chkOr.Text = SharedLocals.Or;
             add(layoutControlGroup9, layoutComp1, cmbComponent1);
             add(layoutControlGroup9, layoutComp2, cmbComponent2);
             add(layoutControlGroup9, layoutComp3, cmbComponent3);
