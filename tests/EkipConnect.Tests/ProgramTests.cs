@@ -22,6 +22,16 @@ namespace EkipConnect.Tests
 	/// </summary>
 	public class ProgramTests
 	{
+		private static bool savedSettingsHold(string text)
+		{
+			try
+			{
+				return System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", System.IO.SearchOption.AllDirectories)
+					.Select(System.IO.File.ReadAllText).Any(x => x.Contains(text) && x.TrimEnd().EndsWith("</configuration>"));
+			}
+			catch (System.IO.IOException) { return false; }
+		}
+
 		private static void waitFor(Func<bool> condition)
 		{
 			var watch = Stopwatch.StartNew();
@@ -211,7 +221,9 @@ namespace EkipConnect.Tests
 				using (var viewModel = new NotificationsViewModel())
 				using (var control = new NotificationsControl { ViewModel = viewModel })
 				{
-					waitFor(() => viewModel.Notifications.Length == 1);
+					// The list fills as the fetch sets the cached collection, just before the fetch saves the
+					// settings: acknowledging saves them too, so it waits until that save has been written.
+					waitFor(() => viewModel.Notifications.Length == 1 && savedSettingsHold("n-42"));
 					var item = viewModel.Notifications[0];
 					Assert.Equal("Maintenance", item.Title);
 					Assert.Equal(1, viewModel.UnreadCount);
