@@ -615,7 +615,8 @@ namespace DevExpress.XtraLayout
 			// A control's own minimum height stays in force: a custom height below it cuts the control (a track bar's labels).
 			if (item.MinSize.Height > 0) l.MinH = item is LayoutControlItem ci && ci.Control != null ? Math.Max(item.MinSize.Height, l.MinH) : item.MinSize.Height;
 			l.MaxW = item.MaxSize.Width > 0 ? Math.Max(item.MaxSize.Width, l.MinW) : Unlimited;
-			l.MaxH = item.MaxSize.Height > 0 ? Math.Max(item.MaxSize.Height, l.MinH) : Unlimited;
+			// SupportHorzAlignment keeps the control's own height limits where the item sets none (a toggle switch's row).
+			l.MaxH = item.MaxSize.Height > 0 ? Math.Max(item.MaxSize.Height, l.MinH) : item.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment ? l.MaxH : Unlimited;
 		}
 
 		/// <summary>Limits of a set of items that tile an area: bands add up their heights, columns their widths.</summary>
