@@ -503,6 +503,8 @@ namespace EkipConnect.Modules.M4M
         private static void grid(DevExpress.XtraGrid.GridControl gridControl, DevExpress.XtraGrid.Views.Grid.GridView view, params DevExpress.XtraGrid.Columns.GridColumn[] columns)
         {
             gridControl.MainView = view;
+            // The channel table keeps a height of its own: the section is as high as its items ask.
+            gridControl.MinimumSize = new System.Drawing.Size(0, 300);
             view.GridControl = gridControl;
             gridControl.ViewCollection.Add(view);
             foreach (var column in columns)
