@@ -147,6 +147,20 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void StatusTriggerIsChosenAmongTheDescriptorsTriggerTypes()
+        {
+            var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();
+            using (var viewModel = new ProgrammableStatusViewModel(status))
+            using (var form = new Form { Controls = { new ProgrammableStatusView { ViewModel = viewModel } } })
+            {
+                form.Show();
+                var trigger = (EkipConnect.Modules.CustomEventControl)form.Controls.Find("customEventControl1", true).Single();
+
+                Assert.Equal(new[] { "None", "Trip", "Alarm" }, trigger.TriggerNames);
+            }
+        }
+
+        [Fact]
         public void UploadedProgramDownloadsBackIntoRules()
         {
             var device = new FakeCustomLogicDevice();

@@ -54,6 +54,11 @@ namespace EkipConnect.Models.CustomLogic
         public string ProgrammableStatusId { get; set; }
 
         /// <summary>
+        /// The trigger types a programmable status offers (the descriptor input's trigger children).
+        /// </summary>
+        public List<string> TriggerNames { get; } = new List<string>();
+
+        /// <summary>
         /// True for the input that reads back an output signal of the logic (an output with an
         /// iopcode); its alias is the output's.
         /// </summary>

@@ -197,6 +197,10 @@ namespace EkipConnect.Models.CustomLogic
                 };
 
                 iinfo.parseResourceIds(xinput);
+                foreach (XElement xtrigger in xinput.Elements("trigger"))
+                {
+                    iinfo.TriggerNames.Add(xtrigger.ConvertTo<string>());
+                }
 
                 infoRepository.InputSignals.Add(iinfo);
             }

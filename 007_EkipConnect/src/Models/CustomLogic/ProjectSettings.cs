@@ -69,6 +69,7 @@ namespace EkipConnect.Models.CustomLogic
         public ProgrammableStatusSetting(Project project, InputSignalInfo relatedSignal) : base(project, relatedSignal)
         {
             Id = relatedSignal.ProgrammableStatusId;
+            TriggerData.TriggerNames.AddRange(relatedSignal.TriggerNames);
         }
 
         public string Id { get; }
