@@ -263,6 +263,38 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void AtsBusTieTimesAreWrittenToItsBreaker()
+        {
+            var folder = Path.Combine(Helpers.PathHelper.EmbeddedAtsPath, "MainTieMainClosedTransition");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EmbeddedAts", "MainTieMainClosedTransition", "132_BusTie.xml"), Path.Combine(folder, "132_BusTie.xml"), true);
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            var device = DataLoggerTests.selectEkipTouch(slave);
+            float read(int address)
+            {
+                var answer = slave.Process(247, new byte[] { 3, (byte)(address >> 8), (byte)address, 0, 2 });
+                return BitConverter.ToSingle(new[] { answer[5], answer[4], answer[3], answer[2] }, 0);
+            }
+            try
+            {
+                var busTie = new Models.EmbeddedAts.MainTieMainClosed.Template().BusTie;
+                busTie.ParallelTime = 1;
+                busTie.TimeBeforeBusTieClose2 = 3;
+                device.SerialNumber = "SN0101";
+                busTie.BreakerSerialNumber = "SN0101";
+                busTie.Write(new Progress<Helpers.ProgressInfo>());
+
+                // Delay On of statuses R, Q and F.
+                Assert.Equal(new[] { 2f, 3f, 1f }, new[] { read(10146), read(10134), read(10026) });
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public void DataLoggerFileOpensInTheViewerWithItsSignals()
         {
             var path = Path.Combine(_folder, "datalogger.dravevio");

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace EkipConnect.Modules.Tools.EmbeddedAts
 {
     /// <summary>
-    /// Edit page: the template's settings, a breaker chooser for each role, and the save and back
-    /// commands.
+    /// Edit page: the template's settings, a breaker chooser for each role, and the write, save and
+    /// back commands.
     /// </summary>
     public class EditView : ChildView
     {
@@ -25,6 +25,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
             Controls.Add(_settingsPanel);
             Controls.Add(_titleLabel);
             Controls.Add(_commandsPanel);
+            addCommand("Write to breakers", () => _viewModel.Write());
             addCommand("Save as...", () => _viewModel.SaveAs());
             addCommand("Save", () => _viewModel.Save());
             addCommand("Back", () => _viewModel.Back());

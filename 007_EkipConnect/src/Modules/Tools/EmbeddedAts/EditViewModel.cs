@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using EkipConnect.Helpers;
 using EkipConnect.Models.EmbeddedAts;
+using EkipConnect.Resources.Localization;
+using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.LicenseProvider;
+using EkipConnect.Services.Message;
 using EkipConnect.Services.Notification;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
@@ -16,6 +21,7 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
     {
         private TemplateBase _template;
         private string _fileName;
+        private readonly ProgressViewModel _progressViewModel = new ProgressViewModel();
 
         public event EventHandler TemplateChanged;
 
@@ -100,6 +106,44 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 NotificationService.ShowNotification(ex.Message, NotificationType.Error);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Writes each role's settings to its breaker in the progress dialog.
+        /// </summary>
+        public void Write()
+        {
+            _progressViewModel.Reset();
+            DialogService.ShowFlyoutDialog(DialogType.CircularProgressDialog, _progressViewModel,
+                $"{SharedLocals.Transfer} {Template?.Name}...", shownTask: writeRoles, closeAfterShownTask: true);
+        }
+
+        /// <summary>
+        /// A refused role (no breaker, no settings file, a page not written) does not stop the
+        /// others; the refusals are shown together, each with its role's name.
+        /// </summary>
+        private async Task writeRoles()
+        {
+            var progress = new Progress<ProgressInfo>(x =>
+            {
+                _progressViewModel.Progress = x.Progress;
+                _progressViewModel.Caption = x.Caption;
+                _progressViewModel.Description = x.Description;
+            });
+            var refusals = new List<string>();
+            foreach (RoleBase role in Template?.Roles ?? Enumerable.Empty<RoleBase>())
+            {
+                try
+                {
+                    await Task.Run(() => role.Write(progress)).ConfigureAwait(true);
+                }
+                catch (InvalidOperationException ex)
+                {
+                    refusals.Add($"{role.Name}: {ex.Message}");
+                }
+            }
+            if (refusals.Any())
+                MessageService.ShowError(string.Join(Environment.NewLine, refusals));
         }
 
         public void Back()
