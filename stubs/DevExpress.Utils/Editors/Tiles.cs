@@ -334,20 +334,32 @@ namespace DevExpress.XtraEditors
 			foreach (var el in item.Elements)
 			{
 				var img = el.ImageOptions.GetImage() ?? ImageCollection.GetImageListImage(Images, el.ImageIndex);
+				var font = el.Appearance.Normal.Options.UseFont ? el.Appearance.Normal.Font : a.Font;
+				var ts = string.IsNullOrEmpty(el.Text) ? Size.Empty : TextRenderer.MeasureText(g, HtmlText.Strip(el.Text), font);
+				var tr = Place(inner, ts, el.TextAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.BottomLeft : el.TextAlignment);
+				if (el.TextAlignment == TileItemContentAlignment.Manual) tr.Location = new Point(r.X + el.TextLocation.X, r.Y + el.TextLocation.Y);
 				if (img != null)
 				{
 					var s = el.ImageSize.IsEmpty ? img.Size : el.ImageSize;
+					var ia = el.ImageAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.MiddleCenter : el.ImageAlignment;
 					// ImageLocation moves the image from its aligned place (from the tile's corner when Manual).
-					var ir = Place(inner, s, el.ImageAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.MiddleCenter : el.ImageAlignment);
+					var ir = Place(inner, s, ia);
+					// As the library, an image grouped with its text (ImageToTextAlignment) sits on that side of it, 6 px apart
+					// (ImageToTextIndent), the pair placed by ImageAlignment.
+					var at = el.ImageToTextAlignment;
+					if (!ts.IsEmpty && at > TileControlImageToTextAlignment.None)
+					{
+						bool vert = at == TileControlImageToTextAlignment.Top || at == TileControlImageToTextAlignment.Bottom;
+						var pr = Place(inner, vert ? new Size(Math.Max(s.Width, ts.Width), s.Height + 6 + ts.Height) : new Size(s.Width + 6 + ts.Width, Math.Max(s.Height, ts.Height)), ia);
+						var sides = new[] { TileItemContentAlignment.MiddleLeft, TileItemContentAlignment.TopCenter, TileItemContentAlignment.MiddleRight, TileItemContentAlignment.BottomCenter };
+						ir = Place(pr, s, sides[at - TileControlImageToTextAlignment.Left]);
+						tr = Place(pr, ts, sides[(at - TileControlImageToTextAlignment.Left + 2) % 4]);
+					}
 					ir.Offset(el.ImageOptions.ImageLocation);
 					g.DrawImage(img, ir);
 				}
 				if (!string.IsNullOrEmpty(el.Text))
 				{
-					var font = el.Appearance.Normal.Options.UseFont ? el.Appearance.Normal.Font : a.Font;
-					var ts = TextRenderer.MeasureText(g, HtmlText.Strip(el.Text), font);
-					var tr = Place(inner, ts, el.TextAlignment == TileItemContentAlignment.Default ? TileItemContentAlignment.BottomLeft : el.TextAlignment);
-					if (el.TextAlignment == TileItemContentAlignment.Manual) tr.Location = new Point(r.X + el.TextLocation.X, r.Y + el.TextLocation.Y);
 					TextRenderer.DrawText(g, HtmlText.Strip(el.Text), font, tr, el.Appearance.Normal.Options.UseForeColor ? el.Appearance.Normal.ForeColor : fore);
 				}
 			}
