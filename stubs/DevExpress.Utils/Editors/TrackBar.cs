@@ -122,7 +122,14 @@ namespace DevExpress.XtraEditors.Drawing
 		public ISkinProvider Provider { get; private set; }
 		protected internal override TrackBarInfoCalculator GetCalculator(TrackBarViewInfo viewInfo) { return new TrackBarSkinInfoCalculator(viewInfo, this); }
 		public override void DrawThumb(TrackBarObjectInfoArgs e) { DrawSkinThumb(e); }
-		protected virtual void DrawSkinThumb(TrackBarObjectInfoArgs e) { base.DrawThumb(e); }
+		/// <summary>The skin's thumb image at its own size (11 x 21) centred on the thumb position; the region polygons are the flat style's.</summary>
+		protected virtual void DrawSkinThumb(TrackBarObjectInfoArgs e)
+		{
+			var p = e.ViewInfo.ThumbPos;
+			var r = new Rectangle(p.X - 5, p.Y - 10, 11, 21);
+			e.Graphics.FillRectangle(SystemBrushes.Control, r);
+			e.Graphics.DrawRectangle(SystemPens.ControlDarkDark, r);
+		}
 	}
 
 	/// <summary>Draws a range track bar: the two thumbs.</summary>
