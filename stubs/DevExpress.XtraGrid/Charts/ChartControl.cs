@@ -349,6 +349,8 @@ namespace DevExpress.XtraCharts
 			float x = sf.Alignment == StringAlignment.Far ? at.X - size.Width : sf.Alignment == StringAlignment.Center ? at.X - size.Width / 2 : at.X;
 			float y = sf.LineAlignment == StringAlignment.Far ? at.Y - size.Height : sf.LineAlignment == StringAlignment.Center ? at.Y - size.Height / 2 : at.Y;
 			item.Bounds = new RectangleF(x, y, size.Width, size.Height);
+			// As the library (ResolveOverlappingOptions AllowHide, MinIndent 5), a label closer than 5 px to one already drawn on its axis is left out.
+			if (labelHits.Any(l => l.Axis == axis && RectangleF.Inflate(l.Bounds, 5, 0).IntersectsWith(item.Bounds))) return;
 			labelHits.Add(item);
 			using (var b = new SolidBrush(item.TextColor)) g.DrawString(item.Text, item.Font ?? font, b, x, y);
 		}
@@ -392,7 +394,7 @@ namespace DevExpress.XtraCharts
 				foreach (var axis in axesX.Concat(paneAxesY)) DrawConstantLines(g, xy, pane, axis, axesX.Contains(axis), false);
 				if (pane.BorderVisible) using (var p = new Pen(pane.BorderColor.IsEmpty ? Color.LightGray : pane.BorderColor)) g.DrawRectangle(p, b);
 				int leftIndex = 0, rightIndex = 0;
-				foreach (var axis in paneAxesY)
+				foreach (var axis in paneAxesY.Where(a => a.Visible))
 				{
 					bool far = axis.Alignment == AxisAlignment.Far;
 					int offset = far ? rightIndex++ : leftIndex++;
