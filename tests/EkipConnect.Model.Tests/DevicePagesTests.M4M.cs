@@ -129,6 +129,21 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_EnergyWriteWithFewerQuantitiesThanChannelsWritesTheInterval()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // The meter holds 3 energy quantities of its 20 channels.
+                slave.Holding[8280] = 3;
+                var device = m4m30(slave);
+                Assert.True(device.EnergyConfiguration.ReadCollection());
+                device.EnergyConfiguration.Period = EnergyPeriod.Monthly;
+                Assert.True(device.EnergyConfiguration.WriteCollection());
+                Assert.Equal((short)EnergyPeriod.Monthly, slave.Holding[8290]);
+            }
+        }
+
+        [Fact]
         public void Configuration_ComplexAlarmComponentPickedOnScreenReachesTheViewModel()
         {
             using (var slave = new TestModbusSlave())

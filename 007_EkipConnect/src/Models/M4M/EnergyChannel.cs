@@ -14,7 +14,7 @@ namespace EkipConnect.Models.M4M
     {
 	    //ObisCode --------------------------------------------------------------
 	    #region ObisCode
-        private string _obisCode;
+        private string _obisCode = ObisConst.OBIS_CODE_NONE;
         public string ObisCode
 	    {
 		    get => _obisCode;
