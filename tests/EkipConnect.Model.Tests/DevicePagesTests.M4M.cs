@@ -179,6 +179,32 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_UnsetLoadProfileAndEnergyRowsReadAsNoMeasure()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+                Session.Devices.Add(device);
+                Session.Devices.SelectedDevice = device;
+                try
+                {
+                    var view = new ConfigurationView { ViewModel = new ConfigurationViewModel(device) };
+                    foreach (var name in new[] { "repositoryItemLoadProfileQuantity", "repositoryItemEnergyQuantity" })
+                    {
+                        var quantity = (DevExpress.XtraEditors.Repository.RepositoryItem)typeof(ConfigurationView).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                        Assert.Equal("Unknown", quantity.GetDisplayText(ObisConst.OBIS_CODE_NONE));
+                    }
+                }
+                finally
+                {
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(device);
+                }
+            }
+        }
+
+        [Fact]
         public void Configuration_GeneralShowsTheTagNameTextAndTheMeterClock()
         {
             using (var slave = new TestModbusSlave())

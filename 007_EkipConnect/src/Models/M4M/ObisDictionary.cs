@@ -103,8 +103,8 @@ namespace EkipConnect.Models.M4M
             }
 
             // An unused channel or alarm reads the code of no measure, which the channel lists and
-            // the alarm quantities look up too (an alarm is cleared by choosing it).
-            Add(new ObisItem { ObisCode = ObisConst.OBIS_CODE_NONE, Measure = ObisMeasure.Unknown, Description = ObisMeasure.Unknown.ToDescription(), MonitoredByAlarm = true });
+            // the alarm, load profile and energy quantities look up too (a slot is cleared by choosing it).
+            Add(new ObisItem { ObisCode = ObisConst.OBIS_CODE_NONE, Measure = ObisMeasure.Unknown, Description = ObisMeasure.Unknown.ToDescription(), MonitoredByAlarm = true, Aggregate = ObisAggregate.LoadProfiles, IsEnergy = true });
         }
 
         public static ObisDictionary Instance => _instance ?? (_instance = new ObisDictionary());

@@ -340,6 +340,10 @@ namespace EkipConnect.Modules.M4M
             colDemandMeasure.FieldName = "Measure";
             colDemandLevel.FieldName = "Level";
             colDemandTraceType.FieldName = "TraceType";
+            colDemandNumber.Caption = colLoadProfileNumber.Caption = colEnergyNumber.Caption = "Channel";
+            colDemandMeasure.Caption = colLoadProfileQuantity.Caption = colEnergyQuantity.Caption = "Quantity";
+            colDemandLevel.Caption = "Levels";
+            colDemandTraceType.Caption = "Min/Max recorded";
             grid(gridControlDemands, gridView1, colDemandNumber, colDemandMeasure, colDemandLevel, colDemandTraceType);
             gridView1.CustomUnboundColumnData += gridView1_CustomUnboundColumnData;
             gridView1.CellValueChanging += GridView_CellValueChanging;
