@@ -129,6 +129,21 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_EnergyWriteWithFewerQuantitiesThanChannelsWritesTheInterval()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // The meter holds 3 energy quantities of its 20 channels.
+                slave.Holding[8280] = 3;
+                var device = m4m30(slave);
+                Assert.True(device.EnergyConfiguration.ReadCollection());
+                device.EnergyConfiguration.Period = EnergyPeriod.Monthly;
+                Assert.True(device.EnergyConfiguration.WriteCollection());
+                Assert.Equal((short)EnergyPeriod.Monthly, slave.Holding[8290]);
+            }
+        }
+
+        [Fact]
         public void Configuration_ComplexAlarmComponentPickedOnScreenReachesTheViewModel()
         {
             using (var slave = new TestModbusSlave())
@@ -153,6 +168,32 @@ namespace EkipConnect.Tests
                         component.PopupForm.Controls.OfType<System.Windows.Forms.ListBox>().Single().SelectedIndex = 1;
                         component.ClosePopup();
                         Assert.Equal(0, configuration.Component1);
+                    }
+                }
+                finally
+                {
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(device);
+                }
+            }
+        }
+
+        [Fact]
+        public void Configuration_UnsetLoadProfileAndEnergyRowsReadAsNoMeasure()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+                Session.Devices.Add(device);
+                Session.Devices.SelectedDevice = device;
+                try
+                {
+                    var view = new ConfigurationView { ViewModel = new ConfigurationViewModel(device) };
+                    foreach (var name in new[] { "repositoryItemLoadProfileQuantity", "repositoryItemEnergyQuantity" })
+                    {
+                        var quantity = (DevExpress.XtraEditors.Repository.RepositoryItem)typeof(ConfigurationView).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                        Assert.Equal("Unknown", quantity.GetDisplayText(ObisConst.OBIS_CODE_NONE));
                     }
                 }
                 finally
