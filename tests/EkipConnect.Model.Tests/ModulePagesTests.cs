@@ -244,6 +244,41 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_AUnitChangeWhilePolledShowsTheDevicesThresholdAndApplyWritesNothing()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Firmware 3.10, 3T-1 present, °C: PT100 1 threshold A 150 °C (12442), 302 °F (12444) in the °F variant.
+                slave.Holding[512] = 0x030A;
+                slave.Holding[9487] = 1;
+                slave.Holding[14166] = 1;
+                slave.Holding[12442] = 150;
+                DevicePagesTests.setFloat(slave, 12444, 302f);
+                var device = ekipTouch(slave);
+                device.ReadInfo();
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsAssignableFrom<_3TViewModel>(ModulesViewModelFactory.Create(device).Children["3T1"]);
+                new Form { Controls = { new _3TView { ViewModel = viewModel, Dock = DockStyle.Fill } } }.Show();
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return viewModel.T1SensorThresholdAValue == 150; }), "150 °C not shown");
+                    // The unit set to °F on the device while the page is polled, with no Refresh.
+                    slave.Holding[14166] = 2;
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return viewModel.T1SensorThresholdAValue == 302; }), "302 °F not shown: " + viewModel.T1SensorThresholdAValue);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+                slave.Writes.Clear();
+                viewModel.CommitChanges();
+                Assert.Empty(slave.Writes);
+            }
+        }
+
+        [Fact]
         public void Communication_IEC61850PageBuildsItsRows()
         {
             using (var slave = new TestModbusSlave())

@@ -471,6 +471,7 @@ namespace EkipConnect.Models
             var pollFunctions = ModbusMap.PollManager.PollFunctions;
 
             var firstPoll = true;
+            var validMapItems = new HashSet<MapItem>();
             Log.Information($"Start poll. Params: Addresses = {string.Join(",", pollVariables.Select(x => x.MapItem).Union(pollRules.SelectMany(x => x.MapItems)).OrderBy(x => x.Address).OrderBy(x => x.Address).Distinct().Select(x => $"{x.Address}"))}", LogSender.Communication);
             while (true)
             {
@@ -496,8 +497,10 @@ namespace EkipConnect.Models
                 ok = ModbusMap.Read(readMapItems.Union(readVariableMapItems1)) && ok;
 
                 // read registers for variables pollType==pollWhenValid
-                var pollVariableMapItems2 = pollVariables.Where(x => x.PollType == PollType.PollIfValid && x.Valid).Select(x => x.MapItem);
-                var readVariableMapItems2 = pollVariableMapItems2.Where(x => firstPoll || x.Access == AccessType.ReadOnly);
+                // A variable that has become valid since the last round (its rule switched) is
+                // read as in the first round, so its property takes what the device holds.
+                var pollVariableMapItems2 = pollVariables.Where(x => x.PollType == PollType.PollIfValid && x.Valid).Select(x => x.MapItem).ToList();
+                var readVariableMapItems2 = pollVariableMapItems2.Where(x => firstPoll || x.Access == AccessType.ReadOnly || !validMapItems.Contains(x));
                 ok = ModbusMap.Read(readVariableMapItems2) && ok;
 
                 // run polled functions
@@ -531,6 +534,7 @@ namespace EkipConnect.Models
                 }
 
                 firstPoll = false;
+                validMapItems = new HashSet<MapItem>(pollVariableMapItems2);
 
                 await Task.Delay(POLL_COMPLETED_WAIT, _ctsPoll.Token).ConfigureAwait(false);
             }
