@@ -431,6 +431,22 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal((int)ContactType.NormallyClosed, answer[7]);
         }
 
+        [Fact]
+        public void AnOutputUploadedComesBackThroughDownload()
+        {
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 168 };
+            slave.SetRegisters(9502, 1);
+            var device = ekipUpPlus(slave);
+            ProjectSerializer.UploadSettings(newProject(), device, null, CancellationToken.None);
+
+            // A new project takes the unit's settings.
+            var project = new Project(CustomLogicDescriptor.DeviceId);
+            ProjectSerializer.DownloadSettings(project, device, null, CancellationToken.None);
+            var output = project.ProjectSettings.PhysicalOutputSettings.Single();
+            Assert.Equal("2K1 O11", output.DigitalOutputFullName);
+            Assert.Equal(ContactType.NormallyClosed, output.ContactType);
+        }
+
         private class FakeCustomLogicDevice : ICustomLogicProvider
         {
             public string Program;

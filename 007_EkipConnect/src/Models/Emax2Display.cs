@@ -518,7 +518,9 @@ namespace EkipConnect.Models
 
         /// <summary>
         /// The settings are the programmable statuses (id, trigger, delays) the unit holds; those
-        /// without a trigger are left out, as the project writes only set ones.
+        /// without a trigger are left out, as the project writes only set ones. Then each digital
+        /// output's settings, as UploadSettings writes them; the project takes those whose signal
+        /// source is one of its outputs.
         /// </summary>
         public string DownloadSettings(IProgress<CustomLogic.LoadProgress> progress, CancellationToken token)
         {
@@ -532,6 +534,15 @@ namespace EkipConnect.Models
                 if (!string.IsNullOrEmpty(status.Trigger))
                     xSettings.Add(new XElement("programmableStatusSetting", new XElement("id", status.Name), new XElement("trigger", status.Trigger),
                         new XElement("delayOn", status.DelayOn), new XElement("delayOff", status.DelayOff)));
+            }
+            foreach (var output in DigitalOutputs)
+            {
+                reportCustomLogic(progress, token, $"Reading physical output {output.FullName}", 100);
+                if (!output.ReadProperties())
+                    throw new InvalidOperationException(Log.Error($"Error while reading physical output {output.FullName}", LogSender.CustomLogic));
+                xSettings.Add(new XElement("physicalOutputSetting", new XElement("signalSource", output.SignalSource), new XElement("physicalOutputName", output.FullName),
+                    new XElement("contactType", (int)output.ContactType), new XElement("latched", output.Latched), new XElement("delay", output.Delay),
+                    new XElement("minActivationTime", (int)output.MinActivationTime)));
             }
             return xSettings.ToString();
         }
