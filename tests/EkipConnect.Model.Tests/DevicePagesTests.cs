@@ -178,6 +178,24 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EHubReplacement_PreservedSettingsFindTheirGroupsByName()
+        {
+            // A replaced E-Hub 2.0 keeps the settings its publish page exports by 'Page.Group' name paths.
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = device(slave, 73, "EkipEHub2.xml");
+                var publish = typeof(Modules.SmartVision.PublishViewModel);
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+                var settings = System.Text.RegularExpressions.Regex.Matches((string)publish.GetField("DEVICEREPLACEPRESERVEDSETTINGSSLAVEID_73_DEFAULT", flags).GetValue(null), "'([^']*)'")
+                    .Cast<System.Text.RegularExpressions.Match>().Select(x => x.Groups[1].Value).ToList();
+                var filter = publish.GetMethod("IsReplaceHubConfigurationSetting", flags);
+                var exported = hub.ModbusMap.Pages.Where(x => (bool)filter.Invoke(null, new object[] { x, settings }))
+                    .SelectMany(x => x.VariableGroups).Where(x => (bool)filter.Invoke(null, new object[] { x, settings })).Select(x => x.NamePath.TrimStart('.')).ToList();
+                Assert.Equal(settings.OrderBy(x => x), exported.OrderBy(x => x));
+            }
+        }
+
+        [Fact]
         public void EHubDashboard_PolledAddressFollowsTheDeviceRegisters()
         {
             using (var slave = new TestModbusSlave())
