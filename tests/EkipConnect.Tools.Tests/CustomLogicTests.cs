@@ -147,6 +147,25 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void StatusDelayEmptiedIsRefused()
+        {
+            var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();
+            using (var viewModel = new ProgrammableStatusViewModel(status))
+            using (var form = new Form { Controls = { new ProgrammableStatusView { ViewModel = viewModel } } })
+            {
+                form.Show();
+                var delayOn = (DevExpress.XtraEditors.SpinEdit)form.Controls.Find("spinDelayOn", true).Single();
+                delayOn.Focus();
+                Application.DoEvents();
+                // The user selects the box's text and deletes it.
+                delayOn.SelectAll();
+                delayOn.MaskBox.SelectedText = "";
+
+                Assert.Equal(1.5, viewModel.DelayOnValue);
+            }
+        }
+
+        [Fact]
         public void StatusTriggerIsChosenAmongTheDescriptorsTriggerTypes()
         {
             var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();

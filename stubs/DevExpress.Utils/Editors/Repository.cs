@@ -652,7 +652,7 @@ namespace DevExpress.XtraEditors.Repository
 		public decimal MaxValue { get; set; }
 		public decimal Increment { get; set; } = 1;
 		public bool IsFloatValue { get; set; } = true;
-		public DefaultBoolean AllowNullInput { get; set; }
+		public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 		public SpinStyles SpinStyle { get; set; }
 		/// <summary>A value inside MinValue..MaxValue when those are set.</summary>
 		public decimal Clamp(decimal v)
