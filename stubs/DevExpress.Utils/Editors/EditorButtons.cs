@@ -66,7 +66,11 @@ namespace DevExpress.XtraEditors.Controls
 		internal Repository.RepositoryItemButtonEdit Owner;
 		internal event EventHandler Changed;
 		internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
-		protected override void InsertItem(int index, EditorButton item) { item.Collection = this; base.InsertItem(index, item); OnChanged(); }
+		protected override void InsertItem(int index, EditorButton item)
+		{
+			if (Owner != null && Owner.IsLoading && Count == 1 && this[0] == Owner.DefaultButton) { this[0].Collection = null; base.RemoveItem(0); index = 0; }
+			item.Collection = this; base.InsertItem(index, item); OnChanged();
+		}
 		protected override void RemoveItem(int index) { this[index].Collection = null; base.RemoveItem(index); OnChanged(); }
 		protected override void ClearItems() { foreach (var b in this) b.Collection = null; base.ClearItems(); OnChanged(); }
 		protected override void SetItem(int index, EditorButton item) { item.Collection = this; base.SetItem(index, item); OnChanged(); }

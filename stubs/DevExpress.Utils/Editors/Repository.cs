@@ -517,10 +517,12 @@ namespace DevExpress.XtraEditors.Repository
 		public RepositoryItemButtonEdit()
 		{
 			Buttons = new EditorButtonCollection { Owner = this };
-			Buttons.Add(new EditorButton(DefaultButtonKind));
+			Buttons.Add(DefaultButton = new EditorButton(DefaultButtonKind));
 			Buttons.Changed += (s, e) => OnPropertiesChanged();
 		}
 		protected virtual ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Ellipsis; } }
+		/// <summary>The constructor's button: the designer's buttons, added between BeginInit and EndInit, take its place.</summary>
+		internal EditorButton DefaultButton;
 		public override string EditorTypeName { get { return "ButtonEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public EditorButtonCollection Buttons { get; private set; }
