@@ -78,7 +78,8 @@ namespace DevExpress.XtraEditors
 				bool wrap = autoSizeMode == LabelAutoSizeMode.Vertical;
 				var text = HtmlText.Strip(Text);
 				var ts = string.IsNullOrEmpty(text) ? SizeF.Empty : wrap ? g.MeasureString(text, Font, Math.Max(1, Width - Padding.Horizontal)) : g.MeasureString(text, Font);
-				int w = (int)Math.Ceiling(ts.Width), h = (int)Math.Ceiling(ts.Height);
+				// The drawn text reaches one pixel below its measured height (an underscore, the tails of g, p, y).
+				int w = (int)Math.Ceiling(ts.Width), h = ts.Height > 0 ? (int)Math.Ceiling(ts.Height) + 1 : 0;
 				if (img != null)
 				{
 					if (ImageAlignToText == ImageAlignToText.TopCenter || ImageAlignToText == ImageAlignToText.BottomCenter) { w = Math.Max(w, img.Width); h += img.Height + IndentBetweenImageAndText; }
