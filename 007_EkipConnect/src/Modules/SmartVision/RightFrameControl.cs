@@ -17,7 +17,7 @@ namespace EkipConnect.Modules.SmartVision
             FlowDirection = FlowDirection.TopDown,
             WrapContents = false,
             AutoScroll = true,
-            Padding = new Padding(16)
+            Padding = new Padding(8)
         };
 
         public RightFrameControl()
