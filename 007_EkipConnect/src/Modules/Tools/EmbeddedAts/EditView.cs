@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.Tools.EmbeddedAts
@@ -70,16 +71,18 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
 
         /// <summary>
         /// Each template's settings, from its MetadataType provider or its Display attributes, so
-        /// their editors keep to the ranges given there.
+        /// their editors keep to the ranges given there; a role clicked in the diagram shows its
+        /// own set points there, the template's title the template's settings again.
         /// </summary>
-        private void initSettings()
+        private void initSettings(object settings = null)
         {
             while (_settingsPanel.Controls.Count > 0)
                 _settingsPanel.Controls[0].Dispose();
-            if (_viewModel?.TemplateViewModel == null)
+            settings = settings ?? _viewModel?.TemplateViewModel;
+            if (settings == null)
                 return;
 
-            _settingsPanel.Controls.Add(new LayoutBuilder2().BuildPage(_viewModel.TemplateViewModel, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null)));
+            _settingsPanel.Controls.Add(new LayoutBuilder2().BuildPage(settings, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null)));
         }
 
         /// <summary>
@@ -95,6 +98,8 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 return;
 
             _diagram.Dock = DockStyle.Fill;
+            _diagram.RoleClick += roleId => initSettings(_viewModel.RoleViewModels[_viewModel.Template.Roles.ToList().FindIndex(x => x.RoleId == roleId)]?.SetPointsViewModel);
+            _diagram.TemplateClick += (s, e) => initSettings();
             _diagramPanel.Controls.Add(_diagram);
             _diagram.RefreshDiagram();
         }
