@@ -454,15 +454,15 @@ namespace DevExpress.XtraLayout
 			return new Rectangle(r.X + p.Left, r.Y + p.Top, Math.Max(0, r.Width - p.Width), Math.Max(0, r.Height - p.Height));
 		}
 
-		/// <summary>Fills TextSize of a captioned item when it was not given.</summary>
+		/// <summary>Fills TextSize of a captioned item when it was not given; a given one is kept as is only with CustomSize, else it is at least as wide as the measured text (the library measures captions at run time).</summary>
 		internal static void Measure(LayoutControlItem item, Graphics g, LayoutControl owner, LayoutGroup group)
 		{
 			if (!item.TextVisible || string.IsNullOrEmpty(item.Text)) return;
-			if (!item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize) return;
+			if (!item.textSize.IsEmpty && item.TextAlignMode == TextAlignModeItem.CustomSize) return;
 			var a = item.AppearanceItemCaption;
 			var font = a.Options.UseFont ? a.Font : group.AppearanceItemCaption.Options.UseFont ? group.AppearanceItemCaption.Font : owner.Font;
 			var s = TextRenderer.MeasureText(g, HtmlText.Strip(item.Text), font);
-			item.TextSize = new Size(s.Width, s.Height);
+			item.TextSize = item.textSize.IsEmpty || item.TextAlignMode == TextAlignModeItem.AutoSize ? new Size(s.Width, s.Height) : new Size(Math.Max(s.Width, item.textSize.Width), item.textSize.Height);
 		}
 
 		public static Rectangle TextBounds(LayoutControlItem item)
