@@ -418,6 +418,9 @@ namespace DevExpress.XtraLayout
 			foreach (var i in group.Items) if (!items.Contains(i)) Collapse(i);
 			if (!group.Expanded) { foreach (var i in items) Collapse(i); return; }
 			foreach (var i in items) if (i is LayoutControlItem ci) Measure(ci, g, owner, group);
+			// Captions the designer gave one width stay lined up when one of them grows to its text.
+			foreach (var same in items.OfType<LayoutControlItem>().Where(c => c.designTextWidth > 0).GroupBy(c => c.designTextWidth))
+				foreach (var c in same) c.textSize = new Size(same.Max(x => x.textSize.Width), c.textSize.Height);
 			if (group.LayoutMode == LayoutMode.Table) ArrangeTable(group, items, client, g, owner);
 			else if (items.Count > 0)
 			{
@@ -462,6 +465,7 @@ namespace DevExpress.XtraLayout
 			var a = item.AppearanceItemCaption;
 			var font = a.Options.UseFont ? a.Font : group.AppearanceItemCaption.Options.UseFont ? group.AppearanceItemCaption.Font : owner.Font;
 			var s = TextRenderer.MeasureText(g, HtmlText.Strip(item.Text), font);
+			if (item.designTextWidth == 0 && !item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize) item.designTextWidth = item.textSize.Width;
 			item.TextSize = item.textSize.IsEmpty || item.TextAlignMode == TextAlignModeItem.AutoSize ? new Size(s.Width, s.Height) : new Size(Math.Max(s.Width, item.textSize.Width), item.textSize.Height);
 		}
 

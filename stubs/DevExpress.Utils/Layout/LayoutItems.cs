@@ -164,6 +164,7 @@ namespace DevExpress.XtraLayout
 
 		public bool TextVisible { get { return textVisible; } set { textVisible = value; Relayout(); } }
 		internal Size textSize;
+		internal int designTextWidth;
 		/// <summary>The caption's size; once the item is in a layout it is measured if not given, as the library measures the captions it holds (before they are first drawn).</summary>
 		public Size TextSize
 		{
