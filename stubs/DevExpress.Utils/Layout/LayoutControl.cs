@@ -465,8 +465,9 @@ namespace DevExpress.XtraLayout
 			var a = item.AppearanceItemCaption;
 			var font = a.Options.UseFont ? a.Font : group.AppearanceItemCaption.Options.UseFont ? group.AppearanceItemCaption.Font : owner.Font;
 			var s = TextRenderer.MeasureText(g, HtmlText.Strip(item.Text), font);
-			if (item.designTextWidth == 0 && !item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize) item.designTextWidth = item.textSize.Width;
-			item.TextSize = item.textSize.IsEmpty || item.TextAlignMode == TextAlignModeItem.AutoSize ? new Size(s.Width, s.Height) : new Size(Math.Max(s.Width, item.textSize.Width), item.textSize.Height);
+			bool given = !item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize;
+			if (given && item.designTextWidth == 0) item.designTextWidth = item.textSize.Width;
+			item.TextSize = given ? new Size(Math.Max(s.Width, item.textSize.Width), item.textSize.Height) : new Size(s.Width, s.Height);
 		}
 
 		public static Rectangle TextBounds(LayoutControlItem item)
