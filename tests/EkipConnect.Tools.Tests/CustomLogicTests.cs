@@ -126,8 +126,11 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(500, reloaded.Rules.Single().Nodes.OfType<DelayOperator>().Single().DelayOn);
         }
 
-        [Fact]
-        public void StatusDelayTypedWithADecimalIsTakenAsTyped()
+        /// <summary>
+        /// The status editor open on the project's status: the user selects Delay On's text and
+        /// replaces it with each of the given key strokes in turn; gives the delay the view model then holds.
+        /// </summary>
+        private static double delayOnAfterTyping(params string[] keys)
         {
             var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();
             using (var viewModel = new ProgrammableStatusViewModel(status))
@@ -137,32 +140,25 @@ namespace EkipConnect.Tools.Tests
                 var delayOn = (DevExpress.XtraEditors.SpinEdit)form.Controls.Find("spinDelayOn", true).Single();
                 delayOn.Focus();
                 Application.DoEvents();
-                // The user selects the box's text and types 12.3, key by key.
                 delayOn.SelectAll();
-                foreach (var key in "12.3")
-                    delayOn.MaskBox.SelectedText = key.ToString();
-
-                Assert.Equal(12.3, viewModel.DelayOnValue);
+                foreach (var key in keys)
+                    delayOn.MaskBox.SelectedText = key;
+                return viewModel.DelayOnValue;
             }
+        }
+
+        [Fact]
+        public void StatusDelayTypedWithADecimalIsTakenAsTyped()
+        {
+            // 12.3, key by key.
+            Assert.Equal(12.3, delayOnAfterTyping("1", "2", ".", "3"));
         }
 
         [Fact]
         public void StatusDelayEmptiedIsRefused()
         {
-            var status = newProject().ProjectSettings.ProgrammableStatusSettings.Single();
-            using (var viewModel = new ProgrammableStatusViewModel(status))
-            using (var form = new Form { Controls = { new ProgrammableStatusView { ViewModel = viewModel } } })
-            {
-                form.Show();
-                var delayOn = (DevExpress.XtraEditors.SpinEdit)form.Controls.Find("spinDelayOn", true).Single();
-                delayOn.Focus();
-                Application.DoEvents();
-                // The user selects the box's text and deletes it.
-                delayOn.SelectAll();
-                delayOn.MaskBox.SelectedText = "";
-
-                Assert.Equal(1.5, viewModel.DelayOnValue);
-            }
+            // The selected text deleted.
+            Assert.Equal(1.5, delayOnAfterTyping(""));
         }
 
         [Fact]

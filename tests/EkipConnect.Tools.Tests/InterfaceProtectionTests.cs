@@ -337,18 +337,19 @@ namespace EkipConnect.Tools.Tests
         {
             // The reserved enable (8415) was a plain number in EkipTouch.xml, so the bool flag got no
             // converter and never read true: Transfer asked an active Hi-Touch for the licence key.
-            var descriptor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml");
             var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
-            DeviceStandIn.RegisterMap.Load(slave, descriptor);
-            slave.SetRegisters(8415, 1);
-            int port = new DeviceStandIn.TcpServer(slave).Start(System.Net.IPAddress.Loopback, 0);
-            var protocol = new EkipConnect.Services.Communication.ModbusTcpProtocol { HostName = "127.0.0.1:" + port, SlaveAddress = 247, Timeout = 1000 };
-            var device = (EkipTouch)DeviceFactory.Create(132, protocol);
-            device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(descriptor));
-            device.BindModbusMap();
+            var device = (EkipTouch)DataLoggerTests.selectEkipTouch(slave);
+            try
+            {
+                slave.SetRegisters(8415, 1);
 
-            Assert.True(device.InterfaceProtection.Active);
+                Assert.True(device.InterfaceProtection.Active);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
         }
 
         [Fact]
