@@ -161,5 +161,33 @@ namespace EkipConnect.Tests
                 Assert.Contains(table.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>(), x => 400.0.Equals(x.Value));
             }
         }
+
+        [Theory]
+        [InlineData(132, "EkipTouch.xml")]
+        [InlineData(139, "XT24.xml")]
+        public void Configuration_NeutralProtectionValueListsItsPercentagesShowsTheDevicesAndAppliesTheChoice(int type, string descriptor)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Neutral protection value (8313), in percent.
+                slave.Holding[8313] = 150;
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
+                var plant = device.Configuration;
+                plant.ReadProperty("NeutralProtectionValue");
+                Assert.Equal(150, plant.NeutralProtectionValue);
+
+                var combo = new DevExpress.XtraEditors.ImageComboBoxEdit();
+                ControlInitializer.Init(combo, plant, "NeutralProtectionValue", null);
+                var items = combo.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>();
+                Assert.Equal(new object[] { 50, 100, 150, 200 }, items.Select(x => x.Value));
+                Assert.Equal(new[] { "50 %", "100 %", "150 %", "200 %" }, items.Select(x => x.Description));
+
+                plant.NeutralProtectionValue = 200;
+                configuration.Apply();
+                Assert.Equal(200, slave.Holding[8313]);
+            }
+        }
     }
 }
