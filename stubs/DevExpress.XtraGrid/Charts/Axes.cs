@@ -162,7 +162,10 @@ namespace DevExpress.XtraCharts
 		/// <summary>The data bounds of the series drawn on this axis, or null when none has points.</summary>
 		internal virtual (double min, double max)? DataRange()
 		{
-			return Diagram?.Chart?.DataRange(this);
+			var chart = Diagram?.Chart;
+			if (chart?.drawnDataRanges == null) return chart?.DataRange(this);
+			if (!chart.drawnDataRanges.TryGetValue(this, out var range)) chart.drawnDataRanges[this] = range = chart.DataRange(this);
+			return range;
 		}
 
 		internal (double min, double max) ActualWholeRange()

@@ -24,6 +24,8 @@ namespace DevExpress.XtraCharts
 		readonly List<AxisLabelItem> labelHits = new List<AxisLabelItem>();
 		Point? crosshairPoint;
 		Point? dragStart;
+		/// <summary>Each axis's data range while a drawing lasts: it is worked out once, not again for each point mapped.</summary>
+		internal Dictionary<AxisBase, (double min, double max)?> drawnDataRanges;
 
 		public ChartControl()
 		{
@@ -255,6 +257,7 @@ namespace DevExpress.XtraCharts
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 			using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, bounds);
 			pointHits.Clear(); lineHits.Clear(); labelHits.Clear();
+			drawnDataRanges = new Dictionary<AxisBase, (double min, double max)?>();
 			foreach (var s in Series) if (!string.IsNullOrEmpty(s.ArgumentDataMember) && (s.DataSource ?? DataSource) != null && s.Points.Count == 0) s.BindData(DataSource);
 			var area = Rectangle.FromLTRB(bounds.Left + Padding.Left, bounds.Top + Padding.Top, bounds.Right - Padding.Right, bounds.Bottom - Padding.Bottom);
 			area = DrawTitles(g, area);
@@ -263,6 +266,7 @@ namespace DevExpress.XtraCharts
 				using (var b = new SolidBrush(EmptyChartText.TextColor.IsEmpty ? ForeColor : EmptyChartText.TextColor))
 				using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
 					g.DrawString(EmptyChartText.Text, EmptyChartText.Font ?? Font, b, area, sf);
+				drawnDataRanges = null;
 				return;
 			}
 			area = DrawLegend(g, area);
@@ -274,6 +278,7 @@ namespace DevExpress.XtraCharts
 			if (BorderOptions.Visibility == DefaultBoolean.True)
 				using (var p = new Pen(BorderOptions.Color.IsEmpty ? Color.Gray : BorderOptions.Color)) g.DrawRectangle(p, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
 			CustomPaint?.Invoke(this, new CustomPaintEventArgs(g, bounds));
+			drawnDataRanges = null;
 		}
 
 		Rectangle DrawTitles(Graphics g, Rectangle area)
