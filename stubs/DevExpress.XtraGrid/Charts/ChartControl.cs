@@ -344,10 +344,12 @@ namespace DevExpress.XtraCharts
 		}
 
 		Color AxisColor(AxisBase axis) { return axis.Color.IsEmpty ? Color.Gray : axis.Color; }
+		/// <summary>The colour of axis and point texts that set none: a light one on the "Dark" appearance (a black chart).</summary>
+		Color DefaultTextColor { get { return AppearanceName == "Dark" ? Color.Gainsboro : ForeColor; } }
 
 		void DrawAxisLabel(Graphics g, AxisBase axis, double value, string text, PointF at, StringFormat sf, Color color, Font font)
 		{
-			var item = new AxisLabelItem(axis, value, text, color.IsEmpty ? (axis.Label.TextColor.IsEmpty ? ForeColor : axis.Label.TextColor) : color) { Font = font };
+			var item = new AxisLabelItem(axis, value, text, color.IsEmpty ? (axis.Label.TextColor.IsEmpty ? DefaultTextColor : axis.Label.TextColor) : color) { Font = font };
 			CustomDrawAxisLabel?.Invoke(this, new CustomDrawAxisLabelEventArgs(item));
 			if (string.IsNullOrEmpty(item.Text)) return;
 			var size = g.MeasureString(item.Text, item.Font ?? font);
@@ -520,7 +522,7 @@ namespace DevExpress.XtraCharts
 				float tx = far ? x + 50 : x - 50;
 				g.TranslateTransform(tx, b.Top + b.Height / 2f);
 				g.RotateTransform(far ? 90 : -90);
-				using (var br = new SolidBrush(axis.Title.TextColor.IsEmpty ? ForeColor : axis.Title.TextColor))
+				using (var br = new SolidBrush(axis.Title.TextColor.IsEmpty ? DefaultTextColor : axis.Title.TextColor))
 				using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Far })
 					g.DrawString(axis.Title.Text, tf, br, 0, 0, sf);
 				g.Restore(state);
@@ -558,7 +560,7 @@ namespace DevExpress.XtraCharts
 				}
 			}
 			if (axis.Title.Visibility == DefaultBoolean.True && !string.IsNullOrEmpty(axis.Title.Text))
-				using (var br = new SolidBrush(axis.Title.TextColor.IsEmpty ? ForeColor : axis.Title.TextColor))
+				using (var br = new SolidBrush(axis.Title.TextColor.IsEmpty ? DefaultTextColor : axis.Title.TextColor))
 				using (var sf = new StringFormat { Alignment = StringAlignment.Center })
 					g.DrawString(axis.Title.Text, axis.Title.Font ?? Font, br, new RectangleF(b.Left, y + font.Height + 6, b.Width, font.Height + 4), sf);
 		}
@@ -686,7 +688,7 @@ namespace DevExpress.XtraCharts
 			var size = g.MeasureString(text, font);
 			var r = new RectangleF(at.X - size.Width / 2, at.Y - size.Height - 6, size.Width, size.Height);
 			if (label != null && !label.BackColor.IsEmpty) using (var br = new SolidBrush(label.BackColor)) g.FillRectangle(br, r);
-			using (var br = new SolidBrush(label == null || label.TextColor.IsEmpty ? ForeColor : label.TextColor)) g.DrawString(text, font, br, r.Location);
+			using (var br = new SolidBrush(label == null || label.TextColor.IsEmpty ? DefaultTextColor : label.TextColor)) g.DrawString(text, font, br, r.Location);
 		}
 
 		void DrawRadar(Graphics g, RadarDiagram radar, Rectangle area)
