@@ -418,8 +418,9 @@ namespace DevExpress.XtraLayout
 			foreach (var i in group.Items) if (!items.Contains(i)) Collapse(i);
 			if (!group.Expanded) { foreach (var i in items) Collapse(i); return; }
 			foreach (var i in items) if (i is LayoutControlItem ci) Measure(ci, g, owner, group);
-			// Captions the designer gave one width stay lined up when one of them grows to its text.
-			foreach (var same in items.OfType<LayoutControlItem>().Where(c => c.designTextWidth > 0).GroupBy(c => c.designTextWidth))
+			// Captions the designer gave one width stay lined up when one of them grows to its text; those given
+			// none (items built in code) line up with each other, as the library aligns captions by default.
+			foreach (var same in items.OfType<LayoutControlItem>().Where(c => c.designTextWidth != 0).GroupBy(c => c.designTextWidth))
 				foreach (var c in same) c.textSize = new Size(same.Max(x => x.textSize.Width), c.textSize.Height);
 			if (group.LayoutMode == LayoutMode.Table) ArrangeTable(group, items, client, g, owner);
 			else if (items.Count > 0)
@@ -466,7 +467,7 @@ namespace DevExpress.XtraLayout
 			var font = a.Options.UseFont ? a.Font : group.AppearanceItemCaption.Options.UseFont ? group.AppearanceItemCaption.Font : owner.Font;
 			var s = TextRenderer.MeasureText(g, HtmlText.Strip(item.Text), font);
 			bool given = !item.textSize.IsEmpty && item.TextAlignMode != TextAlignModeItem.AutoSize;
-			if (given && item.designTextWidth == 0) item.designTextWidth = item.textSize.Width;
+			if (item.designTextWidth == 0 && item.TextAlignMode != TextAlignModeItem.AutoSize) item.designTextWidth = given ? item.textSize.Width : -1;
 			item.TextSize = given ? new Size(Math.Max(s.Width, item.textSize.Width), item.textSize.Height) : new Size(s.Width, s.Height);
 		}
 
