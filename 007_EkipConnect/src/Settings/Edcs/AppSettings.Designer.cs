@@ -127,7 +127,7 @@ namespace EkipConnect.Settings.Edcs {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool DeviceReplacePreservedConfigurationEnabled {
             get {
                 return ((bool)(this["DeviceReplacePreservedConfigurationEnabled"]));
