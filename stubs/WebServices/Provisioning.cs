@@ -109,7 +109,7 @@ namespace WebServices
                     EquipmentStatus = text(body, "equipmentStatus"),
                     TuType = text(body, "tuType"),
                     CbType = text(body, "cbType"),
-                    SlaveId = body.TryGetProperty("slaveId", out JsonElement slave) && slave.ValueKind == JsonValueKind.Number ? slave.GetInt32() : (int?)null,
+                    SlaveId = int.TryParse(text(body, "slaveId"), out int slave) ? slave : (int?)null,
                     IsMain = flag(body, "isMain"),
                     IsGenerator = flag(body, "isGenerator"),
                 };
