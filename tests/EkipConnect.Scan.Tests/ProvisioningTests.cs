@@ -130,6 +130,24 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// Maintenance chosen after a provisioning in the same run: the publish page, whose groups
+		/// follow ShowMaintenance (Reactivate, Replace) and ShowHubNew (publishing), hears of both.
+		/// </summary>
+		[Fact]
+		public void MaintenanceAfterAProvisioningOffersReactivateAndReplace()
+		{
+			var provisioning = discoverEHub();
+			var publish = (PublishViewModel)provisioning.Children["Publish"];
+			var changed = new System.Collections.Generic.List<string>();
+			publish.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+			provisioning.IsMaintenanceMode = true;
+
+			Assert.Contains(nameof(PublishViewModel.ShowMaintenance), changed);
+			Assert.Contains(nameof(PublishViewModel.ShowHubNew), changed);
+		}
+
+		/// <summary>
 		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
 		/// </summary>
 		private static SmartVisionViewModel discoverEHub()

@@ -354,6 +354,15 @@ namespace EkipConnect.Modules.SmartVision
                     _plantInfoViewModel.SelectedPlant = _hubsSelectorViewModel.PlantCurrent;
                 }
             };
+            // The flow chosen on the first step decides which groups the page shows.
+            Parent.PropertyChanged += (s, e) =>
+            {
+                if(e.PropertyName == nameof(SmartVisionViewModel.IsMaintenanceMode))
+                {
+                    OnPropertyChanged(nameof(ShowMaintenance));
+                    OnPropertyChanged(nameof(ShowHubNew));
+                }
+            };
         }
 
         #endregion
