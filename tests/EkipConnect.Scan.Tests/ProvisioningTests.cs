@@ -148,6 +148,22 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// After a provisioning that chose a new plant, the plant picked in the replace selector
+		/// is the plant the replace publishes to.
+		/// </summary>
+		[Fact]
+		public void TheReplaceSelectorsPlantIsPublishedToAfterANewPlant()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+			var plant = new Models.Service.Diana.PlantInfo { Id = "P1", Name = "North Substation" };
+			publish.PlantInfoViewModel.ShowNew();
+
+			publish.HubsSelectorViewModel.PlantCurrent = plant;
+
+			Assert.Equal("P1", publish.PlantInfoViewModel.PlantId);
+		}
+
+		/// <summary>
 		/// Hub discovery, E-Hub 2.0 chosen, manual addresses, the hub stand-in at address 1.
 		/// </summary>
 		private static SmartVisionViewModel discoverEHub()

@@ -348,9 +348,10 @@ namespace EkipConnect.Modules.SmartVision
             _hubsSelectorViewModel.PropertyChanged += (s, e) =>
             {
                 // A plant picked in the replace selector also becomes the selected plant for
-                // publishing.
+                // publishing; it is an existing plant, whatever an earlier provisioning chose.
                 if(e.PropertyName == nameof(HubsSelectorViewModel.PlantCurrent))
                 {
+                    _plantInfoViewModel.NewPlantSelected = false;
                     _plantInfoViewModel.SelectedPlant = _hubsSelectorViewModel.PlantCurrent;
                 }
             };
