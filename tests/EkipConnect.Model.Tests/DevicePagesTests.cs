@@ -544,6 +544,27 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Modules_AVisibilityChangeReadOnTheUiThreadStopsThePollAfterTheRead()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                var modules = new ModulesViewModel(device);
+                // The module view's page change, by when the poll waits for the master the read holds.
+                var stopped = false;
+                modules.ModuleVisibilityChanged += (s, e) => { Thread.Sleep(1500); device.StopPoll(); stopped = true; };
+                DashboardViewModelFactory.CreateViewModel(device).ConfigurePoll();
+                device.StartPoll();
+                slave.Holding[9482] = 1;
+                // The classic view, built on the UI thread, reads the page rules, synchrocheck's presence among them.
+                var ui = new Thread(() => { SynchronizationContext.SetSynchronizationContext(Program.UiContext); new PageNavigatorViewModel(device); }) { IsBackground = true };
+                ui.Start();
+                Assert.True(ui.Join(10000), "the UI thread is stuck in the read");
+                Assert.True(waitFor(() => stopped), "the poll did not stop");
+            }
+        }
+
+        [Fact]
         public void Currents_LoadProfileTimersFollowTheDeviceRegisters()
         {
             using (var slave = new TestModbusSlave())

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DevExpress.Mvvm;
-using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules.Tools.Diagnostic;
 
@@ -231,8 +230,9 @@ namespace EkipConnect.Modules
         {
             // Each module's validity change is reported without saying which module, so listeners
             // must re-query visibility for all children. It comes from the poll, whose end the
-            // view's page change waits for, so it is handed to the UI thread.
-            ThreadHelper.SendOrPostToUiThread(() => ModuleVisibilityChanged?.Invoke(this, EventArgs.Empty));
+            // view's page change waits for, or from a read on the UI thread that holds the master
+            // the poll waits for, so it is posted to the UI thread to run after either.
+            Program.UiContext.Post(_ => ModuleVisibilityChanged?.Invoke(this, EventArgs.Empty), null);
         }
 
         public event EventHandler ModuleVisibilityChanged;
