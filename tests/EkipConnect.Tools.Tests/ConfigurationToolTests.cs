@@ -215,6 +215,42 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void PowerControllerGeneralSettingsAndLoadsAreTransferredAndReadBack()
+        {
+            var device = (EkipTouch)DataLoggerTests.selectEkipTouch();
+            try
+            {
+                var pc = device.PowerController;
+                pc.Enabled = true;
+                pc.MeasurementTime = 30;
+                pc.ExternalSync = Models.Breakers.Signalling.LoadInputId._2K1_I12;
+                pc.ControlledLoads = 2;
+                var load = device.Loads[1];
+                load.Configured = true;
+                load.Name = "Pump B";
+                load.ShedPriority = 3;
+                load.NominalPower = 75;
+                load.TimeWindow.Value = new Pair<int>(8, 18);
+                pc.Write(new Progress<Helpers.ProgressInfo>());
+
+                pc.Enabled = false;
+                pc.MeasurementTime = 0;
+                pc.ExternalSync = Models.Breakers.Signalling.LoadInputId.None;
+                pc.ControlledLoads = 0;
+                Models.LoadControl.Load.Copy(device.Loads[5], load);
+                pc.Read(new Progress<Helpers.ProgressInfo>());
+
+                Assert.Equal(new object[] { true, 30, Models.Breakers.Signalling.LoadInputId._2K1_I12, 2 }, new object[] { pc.Enabled, pc.MeasurementTime, pc.ExternalSync, pc.ControlledLoads });
+                Assert.Equal(new object[] { true, "Pump B", 3, 75.0, 8, 18 }, new object[] { load.Configured, load.Name, load.ShedPriority, load.NominalPower, load.TimeWindow.Minimum, load.TimeWindow.Maximum });
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public void LoadConfiguratorNamesTheSelectedLoadAndItsPower()
         {
             var load = new EkipTouch().Loads[0];
