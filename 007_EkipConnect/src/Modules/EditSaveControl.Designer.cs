@@ -73,6 +73,7 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.lblCancel, "lblCancel");
             this.lblCancel.Appearance.Image = ((System.Drawing.Image)(resources.GetObject("lblCancel.Appearance.Image")));
             this.lblCancel.Appearance.Options.UseImage = true;
+            this.lblCancel.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             this.lblCancel.Name = "lblCancel";
             this.lblCancel.StyleController = this.layoutControl1;
             // 
@@ -206,10 +207,10 @@ namespace EkipConnect.Modules
             resources.ApplyResources(this.layoutCancel, "layoutCancel");
             this.layoutCancel.Control = this.lblCancel;
             this.layoutCancel.Location = new System.Drawing.Point(655, 0);
-            this.layoutCancel.MaxSize = new System.Drawing.Size(19, 0);
-            this.layoutCancel.MinSize = new System.Drawing.Size(19, 21);
+            this.layoutCancel.MaxSize = new System.Drawing.Size(62, 0);
+            this.layoutCancel.MinSize = new System.Drawing.Size(62, 21);
             this.layoutCancel.Name = "layoutCancel";
-            this.layoutCancel.Size = new System.Drawing.Size(19, 106);
+            this.layoutCancel.Size = new System.Drawing.Size(62, 106);
             this.layoutCancel.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutCancel.TextSize = new System.Drawing.Size(0, 0);
             this.layoutCancel.TextVisible = false;

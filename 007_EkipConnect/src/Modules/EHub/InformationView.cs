@@ -869,8 +869,8 @@ namespace EkipConnect.Modules.EHub {
             // 
             this.emptySpaceItem4.AllowHotTrack = false;
             this.emptySpaceItem4.Location = new System.Drawing.Point(0, 0);
-            this.emptySpaceItem4.MaxSize = new System.Drawing.Size(290, 0);
-            this.emptySpaceItem4.MinSize = new System.Drawing.Size(290, 24);
+            this.emptySpaceItem4.MaxSize = new System.Drawing.Size(360, 0);
+            this.emptySpaceItem4.MinSize = new System.Drawing.Size(360, 24);
             this.emptySpaceItem4.Name = "emptySpaceItem4";
             this.emptySpaceItem4.Size = new System.Drawing.Size(290, 63);
             this.emptySpaceItem4.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
