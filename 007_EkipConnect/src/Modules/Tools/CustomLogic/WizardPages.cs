@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Modules.Tools.ImportExport;
 
@@ -69,6 +71,26 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             Description = "Check the messages before the upload";
             Controls.AddRange(new Control[] { _grid, _btnNext });
             _btnNext.Click += (s, e) => NextClick?.Invoke(this, EventArgs.Empty);
+            // Each message shows whole: its text wraps in the cell and the row is as high as its text.
+            _grid.CellPainting += (s, e) =>
+            {
+                if (e.RowIndex < 0 || !(e.FormattedValue is string text))
+                    return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, WRAP);
+                e.Handled = true;
+            };
+            _grid.DataBindingComplete += (s, e) => fitRows();
+            _grid.ColumnWidthChanged += (s, e) => fitRows();
+        }
+
+        private const TextFormatFlags WRAP = TextFormatFlags.WordBreak | TextFormatFlags.VerticalCenter;
+
+        private void fitRows()
+        {
+            foreach (DataGridViewRow row in _grid.Rows)
+                row.Height = row.Cells.Cast<DataGridViewCell>().Max(x => TextRenderer.MeasureText(x.FormattedValue as string ?? "", _grid.Font, new Size(x.OwningColumn.Width - 4, 0), WRAP).Height + 6);
         }
 
         public event EventHandler NextClick;
