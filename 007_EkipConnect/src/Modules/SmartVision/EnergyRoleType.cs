@@ -1,3 +1,5 @@
+using EkipConnect.DataAnnotation.Attributes;
+
 namespace EkipConnect.Modules.SmartVision
 {
     /// <summary>
@@ -6,7 +8,9 @@ namespace EkipConnect.Modules.SmartVision
     public enum EnergyRoleType
     {
         None,
+        [DescriptionResource("IsMain", "SmartVisionLocals")]
         IsMain,
+        [DescriptionResource("IsGenerator", "SmartVisionLocals")]
         IsGenerator
     }
 }
