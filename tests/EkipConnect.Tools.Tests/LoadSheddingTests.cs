@@ -181,6 +181,26 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void SelectionNamesTheTypeOnADeviceWhoseAdaptiveFlagsDisagree()
+        {
+            // Adaptive load shedding enabled (8412) but its reserved enable (8417) off.
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            var device = DataLoggerTests.selectEkipTouch(slave);
+            slave.SetRegisters(8412, 1);
+            slave.SetRegisters(8417, 0);
+            try
+            {
+                using (var view = new Modules.Tools.LoadShedding.SelectionView { ViewModel = new LoadSheddingViewModel().SelectionViewModel })
+                    Assert.Contains(descendants(view).OfType<Button>(), x => x.Text == "Load shedding running on the device: Basic");
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public void TripUnitTypeWarningNamesTheTypeReadAfterTheManagerWasMade()
         {
             var device = new EkipTouch();

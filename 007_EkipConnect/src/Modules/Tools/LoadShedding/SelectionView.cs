@@ -12,6 +12,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         private readonly Label _descriptionLabel = new Label { Dock = DockStyle.Bottom, Height = 40 };
         private SelectionViewModel _viewModel;
         private Button _readButton;
+        private bool _updating;
 
         public SelectionView()
         {
@@ -57,9 +58,15 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         /// </summary>
         private void updateCandidate()
         {
+            // The tile's text reads the type from the device, and a device whose two adaptive flags
+            // disagree changes the type on every read: the changes raised meanwhile are not followed.
+            if (_updating)
+                return;
+            _updating = true;
             _readButton.Text = _viewModel.CandidateTileText;
             _readButton.Visible = _viewModel.CandidateTileVisible;
             _descriptionLabel.Text = _viewModel.Description;
+            _updating = false;
         }
 
         public override void OnLoad()
