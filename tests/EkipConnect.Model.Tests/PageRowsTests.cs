@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules;
+using EkipConnect.Modules.SmartVision;
 using Xunit;
 
 namespace EkipConnect.Tests
@@ -187,6 +188,38 @@ namespace EkipConnect.Tests
                 plant.NeutralProtectionValue = 200;
                 configuration.Apply();
                 Assert.Equal(200, slave.Holding[8313]);
+            }
+        }
+
+        [Theory]
+        [InlineData(132, "EkipTouch.xml")]
+        [InlineData(139, "XT24.xml")]
+        public void Configuration_TagNameAndUserDataAreTextsAndTheDeviceCheckKeepsTheTagNameAndTimeZone(int type, string descriptor)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
+                device.Configuration.TagName = "Pump A";
+                device.Configuration.UserData = "0123456789";
+                configuration.Apply();
+
+                // The device check reads the tag name and writes it with the time zone of its list.
+                var check = new Emax2DisplayConfigurationViewModel(device);
+                check.Refresh();
+                Assert.Equal("Pump A", check.TagName);
+                check.TagName = "Feeder 2";
+                check.TimeZone = "(UTC+05:30) Chennai; Kolkata; Mumbai; New Delhi";
+                check.Configure();
+                Assert.True(check.ConfigurationSuccess, check.ConfigurationErrorDescription);
+
+                var reopened = new Emax2DisplayConfigurationViewModel(device);
+                reopened.Refresh();
+                Assert.Equal("Feeder 2", reopened.TagName);
+                Assert.Equal("(UTC+05:30) Chennai; Kolkata; Mumbai; New Delhi", reopened.TimeZone);
+                device.Configuration.ReadProperty("UserData");
+                Assert.Equal("0123456789", device.Configuration.UserData);
             }
         }
     }
