@@ -192,12 +192,13 @@ namespace EkipConnect.Tests
         }
 
         [Theory]
-        [InlineData(132, "EkipTouch.xml")]
-        [InlineData(139, "XT24.xml")]
-        public void Configuration_TagNameAndUserDataAreTextsAndTheDeviceCheckKeepsTheTagNameAndTimeZone(int type, string descriptor)
+        [InlineData(132, "EkipTouch.xml", 9514, 11378)]
+        [InlineData(139, "XT24.xml", 9515, 11379)]
+        public void Configuration_TagNameAndUserDataAreTextsAndTheDeviceCheckKeepsTheTagNameAndTimeZone(int type, string descriptor, int hubPresent, int timeZone)
         {
             using (var slave = new TestModbusSlave())
             {
+                slave.Holding[hubPresent] = 1;
                 var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
                 Program.MainForm = Program.MainForm ?? new Form();
                 var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
@@ -213,6 +214,8 @@ namespace EkipConnect.Tests
                 check.TimeZone = "(UTC+05:30) Chennai; Kolkata; Mumbai; New Delhi";
                 check.Configure();
                 Assert.True(check.ConfigurationSuccess, check.ConfigurationErrorDescription);
+                // The 67th of the dialog's time zones.
+                Assert.Equal(66, slave.Holding[timeZone]);
 
                 var reopened = new Emax2DisplayConfigurationViewModel(device);
                 reopened.Refresh();
