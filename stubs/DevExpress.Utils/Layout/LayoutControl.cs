@@ -373,7 +373,7 @@ namespace DevExpress.XtraLayout
 				var ga = group.AppearanceItemCaption;
 				var font = a.Options.UseFont ? a.Font : ga.Options.UseFont ? ga.Font : Font;
 				var color = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ga.Options.UseForeColor && !ga.ForeColor.IsEmpty ? ga.ForeColor : ForeColor;
-				if (!item.Enabled) color = SystemColors.GrayText;
+				if (!item.EnabledInTree) color = SystemColors.GrayText;
 				var textOptions = a.Options.UseTextOptions ? a : ga.Options.UseTextOptions ? ga : a;
 				var tr = item is SimpleLabelItem ? ItemArranger.Inner(item) : ItemArranger.TextBounds((LayoutControlItem)item);
 				var img = (item as LayoutControlItem)?.ImageOptions.GetImage();

@@ -176,7 +176,11 @@ namespace DevExpress.XtraLayout
 		public TextAlignModeItem TextAlignMode { get; set; }
 		public bool AllowHtmlStringInCaption { get; set; }
 		public bool AllowHotTrack { get; set; }
-		public bool Enabled { get; set; } = true;
+		bool enabled = true;
+		/// <summary>A disabled item or group disables the controls in it (and its nested groups), as the library does; enabled again, they follow their own items.</summary>
+		public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; OnOwnerThread(() => { UpdateControlsEnabled(); Invalidate(); }); } }
+		internal bool EnabledInTree { get { for (BaseLayoutItem i = this; i != null; i = i.Parent) if (!i.enabled) return false; return true; } }
+		internal virtual void UpdateControlsEnabled() { }
 		public bool ShowInCustomizationForm { get; set; } = true;
 		public Padding Padding { get; set; }
 		public Padding Spacing { get; set; }
@@ -232,6 +236,7 @@ namespace DevExpress.XtraLayout
 				control = value;
 				if (value != null && Owner != null && value.Parent != Owner) Owner.Controls.Add(value);
 				if (value != null && (IsHidden || (Parent != null && Parent.HiddenInTree))) value.Visible = false;
+				if (value != null && !EnabledInTree) value.Enabled = false;
 				Relayout();
 			}
 		}
@@ -245,6 +250,7 @@ namespace DevExpress.XtraLayout
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
+		internal override void UpdateControlsEnabled() { if (control != null) control.Enabled = EnabledInTree; }
 		internal override Size PreferredSize
 		{
 			get
@@ -409,6 +415,7 @@ namespace DevExpress.XtraLayout
 				if (item is LayoutGroup g) g.UpdateControlsVisibility();
 			}
 		}
+		internal override void UpdateControlsEnabled() { foreach (var item in Items.Concat((this as TabbedGroup)?.TabPages ?? Enumerable.Empty<BaseLayoutItem>())) item.UpdateControlsEnabled(); }
 		internal bool HiddenInTree
 		{
 			get { for (BaseLayoutItem i = this; i != null; i = i.Parent) if (i.IsHidden || (i is LayoutGroup g && !g.expanded)) return true; return false; }
@@ -428,6 +435,7 @@ namespace DevExpress.XtraLayout
 			if (place && !item.Placed) PlaceAtBottom(item);
 			var owner = Owner;
 			if (owner != null) owner.Adopt(item);
+			if (!item.EnabledInTree) item.UpdateControlsEnabled();
 		}
 		internal void RemoveCore(BaseLayoutItem item)
 		{
