@@ -303,6 +303,9 @@ namespace DevExpress.XtraEditors
 			get { return EditValue is DateTime d ? d : DateTime.MinValue; }
 			set { EditValue = value; }
 		}
+		/// <summary>Raised after EditValue (so DateTime) changed, by code, a pick or typing; a binding to DateTime listens to it.</summary>
+		public event EventHandler DateTimeChanged;
+		protected override void OnEditValueChangedCore() { DateTimeChanged?.Invoke(this, EventArgs.Empty); }
 		public override object EditValue
 		{
 			get { return base.EditValue; }
