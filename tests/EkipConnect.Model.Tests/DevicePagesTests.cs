@@ -230,10 +230,11 @@ namespace EkipConnect.Tests
 
                 configuration.UserData = "42";
                 configuration.Apply();
-                Assert.Equal(42, slave.Holding[8329]);
+                // User data is a text, two characters a register.
+                Assert.Equal(0x3432, slave.Holding[8448]);
 
                 // Refresh restarts the poll with the page's settings, as the program does on its PollMessage.
-                slave.Holding[8329] = 77;
+                slave.Holding[8448] = 0x3737;
                 device.StopPoll();
                 configuration.ConfigurePoll();
                 device.StartPoll();
