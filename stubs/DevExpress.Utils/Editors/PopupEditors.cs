@@ -323,6 +323,8 @@ namespace DevExpress.XtraEditors
 		{
 			var panel = new Panel();
 			var cal = new MonthCalendar { MaxSelectionCount = 1, Dock = DockStyle.Top };
+			// Mono makes the day cells Font.Height tall and draws no day names or numbers when a line of the font is taller: grow the font until it fits
+			while (TextRenderer.MeasureText("30", cal.Font).Height > cal.Font.Height) cal.Font = new Font(cal.Font.FontFamily, cal.Font.Size + 0.5f);
 			if (Properties.MinValue != DateTime.MinValue) cal.MinDate = Properties.MinValue;
 			if (Properties.MaxValue != DateTime.MinValue && Properties.MaxValue > Properties.MinValue) cal.MaxDate = Properties.MaxValue;
 			var current = EditValue is DateTime d && d >= cal.MinDate && d <= cal.MaxDate ? d : DateTime.Today;
