@@ -139,8 +139,11 @@ namespace EkipConnect.Modules.Tools.LoadControl
 
             nameLabel.MouseDown += (s, e) =>
             {
-                if (e.Button == MouseButtons.Left && e.Clicks == 1)
-                    nameLabel.DoDragDrop(load, DragDropEffects.Move);
+                // DoDragDrop keeps the mouse until it is released, so the label never gets its
+                // Click; a press dropped nowhere is that click and selects the load.
+                if (e.Button == MouseButtons.Left && e.Clicks == 1 &&
+                    nameLabel.DoDragDrop(load, DragDropEffects.Move) == DragDropEffects.None)
+                    SelectedLoad = load;
             };
             tile.DragEnter += (s, e) => e.Effect = e.Data.GetDataPresent(typeof(LoadViewModel)) ? DragDropEffects.Move : DragDropEffects.None;
             tile.DragDrop += (s, e) =>
