@@ -52,6 +52,8 @@ namespace EkipConnect.Modules
             // The message is written to the view model and also set directly on the text box.
             _viewModel.CompatibilityMessage = message;
             txtSoftwareVersionComp.Text = message;
+            // The row is as high as the message's lines.
+            txtSoftwareVersionComp.Height = TextRenderer.MeasureText(message, txtSoftwareVersionComp.Properties.Appearance.Font).Height + 6;
         }
         //================================================================================================================
 
