@@ -319,6 +319,10 @@ namespace DevExpress.XtraEditors
 		{
 			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) SetEditValueByUser(d);
 		}
+		// Typed text that is no date, left, gives the value back that the editor had when entered (not the date of a part of it: "02/3" of "02/30/2026").
+		object enteredValue;
+		protected override void OnEnter(EventArgs e) { enteredValue = EditValue; base.OnEnter(e); }
+		protected override void ValidateText() { if (MaskBox.Text != GetDisplayText() && !DateTime.TryParse(MaskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _)) SetEditValueByUser(enteredValue); base.ValidateText(); }
 		protected override Control CreatePopupContent()
 		{
 			var panel = new Panel();
@@ -374,9 +378,10 @@ namespace DevExpress.XtraEditors
 				base.EditValue = value;
 			}
 		}
+		// A typed time keeps the value's date, as the picker does.
 		protected override void OnTextTyped(string text)
 		{
-			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) SetEditValueByUser(d);
+			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) SetEditValueByUser((EditValue is DateTime v ? v.Date : DateTime.Today) + d.TimeOfDay);
 		}
 		protected override Control CreatePopupContent()
 		{

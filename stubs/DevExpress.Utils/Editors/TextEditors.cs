@@ -250,8 +250,8 @@ namespace DevExpress.XtraEditors
 			// ("12.30 s" once "3" follows "12." in "12.0 s") would be read back as another number.
 			if (typing && Properties.Mask.MaskType == MaskType.Numeric && EditValue is decimal value
 				&& decimal.TryParse(Properties.Mask.Number(maskBox.Text), NumberStyles.Any, CultureInfo.CurrentCulture, out var typed) && typed == value) text = maskBox.Text;
-			// So does a typed date ("11/2" on the way to "11/20/2026"): the formatted date would take the keys that follow.
-			if (typing && EditValue is DateTime date && DateTime.TryParse(maskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var typedDate) && typedDate == date) text = maskBox.Text;
+			// So does a typed date ("11/2" on the way to "11/20/2026") or time (kept on the value's date): the formatted date would take the keys that follow.
+			if (typing && EditValue is DateTime date && DateTime.TryParse(maskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var typedDate) && typedDate.TimeOfDay == date.TimeOfDay) text = maskBox.Text;
 			if (maskBox.Text != text)
 			{
 				updating = true;
