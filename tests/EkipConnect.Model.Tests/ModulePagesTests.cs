@@ -360,6 +360,40 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling4K_SignalSourceEditorListsTheTriggersShowsTheDevicesAndApplyWritesTheChosenOne()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsAssignableFrom<xKViewModel>(ModulesViewModelFactory.Create(device).Children["4K"]);
+                var view = new xKView { ViewModel = viewModel };
+                new Form { Controls = { view } }.Show();
+                var source = Assert.IsType<CustomEventControl>(view.GetAllControls().Single(x => x.Name == "custSignalSource0"));
+                Assert.Equal(new[] { "None", "Trip", "Alarm" }, source.TriggerNames);
+                // The 4K module's presence register; O1's signal source is Trip.
+                slave.Holding[9508] = 1;
+                slave.Holding[10475] = 1;
+                // The user opens O1.
+                view.GetAllControls().OfType<AccordionControl>().SelectMany(x => x.Elements).Single(x => x.ContentContainer != null && x.ContentContainer.Contains(source)).Expanded = true;
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return source.Text == "Trip"; }), source.Text);
+                    // The trigger dialog's OK hands the chosen trigger to the editor.
+                    source.Text = "Alarm";
+                    viewModel.CommitChanges();
+                    Assert.Equal(2, slave.Holding[10475]);
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Signalling4K_StatusRowsGiveTheFourInputsAndOutputsEqualWidths()
         {
             using (var slave = new TestModbusSlave())

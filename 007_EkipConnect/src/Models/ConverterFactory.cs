@@ -51,6 +51,9 @@ namespace EkipConnect.Models
             if (variable is StringListVariable)
                 createConverterStringListVariable(binding);
 
+            if (variable is CustomEventVariable)
+                createConverterCustomEventVariable(binding);
+
         }
 
         private static bool canCreateConverter(VariableBinding binding)
@@ -355,6 +358,19 @@ namespace EkipConnect.Models
                     // member whose value is 0.
                     return Enum.IsDefined(propertyType, x) ? Enum.Parse(propertyType, x) : Enum.ToObject(propertyType, 0);
                 });
+            }
+        }
+
+        private static void createConverterCustomEventVariable(VariableBinding binding)
+        {
+            var propertyType = binding.PropertyType;
+
+            // The register holds the trigger as the number the trigger editor gives (an output's
+            // signal source).
+            if (propertyType == typeof(int) || propertyType == typeof(int?))
+            {
+                binding.RawValue2Property = new Func<Int32, object>((x) => { return x; });
+                binding.Property2RawValue = new Func<object, Int32>((x) => { return Convert.ToInt32(x); });
             }
         }
 
