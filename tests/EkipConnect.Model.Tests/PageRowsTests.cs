@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Helpers;
@@ -223,6 +224,39 @@ namespace EkipConnect.Tests
                 Assert.Equal("(UTC+05:30) Chennai; Kolkata; Mumbai; New Delhi", reopened.TimeZone);
                 device.Configuration.ReadProperty("UserData");
                 Assert.Equal("0123456789", device.Configuration.UserData);
+            }
+        }
+
+        [Theory]
+        [InlineData(132, "EkipTouch.xml")]
+        [InlineData(139, "XT24.xml")]
+        public void Configuration_DateShowsTheDeviceClockAndApplyWritesTheDateSetOrTheComputers(int type, string descriptor)
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Seconds since 1970, high word first: the clock (8456) 05/03/2026 10:20:30, installed (8328) 07/06/2024.
+                slave.Holding[8456] = 0x69A9;
+                slave.Holding[8457] = 0x58EE;
+                slave.Holding[8328] = 0x6662;
+                slave.Holding[8329] = 0x4D80;
+                var device = Assert.IsAssignableFrom<Emax2Display>(DevicePagesTests.device(slave, type, descriptor));
+                Program.MainForm = Program.MainForm ?? new Form();
+                var configuration = Assert.IsAssignableFrom<ConfigurationViewModelBase>(ConfigurationViewModelFactory.CreateViewModel(device));
+                device.Configuration.ReadProperty("DateTime");
+                device.Configuration.ReadProperty("InstallationDateTime");
+                Assert.Equal(new DateTime(2026, 3, 5, 10, 20, 30), device.Configuration.DateTime);
+                Assert.Equal(new DateTime(2024, 6, 7), device.Configuration.InstallationDateTime);
+
+                device.Configuration.DateTime = new DateTime(2027, 1, 2, 3, 4, 5);
+                configuration.Apply();
+                Assert.Equal(0x6B38, slave.Holding[8456]);
+                Assert.Equal(0x6925, slave.Holding[8457]);
+
+                var before = DateTime.Now.AddSeconds(-1);
+                device.Configuration.SyncToComputer = true;
+                configuration.Apply();
+                device.Configuration.ReadProperty("DateTime");
+                Assert.InRange(device.Configuration.DateTime, before, DateTime.Now);
             }
         }
     }

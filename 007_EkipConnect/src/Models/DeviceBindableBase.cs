@@ -265,9 +265,9 @@ namespace EkipConnect.Models
 
             //Propagate bindings to variable data, if:
             //1. Bindings are not one-way
-            //2. Bindings are not in sync
+            //2. Bindings are not in sync, or their variables are not (a clock set to sync to the computer)
             //3. WriteOutOfSyncOnly - is not checked
-            var vbs = variableBindings.Where(x => !x.IsOneWay && (!x.InSync || !writeOptions.WriteOutOfSyncOnly)).ToArray();
+            var vbs = variableBindings.Where(x => !x.IsOneWay && (!x.InSync || !x.Variable.InSync || !writeOptions.WriteOutOfSyncOnly)).ToArray();
             foreach (var vb in vbs)
                 if (!vb.InSync)
                     vb.SyncVariable();
