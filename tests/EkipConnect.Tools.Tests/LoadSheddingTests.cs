@@ -201,6 +201,42 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void SelectionFollowsTheAdaptiveFlagsWhilePolled()
+        {
+            Program.UiContext = Program.UiContext ?? new System.Threading.SynchronizationContext();
+            var slave = new DeviceStandIn.ModbusSlave { TypeCode = 132 };
+            var device = DataLoggerTests.selectEkipTouch(slave);
+            slave.SetRegisters(8412, 1);
+            slave.SetRegisters(8417, 1);
+            var viewModel = new LoadSheddingViewModel().SelectionViewModel;
+            try
+            {
+                using (var view = new Modules.Tools.LoadShedding.SelectionView { ViewModel = viewModel })
+                {
+                    viewModel.ConfigurePoll();
+                    device.StartPoll();
+                    System.Threading.Thread.Sleep(1500);
+                    // After the poll's first round, both flags off name Basic on a later round, both on again Adaptive.
+                    foreach (short flag in new short[] { 0, 1 })
+                    {
+                        var text = "Load shedding running on the device: " + (flag == 0 ? "Basic" : "Adaptive");
+                        slave.SetRegisters(8417, flag);
+                        slave.SetRegisters(8412, flag);
+                        for (int i = 0; i < 30 && !descendants(view).Any(x => x.Text == text); i++)
+                            System.Threading.Thread.Sleep(100);
+                        Assert.Contains(descendants(view).OfType<Button>(), x => x.Text == text);
+                    }
+                }
+            }
+            finally
+            {
+                device.StopPoll();
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        [Fact]
         public void TripUnitTypeWarningNamesTheTypeReadAfterTheManagerWasMade()
         {
             var device = new EkipTouch();

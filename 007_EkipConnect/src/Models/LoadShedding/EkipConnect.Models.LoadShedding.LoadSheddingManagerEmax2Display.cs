@@ -299,7 +299,9 @@ namespace EkipConnect.Models.LoadShedding
             _emax2d.Information.PollProperty("MainboardSoftwareSubversion");
             _emax2d.Information.PollProperty("MeasuringModuleType");
             _emax2d.Status.PollProperties();
-            _emax2d.ReservedConfiguration.PollProperty("AdaptiveLoadSheddingActive");
+            // The flag's registers are writable, which the poll reads in its first round only, so
+            // a function reads them on every round.
+            _emax2d.ModbusMap.PollManager.PollFunctions.Add(new PollFunction(token => _emax2d.ReservedConfiguration.ReadProperty("AdaptiveLoadSheddingActive")));
             // Packages are looked up by name, and the Contains check skips any package not
             // installed on this unit.
             if (_emax2d.SoftwarePackages.Contains("Measuring")) { _emax2d.SoftwarePackages["Measuring"].PollActivation(); }
