@@ -472,15 +472,18 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemTextEdit : RepositoryItem
 	{
+		int maxLength;
+		bool useSystemPasswordChar;
+		char passwordChar;
 		public override string EditorTypeName { get { return "TextEdit"; } }
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public MaskProperties Mask { get; } = new MaskProperties();
 		public RepositoryItemTextEdit() { Mask.AfterChange += (s, e) => OnPropertiesChanged(); }
-		public int MaxLength { get; set; }
+		public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
 		public string NullValuePrompt { get; set; }
 		public bool NullValuePromptShowForEmptyValue { get; set; }
-		public bool UseSystemPasswordChar { get; set; }
-		public char PasswordChar { get; set; }
+		public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
+		public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
 		public CharacterCasing CharacterCasing { get; set; }
 		public bool ValidateOnEnterKey { get; set; }
 		public bool HideSelection { get; set; } = true;

@@ -282,6 +282,10 @@ namespace DevExpress.XtraEditors
 			maskBox.ReadOnly = p.ReadOnly || !TextEditable;
 			maskBox.Visible = !(p is RepositoryItemButtonEdit b && b.TextEditStyle == TextEditStyles.HideTextEditor);
 			maskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+			// A multi-line box shows no password characters: a password box is a single line. Mono clears the
+			// system password character whenever Multiline is set, so it is set only when it changes.
+			bool multiline = maskBox.AcceptsReturn || !p.UseSystemPasswordChar && p.PasswordChar == '\0';
+			if (maskBox.Multiline != multiline) maskBox.Multiline = multiline;
 			maskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
 			if (p.PasswordChar != '\0') maskBox.PasswordChar = p.PasswordChar;
 			maskBox.CharacterCasing = p.CharacterCasing;
