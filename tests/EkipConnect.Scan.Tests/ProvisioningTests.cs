@@ -148,6 +148,24 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// A publishing disables the publish page's left frame and enables it again: Reactivate,
+		/// which the hub's data do not call for, stays disabled.
+		/// </summary>
+		[Fact]
+		public void ReactivateStaysDisabledWhenTheLeftFrameIsEnabledAgain()
+		{
+			var publish = (PublishViewModel)new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 }.Children["Publish"];
+			var view = new PublishView(new SmartVisionView()) { ViewModel = publish };
+			// Its bindings follow the model once it has a handle, as when it is shown.
+			view.Handle.ToString();
+
+			publish.LeftFrameEnabled = false;
+			publish.LeftFrameEnabled = true;
+
+			Assert.False(view.GetAllControls().Single(x => x.Name == "btnSmartVisionReactivate").Enabled);
+		}
+
+		/// <summary>
 		/// After a provisioning that chose a new plant, the plant picked in the replace selector
 		/// is the plant the replace publishes to.
 		/// </summary>

@@ -177,7 +177,7 @@ namespace DevExpress.XtraLayout
 		public bool AllowHtmlStringInCaption { get; set; }
 		public bool AllowHotTrack { get; set; }
 		bool enabled = true;
-		/// <summary>A disabled item or group disables the controls in it (and its nested groups), as the library does; enabled again, they follow their own items.</summary>
+		/// <summary>A disabled item or group disables the controls in it (and its nested groups), as the library does; enabled again, each takes back the state its own code or binding gave it.</summary>
 		public bool Enabled { get { return enabled; } set { if (enabled == value) return; enabled = value; OnOwnerThread(() => { UpdateControlsEnabled(); Invalidate(); }); } }
 		internal bool EnabledInTree { get { for (BaseLayoutItem i = this; i != null; i = i.Parent) if (!i.enabled) return false; return true; } }
 		internal virtual void UpdateControlsEnabled() { }
@@ -224,6 +224,7 @@ namespace DevExpress.XtraLayout
 	public class LayoutControlItem : BaseLayoutItem
 	{
 		Control control;
+		bool controlEnabled = true, imposing;
 		public LayoutControlItem() { }
 		public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root.Add(this); }
 		public Control Control
@@ -233,10 +234,11 @@ namespace DevExpress.XtraLayout
 			{
 				// A hidden item gives back the control it hid when it lets it go (to another item).
 				if (control != null && control != value && IsHidden) control.Visible = true;
+				if (control != null) control.EnabledChanged -= OnControlEnabledChanged;
 				control = value;
 				if (value != null && Owner != null && value.Parent != Owner) Owner.Controls.Add(value);
 				if (value != null && (IsHidden || (Parent != null && Parent.HiddenInTree))) value.Visible = false;
-				if (value != null && !EnabledInTree) value.Enabled = false;
+				if (value != null) { value.EnabledChanged += OnControlEnabledChanged; OnControlEnabledChanged(value, EventArgs.Empty); }
 				Relayout();
 			}
 		}
@@ -250,7 +252,9 @@ namespace DevExpress.XtraLayout
 		public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
 		public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
 		protected override void OnVisibilityChanged() { if (control != null) control.Visible = !IsHidden; base.OnVisibilityChanged(); }
-		internal override void UpdateControlsEnabled() { if (control != null) control.Enabled = EnabledInTree; }
+		/// <summary>Keeps the control's own state (its code's or binding's) apart from what a disabled item or group imposes; a disabled parent (Mono disables the form behind a modal dialog) is none of its own.</summary>
+		void OnControlEnabledChanged(object sender, EventArgs e) { if (imposing) return; controlEnabled = control.Enabled || control.Parent?.Enabled == false; if (!EnabledInTree) UpdateControlsEnabled(); }
+		internal override void UpdateControlsEnabled() { if (control == null) return; imposing = true; control.Enabled = controlEnabled && EnabledInTree; imposing = false; }
 		internal override Size PreferredSize
 		{
 			get
