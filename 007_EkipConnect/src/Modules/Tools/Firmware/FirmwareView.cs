@@ -25,7 +25,9 @@ namespace EkipConnect.Modules.Tools.Firmware
                 if (_viewModel != value && _viewModel == null)
                 {
                     _viewModel = value;
-                    _viewModel.TileCollection.ListChanged += (s, e) => loadTiles();
+                    // Permission changes rebuild the list on a worker thread; the tiles are made on the UI thread, which
+                    // the worker waits for, so the list does not change while they are read.
+                    _viewModel.TileCollection.ListChanged += (s, e) => { if (IsHandleCreated && InvokeRequired) Invoke(new MethodInvoker(loadTiles)); else loadTiles(); };
                     loadTiles();
                 }
             }
