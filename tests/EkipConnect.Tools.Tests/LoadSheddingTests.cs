@@ -49,6 +49,26 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void BasicLoadsGridListsTheLoadsAdded()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.BasicViewModel.AddLoad();
+                viewModel.BasicViewModel.AddLoad();
+                viewModel.BasicViewModel.RemoveLoad(viewModel.BasicViewModel.Loads[0]);
+
+                var grid = descendants(view).OfType<DataGridView>().First();
+                Assert.Equal(new object[] { "Load 2" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value));
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void SolarPlantConfiguratorClosesWithItsCloseLabel()
         {
             onAdaptiveView((viewModel, view) =>

@@ -72,12 +72,16 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         }
 
         /// <summary>
-        /// The grid shows the fifteen load slots; the commands act on the configuration and on the
-        /// selected load, and the configurator panel shows while the view model asks for it.
+        /// The grid shows the configured loads, listed again when "+" or "-" or another configuration
+        /// changes them; the commands act on the configuration and on the selected load, and the
+        /// configurator panel shows while the view model asks for it.
         /// </summary>
         protected void bindConfigurator(ConfiguratorViewModel viewModel, Control configurator)
         {
-            loadsGrid.DataSource = viewModel.Loads;
+            Action listLoads = () => loadsGrid.DataSource = new LoadControl.LoadViewModelCollection(viewModel.Loads.Where(x => x.Configured).ToList());
+            listLoads();
+            viewModel.LoadSheddingChanged += (s, e) => listLoads();
+            viewModel.Loads.ListChanged += (s, e) => { if (e.PropertyDescriptor?.Name == nameof(LoadControl.LoadViewModel.Configured)) listLoads(); };
             loadsGrid.SelectionChanged += (s, e) =>
                 viewModel.SelectedLoad = loadsGrid.CurrentRow?.DataBoundItem as LoadControl.LoadViewModel;
 
