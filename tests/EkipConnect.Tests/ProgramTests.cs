@@ -308,5 +308,35 @@ namespace EkipConnect.Tests
 				Settings.Default.PropertyCollectionJson = previous;
 			}
 		}
+
+		/// <summary>
+		/// A period typed beyond the role request's limit is taken at the limit once the box is left:
+		/// the box and the request hold the same period (the box showed 36 while the request kept 40).
+		/// </summary>
+		[Fact]
+		public void RoleRequestPeriodTypedBeyondItsLimitIsTakenAtTheLimit()
+		{
+			using (var viewModel = new EkipConnect.Modules.Profiling.RoleRequestWizardViewModel())
+			using (var form = new Form())
+			{
+				var wizard = new EkipConnect.Modules.Profiling.RoleRequestWizard();
+				form.Controls.Add(wizard);
+				form.Show();
+				wizard.ViewModel = viewModel;
+
+				var page = (Control)typeof(EkipConnect.Modules.Profiling.RoleRequestWizard).GetField("_roleDetailsPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wizard);
+				form.Controls.Add(page);
+				var period = (SpinEdit)page.Controls.Find("spinPeriod", true).Single();
+				period.Focus();
+				Application.DoEvents();
+				period.SelectAll();
+				foreach (var key in new[] { "4", "0" })
+					period.MaskBox.SelectedText = key;
+				page.Controls.Find("cmbRole", true).Single().Focus();
+				Application.DoEvents();
+				Assert.Equal(36m, period.Value);
+				Assert.Equal(36, viewModel.RoleRequest.Period);
+			}
+		}
 }
 }

@@ -453,7 +453,7 @@ namespace DevExpress.XtraEditors
 		public decimal Value
 		{
 			get { try { return EditValue == null || EditValue is DBNull ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); } catch (FormatException) { return 0m; } }
-			set { EditValue = Properties.Clamp(value); }
+			set { EditValue = value; }
 		}
 		public override object EditValue
 		{
