@@ -61,8 +61,9 @@ namespace AutomaticTest
                 g.DrawLine(grid, c.X - radius, c.Y, c.X + radius, c.Y);
                 g.DrawLine(grid, c.X, c.Y - radius, c.X, c.Y + radius);
             }
+            string title = (m_type == ePhasorType.Current ? "I" : "U") + " (max " + m_maxScale + (m_type == ePhasorType.Current ? " In)" : " Un)");
             using (Brush text = new SolidBrush(Color.White))
-                g.DrawString((m_type == ePhasorType.Current ? "I" : "U") + " (max " + m_maxScale + (m_type == ePhasorType.Current ? " In)" : " Un)"), Font, text, 2, 0);
+                g.DrawString(title, Font, text, 2, 0);
             if (m_test == null)
                 return;
             int n = 0;
@@ -81,9 +82,9 @@ namespace AutomaticTest
             }
             // Each name goes beside its own head once every arrow is drawn: the first of the places around the head
             // (nearest first, beyond it along the arrow first) that lies in the control, comes within 5 pixels of no
-            // arrow (shaft or head), touches no other name and is nearer its own head than any other head; failing
-            // that (heads at one place), the first that holds all but the last.
-            List<RectangleF> labels = new List<RectangleF>();
+            // arrow (shaft or head), touches no other name nor the title and is nearer its own head than any other
+            // head; failing that (heads at one place), the first that holds all but the last.
+            List<RectangleF> labels = new List<RectangleF> { new RectangleF(new PointF(2, 0), g.MeasureString(title, Font)) };
             foreach (var arrow in arrows)
             {
                 SizeF size = g.MeasureString(arrow.Name, Font);
