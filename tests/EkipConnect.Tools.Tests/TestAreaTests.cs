@@ -82,7 +82,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public void SignalsGridTakesAnAmplitudeEndedWithEnterAndShowsAnOpenedTest()
         {
-            var viewModel = new SignalsViewModel(new Test(new SignalCollection { new Signal { Name = "IL1", RelativeAmplitude = 1 }, new Signal { Name = "IL2", RelativeAmplitude = 1 } }));
+            var viewModel = new SignalsViewModel(new Test(new SignalCollection { new Signal { Name = "IL1", NominalValue = 630, RelativeAmplitude = 1 }, new Signal { Name = "IL2", RelativeAmplitude = 1 } }));
             using (var form = new Form())
             {
                 var view = new AcSignalsView { Dock = DockStyle.Fill, ViewModel = viewModel };
@@ -91,11 +91,11 @@ namespace EkipConnect.Tools.Tests
                 var grid = view.Controls.OfType<DataGridView>().Single();
                 grid.CurrentCell = grid.Rows[0].Cells["Amplitude"];
                 grid.BeginEdit(true);
-                grid.EditingControl.Text = "3";
+                grid.EditingControl.Text = "650";
                 typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
 
-                Assert.True(waitFor(() => viewModel.Test.Signals["IL1"].Amplitude == 3));
-                Assert.Equal(3.0, grid.Rows[0].Cells["Amplitude"].Value);
+                Assert.True(waitFor(() => viewModel.Test.Signals["IL1"].RelativeAmplitude == 650.0 / 630));
+                Assert.Equal("650.0", grid.Rows[0].Cells["Amplitude"].FormattedValue);
 
                 viewModel.Test = new Test(new SignalCollection { new Signal { Name = "IL1", RelativeAmplitude = 7 } });
                 Assert.Equal(7.0, grid.Rows[0].Cells["Amplitude"].Value);

@@ -22,6 +22,7 @@ namespace EkipConnect.Modules.Tools.Testing
             _grid.Columns.Add("Phase", "Phase (°)");
             _grid.Columns.Add("Unit", "Unit");
             _grid.Columns["Name"].ReadOnly = _grid.Columns["Unit"].ReadOnly = true;
+            _grid.Columns["Amplitude"].DefaultCellStyle.Format = _grid.Columns["Phase"].DefaultCellStyle.Format = "F1";
             Controls.Add(_grid);
             Controls.Add(_phasorDiagram);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
@@ -89,6 +90,7 @@ namespace EkipConnect.Modules.Tools.Testing
             _grid.Columns.Add("Amplitude", "Amplitude");
             _grid.Columns.Add("Unit", "Unit");
             _grid.Columns["Name"].ReadOnly = _grid.Columns["Unit"].ReadOnly = true;
+            _grid.Columns["Amplitude"].DefaultCellStyle.Format = "F1";
             Controls.Add(_grid);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
         }
