@@ -230,7 +230,7 @@ namespace EkipConnect.Tests
         [Theory]
         [InlineData(132, "EkipTouch.xml")]
         [InlineData(139, "XT24.xml")]
-        public void Configuration_DateShowsTheDeviceClockAndApplyWritesTheDateSetOrTheComputers(int type, string descriptor)
+        public void Configuration_DateShowsTheDeviceClockAndApplyWritesTheDateSetOnceOrTheComputers(int type, string descriptor)
         {
             using (var slave = new TestModbusSlave())
             {
@@ -251,6 +251,10 @@ namespace EkipConnect.Tests
                 configuration.Apply();
                 Assert.Equal(0x6B38, slave.Holding[8456]);
                 Assert.Equal(0x6925, slave.Holding[8457]);
+                // A second Apply with nothing touched writes nothing.
+                slave.Writes.Clear();
+                configuration.Apply();
+                Assert.Empty(slave.Writes);
 
                 var before = DateTime.Now.AddSeconds(-1);
                 device.Configuration.SyncToComputer = true;

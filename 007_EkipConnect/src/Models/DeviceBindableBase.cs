@@ -295,6 +295,10 @@ namespace EkipConnect.Models
                         success = success && map.WriteBlock(variablesToBeSimpleWrite.Select(x => x.MapItem));
                     else
                         success = success && map.Write(variablesToBeSimpleWrite.Select(x => x.MapItem));
+                    //What was written is now what the device holds
+                    if (success)
+                        foreach (var v in variablesToBeSimpleWrite)
+                            v.InSync = true;
                 }
 
                 if (variablesToBeSpecialWrite.Any())
