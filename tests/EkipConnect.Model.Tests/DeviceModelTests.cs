@@ -139,6 +139,8 @@ namespace EkipConnect.Tests
             Assert.Equal("ABCDE", serial.Display);
             serial.Display = "XY1";
             Assert.Equal(new short[] { 0x5859, 0x3100, 0 }, serial.Registers);
+            serial.Display = "LONGER1";
+            Assert.Equal("LONGER", serial.Display);
 
             var clock = variable(map, "Clock");
             clock.Display = "31/12/2024 23:59:58";

@@ -6,7 +6,8 @@ namespace EkipConnect.Models
 {
     /// <summary>
     /// Text of two ASCII characters per register, the first in the high byte unless
-    /// InWordEndianess is little endian. Trailing NUL characters and spaces are not shown.
+    /// InWordEndianess is little endian. Trailing NUL characters and spaces are not shown;
+    /// a text longer than the registers hold is cut to what they hold.
     /// </summary>
     public class StringListVariable : ListVariable
     {
@@ -36,8 +37,6 @@ namespace EkipConnect.Models
             if (!string.IsNullOrEmpty(ListSeparator))
                 display = display.Replace(ListSeparator, string.Empty);
             var bytes = Encoding.ASCII.GetBytes(display);
-            if (bytes.Length > Registers.Length * 2)
-                return;
             for (var i = 0; i < Registers.Length; i++)
             {
                 var first = 2 * i < bytes.Length ? bytes[2 * i] : (byte)0;

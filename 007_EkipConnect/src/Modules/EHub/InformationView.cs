@@ -247,7 +247,7 @@ namespace EkipConnect.Modules.EHub {
                 DataSourceUpdateMode.OnPropertyChanged);
 
             //TextEdit commands
-            tesTagName.SaveClick += (s, e) => _viewModel.Write("TagName");
+            tesTagName.SaveClick += (s, e) => { _viewModel.Write("TagName"); _viewModel.Read("TagName"); };
             // Each handler reads the _viewModel field when the button is clicked, so it always
             // acts on the current view model. The property name string must match what Write and
             // Read accept.
