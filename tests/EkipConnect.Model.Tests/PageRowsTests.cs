@@ -247,6 +247,26 @@ namespace EkipConnect.Tests
                 Assert.Equal(new DateTime(2026, 3, 5, 10, 20, 30), device.Configuration.DateTime);
                 Assert.Equal(new DateTime(2024, 6, 7), device.Configuration.InstallationDateTime);
 
+                // The sync button pressed on, then off: the box keeps the device clock and Apply writes no other date.
+                Session.Devices.Add(device);
+                Session.Devices.SelectedDevice = device;
+                try
+                {
+                    var date = new ConfigurationView { ViewModel = configuration }.GetAllControls().OfType<DateEditSync>().Single();
+                    date.SyncToComputer = true;
+                    date.SyncToComputer = false;
+                    Assert.Equal(new DateTime(2026, 3, 5, 10, 20, 30), date.DateTime);
+                    Assert.Equal(new DateTime(2026, 3, 5, 10, 20, 30), device.Configuration.DateTime);
+                    configuration.Apply();
+                    Assert.Equal(0x69A9, slave.Holding[8456]);
+                    Assert.Equal(0x58EE, slave.Holding[8457]);
+                }
+                finally
+                {
+                    Session.Devices.SelectedDevice = null;
+                    Session.Devices.Remove(device);
+                }
+
                 device.Configuration.DateTime = new DateTime(2027, 1, 2, 3, 4, 5);
                 configuration.Apply();
                 Assert.Equal(0x6B38, slave.Holding[8456]);

@@ -305,24 +305,25 @@ namespace DevExpress.XtraEditors
 		}
 		/// <summary>Raised after EditValue (so DateTime) changed, by code, a pick or typing; a binding to DateTime listens to it.</summary>
 		public event EventHandler DateTimeChanged;
-		protected override void OnEditValueChangedCore() { DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+		protected override void OnEditValueChangedCore() { if (!typingDate) valueBeforeTyping = EditValue; DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+		// Text set that is no date (a caption) leaves the value.
 		public override object EditValue
 		{
 			get { return base.EditValue; }
 			set
 			{
-				if (value is string s) value = DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d : (object)null;
+				if (value is string s) { if (!DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) return; value = d; }
 				base.EditValue = value;
 			}
 		}
 		protected override void OnTextTyped(string text)
 		{
-			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) SetEditValueByUser(d);
+			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) { typingDate = true; try { SetEditValueByUser(d); } finally { typingDate = false; } }
 		}
-		// Typed text that is no date, left, gives the value back that the editor had when entered (not the date of a part of it: "02/3" of "02/30/2026").
-		object enteredValue;
-		protected override void OnEnter(EventArgs e) { enteredValue = EditValue; base.OnEnter(e); }
-		protected override void ValidateText() { if (MaskBox.Text != GetDisplayText() && !DateTime.TryParse(MaskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _)) SetEditValueByUser(enteredValue); base.ValidateText(); }
+		// Typed text that is no date, left, gives back the value the editor held before the typing (not the date of a part of it: "02/3" of "02/30/2026").
+		object valueBeforeTyping;
+		bool typingDate;
+		protected override void ValidateText() { if (MaskBox.Text != GetDisplayText() && !DateTime.TryParse(MaskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _)) SetEditValueByUser(valueBeforeTyping); valueBeforeTyping = EditValue; base.ValidateText(); }
 		protected override Control CreatePopupContent()
 		{
 			var panel = new Panel();
