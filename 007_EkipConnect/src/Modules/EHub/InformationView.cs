@@ -251,7 +251,7 @@ namespace EkipConnect.Modules.EHub {
             // Each handler reads the _viewModel field when the button is clicked, so it always
             // acts on the current view model. The property name string must match what Write and
             // Read accept.
-            tesUserData.SaveClick += (s, e) => _viewModel.Write("UserData");
+            tesUserData.SaveClick += (s, e) => { _viewModel.Write("UserData"); _viewModel.Read("UserData"); };
             tesTimeSettings.SaveClick += (s, e) => _viewModel.Write("TimeSettings");
             tesDateOfInstallation.SaveClick += (s, e) => _viewModel.Write("DateOfInstallation");
             // Cancel reads the value back through the view model, which replaces the unsaved edit
