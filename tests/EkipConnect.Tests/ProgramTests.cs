@@ -96,6 +96,29 @@ namespace EkipConnect.Tests
 		}
 
 		[Fact]
+		public void ValuesTypedPastTheirLimitsAreSavedAsTheLimits()
+		{
+			try
+			{
+				using (var options = new OptionsControl())
+				{
+					find<SpinEdit>(options, "spinThickness").MaskBox.Text = "15";
+					find<SpinEdit>(options.Pages.OfType<SerialScanOptions>().Single(), "spinTimeout").MaskBox.Text = "7";
+					find<SpinEdit>(options.Pages.OfType<TcpScanOptions>().Single(), "spinTimeout").MaskBox.Text = "70000";
+					options.SaveOptions();
+				}
+
+				Settings.Default.Reload();
+				Assert.Equal(new[] { 10, 50, 60000 }, new[] { Settings.Default.DataViewerThickness, Settings.Default.RtuTimeout, Settings.Default.TcpTimeout });
+			}
+			finally
+			{
+				Settings.Default.Reset();
+				Settings.Default.Save();
+			}
+		}
+
+		[Fact]
 		public void SavedMessageWrapsInsideTheOptionsPane()
 		{
 			try

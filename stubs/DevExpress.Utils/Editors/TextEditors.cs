@@ -468,8 +468,11 @@ namespace DevExpress.XtraEditors
 		protected override void OnTextTyped(string text)
 		{
 			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput == DefaultBoolean.True) SetEditValueByUser(null); return; }
-			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) SetEditValueByUser(Properties.IsFloatValue ? d : Math.Round(d));
+			// A value past the limits is taken as the limit at once, as the box shows it once left; the typed text stays until then.
+			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) { d = Properties.IsFloatValue ? d : Math.Round(d); keepText = Properties.Clamp(d) != d; try { SetEditValueByUser(Properties.Clamp(d)); } finally { keepText = false; } }
 		}
+		bool keepText;
+		protected override void UpdateDisplay() { if (!keepText) base.UpdateDisplay(); }
 		protected override void ValidateText() { var v = Properties.Clamp(Value); if (v != Value) SetEditValueByUser(v); UpdateDisplay(); }
 		public void Spin(bool up) { if (!ReadOnly) SetEditValueByUser(Properties.Clamp(Value + (up ? Properties.Increment : -Properties.Increment))); }
 		protected override void OnButtonPressed(EditorButton button)
@@ -488,6 +491,9 @@ namespace DevExpress.XtraEditors
 			base.OnKeyDown(e);
 		}
 		protected override void OnMouseWheel(MouseEventArgs e) { if (Properties.AllowMouseWheel && ContainsFocus) Spin(e.Delta > 0); base.OnMouseWheel(e); }
+		// The inner text box's wheel reaches OnMouseWheel through its MouseWheel event; Mono also sends it on to this editor
+		// and its parents, which would step the box again and scroll the pane.
+		protected override void WndProc(ref Message m) { if (m.Msg == 0x020A && Properties.AllowMouseWheel && ContainsFocus) return; base.WndProc(ref m); }
 		public override string GetDisplayText()
 		{
 			var p = Properties;

@@ -51,6 +51,8 @@ namespace EkipConnect.Modules.Quavilia
             labelControl1 = new LabelControl { Name = "labelControl1", Text = "Frequency band" };
             spinMinFrequency = new SpinEdit { Name = "spinMinFrequency" };
             spinMaxFrequency = new SpinEdit { Name = "spinMaxFrequency" };
+            // A band index is one byte of the band settings: a value typed past it becomes the limit.
+            spinMinFrequency.Properties.MaxValue = spinMaxFrequency.Properties.MaxValue = 255;
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK" };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel" };
             layoutControl1.Controls.AddRange(new Control[] { labelControl1, spinMinFrequency, spinMaxFrequency, btnOK, btnCancel });

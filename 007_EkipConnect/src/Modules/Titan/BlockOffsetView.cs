@@ -50,6 +50,8 @@ namespace EkipConnect.Modules.Titan
             labelControl1 = new LabelControl { Name = "labelControl1", Text = "Data logger block offset" };
             txtNumberOfBlocks = new ReadOnlyTextEdit { Name = "txtNumberOfBlocks" };
             spinBlockOffset = new SpinEdit { Name = "spinBlockOffset" };
+            // The box takes what the int offset holds: a value typed past it becomes the limit.
+            spinBlockOffset.Properties.MaxValue = int.MaxValue;
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK" };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel" };
             layoutControl1.Controls.AddRange(new Control[] { labelControl1, txtNumberOfBlocks, spinBlockOffset, btnOK, btnCancel });
