@@ -34,8 +34,7 @@ namespace DevExpress.XtraPrinting.Native
 					foreach (var t in texts)
 					{
 						var cell = ws.Cell(rowOffset + rows.IndexOf((int)Math.Round(t.b.Rect.Y)) + 1, cols.IndexOf((int)Math.Round(t.b.Rect.X)) + 1);
-						cell.Value = t.text;
-						cell.DataType = XLDataType.Text;
+						cell.SetValue(t.text);
 						if (t.b.Font != null && t.b.Font.Bold) cell.Style.Font.Bold = true;
 					}
 					rowOffset += rows.Count;
