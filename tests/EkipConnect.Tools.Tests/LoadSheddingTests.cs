@@ -69,6 +69,32 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void BasicLoadsGridHighlightsTheSelectedLoad()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var grid = descendants(view).OfType<DataGridView>().First();
+                Button command(string text) => descendants(view).OfType<Button>().First(x => x.Text == text);
+                for (int i = 0; i < 3; i++)
+                    command("+").PerformClick();
+                Assert.Equal("Load 3", grid.CurrentRow.Cells[0].Value);
+                Assert.Same(viewModel.BasicViewModel.SelectedLoad, grid.CurrentRow.DataBoundItem);
+
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Assert.Equal("Load 1", viewModel.BasicViewModel.SelectedLoad.Name);
+                command("-").PerformClick();
+
+                Assert.Equal(new object[] { "Load 2", "Load 3" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value));
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void SolarPlantConfiguratorClosesWithItsCloseLabel()
         {
             onAdaptiveView((viewModel, view) =>

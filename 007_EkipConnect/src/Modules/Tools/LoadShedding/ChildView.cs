@@ -84,6 +84,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             viewModel.Loads.ListChanged += (s, e) => { if (e.PropertyDescriptor?.Name == nameof(LoadControl.LoadViewModel.Configured)) listLoads(); };
             loadsGrid.SelectionChanged += (s, e) =>
                 viewModel.SelectedLoad = loadsGrid.CurrentRow?.DataBoundItem as LoadControl.LoadViewModel;
+            viewModel.SelectedLoadChanged += (s, e) =>
+                loadsGrid.CurrentCell = loadsGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.DataBoundItem == viewModel.SelectedLoad)?.Cells[0];
 
             var enabledCheck = new CheckBox { Text = SharedLocals.Enabled, AutoSize = true };
             enabledCheck.SetBinding(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled));
