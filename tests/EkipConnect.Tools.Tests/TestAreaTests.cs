@@ -103,6 +103,26 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void SignalsGridGivesBackTheAmplitudeForTextThatIsNoNumber()
+        {
+            var viewModel = new SignalsViewModel(new Test(new SignalCollection { new Signal { Name = "IL1", NominalValue = 630, RelativeAmplitude = 1 } }));
+            using (var form = new Form())
+            {
+                var view = new AcSignalsView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                form.Controls.Add(view);
+                form.Show();
+                var grid = view.Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows[0].Cells["Amplitude"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "65a";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
+
+                Assert.False(grid.IsCurrentCellInEditMode);
+                Assert.Equal("630.0", grid.Rows[0].Cells["Amplitude"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void TripTestAsksItsQuestionOnceTheTripCommandIsSent()
         {
             var viewModel = new TripTestViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));

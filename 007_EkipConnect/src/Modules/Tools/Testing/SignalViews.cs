@@ -26,6 +26,7 @@ namespace EkipConnect.Modules.Tools.Testing
             Controls.Add(_grid);
             Controls.Add(_phasorDiagram);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
+            _grid.DataError += (s, e) => _grid.CancelEdit();
         }
 
         public SignalsViewModel ViewModel
@@ -93,6 +94,7 @@ namespace EkipConnect.Modules.Tools.Testing
             _grid.Columns["Amplitude"].DefaultCellStyle.Format = "F1";
             Controls.Add(_grid);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
+            _grid.DataError += (s, e) => _grid.CancelEdit();
         }
 
         public SignalsViewModel ViewModel
