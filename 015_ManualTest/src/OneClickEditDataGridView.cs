@@ -21,5 +21,15 @@ namespace OneClickEdit
             if (!IsCurrentCellInEditMode)
                 BeginEdit(true);
         }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            // Mono keeps the focus on the grid while a cell is edited: the grid hands each key to
+            // the editor and then moves its current cell with it. The keys the editor wants stay its own.
+            IDataGridViewEditingControl pEditor = EditingControl as IDataGridViewEditingControl;
+            if (pEditor != null && pEditor.EditingControlWantsInputKey(e.KeyData, true))
+                return false;
+            return base.ProcessDataGridViewKey(e);
+        }
     }
 }

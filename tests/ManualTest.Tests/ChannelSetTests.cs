@@ -121,6 +121,24 @@ namespace ManualTest.Tests
         }
 
         [Fact]
+        public void UpInATableCellEditorLeavesTheEditorOnItsRow()
+        {
+            var set = ThreePhases(1.0);
+            var table = new AVTableControl(ref set);
+            table.setData();
+            using (var form = new Form())
+            {
+                form.Controls.Add(table);
+                form.Show();
+                var grid = (DataGridView)table.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells[6];
+                // Under Mono the grid keeps the focus and has each key after its editor.
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Up) });
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+            }
+        }
+
+        [Fact]
         public void SettingsDialogAppliesItsChoicesToTheViews()
         {
             var form = new ManualTestForm(DeviceTypeEnum.acDevice);
