@@ -290,7 +290,10 @@ namespace DevExpress.XtraEditors
 			if (p.PasswordChar != '\0') maskBox.PasswordChar = p.PasswordChar;
 			maskBox.CharacterCasing = p.CharacterCasing;
 			maskBox.Font = EditFont;
-			maskBox.ForeColor = EditForeColor;
+			// Enabled, the text box on its window background draws its appearance's colour, else the window text colour, as when first
+			// shown: not the colour the editor inherits from its parent (the right pane's skin colour, near-white on Dark).
+			var fore = EditAppearance;
+			maskBox.ForeColor = Enabled && !(fore.Options.UseForeColor && !fore.ForeColor.IsEmpty) ? SystemColors.WindowText : EditForeColor;
 			// A text box cannot be transparent: a transparent edit shows the form's colour behind its text.
 			maskBox.BackColor = EditBackColor.A < 255 ? SystemColors.Control : EditBackColor;
 			var a = p.Appearance.TextOptions.HAlignment;
