@@ -164,6 +164,35 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_maintenance_date_typed_after_today_gives_back_the_date_before_it()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance { StartDate = DateTime.Today.AddDays(-1) };
+            plant.Maintenances.Add(maintenance);
+            var viewModel = new DianaViewModel();
+
+            using (var form = new Form())
+            {
+                var view = new DianaView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.ViewModel = viewModel;
+                viewModel.MaintenanceViewModel.Maintenance = maintenance;
+                viewModel.SelectedIndex = 2;
+
+                // The box is limited to today, as its calendar is; a later date typed and left is not taken.
+                var date = (DevExpress.XtraEditors.DateEdit)view.Controls.Find("dateEditMaintenanceDate", true).Single();
+                date.Focus();
+                Application.DoEvents();
+                date.SelectAll();
+                date.MaskBox.SelectedText = DateTime.Today.AddDays(8).AddHours(10).ToString();
+                button(view, SharedLocals.Open).Focus();
+                Application.DoEvents();
+                Assert.Equal(DateTime.Today.AddDays(-1), maintenance.StartDate);
+            }
+        }
+
+        [Fact]
         public void The_breaker_page_offers_the_catalogue_CB_types_and_a_chosen_one_gives_the_accessories_their_breaker_type()
         {
             Directory.CreateDirectory(Helpers.PathHelper.DianaProgramDataPath);

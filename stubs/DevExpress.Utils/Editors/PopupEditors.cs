@@ -320,10 +320,10 @@ namespace DevExpress.XtraEditors
 		{
 			if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d)) { typingDate = true; try { SetEditValueByUser(d); } finally { typingDate = false; } }
 		}
-		// Typed text that is no date, left, gives back the value the editor held before the typing (not the date of a part of it: "02/3" of "02/30/2026").
+		// Typed text that is no date, or a date outside MinValue..MaxValue (by day, as the calendar), left, gives back the value the editor held before the typing (not the date of a part of it: "02/3" of "02/30/2026").
 		object valueBeforeTyping;
 		bool typingDate;
-		protected override void ValidateText() { if (MaskBox.Text != GetDisplayText() && !DateTime.TryParse(MaskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _)) SetEditValueByUser(valueBeforeTyping); valueBeforeTyping = EditValue; base.ValidateText(); }
+		protected override void ValidateText() { if (MaskBox.Text != GetDisplayText() && !DateTime.TryParse(MaskBox.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out _) || EditValue is DateTime d && (d.Date < Properties.MinValue.Date || Properties.MaxValue != DateTime.MinValue && d.Date > Properties.MaxValue.Date)) SetEditValueByUser(valueBeforeTyping); valueBeforeTyping = EditValue; base.ValidateText(); }
 		protected override Control CreatePopupContent()
 		{
 			var panel = new Panel();
