@@ -121,10 +121,29 @@ namespace EkipConnect.Tests
                 configuration.Write().Wait();
 
                 var alarm = device.ModbusMap.Pages.Single(x => x.Id == "Configuration").FindVariableGroupById("Alarms").Variables.Select(x => x.MapItem).ToArray();
-                Assert.Equal(444, slave.Holding[device.ModbusMap.GetVariableById("Configuration.Alarms.Threshold").MapItem.Address]);
+                // Two registers, the most significant first: 444 is the second.
+                Assert.Equal(444, slave.Holding[device.ModbusMap.GetVariableById("Configuration.Alarms.Threshold").MapItem.Address + 1]);
                 foreach (var other in device.ModbusMap.Pages.SelectMany(x => x.Variables).Select(x => x.MapItem).Except(alarm))
                     for (int i = other.Address; i < other.Address + other.Registers.Length; i++)
                         Assert.True(before[i] == slave.Holding[i], other.Parent.NamePath + " changed at " + i);
+            }
+        }
+
+        [Fact]
+        public void Configuration_AlarmThresholdPastSixteenBitsReadsBackAsWritten()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.ALARMS_ID };
+                // Voltage L2-L3, in steps of 0.1 V: 70000 steps.
+                configuration.AlarmObisCode = "1.0.125.7.0.255";
+                configuration.AlarmThreshold = 7000;
+                configuration.Write().Wait();
+
+                configuration.AlarmThreshold = 0;
+                Assert.True(device.Alarms.ReadCollection());
+                Assert.Equal(7000, configuration.AlarmThreshold, 6);
             }
         }
 
