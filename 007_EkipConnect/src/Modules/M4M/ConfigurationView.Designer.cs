@@ -443,7 +443,7 @@ namespace EkipConnect.Modules.M4M
             btnCounterReset.Text = "Counter Reset";
             btnNotificationsReset.Text = "Notifications Reset";
             btnEnergyReset.Text = "Energy Reset";
-            btnAvgMinMaxReset.Text = "AvgMinMax Reset";
+            btnAvgMinMaxReset.Text = "Average min/max Reset";
             btnHistoricalsReset.Text = "Historicals Reset";
             btnFactoryReset.Text = "Factory Reset";
             foreach (var button in new[] { btnCounterReset, btnNotificationsReset, btnEnergyReset, btnAvgMinMaxReset, btnHistoricalsReset, btnFactoryReset })
