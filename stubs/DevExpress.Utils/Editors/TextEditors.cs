@@ -472,7 +472,7 @@ namespace DevExpress.XtraEditors
 		{
 			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput == DefaultBoolean.True) SetEditValueByUser(null); return; }
 			// A value past the limits is taken as the limit at once, as the box shows it once left; the typed text stays until then.
-			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) { d = Properties.IsFloatValue ? d : Math.Round(d); keepText = Properties.Clamp(d) != d; try { SetEditValueByUser(Properties.Clamp(d)); } finally { keepText = false; } }
+			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) { d = Properties.IsFloatValue ? d : Math.Round(d); var limited = Properties.Clamp(d); keepText = limited != d; try { SetEditValueByUser(limited); } finally { keepText = false; } }
 		}
 		bool keepText;
 		protected override void UpdateDisplay() { if (!keepText) base.UpdateDisplay(); }
