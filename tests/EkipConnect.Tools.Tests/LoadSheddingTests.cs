@@ -95,6 +95,31 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void LoadsGridGivesBackThePowerForTextThatIsNoNumber()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.BasicViewModel.AddLoad();
+                viewModel.BasicViewModel.Loads[0].NominalPower = 12;
+                var grid = descendants(view).OfType<DataGridView>().First();
+                var power = grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(x => x.OwningColumn.DataPropertyName == "NominalPower");
+                grid.CurrentCell = power;
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "a";
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
+
+                Assert.False(grid.IsCurrentCellInEditMode);
+                Assert.Equal("12", power.FormattedValue);
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void SolarPlantConfiguratorClosesWithItsCloseLabel()
         {
             onAdaptiveView((viewModel, view) =>

@@ -55,6 +55,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                     e.FormattingApplied = true;
                 }
             };
+            // Mono's CommitEdit raises DataError for text that is no number and EndEdit gives up:
+            // the cell gives back its old value, as Escape does.
+            loadsGrid.DataError += (s, e) => loadsGrid.CancelEdit();
             Controls.Add(loadsGrid);
             Controls.Add(commandsPanel);
         }
