@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DataGridViewNumericUpDownElements
@@ -85,6 +86,13 @@ namespace DataGridViewNumericUpDownElements
     public class DataGridViewNumericUpDownEditingControl : NumericUpDown, IDataGridViewEditingControl
     {
         private bool m_bValueChanged;
+
+        public DataGridViewNumericUpDownEditingControl()
+        {
+            // Mono docks the text box over the whole editor and the spin buttons over the end of its
+            // right-aligned text: in front, the text box fills what the buttons leave.
+            Controls.OfType<TextBox>().Single().BringToFront();
+        }
 
         public DataGridView EditingControlDataGridView { get; set; }
         public int EditingControlRowIndex { get; set; }

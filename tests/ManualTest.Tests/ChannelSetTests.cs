@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ManualTest;
@@ -118,6 +120,29 @@ namespace ManualTest.Tests
                 grid.EndEdit();
             }
             Assert.Equal(80.0, set["IL2"].getMainAmplitudeAbs(), 2);
+        }
+
+        [Fact]
+        public void ATableCellEditorShowsItsWholeValueBesideItsSpinButtons()
+        {
+            var set = ThreePhases(1.0);
+            var table = new AVTableControl(ref set);
+            table.setData();
+            using (var form = new Form())
+            {
+                form.Controls.Add(table);
+                form.Show();
+                var grid = (DataGridView)table.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells[4];
+                var editor = (NumericUpDown)grid.EditingControl;
+                editor.Value = 200;
+                Application.DoEvents();
+
+                var text = editor.Controls.OfType<TextBox>().Single();
+                var buttons = editor.Controls.Cast<Control>().Single(x => x != text);
+                Assert.True(text.Right <= buttons.Left, "text box " + text.Bounds + ", spin buttons " + buttons.Bounds);
+                Assert.InRange(TextRenderer.MeasureText(text.Text, text.Font, Size.Empty, TextFormatFlags.NoPadding).Width, 0, text.Width);
+            }
         }
 
         [Fact]
