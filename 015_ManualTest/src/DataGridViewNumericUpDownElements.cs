@@ -64,6 +64,15 @@ namespace DataGridViewNumericUpDownElements
             return d.ToString("F" + m_nDecimalPlaces, CultureInfo.CurrentCulture);
         }
 
+        protected override Size GetPreferredSize(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex, Size constraintSize)
+        {
+            // The editor shows the value beside its spin buttons (16) and its border: room for both.
+            Size pSize = base.GetPreferredSize(graphics, cellStyle, rowIndex, constraintSize);
+            if (constraintSize.Width == 0)
+                pSize.Width += 24;
+            return pSize;
+        }
+
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             // Mono's text box cell puts its own text box in as the grid's editor (.NET's only sets up a text box editor).
