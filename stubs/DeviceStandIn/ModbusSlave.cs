@@ -4,8 +4,10 @@
 // of stubs/ModbusEngine/MasterProtocol.cs: FC 03, 04, 06, 16, 17, the reserved 0x64-0x67 (on the
 // same table), FC 20 file records (the data logger's recordings, zeros without one) and custom 0x41,
 // whose update takes a firmware file by YModem on the next connection; a write of a module's boot
-// command starts the BootLoader on the RTU line.
+// command starts the BootLoader on the RTU line. Blocks chosen by a pointer register are kept
+// once for each value of the pointer (PointedBlock).
 using System;
+using System.Collections.Generic;
 using System.Text;
 
 namespace DeviceStandIn
@@ -40,6 +42,20 @@ namespace DeviceStandIn
 
         /// <summary>The boot loader of the descriptor's swupdate modules, if it has any.</summary>
         public BootLoader BootLoader { get; set; }
+
+        private readonly List<PointedBlock> _pointedBlocks = new List<PointedBlock>();
+
+        /// <summary>
+        /// Keeps the block's registers once for each value of the pointer's registers, from what
+        /// the registers hold now on.
+        /// </summary>
+        public void AddPointedBlock(int[] pointer, int[] block)
+        {
+            lock (_registers)
+            {
+                _pointedBlocks.Add(new PointedBlock(pointer, block, _registers));
+            }
+        }
 
         /// <summary>
         /// Sets registers from address on, as the device holds them before any request.
@@ -135,6 +151,8 @@ namespace DeviceStandIn
             }
             DataLogger?.Written(_registers, address, count);
             BootLoader?.Written(_registers, address, count);
+            foreach (var block in _pointedBlocks)
+                block.Written(_registers, address, count);
             byte[] reply = new byte[5];
             Array.Copy(pdu, reply, 5);
             return reply;
