@@ -270,8 +270,9 @@ namespace DevExpress.XtraEditors
 				{ e.Graphics.DrawImage(img, r.Right - img.Width, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); r.Width -= img.Width + 3; }
 				else { e.Graphics.DrawImage(img, r.X, r.Y + (r.Height - img.Height) / 2, img.Width, img.Height); r.X += img.Width + 3; r.Width -= img.Width + 3; }
 			}
-			// Disabled (its form behind a message box), a pressed button's caption is darker than its grey.
-			var fore = Enabled ? (a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ForeColor) : (state & ObjectState.Pressed) != 0 ? SystemColors.ControlDarkDark : SystemColors.GrayText;
+			// Disabled (its form behind a message box), a pressed button's caption is darker than its grey. On the system face
+			// (no back colour of its appearance) the caption takes the control text colour, not the inherited one (near-white on Dark).
+			var fore = Enabled ? (a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : a.Options.UseBackColor && !a.BackColor.IsEmpty ? ForeColor : SystemColors.ControlText) : (state & ObjectState.Pressed) != 0 ? SystemColors.ControlDarkDark : SystemColors.GrayText;
 			AppearanceHelper.DrawText(e.Graphics, Text, a, a.Options.UseFont ? a.Font : Font, fore, r, HorzAlignment.Center);
 			if (Focused && ShowFocusRectangle) ControlPaint.DrawFocusRectangle(e.Graphics, ClientRectangle);
 		}

@@ -348,7 +348,7 @@ namespace DevExpress.XtraEditors
 				AppearanceHelper.DrawText(e.Graphics, Properties.NullValuePrompt, new AppearanceObject(), EditFont, SystemColors.GrayText, TextBounds);
 			}
 			else if (!maskBox.Visible)
-				AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), Properties.Appearance, EditFont, EditForeColor, TextBounds);
+				AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), Properties.Appearance, EditFont, maskBox.ForeColor, TextBounds); // the text box's colour (ApplyProperties)
 			base.OnPaint(e);
 		}
 		protected override void OnMouseDown(MouseEventArgs e)

@@ -372,7 +372,11 @@ namespace DevExpress.XtraLayout
 				var a = item.AppearanceItemCaption;
 				var ga = group.AppearanceItemCaption;
 				var font = a.Options.UseFont ? a.Font : ga.Options.UseFont ? ga.Font : Font;
-				var color = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ga.Options.UseForeColor && !ga.ForeColor.IsEmpty ? ga.ForeColor : ForeColor;
+				// With no colour of its own, a caption on a light face of its groups (the classic view's white groups) takes the
+				// control text colour, not the one it inherits (near-white on Dark); on a dark face or none it keeps that one.
+				var face = Color.Empty;
+				for (var p = group; p != null && face.IsEmpty; p = p.Parent) if (p.AppearanceGroup.Options.UseBackColor && p.AppearanceGroup.BackColor.A == 255) face = p.AppearanceGroup.BackColor;
+				var color = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ga.Options.UseForeColor && !ga.ForeColor.IsEmpty ? ga.ForeColor : face.GetBrightness() > 0.5f && ForeColor.GetBrightness() > 0.5f ? SystemColors.ControlText : ForeColor;
 				if (!item.EnabledInTree) color = SystemColors.GrayText;
 				var textOptions = a.Options.UseTextOptions ? a : ga.Options.UseTextOptions ? ga : a;
 				var tr = item is SimpleLabelItem ? ItemArranger.Inner(item) : ItemArranger.TextBounds((LayoutControlItem)item);
