@@ -200,6 +200,9 @@ namespace EkipConnect.Modules.Service.Diana
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(panelControl1);
+            // The pages' plain labels, lists and buttons stand on light system faces: they draw in the control text colour,
+            // not the one inherited from the right pane (near-white on the Dark background).
+            ForeColor = SystemColors.ControlText;
             Name = "DianaView";
             Size = new Size(695, 548);
             ((ISupportInitialize)panelControl1).EndInit();
