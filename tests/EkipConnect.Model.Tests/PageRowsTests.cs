@@ -283,5 +283,31 @@ namespace EkipConnect.Tests
                 Assert.InRange(device.Configuration.DateTime, before, DateTime.Now);
             }
         }
+
+        [Fact]
+        public void ClassicView_ValueTypedKeyByKeyIsNotForcedIntoRangeWhileTyped()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = DevicePagesTests.device(slave, 139, "XT24.xml");
+                Program.MainForm = Program.MainForm ?? new Form();
+                // Primary voltage, 100 to 1150 V: "4" and "40" lie below the minimum on the way to 400.
+                var variable = device.ModbusMap.GetVariableById("UnitConfiguration.PlantConfiguration.PrimaryVoltageMinV311");
+                var editor = Assert.IsAssignableFrom<DevExpress.XtraEditors.SpinEdit>(PageEditorFactory.CreateControlForVariable(variable));
+                using (var form = new Form { Controls = { editor } })
+                {
+                    form.Show();
+                    editor.Focus();
+                    editor.MaskBox.SelectAll();
+                    foreach (var key in new[] { "4", "0", "0" })
+                    {
+                        editor.MaskBox.SelectedText = key;
+                        Application.DoEvents();
+                    }
+                    Assert.Equal(400m, editor.Value);
+                    Assert.Equal("400", variable.Display.FirstWord());
+                }
+            }
+        }
     }
 }

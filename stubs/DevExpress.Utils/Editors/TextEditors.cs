@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
 		RepositoryItem properties;
 		object editValue;
 		bool changingByUser;
+		Timer bufferTimer;
 
 		public BaseEdit()
 		{
@@ -96,10 +97,22 @@ namespace DevExpress.XtraEditors
 		{
 			IsModified = true;
 			UpdateDisplay();
-			properties.RaiseEditValueChanged(this, EventArgs.Empty);
-			EditValueChanged?.Invoke(this, EventArgs.Empty);
+			// Buffered, a change by the user is reported once the typing pauses for EditValueChangedDelay ms, or the editor is left.
+			if (changingByUser && properties.EditValueChangedFiringMode == EditValueChangedFiringMode.Buffered)
+			{
+				if (bufferTimer == null) { bufferTimer = new Timer(); bufferTimer.Tick += (s, e) => RaiseEditValueChanged(); }
+				bufferTimer.Stop(); bufferTimer.Interval = properties.EditValueChangedDelay > 0 ? properties.EditValueChangedDelay : 500; bufferTimer.Start();
+			}
+			else RaiseEditValueChanged();
 			OnEditValueChangedCore();
 		}
+		void RaiseEditValueChanged()
+		{
+			bufferTimer?.Stop();
+			properties.RaiseEditValueChanged(this, EventArgs.Empty);
+			EditValueChanged?.Invoke(this, EventArgs.Empty);
+		}
+		protected override void Dispose(bool disposing) { if (disposing) bufferTimer?.Dispose(); base.Dispose(disposing); }
 		protected virtual void OnEditValueChangedCore() { }
 		protected virtual void UpdateDisplay() { Invalidate(); }
 
@@ -130,7 +143,7 @@ namespace DevExpress.XtraEditors
 		protected bool HasBorder { get { var b = properties.BorderStyle == BorderStyles.Default ? BorderStyle : properties.BorderStyle; return b != BorderStyles.NoBorder; } }
 
 		protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this, e); Invalidate(); }
-		protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this, e); Invalidate(); }
+		protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this, e); if (bufferTimer?.Enabled == true) RaiseEditValueChanged(); Invalidate(); }
 		protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this, e); }
 		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
 		protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
@@ -471,11 +484,13 @@ namespace DevExpress.XtraEditors
 		protected override void OnTextTyped(string text)
 		{
 			if (string.IsNullOrEmpty(text)) { if (Properties.AllowNullInput == DefaultBoolean.True) SetEditValueByUser(null); return; }
-			// A value past the limits is taken as the limit at once, as the box shows it once left; the typed text stays until then.
+			// A value past the limits is taken as the limit at once, as the box shows it once left or hidden; the typed text stays until then.
 			if (decimal.TryParse(Properties.Mask.Number(text), NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) { d = Properties.IsFloatValue ? d : Math.Round(d); var limited = Properties.Clamp(d); keepText = limited != d; try { SetEditValueByUser(limited); } finally { keepText = false; } }
 		}
 		bool keepText;
 		protected override void UpdateDisplay() { if (!keepText) base.UpdateDisplay(); }
+		// Hidden with its page (a wizard's Next takes no focus, so the box is not left), the box shows the value it holds.
+		protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (!Visible) UpdateDisplay(); }
 		protected override void ValidateText() { var v = Properties.Clamp(Value); if (v != Value) SetEditValueByUser(v); UpdateDisplay(); }
 		public void Spin(bool up) { if (!ReadOnly) SetEditValueByUser(Properties.Clamp(Value + (up ? Properties.Increment : -Properties.Increment))); }
 		protected override void OnButtonPressed(EditorButton button)
