@@ -305,6 +305,9 @@ namespace EkipConnect.Tests
                         Application.DoEvents();
                     }
                     Assert.Equal(400m, editor.Value);
+                    // Once the typing pauses, the range check keeps 400 and the variable takes it.
+                    for (int i = 0; i < 50 && variable.Display.FirstWord() != "400"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Assert.Equal(400m, editor.Value);
                     Assert.Equal("400", variable.Display.FirstWord());
                 }
             }

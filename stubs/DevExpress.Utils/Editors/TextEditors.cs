@@ -97,20 +97,20 @@ namespace DevExpress.XtraEditors
 		{
 			IsModified = true;
 			UpdateDisplay();
-			// Buffered, a change by the user is reported once the typing pauses for EditValueChangedDelay ms, or the editor is left.
+			// Buffered, a change by the user is reported (to bindings too) once the typing pauses for EditValueChangedDelay ms, or the editor is left.
 			if (changingByUser && properties.EditValueChangedFiringMode == EditValueChangedFiringMode.Buffered)
 			{
 				if (bufferTimer == null) { bufferTimer = new Timer(); bufferTimer.Tick += (s, e) => RaiseEditValueChanged(); }
 				bufferTimer.Stop(); bufferTimer.Interval = properties.EditValueChangedDelay > 0 ? properties.EditValueChangedDelay : 500; bufferTimer.Start();
 			}
 			else RaiseEditValueChanged();
-			OnEditValueChangedCore();
 		}
 		void RaiseEditValueChanged()
 		{
 			bufferTimer?.Stop();
 			properties.RaiseEditValueChanged(this, EventArgs.Empty);
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
+			OnEditValueChangedCore();
 		}
 		protected override void Dispose(bool disposing) { if (disposing) bufferTimer?.Dispose(); base.Dispose(disposing); }
 		protected virtual void OnEditValueChangedCore() { }
@@ -489,8 +489,9 @@ namespace DevExpress.XtraEditors
 		}
 		bool keepText;
 		protected override void UpdateDisplay() { if (!keepText) base.UpdateDisplay(); }
-		// Hidden with its page (a wizard's Next takes no focus, so the box is not left), the box shows the value it holds.
-		protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (!Visible) UpdateDisplay(); }
+		// Hidden or shown again with its page (a wizard's Next takes no focus, so the box is not left), the box shows the value it holds:
+		// Mono tells a child only when its parent is shown.
+		protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); UpdateDisplay(); }
 		protected override void ValidateText() { var v = Properties.Clamp(Value); if (v != Value) SetEditValueByUser(v); UpdateDisplay(); }
 		public void Spin(bool up) { if (!ReadOnly) SetEditValueByUser(Properties.Clamp(Value + (up ? Properties.Increment : -Properties.Increment))); }
 		protected override void OnButtonPressed(EditorButton button)
