@@ -330,6 +330,44 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void SignallingCI_PolaritySwitchSetsThePolarityAndRefreshShowsTheDevicesValue()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = Assert.IsAssignableFrom<Emax2>(DevicePagesTests.device(slave, 139, "XT24.xml"));
+                var input = device.Modules.CI.DigitalInput;
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsType<CIViewModel>(ModulesViewModelFactory.Create(device).Children["CI"]);
+                var view = new CIView { ViewModel = viewModel };
+                new Form { Controls = { view } }.Show();
+                var polarity = Assert.IsType<BooleanControl>(view.GetAllControls().Single(x => x.Name == "boolDigitalInputPolarity"));
+                // The input's polarity register (11533) reads active closed.
+                slave.Holding[11533] = 1;
+                viewModel.ConfigurePoll();
+                device.StartPoll();
+                try
+                {
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return input.Polarity == Models.Signalling.SignallingInputPolarity.ActiveClosed; }), "active closed not read");
+                    // The user clicks Active open, then Apply.
+                    polarity.Value = true;
+                    Assert.Equal(Models.Signalling.SignallingInputPolarity.ActiveOpen, input.Polarity);
+                    viewModel.CommitChanges();
+                    Assert.Equal(0, slave.Holding[11533]);
+                    // Active closed on the device, then the page's Refresh, which polls the page again.
+                    slave.Holding[11533] = 1;
+                    device.StopPoll();
+                    viewModel.ConfigurePoll();
+                    device.StartPoll();
+                    Assert.True(DevicePagesTests.waitFor(() => { Application.DoEvents(); return !polarity.Value; }), "active closed not shown");
+                }
+                finally
+                {
+                    device.StopPoll();
+                }
+            }
+        }
+
+        [Fact]
         public void Signalling4K_StatusRowsFollowTheDeviceWhilePolled()
         {
             using (var slave = new TestModbusSlave())

@@ -135,10 +135,10 @@ namespace EkipConnect.Modules
         }
 
         [Display(Caption = "res:Polarity", GroupName = "layoutGroupDigitalInput", ControlName = "boolDigitalInputPolarity", ControlType = typeof(BooleanControl), ControlProperties = "FalseResourceName = ActiveClosed; TrueResourceName = ActiveOpen", BindToProperty = "Value")]
-        public SignallingInputPolarity DigitalInputPolarity
+        public bool DigitalInputPolarity
         {
-            get { return _module.DigitalInput.Polarity; }
-            set { _module.DigitalInput.Polarity = value; }
+            get { return _module.DigitalInput.Polarity == SignallingInputPolarity.ActiveOpen; }
+            set { _module.DigitalInput.Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed; }
         }
 
         [Display(Caption = "res:Delay", GroupName = "layoutGroupDigitalInput", ControlName = "trkDigitalInputDelay", ControlType = typeof(UxTrackBar), BindToProperty = "TopEditValue", ControlInitializer = "inputControlInitializer; parameters: 0, Delay")]
