@@ -193,6 +193,33 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void The_calendar_of_a_maintenance_dated_today_opens_at_its_time_and_OK_keeps_it()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var late = DateTime.Today.Add(new TimeSpan(23, 59, 59));
+            var maintenance = new Maintenance { StartDate = late };
+            plant.Maintenances.Add(maintenance);
+            var viewModel = new DianaViewModel();
+
+            using (var form = new Form())
+            {
+                var view = new DianaView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.ViewModel = viewModel;
+                viewModel.MaintenanceViewModel.Maintenance = maintenance;
+                viewModel.SelectedIndex = 2;
+
+                // The box is limited to today; today at a later time is still within it.
+                var date = (DevExpress.XtraEditors.DateEdit)view.Controls.Find("dateEditMaintenanceDate", true).Single();
+                date.ShowPopup();
+                Assert.Equal(late.TimeOfDay, find<DateTimePicker>(date.PopupForm).Value.TimeOfDay);
+                button(date.PopupForm, "OK").PerformClick();
+                Assert.Equal(late, maintenance.StartDate);
+            }
+        }
+
+        [Fact]
         public void The_breaker_page_offers_the_catalogue_CB_types_and_a_chosen_one_gives_the_accessories_their_breaker_type()
         {
             Directory.CreateDirectory(Helpers.PathHelper.DianaProgramDataPath);

@@ -332,7 +332,8 @@ namespace DevExpress.XtraEditors
 			while (TextRenderer.MeasureText("30", cal.Font).Height > cal.Font.Height) cal.Font = new Font(cal.Font.FontFamily, cal.Font.Size + 0.5f);
 			if (Properties.MinValue != DateTime.MinValue) cal.MinDate = Properties.MinValue;
 			if (Properties.MaxValue != DateTime.MinValue && Properties.MaxValue > Properties.MinValue) cal.MaxDate = Properties.MaxValue;
-			var current = EditValue is DateTime d && d >= cal.MinDate && d <= cal.MaxDate ? d : DateTime.Today;
+			// MaxValue's day is whole, as for a typed date: today 23:59:59 under MaxValue today 00:00 opens on its own date and time
+			var current = EditValue is DateTime d && d >= cal.MinDate && d.Date <= cal.MaxDate.Date ? d : DateTime.Today;
 			cal.SetDate(current);
 			panel.Controls.Add(cal);
 			int h = cal.PreferredSize.Height;
