@@ -96,6 +96,27 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void TheCrosshairListIsWordedAndAPickKeepsTheStoredValue()
+        {
+            var vm = new DataViewerSettingsViewModel { CrosshairPosition = CrosshairPosition.TopLeft };
+            using (var form = new Form())
+            {
+                var view = new DataViewerSettingsView { ViewModel = vm };
+                form.Controls.Add(view);
+                form.Show();
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)typeof(DataViewerSettingsView).GetField("comboCrosshair", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                Assert.Equal("Top left", combo.Text);
+
+                combo.ShowPopup();
+                var list = (ListBox)combo.PopupForm.Controls[0];
+                Assert.Equal(new[] { "Mouse position", "Tracing mouse", "Top left", "Top right", "Bottom left", "Bottom right" }, list.Items.Cast<object>().Select(list.GetItemText));
+                list.SelectedIndex = 5;
+                combo.ClosePopup();
+                Assert.Equal(CrosshairPosition.BottomRight, vm.CrosshairPosition);
+            }
+        }
+
+        [Fact]
         public void AFileWithoutChannelColumnsIsRefusedWithTheParsersReasonOnItsOwnLine()
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");

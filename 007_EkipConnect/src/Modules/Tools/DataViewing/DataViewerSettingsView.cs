@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using EkipConnect.Helpers;
 
 namespace EkipConnect.Modules.Tools.DataViewing
 {
@@ -19,7 +20,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
         private LabelControl labelPalette;
         private ComboBoxEdit comboPalette;
         private LabelControl labelCrosshair;
-        private ComboBoxEdit comboCrosshair;
+        private ImageComboBoxEdit comboCrosshair;
         private CheckEdit checkAnnotations;
 
         public DataViewerSettingsView()
@@ -53,7 +54,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             labelPalette = new LabelControl();
             comboPalette = new ComboBoxEdit();
             labelCrosshair = new LabelControl();
-            comboCrosshair = new ComboBoxEdit();
+            comboCrosshair = new ImageComboBoxEdit();
             checkAnnotations = new CheckEdit();
             SuspendLayout();
             labelThickness.Location = new Point(12, 15);
@@ -80,7 +81,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             comboCrosshair.Name = "comboCrosshair";
             comboCrosshair.Size = new Size(160, 22);
             comboCrosshair.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            comboCrosshair.Properties.Items.AddRange(Enum.GetValues(typeof(CrosshairPosition)).Cast<object>().ToArray());
+            comboCrosshair.Properties.Items.AddRange(Enum.GetValues(typeof(CrosshairPosition)).Cast<Enum>().Select(x => new ImageComboBoxItem(x.ToDescription(), x)).ToArray());
             checkAnnotations.Location = new Point(120, 102);
             checkAnnotations.Name = "checkAnnotations";
             checkAnnotations.Size = new Size(160, 22);
