@@ -4,6 +4,7 @@ using EkipConnect.Models.M4M;
 using EkipConnect.Modules.M4M;
 using EkipConnect.Modules.M4M.ViewModels;
 using EkipConnect.Services.Communication;
+using EkipConnect.Services.Serialization;
 using Xunit;
 
 namespace EkipConnect.Tests
@@ -144,6 +145,36 @@ namespace EkipConnect.Tests
                 configuration.AlarmThreshold = 0;
                 Assert.True(device.Alarms.ReadCollection());
                 Assert.Equal(7000, configuration.AlarmThreshold, 6);
+            }
+        }
+
+        [Fact]
+        public void Settings_ExportedFileImportedBackBringsTheAlarmThresholdBackAndTheCompareListsIt()
+        {
+            string saved = System.IO.Path.GetTempFileName(), changed = System.IO.Path.GetTempFileName();
+            // The settings file is read into the model of the meter's type, from its descriptor.
+            System.IO.Directory.CreateDirectory(EkipConnect.Helpers.PathHelper.DeviceDescriptorPath);
+            System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "M4M30.xml"), System.IO.Path.Combine(EkipConnect.Helpers.PathHelper.DeviceDescriptorPath, "M4M30.xml"), true);
+            typeof(EkipConnect.Services.Parsing.DeviceDescriptorManager).GetField("_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            using (var slave = new TestModbusSlave())
+            {
+                var device = m4m30(slave);
+                var configuration = new ConfigurationViewModel(device) { SelectedId = ConfigurationViewModel.ALARMS_ID };
+                // Voltage L2-L3, in steps of 0.1 V.
+                configuration.AlarmObisCode = "1.0.125.7.0.255";
+                configuration.AlarmThreshold = 7000.5;
+                configuration.Write().Wait();
+                Assert.True(device.Export(saved, new ExportOptions { SaveLog = false }, new System.Progress<ExportProgress>(), System.Threading.CancellationToken.None).Result);
+                // The threshold changed on the meter: 6000 V.
+                var threshold = device.ModbusMap.GetVariableById("Configuration.Alarms.Threshold").MapItem.Address;
+                slave.Holding[threshold] = 0;
+                slave.Holding[threshold + 1] = unchecked((short)60000);
+                // Saved again as a new session of the program would.
+                Assert.True(DevicePagesTests.device(slave, 287, "M4M30.xml").Export(changed, new ExportOptions { SaveLog = false }, new System.Progress<ExportProgress>(), System.Threading.CancellationToken.None).Result);
+
+                Assert.True(device.Import(saved, new ImportOptions { SaveLog = false }, new System.Progress<ImportProgress>(), System.Threading.CancellationToken.None).Result);
+                Assert.Equal(70005, slave.Holding[threshold] << 16 | (ushort)slave.Holding[threshold + 1]);
+                Assert.Contains(SettingsManager.Compare(device, saved, changed), x => x.PageId == "AlarmsCollection" && x.GroupId == "Alarm0" && x.VariableId == "Threshold" && x.FirstValue == "7000.5" && x.SecondValue == "6000");
             }
         }
 

@@ -81,13 +81,15 @@ namespace EkipConnect.Models
         }
 
         /// <summary>
-        /// The text these registers would show, leaving the variable's own registers unchanged.
+        /// The text these registers would show (any register past them as zero: a shorter text of a
+        /// file), leaving the variable's own registers unchanged.
         /// </summary>
         public string GetDisplay(short[] registers)
         {
             var saved = (short[])Registers.Clone();
             try
             {
+                Array.Clear(Registers, 0, Registers.Length);
                 Array.Copy(registers, Registers, Math.Min(registers.Length, Registers.Length));
                 return registers2Display();
             }

@@ -53,7 +53,7 @@ namespace EkipConnect.Services.Serialization
             // Entries from an earlier run are dropped so the result reflects only this import.
             ImportInfoCollection.Clear();
 
-            var srcDevice = new Serializer().DeserializeDevice(srcFilename);
+            var srcDevice = new Serializer().DeserializeDevice(srcFilename, dstDevice.ModbusMap.Protocol);
 
             // This is a deferred LINQ query. It is re-evaluated each time importPages is
             // enumerated, and importPages is enumerated again through validPages.

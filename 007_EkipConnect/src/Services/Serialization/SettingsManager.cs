@@ -216,8 +216,8 @@ namespace EkipConnect.Services.Serialization
         {
             CompareInfoCollection res = new CompareInfoCollection();
 
-            var srcDevice1 = new Serializer().DeserializeDevice(filename1);
-            var srcDevice2 = new Serializer().DeserializeDevice(filename2);
+            var srcDevice1 = new Serializer().DeserializeDevice(filename1, device.ModbusMap.Protocol);
+            var srcDevice2 = new Serializer().DeserializeDevice(filename2, device.ModbusMap.Protocol);
 
             var vars1 = srcDevice1.ModbusMap.Pages.SelectMany(x => x.VariableGroups).SelectMany(x => x.Variables);
             var vars2 = srcDevice2.ModbusMap.Pages.SelectMany(x => x.VariableGroups).SelectMany(x => x.Variables);

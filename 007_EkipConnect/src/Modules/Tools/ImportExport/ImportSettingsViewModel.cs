@@ -152,7 +152,7 @@ namespace EkipConnect.Modules.Tools.ImportExport
         /// </summary>
         public async Task FilterPages()
         {
-            Device device = new Serializer().DeserializeDevice(FileName);
+            Device device = new Serializer().DeserializeDevice(FileName, _device.ModbusMap.Protocol);
             ImportFilterViewModel vm = new ImportFilterViewModel();
             vm.FilterInfoCollection.AddRange(device.ModbusMap.Pages.Where(x => _device.ModbusMap.Pages.GetPageByName(x.Name) != null && _device.ModbusMap.Pages.GetPageByName(x.Name).ExportPrivilege.AllowWrite).Select(x => new ImportFilterInfo(x.Name)));
             if (DialogService.ShowFlyoutDialog(DialogType.ImportFilter, vm) == DialogResult.OK)
