@@ -297,6 +297,11 @@ namespace EkipConnect.Modules
             ThemeHelper.ApplyTheme(labelResetFilter, GetImageFromResources("Classic.Delete-16.png"), theme, true);
             ThemeHelper.ApplyTheme(labelExpand, GetImageFromResources("Classic.Expand-16.png"), theme, true);
             ThemeHelper.ApplyTheme(labelCollapse, GetImageFromResources("Classic.Collapse-16.png"), theme, true);
+
+            // The groups' track bars (power factor threshold) are restyled as on the protection
+            // pages, so their end labels take the skin fore colour.
+            foreach (var trackBar in this.GetAllControls().OfType<UxTrackBar>())
+                ThemeHelper.ApplyTheme(trackBar, theme);
         }
 
         #region Designer
