@@ -191,10 +191,12 @@ namespace EkipConnect.Modules
 
         /// <summary>
         /// Paints the layout background and the close button from the theme, and gives the button
-        /// the theme's Color as its hover and pressed colours.
+        /// the theme's Color as its hover and pressed colours. The title, the description and the
+        /// pages' plain labels inherit the skin fore colour, so they read on that background.
         /// </summary>
         protected override void ApplyTheme(Theme theme)
         {
+            ForeColor = theme.SkinForeColor;
             ThemeHelper.ApplyTheme(layoutControlGroup1, theme.SkinBackColor2);
             ThemeHelper.ApplyTheme(labelClose, theme.SkinBackColor2, theme.SkinForeColor, theme.SkinBackColor2,
                 theme.Color, theme.SkinBackColor2, theme.Color);

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using EkipConnect.Helpers;
 using EkipConnect.Resources.Localization;
 
 namespace EkipConnect.Modules.Tools.ImportExport
@@ -110,7 +111,9 @@ namespace EkipConnect.Modules.Tools.ImportExport
             set
             {
                 _completionKind = value;
-                _lblMessage.ForeColor = value == CompletionKind.Error ? Color.Firebrick : value == CompletionKind.Success ? Color.SeaGreen : Color.DarkOrange;
+                var color = value == CompletionKind.Error ? Color.Firebrick : value == CompletionKind.Success ? Color.SeaGreen : Color.DarkOrange;
+                // On the Dark background's grey page these colours are too dark to read: there they are lightened.
+                _lblMessage.ForeColor = ThemeManager.Theme.Background == ThemeBackground.Dark ? color.Blend(Color.White, 0.5) : color;
             }
         }
 
