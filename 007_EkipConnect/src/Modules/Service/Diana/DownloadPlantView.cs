@@ -38,6 +38,9 @@ namespace EkipConnect.Modules.Service.Diana
         {
             lstPlants = new CheckedListBox();
             SuspendLayout();
+            // The list's own window face, as a list box has on Windows: under Mono it took the flyout's
+            // Dark grey and drew its names black on it.
+            lstPlants.BackColor = SystemColors.Window;
             lstPlants.CheckOnClick = true;
             lstPlants.Dock = DockStyle.Fill;
             lstPlants.DisplayMember = nameof(LocalPlantInfo.Name);
