@@ -169,8 +169,8 @@ namespace EkipConnect.Tests
                 var threshold = device.ModbusMap.GetVariableById("Configuration.Alarms.Threshold").MapItem.Address;
                 slave.Holding[threshold] = 0;
                 slave.Holding[threshold + 1] = unchecked((short)60000);
-                // Saved again as a new session of the program would.
-                Assert.True(DevicePagesTests.device(slave, 287, "M4M30.xml").Export(changed, new ExportOptions { SaveLog = false }, new System.Progress<ExportProgress>(), System.Threading.CancellationToken.None).Result);
+                // Saved again from the same model, as in one session of the program: nothing blocked.
+                Assert.True(device.Export(changed, new ExportOptions { SaveLog = false }, new System.Progress<ExportProgress>(), System.Threading.CancellationToken.None).Result);
 
                 Assert.True(device.Import(saved, new ImportOptions { SaveLog = false }, new System.Progress<ImportProgress>(), System.Threading.CancellationToken.None).Result);
                 Assert.Equal(70005, slave.Holding[threshold] << 16 | (ushort)slave.Holding[threshold + 1]);
