@@ -36,7 +36,7 @@ namespace EkipConnect.Services.Serialization
             _progress = progress;
             // The collection pages an earlier export or import appended are dropped first: they have
             // no registers to read, and the steps below build them again from the meter's values.
-            device.ModbusMap.Pages.RemoveAll(x => new[] { "AlarmsCollection", "ComplexAlarmsCollection", "TariffsCollection", "DemandConfiguration", "LoadProfileConfiguration", "EnergyConfiguration" }.Contains(x.Id));
+            device.ModbusMap.Pages.RemoveAll(x => M4MImporter.SpecialPages.Contains(x.Id));
             // This is a deferred query over the device's page list. It is evaluated again each
             // time it is enumerated below.
             var exportPages = device.ModbusMap.Pages.Where(x => options.Exportable(x));

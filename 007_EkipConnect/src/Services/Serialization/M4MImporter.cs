@@ -22,9 +22,9 @@ namespace EkipConnect.Services.Serialization
         /// <summary>
         /// These page ids have no registers of their own in the device map. They are built from the
         /// M4M collections, so they are left out of the page-by-page write and handled by the
-        /// dedicated import methods.
+        /// dedicated import methods; the exporter drops them before it builds them again.
         /// </summary>
-        private readonly string[] _specialPages = new[] {
+        internal static readonly string[] SpecialPages = new[] {
             "AlarmsCollection", "ComplexAlarmsCollection",
             "TariffsCollection", "DemandConfiguration",
             "LoadProfileConfiguration", "EnergyConfiguration"
@@ -57,7 +57,7 @@ namespace EkipConnect.Services.Serialization
 
             // This is a deferred LINQ query. It is re-evaluated each time importPages is
             // enumerated, and importPages is enumerated again through validPages.
-            var sourcePageIds = srcDevice.ModbusMap.Pages.Select(x => x.Id).Where(x => !_specialPages.Contains(x));
+            var sourcePageIds = srcDevice.ModbusMap.Pages.Select(x => x.Id).Where(x => !SpecialPages.Contains(x));
 
             _progress.Report(new ImportProgress { Text = Log.Information(ImportExportLocals.ReadingPageValidities, LogSender.ImportExport) });
             // A page is written only if the source file has a page with the same id and the
@@ -440,12 +440,12 @@ namespace EkipConnect.Services.Serialization
                 // On a synthetic page, a variable missing from the device map gets an empty
                 // WriteValue. The next condition then retries the register decode, which in that
                 // case yields null.
-                if (_specialPages.Contains(srcPage.Id))
+                if (SpecialPages.Contains(srcPage.Id))
                 {
                     info.WriteValue = device.ModbusMap.GetVariableById(srcVariable.IdPath) != null ? srcVariable.Display : string.Empty;
                 }
                 // A Display that is genuinely empty also triggers the register decode.
-                if(info.WriteValue == string.Empty || !_specialPages.Contains(srcPage.Id))
+                if(info.WriteValue == string.Empty || !SpecialPages.Contains(srcPage.Id))
                 {
                     info.WriteValue = device.ModbusMap.GetVariableById(srcVariable.IdPath)?.GetDisplay(srcVariable.MapItem.Registers);
                 }
