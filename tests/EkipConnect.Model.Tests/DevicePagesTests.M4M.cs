@@ -20,7 +20,7 @@ namespace EkipConnect.Tests
             slave.Holding[0x8910] = 7;
             slave.Holding[0x2002] = 0x0105;
             // No alarm and no pulse output quantity: the OBIS code of no measure.
-            foreach (var obis in new[] { 11026, 11012 })
+            foreach (var obis in new[] { 11026, 11036 })
             {
                 slave.Holding[obis] = 0x0180;
                 slave.Holding[obis + 1] = slave.Holding[obis + 2] = unchecked((short)0x8080);
@@ -328,6 +328,36 @@ namespace EkipConnect.Tests
                 io.ConfigurationTiles[2].Port.Function = IOFunction.AlwaysOn;
                 io.Write().Wait();
                 Assert.Equal((short)IOFunction.AlwaysOn, slave.Holding[10995]);
+            }
+        }
+
+        [Fact]
+        public void IO_WrittenPulseOutputLandsOnItsOwnRegistersAndReadsBack()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // I/O 1 a pulse output, the tag name "Feeder 1".
+                slave.Holding[10993] = (short)IOFunction.PulseOutput;
+                new short[] { 0x4665, 0x6564, 0x6572, 0x2031 }.CopyTo(slave.Holding, 11015);
+                var device = m4m30(slave);
+                var io = new IOViewModel(device);
+                Assert.True(io.Configuration.ReadCollection());
+                var before = (short[])slave.Holding.Clone();
+                // Active energy import total, 100 pulses/MWh, 50 ms.
+                var pulse = io.Configuration.Ports.Single(x => x.Index == 1).PulseOutputConfiguration;
+                pulse.ObisCode = "1.0.1.8.0.255";
+                pulse.Frequency = 100;
+                pulse.Length = 50;
+                io.Write().Wait();
+
+                var own = device.ModbusMap.Pages.Single(x => x.Id == "InputsOutputs").FindVariableGroupById("PulseOutputConfiguration").Variables.Select(x => x.MapItem).ToArray();
+                foreach (var other in device.ModbusMap.Pages.SelectMany(x => x.Variables).Select(x => x.MapItem).Except(own))
+                    for (int i = other.Address; i < other.Address + other.Registers.Length; i++)
+                        Assert.True(before[i] == slave.Holding[i], other.Parent.NamePath + " changed at " + i);
+                pulse.Frequency = pulse.Length = 0;
+                Assert.True(io.Configuration.ReadCollection());
+                Assert.Equal(100, pulse.Frequency);
+                Assert.Equal(50, pulse.Length);
             }
         }
     }
