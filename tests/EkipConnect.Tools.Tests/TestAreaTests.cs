@@ -165,6 +165,28 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void EditedTripTimeWindowTakesAMaxOnceItIsEntered()
+        {
+            var test = new Test { MinTripTime = 150, MaxTripTime = 100000 };
+            using (var form = new Form())
+            {
+                var view = new TestEditView { Dock = DockStyle.Fill, ViewModel = new TestEditViewModel(test) };
+                form.Controls.Add(view);
+                form.Show();
+                var boxes = view.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<SpinEdit>().ToList();
+                var max = boxes.Last().MaskBox;
+                max.Focus();
+                // "200" typed key by key, then OK (a button that takes no focus leaves the box as it is).
+                foreach (var typed in new[] { "2", "20", "200" })
+                    max.Text = typed;
+                view.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<SimpleButton>().Single(x => x.Text == "OK").PerformClick();
+
+                Assert.Equal(150, test.MinTripTime);
+                Assert.Equal(200, test.MaxTripTime);
+            }
+        }
+
+        [Fact]
         public async Task CompletedTestTellsTheTrippedProtectionAndItsTime()
         {
             var slave = new ModbusSlave { TypeCode = 5 };

@@ -36,7 +36,7 @@ namespace EkipConnect.Modules.Tools.Testing
             var cancel = new SimpleButton { Text = "Cancel", Size = new Size(120, 30) };
             cancel.Click += (s, e) => close(DialogResult.Cancel);
             var ok = new SimpleButton { Text = "OK", Size = new Size(120, 30) };
-            ok.Click += (s, e) => close(DialogResult.OK);
+            ok.Click += (s, e) => { ValidateChildren(); close(DialogResult.OK); };
             buttons.Controls.AddRange(new Control[] { cancel, ok });
             Controls.Add(_tabs);
             Controls.Add(buttons);
@@ -53,8 +53,9 @@ namespace EkipConnect.Modules.Tools.Testing
                 _name.SetBinding(nameof(TextEdit.EditValue), p, nameof(TestPropertiesViewModel.TestName));
                 _timeout.SetBinding(nameof(SpinEdit.EditValue), p, nameof(TestPropertiesViewModel.Timeout));
                 _checkTripTime.SetBinding(nameof(CheckEdit.Checked), p, nameof(TestPropertiesViewModel.CheckTripTimeInRange));
-                _minTripTime.SetBinding(nameof(SpinEdit.EditValue), p, nameof(TestPropertiesViewModel.MinTripTime));
-                _maxTripTime.SetBinding(nameof(SpinEdit.EditValue), p, nameof(TestPropertiesViewModel.MaxTripTime));
+                // Min <= Max holds on what is entered (box left, or OK), not on each key typed.
+                _minTripTime.SetBinding(nameof(SpinEdit.EditValue), p, nameof(TestPropertiesViewModel.MinTripTime), updateMode: DataSourceUpdateMode.OnValidation);
+                _maxTripTime.SetBinding(nameof(SpinEdit.EditValue), p, nameof(TestPropertiesViewModel.MaxTripTime), updateMode: DataSourceUpdateMode.OnValidation);
                 addChildTab("Signals", "EkipConnect.Modules.Tools.Testing.AcSignalsView", _viewModel.SignalsViewModel);
                 addChildTab("Harmonics", "EkipConnect.Modules.Tools.Testing.HarmonicsView", _viewModel.HarmonicsViewModel);
                 _tabs.SelectedIndex = _viewModel.SelectedIndex;
