@@ -95,6 +95,29 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void LoadsGridKeepsTheClickedCellOfAnotherRowCurrent()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.BasicViewModel.AddLoad();
+                viewModel.BasicViewModel.AddLoad();
+                var grid = descendants(view).OfType<DataGridView>().First();
+                var power = grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(x => x.OwningColumn.DataPropertyName == "NominalPower");
+                var bounds = grid.GetCellDisplayRectangle(power.ColumnIndex, 0, false);
+                typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0) });
+
+                Assert.Same(power, grid.CurrentCell);
+                Assert.Equal("Load 1", viewModel.BasicViewModel.SelectedLoad.Name);
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void LoadsGridGivesBackThePowerForTextThatIsNoNumber()
         {
             var viewModel = new LoadSheddingViewModel();

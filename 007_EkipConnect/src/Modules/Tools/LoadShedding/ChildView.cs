@@ -87,8 +87,13 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             viewModel.Loads.ListChanged += (s, e) => { if (e.PropertyDescriptor?.Name == nameof(LoadControl.LoadViewModel.Configured)) listLoads(); };
             loadsGrid.SelectionChanged += (s, e) =>
                 viewModel.SelectedLoad = loadsGrid.CurrentRow?.DataBoundItem as LoadControl.LoadViewModel;
+            // A load the view model selects ("+", none when the panel closes) moves the grid to its row;
+            // a clicked row is already the selected one, so the clicked cell stays current.
             viewModel.SelectedLoadChanged += (s, e) =>
-                loadsGrid.CurrentCell = loadsGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.DataBoundItem == viewModel.SelectedLoad)?.Cells[0];
+            {
+                if (loadsGrid.CurrentRow?.DataBoundItem != viewModel.SelectedLoad)
+                    loadsGrid.CurrentCell = loadsGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.DataBoundItem == viewModel.SelectedLoad)?.Cells[0];
+            };
 
             var enabledCheck = new CheckBox { Text = SharedLocals.Enabled, AutoSize = true };
             enabledCheck.SetBinding(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled));
