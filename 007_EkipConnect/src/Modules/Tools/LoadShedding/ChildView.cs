@@ -58,6 +58,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             // Mono's CommitEdit raises DataError for text that is no number and EndEdit gives up:
             // the cell gives back its old value, as Escape does.
             loadsGrid.DataError += (s, e) => loadsGrid.CancelEdit();
+            // Mono's click gives a control the focus only where its containers hold it already, which
+            // they do not from the page's start: the grid takes it itself, so keys typed after a click reach it.
+            loadsGrid.MouseDown += (s, e) => { if (!loadsGrid.ContainsFocus) loadsGrid.Focus(); };
             Controls.Add(loadsGrid);
             Controls.Add(commandsPanel);
         }
