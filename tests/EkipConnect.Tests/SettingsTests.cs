@@ -32,5 +32,25 @@ namespace EkipConnect.Tests
 				settings.Save();
 			}
 		}
+
+		[Fact]
+		public void SavesFromSeveralThreadsAtOnceLeaveTheSettingsWhole()
+		{
+			var settings = Settings.Default;
+			try
+			{
+				settings.DataloggerLastSavedDirectory = "/tmp/datalogs";
+				System.Threading.Tasks.Parallel.For(0, 40, new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = 4 }, i => settings.Save());
+
+				settings.DataloggerLastSavedDirectory = "changed, not saved";
+				settings.Reload();
+				Assert.Equal("/tmp/datalogs", settings.DataloggerLastSavedDirectory);
+			}
+			finally
+			{
+				settings.Reset();
+				settings.Save();
+			}
+		}
 	}
 }
