@@ -83,6 +83,12 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 return;
 
             _settingsPanel.Controls.Add(new LayoutBuilder2().BuildPage(settings, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null)));
+            // Its track bars are restyled as on the protection pages, so their end labels take the skin fore colour.
+            var controls = Helpers.ControlHelper.GetAllControls(_settingsPanel).ToList();
+            foreach (var trackBar in controls.OfType<UxTrackBar>())
+                ThemeHelper.ApplyTheme(trackBar, ThemeManager.Theme);
+            foreach (var rangeTrackBar in controls.OfType<UxRangeTrackBar>())
+                ThemeHelper.ApplyTheme(rangeTrackBar, ThemeManager.Theme);
         }
 
         /// <summary>

@@ -34,6 +34,8 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainGeneratorOpen
         private void initDiagram()
         {
             diagramControl1.StyleController = null;
+            // The page takes the skin's face (white on Light) under the texts in the skin fore colour.
+            diagramControl1.BackColor = ThemeManager.Theme.SkinBackColor2;
 
             foreach (var item in diagramControl1.Items)
             {

@@ -82,6 +82,8 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts.MainTieMainClosed
         {
             // The style controller is cleared before the per-item appearance below is applied.
             diagramControl1.StyleController = null;
+            // The page takes the skin's face (white on Light) under the texts in the skin fore colour.
+            diagramControl1.BackColor = ThemeManager.Theme.SkinBackColor2;
 
             foreach (var item in diagramControl1.Items)
             {
