@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using EkipConnect.Resources.Localization;
 
@@ -20,7 +21,9 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         public SystemView()
         {
             Name = "SystemView";
-            var toolbox = new Panel { Dock = DockStyle.Left, Width = 200 };
+            // The lists draw in the window text colour, as list boxes on Windows: under Mono they took the
+            // right pane's near-white Dark fore colour on their light face.
+            var toolbox = new Panel { Dock = DockStyle.Left, Width = 200, ForeColor = SystemColors.WindowText };
             toolbox.Controls.Add(_devices);
             toolbox.Controls.Add(_components);
             Controls.Add(_sheetView);
