@@ -49,6 +49,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             listSignals = new CheckedListBoxControl();
             SuspendLayout();
+            // The list's own window face, as a list box has on Windows: under Mono it took the
+            // flyout's Dark grey and drew its names black on it.
+            listSignals.BackColor = SystemColors.Window;
             listSignals.Dock = DockStyle.Fill;
             listSignals.Name = "listSignals";
             listSignals.CheckOnClick = true;

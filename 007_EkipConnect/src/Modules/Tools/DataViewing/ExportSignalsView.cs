@@ -83,6 +83,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
             editFileName.Name = "editFileName";
             editFileName.Size = new Size(300, 22);
             editFileName.ButtonClick += editFileName_ButtonClick;
+            // The list's own window face, as a list box has on Windows: under Mono it took the
+            // flyout's Dark grey and drew its names black on it.
+            listSignals.BackColor = SystemColors.Window;
             listSignals.Location = new Point(12, 46);
             listSignals.Name = "listSignals";
             listSignals.Size = new Size(432, 300);
