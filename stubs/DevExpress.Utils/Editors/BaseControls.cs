@@ -152,6 +152,29 @@ namespace DevExpress.XtraEditors
 			if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) control.ForeColor = a.ForeColor;
 			if (a.Options.UseFont && a.GetFont() != null) control.Font = a.GetFont();
 		}
+		/// <summary>The colour of a text with no colour of its own that inherits <paramref name="inherited"/>, on <paramref name="face"/>:
+		/// light on a light face (the Dark background's near-white on a white group) it takes the control text colour, dark on a
+		/// dark face (black on the Dark background's grey) a light one; on another face or none known it keeps the inherited one.</summary>
+		public static Color TextColorOn(Color face, Color inherited)
+		{
+			if (face.IsEmpty || face.A < 255 || inherited.IsEmpty) return inherited;
+			bool lightFace = face.GetBrightness() > 0.5f;
+			return lightFace != inherited.GetBrightness() > 0.5f ? inherited : lightFace ? SystemColors.ControlText : SystemColors.HighlightText;
+		}
+		/// <summary>The colour of a control's text: its fore colour, or where that is its parent's (no colour of its own), one
+		/// that reads on the face beneath it.</summary>
+		public static Color TextColorOf(Control c) { return c.Parent != null && c.ForeColor == c.Parent.ForeColor ? TextColorOn(FaceOf(c), c.ForeColor) : c.ForeColor; }
+		/// <summary>The face a control's text lies on: its opaque back colour, else what its parent paints beneath it (a layout
+		/// control: the face of the control's item's groups).</summary>
+		public static Color FaceOf(Control c)
+		{
+			for (; c != null; c = c.Parent)
+			{
+				if (c.BackColor.A == 255) return c.BackColor;
+				if (c.Parent is XtraLayout.LayoutControl layout) return layout.FaceOf(c);
+			}
+			return Color.Empty;
+		}
 		public static void DrawText(Graphics g, string text, AppearanceObject a, Font font, Color defaultColor, Rectangle r, HorzAlignment defaultH = HorzAlignment.Near)
 		{
 			if (string.IsNullOrEmpty(text)) return;
@@ -299,9 +322,10 @@ namespace DevExpress.XtraEditors
 			base.OnPaint(e);
 			if (!ShowCaption) return;
 			var r = new Rectangle(0, 0, Width, CaptionHeight);
-			using (var b = new SolidBrush(AppearanceCaption.Options.UseBackColor ? AppearanceCaption.BackColor : SystemColors.ControlLight)) e.Graphics.FillRectangle(b, r);
+			var face = AppearanceCaption.Options.UseBackColor ? AppearanceCaption.BackColor : SystemColors.ControlLight;
+			using (var b = new SolidBrush(face)) e.Graphics.FillRectangle(b, r);
 			r.Inflate(-4, 0);
-			AppearanceHelper.DrawText(e.Graphics, Text, AppearanceCaption, AppearanceCaption.Font, ForeColor, r);
+			AppearanceHelper.DrawText(e.Graphics, Text, AppearanceCaption, AppearanceCaption.Font, AppearanceHelper.TextColorOn(face, ForeColor), r);
 		}
 	}
 }

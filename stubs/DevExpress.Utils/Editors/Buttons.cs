@@ -134,7 +134,7 @@ namespace DevExpress.XtraEditors
 			var def = a.TextOptions.HAlignment;
 			if (AutoEllipsis && a.TextOptions.Trimming == Trimming.Default) a.TextOptions.Trimming = Trimming.EllipsisCharacter;
 			if (autoSizeMode == LabelAutoSizeMode.Vertical && a.TextOptions.WordWrap == WordWrap.Default) a.TextOptions.WordWrap = WordWrap.Wrap;
-			AppearanceHelper.DrawText(e.Graphics, Text, a, font, Enabled ? ForeColor : SystemColors.GrayText, r);
+			AppearanceHelper.DrawText(e.Graphics, Text, a, font, Enabled ? AppearanceHelper.TextColorOf(this) : SystemColors.GrayText, r);
 			base.OnPaint(e);
 		}
 		internal static Rectangle AlignImage(Image img, Rectangle r, ContentAlignment al)

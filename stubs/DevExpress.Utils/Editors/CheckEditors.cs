@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
 				ControlPaint.DrawCheckBox(e.Graphics, g, (CheckState == CheckState.Checked ? ButtonState.Checked : CheckState == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal) | (Enabled ? 0 : ButtonState.Inactive));
 			var r = Properties.GlyphAlignment == HorzAlignment.Far ? new Rectangle(2, 0, g.X - 4, Height) : new Rectangle(g.Right + 3, 0, Math.Max(0, Width - g.Right - 3), Height);
 			var text = GetDisplayText();
-			AppearanceHelper.DrawText(e.Graphics, text, a, EditFont, EditForeColor, r);
+			AppearanceHelper.DrawText(e.Graphics, text, a, EditFont, EditForeColor == ForeColor ? AppearanceHelper.TextColorOf(this) : EditForeColor, r);
 			if (Focused) ControlPaint.DrawFocusRectangle(e.Graphics, r);
 		}
 	}
@@ -123,7 +123,7 @@ namespace DevExpress.XtraEditors
 				if (Properties.ShowText)
 				{
 					var r = Properties.GlyphAlignment == HorzAlignment.Far ? new Rectangle(2, 0, glyph.X - 4, Height) : new Rectangle(glyph.Right + 4, 0, Math.Max(0, Width - glyph.Right - 4), Height);
-					AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), a, EditFont, EditForeColor, r);
+					AppearanceHelper.DrawText(e.Graphics, GetDisplayText(), a, EditFont, EditForeColor == ForeColor ? AppearanceHelper.TextColorOf(this) : EditForeColor, r);
 				}
 			}
 		}

@@ -125,9 +125,10 @@ namespace DevExpress.XtraTab
 				if (h[i].Width == 0) continue;
 				bool active = TabPages[i] == selected;
 				var a = active ? AppearancePage.HeaderActive : AppearancePage.Header;
-				using (var b = new SolidBrush(a.Options.UseBackColor ? a.BackColor : active ? SystemColors.Window : SystemColors.Control)) e.Graphics.FillRectangle(b, h[i]);
+				var face = a.Options.UseBackColor ? a.BackColor : active ? SystemColors.Window : SystemColors.Control;
+				using (var b = new SolidBrush(face)) e.Graphics.FillRectangle(b, h[i]);
 				e.Graphics.DrawRectangle(SystemPens.ControlDark, h[i]);
-				AppearanceHelper.DrawText(e.Graphics, TabPages[i].Text, a, a.Options.UseFont ? a.Font : HeaderFont, a.Options.UseForeColor ? a.ForeColor : ForeColor, h[i], HorzAlignment.Center);
+				AppearanceHelper.DrawText(e.Graphics, TabPages[i].Text, a, a.Options.UseFont ? a.Font : HeaderFont, a.Options.UseForeColor ? a.ForeColor : AppearanceHelper.TextColorOn(face, ForeColor), h[i], HorzAlignment.Center);
 			}
 			e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, HeaderHeight, Width - 1, Height - HeaderHeight - 1);
 		}

@@ -373,10 +373,8 @@ namespace DevExpress.XtraLayout
 				var ga = group.AppearanceItemCaption;
 				var font = a.Options.UseFont ? a.Font : ga.Options.UseFont ? ga.Font : Font;
 				// With no colour of its own, a caption on a light face of its groups (the classic view's white groups) takes the
-				// control text colour, not the one it inherits (near-white on Dark); on a dark face or none it keeps that one.
-				var face = Color.Empty;
-				for (var p = group; p != null && face.IsEmpty; p = p.Parent) if (p.AppearanceGroup.Options.UseBackColor && p.AppearanceGroup.BackColor.A == 255) face = p.AppearanceGroup.BackColor;
-				var color = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ga.Options.UseForeColor && !ga.ForeColor.IsEmpty ? ga.ForeColor : face.GetBrightness() > 0.5f && ForeColor.GetBrightness() > 0.5f ? SystemColors.ControlText : ForeColor;
+				// control text colour, not the one it inherits (near-white on Dark); dark on a dark face, a light one.
+				var color = a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ga.Options.UseForeColor && !ga.ForeColor.IsEmpty ? ga.ForeColor : AppearanceHelper.TextColorOn(FaceOf(group), ForeColor);
 				if (!item.EnabledInTree) color = SystemColors.GrayText;
 				var textOptions = a.Options.UseTextOptions ? a : ga.Options.UseTextOptions ? ga : a;
 				var tr = item is SimpleLabelItem ? ItemArranger.Inner(item) : ItemArranger.TextBounds((LayoutControlItem)item);
@@ -387,6 +385,15 @@ namespace DevExpress.XtraLayout
 		}
 
 		public override Size GetPreferredSize(Size proposed) { return root == null ? base.GetPreferredSize(proposed) : root.PreferredSize; }
+
+		/// <summary>The face of a group: its or its nearest parent's opaque back colour, else the face beneath the layout.</summary>
+		internal Color FaceOf(LayoutGroup group)
+		{
+			for (var p = group; p != null; p = p.Parent) if (p.AppearanceGroup.Options.UseBackColor && p.AppearanceGroup.BackColor.A == 255) return p.AppearanceGroup.BackColor;
+			return AppearanceHelper.FaceOf(this);
+		}
+		/// <summary>The face beneath a control of the layout: its item's group's.</summary>
+		internal Color FaceOf(Control control) { return FaceOf(GetItemByControl(control)?.Parent); }
 	}
 
 	public class HiddenItemsCollection : BaseItemCollection

@@ -525,10 +525,20 @@ namespace DevExpress.XtraBars.Navigation
 
         internal void DrawBackground(Graphics g)
         {
-            var a = CurrentAppearance();
-            var back = a.Options.UseBackColor ? a.BackColor
+            using (var b = new SolidBrush(Face(CurrentAppearance()))) g.FillRectangle(b, ClientRectangle);
+        }
+
+        Color Face(AppearanceObject a)
+        {
+            return a.Options.UseBackColor ? a.BackColor
                 : _element == _owner.SelectedElement || _pressed ? ControlPaint.Dark(_owner.BackColor, 0.05f) : _owner.BackColor;
-            using (var b = new SolidBrush(back)) g.FillRectangle(b, ClientRectangle);
+        }
+
+        // The face beneath the text: the element's, or where that is transparent, the header's own background.
+        Color TextFace(AppearanceObject a)
+        {
+            var face = Face(a);
+            return face.A == 255 ? face : AppearanceHelper.FaceOf(this);
         }
 
         internal void DrawImage(Graphics g)
@@ -542,7 +552,7 @@ namespace DevExpress.XtraBars.Navigation
             var a = CurrentAppearance();
             var image = _element.Image;
             int x = indent + (image != null ? image.Width + _element.TextToImageDistance : 0);
-            var fore = a.Options.UseForeColor ? a.ForeColor : _owner.ForeColor;
+            var fore = a.Options.UseForeColor ? a.ForeColor : AppearanceHelper.TextColorOn(TextFace(a), _owner.ForeColor);
             var font = a.Options.UseFont ? a.Font : Font;
             TextRenderer.DrawText(g, HtmlText.Strip(_element.Text) ?? "", font, new Rectangle(x, 0, Math.Max(0, Width - x - 30), Height), fore,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
@@ -552,7 +562,7 @@ namespace DevExpress.XtraBars.Navigation
         {
             if (!hasExpandButton) return;
             var a = CurrentAppearance();
-            var fore = a.Options.UseForeColor ? a.ForeColor : _owner.ForeColor;
+            var fore = a.Options.UseForeColor ? a.ForeColor : AppearanceHelper.TextColorOn(TextFace(a), _owner.ForeColor);
             int cx = Width - 14, cy = Height / 2;
             var points = _element.Expanded
                 ? new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 2) }

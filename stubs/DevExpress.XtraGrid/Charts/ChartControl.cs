@@ -837,8 +837,10 @@ namespace DevExpress.XtraCharts
 			var b = pane.lastMappingBounds;
 			if (CrosshairOptions.ShowArgumentLine)
 				using (var pen = new Pen(CrosshairOptions.ArgumentLineColor)) g.DrawLine(pen, mouse.X, b.Top, mouse.X, b.Bottom);
+			// A line in its series' or the chart's colour that would not read on the label's face takes one that does.
+			var face = CrosshairOptions.CrosshairLabelBackColor.IsEmpty ? Color.White : CrosshairOptions.CrosshairLabelBackColor;
 			var lines = groups.SelectMany(gr => new[] { (text: gr.HeaderElement.Visible ? gr.HeaderElement.Text : null, color: gr.HeaderElement.TextColor, font: CrosshairOptions.GroupHeaderTextOptions.Font) }
-				.Concat(gr.CrosshairElements.Where(e => e.Visible && e.LabelElement.Visible).Select(e => (text: e.LabelElement.Text, color: e.LabelElement.TextColor.IsEmpty ? SeriesColor(e.Series) : e.LabelElement.TextColor, font: CrosshairOptions.CrosshairLabelTextOptions.Font))))
+				.Concat(gr.CrosshairElements.Where(e => e.Visible && e.LabelElement.Visible).Select(e => (text: e.LabelElement.Text, color: e.LabelElement.TextColor.IsEmpty ? XtraEditors.AppearanceHelper.TextColorOn(face, SeriesColor(e.Series)) : e.LabelElement.TextColor, font: CrosshairOptions.CrosshairLabelTextOptions.Font))))
 				.Where(l => !string.IsNullOrEmpty(l.text)).ToList();
 			if (lines.Count == 0) return;
 			var sizes = lines.Select(l => g.MeasureString(l.text, l.font ?? Font)).ToList();
@@ -856,7 +858,7 @@ namespace DevExpress.XtraCharts
 			float y = at.Y + 4;
 			for (int i = 0; i < lines.Count; i++)
 			{
-				var color = lines[i].color.IsEmpty ? (CrosshairOptions.CrosshairLabelTextOptions.TextColor.IsEmpty ? ForeColor : CrosshairOptions.CrosshairLabelTextOptions.TextColor) : lines[i].color;
+				var color = lines[i].color.IsEmpty ? (CrosshairOptions.CrosshairLabelTextOptions.TextColor.IsEmpty ? XtraEditors.AppearanceHelper.TextColorOn(face, ForeColor) : CrosshairOptions.CrosshairLabelTextOptions.TextColor) : lines[i].color;
 				using (var br = new SolidBrush(color)) g.DrawString(lines[i].text, lines[i].font ?? Font, br, at.X + 4, y);
 				y += sizes[i].Height;
 			}
