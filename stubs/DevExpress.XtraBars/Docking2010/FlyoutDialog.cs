@@ -27,8 +27,8 @@ namespace DevExpress.XtraBars.Docking2010.Customization
             Padding = new Padding(16);
             BackColor = properties.Appearance.Options.UseBackColor ? properties.Appearance.BackColor : owner?.BackColor ?? SystemColors.Control;
             // The captions and the content's texts with no colour of their own take the appearance's fore colour, else the
-            // owner's where it reads on the dialog's face, else one that does (light on the Dark background's grey).
-            ForeColor = properties.Appearance.Options.UseForeColor ? properties.Appearance.ForeColor : XtraEditors.AppearanceHelper.TextColorOn(BackColor, owner?.ForeColor ?? SystemColors.ControlText);
+            // control text colour where it reads on the dialog's face, else one that does (light on the Dark background's grey).
+            ForeColor = properties.Appearance.Options.UseForeColor ? properties.Appearance.ForeColor : XtraEditors.AppearanceHelper.TextColorOn(BackColor, SystemColors.ControlText);
 
             var contentSize = content?.Size ?? Size.Empty;
             int width = contentSize.Width, height = contentSize.Height;
