@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Models.CustomLogic;
@@ -21,7 +22,9 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         public EditView()
         {
             Name = "EditView";
-            var toolbox = new TableLayoutPanel { Dock = DockStyle.Left, Width = 200, RowCount = 3, ColumnCount = 1 };
+            // The lists draw in the window text colour, as list boxes on Windows: under Mono they took the
+            // Dark fore colour on their light face.
+            var toolbox = new TableLayoutPanel { Dock = DockStyle.Left, Width = 200, RowCount = 3, ColumnCount = 1, ForeColor = SystemColors.WindowText };
             for (int i = 0; i < 3; i++)
                 toolbox.RowStyles.Add(new RowStyle(SizeType.Percent, 33));
             toolbox.Controls.Add(_inputs, 0, 0);
