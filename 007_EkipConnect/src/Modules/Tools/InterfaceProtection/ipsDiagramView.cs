@@ -277,6 +277,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             // The designer assigns layoutControl1 as style controller. It is detached before theme
             // colours are applied to each shape.
             diagramControl1.StyleController = null;
+            // The page takes the skin's face (white on Light) under the lines in the skin fore colour.
+            diagramControl1.BackColor = ThemeManager.Theme.SkinBackColor2;
 
             foreach (var shape in diagramControl1.Shapes)
             {
@@ -554,6 +556,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 theme.SkinBackColor2;
             layoutGroupConfigurator.AppearanceGroup.BackColor =
                 theme.SkinBackColor;
+            // The description's grey is too dark to read on the Dark background's grey page: there it is lightened.
+            lblDescription.Appearance.ForeColor = theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(Color.Gray, Color.White, 0.5) : Color.Gray;
             ThemeHelper.ApplyTheme(windowsUIButtonPanel1, theme);
             ThemeHelper.ApplyTheme(windowsUIButtonPanel2, theme);
         }
