@@ -197,6 +197,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
         protected override void ApplyTheme(Theme theme)
         {
             ThemeHelper.ApplyTheme(windowsUIButtonPanel1, theme);
+            // The names are written in their curves' colours, which read on a light face only: the
+            // grid keeps the Light background's face and colours on Dark too.
+            theme = new Theme { Name = theme.Name, Color = theme.Color, ThemeType = theme.ThemeType, Background = ThemeBackground.Light };
             ThemeHelper.ApplyTheme(gridView1, theme);
             gridView1.Appearance.FocusedRow.BackColor = theme.SkinFocusedRowColor;
             gridView1.Appearance.FocusedRow.ForeColor = theme.SkinForeColor;
