@@ -76,7 +76,9 @@ namespace EkipConnect.Modules
             var tile = (ProtectionTileViewModel)button.Tag;
             button.Text = tile.DoubleProtection ? tile.FirstInitials + " / " + tile.SecondInitials : tile.FirstInitials;
             button.Visible = tile.FirstValid || tile.SecondValid;
-            button.ForeColor = (tile.FirstEnabled || tile.SecondEnabled) ? SystemColors.ControlText : SystemColors.GrayText;
+            // An enabled tile's text is black on the Light face; on the Dark grey face it takes the skin fore colour.
+            var enabledColor = ThemeManager.Theme.Background == ThemeBackground.Dark ? ThemeManager.Theme.SkinForeColor : SystemColors.ControlText;
+            button.ForeColor = (tile.FirstEnabled || tile.SecondEnabled) ? enabledColor : SystemColors.GrayText;
             button.Checked = tile.Id == _viewModel.SelectedName;
         }
 
