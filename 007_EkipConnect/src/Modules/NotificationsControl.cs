@@ -19,6 +19,7 @@ namespace EkipConnect.Modules
         private HyperlinkLabelControl lblAcknowledgeAll;
         private LabelControl lblEmpty;
         private Color _linkColor = Color.RoyalBlue;
+        private Color _infoColor = Color.Gray;
 
         public NotificationsControl()
         {
@@ -91,7 +92,7 @@ namespace EkipConnect.Modules
             y += title.Height + 2;
 
             var info = new LabelControl { Text = $"{item.TopicName}  {age(item.TimeFromPublication)}".Trim(), Location = new Point(10, y) };
-            info.Appearance.ForeColor = Color.Gray;
+            info.Appearance.ForeColor = _infoColor;
             Controls.Add(info);
             y += info.Height + 4;
 
@@ -128,6 +129,8 @@ namespace EkipConnect.Modules
         protected override void ApplyTheme(Theme theme)
         {
             _linkColor = theme.Color;
+            // The topic and age line's grey is too dark to read on the Dark background's grey pane: there it is lightened.
+            _infoColor = theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(Color.Gray, Color.White, 0.5) : Color.Gray;
             lblAcknowledgeAll.Appearance.LinkColor = theme.Color;
             showNotifications();
         }

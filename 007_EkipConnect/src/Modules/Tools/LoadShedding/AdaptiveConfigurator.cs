@@ -303,6 +303,10 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         {
             ThemeHelper.ApplyTheme(btnSave, theme, false);
             ThemeHelper.ApplyTheme(labelSpecialistParams, theme, true);
+            // The track bars are restyled as on the protection pages, so their labels take the skin fore colour.
+            ThemeHelper.ApplyTheme(trackBarReconnectionTimeout, theme);
+            ThemeHelper.ApplyTheme(trackBarFrequencySlope, theme);
+            ThemeHelper.ApplyTheme(rangeTrackBarUnderFrequency, theme);
         }
 
         /// <summary>

@@ -79,6 +79,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         {
             ControlInitializer.Init(trackbarDropoutVoltage, dropoutVoltageMin, dropoutVoltageMax, dropoutVoltageStep, dropoutVoltageDisplayFormat, dropoutVoltageStep);
             ControlInitializer.Init(trackbarMinPowerLoad, minPowerLoadMin, minPowerLoadMax, minPowerLoadStep, minPowerLoadDisplayFormat, minPowerLoadStep);
+            // They are restyled as on the protection pages, so their labels take the skin fore colour.
+            ThemeHelper.ApplyTheme(trackbarDropoutVoltage, ThemeManager.Theme);
+            ThemeHelper.ApplyTheme(trackbarMinPowerLoad, ThemeManager.Theme);
         }
 
         void initSegmentedControl()

@@ -117,8 +117,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
         protected override void ApplyTheme(Theme theme)
         {
-            // Only the save button is themed here.
+            // The save button is themed, and the track bar restyled as on the protection pages (skin fore colour labels).
             ThemeHelper.ApplyTheme(this.btnSave, theme);
+            ThemeHelper.ApplyTheme(this.trackBarReconnectionTimeout, theme);
         }
     }
 }

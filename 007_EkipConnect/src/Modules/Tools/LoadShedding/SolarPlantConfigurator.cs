@@ -333,6 +333,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         {
             ThemeHelper.ApplyTheme(btnSave, theme, false);
             ThemeHelper.ApplyTheme(labelCapitalCities, theme, true);
+            // The track bars are restyled as on the protection pages, so their labels take the skin fore colour.
+            ThemeHelper.ApplyTheme(trackBarAzimuth, theme);
+            ThemeHelper.ApplyTheme(trackBarTilt, theme);
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EkipConnect.Resources.Localization;
@@ -11,7 +12,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
     /// </summary>
     public class SupervisingView : ChildView
     {
-        private readonly ListBox _solarPowerList = new ListBox { Dock = DockStyle.Right, Width = 240 };
+        // The list draws in the window text colour, as list boxes on Windows: under Mono it took the page's
+        // near-white Dark fore colour on its light face.
+        private readonly ListBox _solarPowerList = new ListBox { Dock = DockStyle.Right, Width = 240, ForeColor = SystemColors.WindowText };
         private SupervisingViewModel _viewModel;
 
         public SupervisingView()
