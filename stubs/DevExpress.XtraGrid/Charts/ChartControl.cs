@@ -263,7 +263,7 @@ namespace DevExpress.XtraCharts
 			area = DrawTitles(g, area);
 			if (!string.IsNullOrEmpty(EmptyChartText.Text) && Series.Cast<Series>().All(s => s.Points.Count == 0))
 			{
-				using (var b = new SolidBrush(EmptyChartText.TextColor.IsEmpty ? ForeColor : EmptyChartText.TextColor))
+				using (var b = new SolidBrush(EmptyChartText.TextColor.IsEmpty ? XtraEditors.AppearanceHelper.TextColorOf(this) : EmptyChartText.TextColor))
 				using (var sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
 					g.DrawString(EmptyChartText.Text, EmptyChartText.Font ?? Font, b, area, sf);
 				drawnDataRanges = null;
@@ -290,7 +290,7 @@ namespace DevExpress.XtraCharts
 				string text = DevExpress.XtraEditors.HtmlText.Strip(t.Text);
 				var size = g.MeasureString(text, font, area.Width);
 				var r = new RectangleF(area.X, t.Dock == ChartTitleDockStyle.Bottom ? area.Bottom - size.Height : area.Y, area.Width, size.Height);
-				using (var b = new SolidBrush(t.TextColor.IsEmpty ? ForeColor : t.TextColor))
+				using (var b = new SolidBrush(t.TextColor.IsEmpty ? XtraEditors.AppearanceHelper.TextColorOf(this) : t.TextColor))
 				using (var sf = new StringFormat { Alignment = t.Alignment })
 					g.DrawString(text, font, b, r, sf);
 				int h = (int)size.Height + t.Indent;
@@ -344,8 +344,9 @@ namespace DevExpress.XtraCharts
 		}
 
 		Color AxisColor(AxisBase axis) { return axis.Color.IsEmpty ? Color.Gray : axis.Color; }
-		/// <summary>The colour of axis and point texts that set none: a light one on the "Dark" appearance (a black chart).</summary>
-		Color DefaultTextColor { get { return AppearanceName == "Dark" ? Color.Gainsboro : ForeColor; } }
+		/// <summary>The colour of axis and point texts that set none: a light one on the "Dark" appearance (a black chart), else
+		/// the chart's text colour (an inherited one that reads on its face).</summary>
+		Color DefaultTextColor { get { return AppearanceName == "Dark" ? Color.Gainsboro : XtraEditors.AppearanceHelper.TextColorOf(this); } }
 
 		void DrawAxisLabel(Graphics g, AxisBase axis, double value, string text, PointF at, StringFormat sf, Color color, Font font)
 		{

@@ -82,7 +82,8 @@ namespace EkipConnect.Modules.Monitoring.Measures.Views.Controls
                 var y = size + 8;
                 for (var i = 0; i < 3; i++)
                 {
-                    using (var phase = new SolidBrush(PhaseColors[i]))
+                    // The phase colours are too dark to read on the Dark background's grey: there the texts are lightened.
+                    using (var phase = new SolidBrush(ThemeManager.Theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(PhaseColors[i], Color.White, 0.5) : PhaseColors[i]))
                     {
                         g.DrawString($"{arguments[i]}: {values[i]:0.##} {_unit}", Font, phase, new RectangleF(0, y + i * Font.Height, ClientSize.Width, Font.Height), center);
                     }
