@@ -506,6 +506,8 @@ namespace EkipConnect.Modules.SmartVision
 
             // This replaces the placeholder red focused-row colour set in the designer.
             gridViewDevices.Appearance.FocusedRow.BackColor = theme.SkinBackColor;
+            // The row text, black, is too dark to read on the Dark background's grey focused row: there it takes the skin fore colour.
+            gridViewDevices.Appearance.FocusedRow.ForeColor = theme.Background == ThemeBackground.Dark ? theme.SkinForeColor : Color.Empty;
 
             ThemeHelper.ApplyTheme(btnSmartVisionReactivate, ThemeManager.Theme, false);
             ThemeHelper.ApplyTheme(btnSmartVisionReplace, ThemeManager.Theme, false);
