@@ -94,7 +94,11 @@ namespace EkipConnect.Modules
             grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { view });
             grid.DataSource = viewModel.FrameCollection;
             var noData = new LabelControl() { Dock = DockStyle.Fill, Text = viewModel.NoDataText };
-            noData.Appearance.ForeColor = viewModel.NoDataColor;
+            // The status colour (e.g. the functional green) is too dark to read on the Dark background's grey: there it is lightened.
+            void recolour() => noData.Appearance.ForeColor = ThemeManager.Theme.Background == ThemeBackground.Dark ? ColorHelper.Blend(viewModel.NoDataColor, System.Drawing.Color.White, 0.5) : viewModel.NoDataColor;
+            recolour();
+            ThemeManager.ThemeChanged += recolour;
+            noData.Disposed += (s, e) => ThemeManager.ThemeChanged -= recolour;
             panel.Controls.Add(grid);
             panel.Controls.Add(noData);
             void update()
