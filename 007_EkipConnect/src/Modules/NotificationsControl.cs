@@ -130,7 +130,7 @@ namespace EkipConnect.Modules
         {
             _linkColor = theme.Color;
             // The topic and age line's grey is too dark to read on the Dark background's grey pane: there it is lightened.
-            _infoColor = theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(Color.Gray, Color.White, 0.5) : Color.Gray;
+            _infoColor = theme.Readable(Color.Gray);
             lblAcknowledgeAll.Appearance.LinkColor = theme.Color;
             showNotifications();
         }

@@ -43,6 +43,11 @@ namespace EkipConnect.Modules
         public Color SkinBorderColor => Background == ThemeBackground.Light ? Color.FromArgb(166, 166, 166) : Color.FromArgb(60, 60, 60);
         public Color SkinFocusedRowColor => Background == ThemeBackground.Light ? Color.FromArgb(245, 245, 245) : Color.FromArgb(120, 120, 120);
         public Color SkinBeakFormBorderColor => Background == ThemeBackground.Light ? Color.FromArgb(0, 114, 198) : Color.FromArgb(60, 60, 60);
+        /// <summary>
+        /// A text colour made for the light face (a status or phase colour, a grey) that is too dark
+        /// to read on the dark one: there it is lightened halfway to white.
+        /// </summary>
+        public Color Readable(Color color) => Background == ThemeBackground.Light ? color : ColorHelper.Blend(color, Color.White, 0.5);
         public Image StripImage => Background == ThemeBackground.Light ? ImageHelper.GetImageFromResources("Theme.StripLight.png") : ImageHelper.GetImageFromResources("Theme.StripDark.png");
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace EkipConnect.Modules
             grid.DataSource = viewModel.FrameCollection;
             var noData = new LabelControl() { Dock = DockStyle.Fill, Text = viewModel.NoDataText };
             // The status colour (e.g. the functional green) is too dark to read on the Dark background's grey: there it is lightened.
-            void recolour() => noData.Appearance.ForeColor = ThemeManager.Theme.Background == ThemeBackground.Dark ? ColorHelper.Blend(viewModel.NoDataColor, System.Drawing.Color.White, 0.5) : viewModel.NoDataColor;
+            void recolour() => noData.Appearance.ForeColor = ThemeManager.Theme.Readable(viewModel.NoDataColor);
             recolour();
             ThemeManager.ThemeChanged += recolour;
             noData.Disposed += (s, e) => ThemeManager.ThemeChanged -= recolour;

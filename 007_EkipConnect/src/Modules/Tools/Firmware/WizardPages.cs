@@ -282,7 +282,7 @@ namespace EkipConnect.Modules.Tools.Firmware
                 _completionKind = value;
                 var color = value == CompletionKind.Error ? Color.Firebrick : value == CompletionKind.Success ? Color.SeaGreen : Color.DarkOrange;
                 // On the Dark background's grey page these colours are too dark to read: there they are lightened.
-                _lblMessage.ForeColor = ThemeManager.Theme.Background == ThemeBackground.Dark ? color.Blend(Color.White, 0.5) : color;
+                _lblMessage.ForeColor = ThemeManager.Theme.Readable(color);
             }
         }
 

@@ -557,7 +557,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             layoutGroupConfigurator.AppearanceGroup.BackColor =
                 theme.SkinBackColor;
             // The description's grey is too dark to read on the Dark background's grey page: there it is lightened.
-            lblDescription.Appearance.ForeColor = theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(Color.Gray, Color.White, 0.5) : Color.Gray;
+            lblDescription.Appearance.ForeColor = theme.Readable(Color.Gray);
             ThemeHelper.ApplyTheme(windowsUIButtonPanel1, theme);
             ThemeHelper.ApplyTheme(windowsUIButtonPanel2, theme);
         }

@@ -83,7 +83,7 @@ namespace EkipConnect.Modules.Monitoring.Measures.Views.Controls
                 for (var i = 0; i < 3; i++)
                 {
                     // The phase colours are too dark to read on the Dark background's grey: there the texts are lightened.
-                    using (var phase = new SolidBrush(ThemeManager.Theme.Background == ThemeBackground.Dark ? Helpers.ColorHelper.Blend(PhaseColors[i], Color.White, 0.5) : PhaseColors[i]))
+                    using (var phase = new SolidBrush(ThemeManager.Theme.Readable(PhaseColors[i])))
                     {
                         g.DrawString($"{arguments[i]}: {values[i]:0.##} {_unit}", Font, phase, new RectangleF(0, y + i * Font.Height, ClientSize.Width, Font.Height), center);
                     }
