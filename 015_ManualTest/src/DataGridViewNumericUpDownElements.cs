@@ -115,7 +115,8 @@ namespace DataGridViewNumericUpDownElements
 
         public object EditingControlFormattedValue
         {
-            get { return Value.ToString("F" + DecimalPlaces, CultureInfo.CurrentCulture); }
+            // Left without a change of the user's, the cell gets its own value back whole, not as shown.
+            get { return Value.ToString(m_bValueChanged ? "F" + DecimalPlaces : "G", CultureInfo.CurrentCulture); }
             set
             {
                 decimal d;
@@ -156,6 +157,8 @@ namespace DataGridViewNumericUpDownElements
 
         public void PrepareEditingControlForEdit(bool selectAll)
         {
+            // The value given so far is the cell's: only a change from here on is the user's.
+            m_bValueChanged = false;
             if (selectAll)
                 Select(0, Text.Length);
         }

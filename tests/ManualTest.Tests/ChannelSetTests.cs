@@ -123,6 +123,28 @@ namespace ManualTest.Tests
         }
 
         [Fact]
+        public void ATableCellOpenedAndLeftWithoutAKeyKeepsItsValue()
+        {
+            var test = new ManualTestForm(DeviceTypeEnum.acDevice);
+            test.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 4, 500);
+            test.addChannel("IL2", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 240, 4, 500);
+            test.setData();
+            using (var form = new Form())
+            {
+                form.Controls.Add(test);
+                form.Show();
+                var grid = (DataGridView)test.Controls.Find("dataGridView1", true)[0];
+                grid.CurrentCell = grid.Rows[1].Cells[4];
+                ((NumericUpDown)grid.EditingControl).Value = 1234;
+                grid.EndEdit();
+                // 2.468 In, shown 2.47: its In cell opened, then another cell clicked.
+                grid.CurrentCell = grid.Rows[1].Cells[2];
+                grid.CurrentCell = grid.Rows[0].Cells[6];
+            }
+            Assert.Equal(1234.0, test.ChannelSet["IL2"].getMainAmplitudeAbs(), 6);
+        }
+
+        [Fact]
         public void ATableCellEditorShowsItsWholeValueBesideItsSpinButtons()
         {
             var set = ThreePhases(1.0);
