@@ -378,6 +378,36 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void ProtectionTiles_EnabledTileTextFollowsABackgroundChange()
+        {
+            using (var slave = new TestModbusSlave())
+            using (var options = new EkipConnect.Modules.Options.GeneralOptions())
+            {
+                Program.MainForm = Program.MainForm ?? new Form();
+                var protections = Assert.IsType<ProtectionsViewModel>(ProtectionsViewModelFactory.Create(ekipTouch(slave)));
+                options.LoadOptions();
+                var background = (DevExpress.XtraEditors.ComboBoxEdit)options.Controls.Find("cmbBackground", true).Single();
+                var before = background.SelectedItem;
+                try
+                {
+                    // Options > Background > Save: the page is made on Dark and kept while Light is saved.
+                    background.SelectedItem = ThemeBackground.Dark;
+                    options.SaveOptions();
+                    var view = new ProtectionTilesView { ViewModel = protections.Children.OfType<ProtectionSetViewModel>().First().ProtectionTilesViewModel };
+                    var enabled = view.Controls[0].Controls.OfType<CheckBox>().First(x => ((ProtectionTileViewModel)x.Tag).FirstEnabled);
+                    background.SelectedItem = ThemeBackground.Light;
+                    options.SaveOptions();
+                    Assert.Equal(System.Drawing.SystemColors.ControlText, enabled.ForeColor);
+                }
+                finally
+                {
+                    background.SelectedItem = before;
+                    options.SaveOptions();
+                }
+            }
+        }
+
+        [Fact]
         public void Events_ListTheLoggedEventWithItsDateAndNoEmptyRows()
         {
             using (var slave = new TestModbusSlave())

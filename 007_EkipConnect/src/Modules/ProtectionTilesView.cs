@@ -20,6 +20,9 @@ namespace EkipConnect.Modules
             _panel.WrapContents = false;
             _panel.AutoScroll = true;
             Controls.Add(_panel);
+            // The page is kept between visits: its tiles' text colours follow a change of background.
+            ThemeManager.ThemeChanged += RefreshData;
+            Disposed += (s, e) => ThemeManager.ThemeChanged -= RefreshData;
         }
 
         public ProtectionTilesViewModel ViewModel
