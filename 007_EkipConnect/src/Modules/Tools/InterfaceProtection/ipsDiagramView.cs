@@ -558,6 +558,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 theme.SkinBackColor;
             // The description's grey is too dark to read on the Dark background's grey page: there it is lightened.
             lblDescription.Appearance.ForeColor = theme.Readable(Color.Gray);
+            // The diagram's page and shapes take the theme's colours again.
+            initDiagram();
             ThemeHelper.ApplyTheme(windowsUIButtonPanel1, theme);
             ThemeHelper.ApplyTheme(windowsUIButtonPanel2, theme);
         }
