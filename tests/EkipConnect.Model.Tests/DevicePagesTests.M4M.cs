@@ -360,5 +360,23 @@ namespace EkipConnect.Tests
                 Assert.Equal(50, pulse.Length);
             }
         }
+
+        [Fact]
+        public void IO_WrittenPulseFrequenciesPastOneRegisterReadBackWhole()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                slave.Holding[10993] = (short)IOFunction.PulseOutput;
+                var io = new IOViewModel(m4m30(slave));
+                Assert.True(io.Configuration.ReadCollection());
+                var pulse = io.Configuration.Ports.Single(x => x.Index == 1).PulseOutputConfiguration;
+                pulse.ActiveFrequency = 70000;
+                pulse.ReactiveFrequency = 999999;
+                io.Write().Wait();
+                pulse.ActiveFrequency = pulse.ReactiveFrequency = 0;
+                Assert.True(io.Configuration.ReadCollection());
+                Assert.Equal(new[] { 70000, 999999 }, new[] { pulse.ActiveFrequency, pulse.ReactiveFrequency });
+            }
+        }
     }
 }
