@@ -49,6 +49,31 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void BasicPanelShowsTheNewProjectsTimeoutAndEnabled()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewBasic();
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
+                form.Controls.Add(view);
+                form.Show();
+                viewModel.BasicViewModel.ShowBasicConfigurator();
+                var timeout = (UxTrackBar)descendants(view).OfType<BasicConfigurator>().Single().Controls.Find("trackBarReconnectionTimeout", true).Single();
+                var enabled = descendants(view).OfType<CheckBox>().Single();
+                timeout.Value = 304;
+                enabled.Checked = false;
+
+                viewModel.SelectionViewModel.NewBasic();
+
+                // Ticks from 1 s: 299 is the new project's 300 s.
+                Assert.Equal(299, timeout.Value);
+                Assert.True(enabled.Checked);
+                form.Controls.Clear();
+            }
+        }
+
+        [Fact]
         public void BasicLoadsGridListsTheLoadsAdded()
         {
             var viewModel = new LoadSheddingViewModel();

@@ -103,6 +103,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             DataBinder.SetBinding(this.cmbLoadSheddingAlertOutput, "EditValue", this._viewModel, "LoadSheddingAlertOutput");
 
+            // A new or read project replaces the model's configuration: the controls show its values.
+            this._viewModel.LoadSheddingChanged += (s, e) => DataBinder.UpdateBindings(this);
 
            
         }

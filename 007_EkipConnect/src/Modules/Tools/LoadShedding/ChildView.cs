@@ -99,8 +99,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             };
 
             var enabledCheck = new CheckBox { Text = SharedLocals.Enabled, AutoSize = true };
-            enabledCheck.SetBinding(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled));
+            // Added before it is bound: Mono's binding takes its context from the box's parents when made,
+            // and bound unparented the box neither showed nor wrote the flag. A replaced project's flag is read again.
             commandsPanel.Controls.Add(enabledCheck);
+            enabledCheck.SetBinding(nameof(CheckBox.Checked), viewModel, nameof(viewModel.Enabled));
+            viewModel.LoadSheddingChanged += (s, e) => enabledCheck.UpdateBindings();
 
             addCommand("<", () => viewModel.NavigateTo("Selection"));
             addCommand("+", viewModel.AddLoad);
