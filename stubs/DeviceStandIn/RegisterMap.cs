@@ -2,7 +2,8 @@
 // XML that DeviceDescriptorParser reads), so the program reads plausible values: the firmware
 // version and serial number of the command line in the device_info variables tagged SW_VERSION,
 // DEVICE_SERIAL_NUMBER and CB_SERIAL_NUMBER, the descriptor's name (the words of it that fit) as
-// TAG_NAME, rated current, voltage and frequency, today's date and time in the datetime3 variables,
+// TAG_NAME, rated current, voltage and frequency, today's date and time in the datetime3 variables
+// (and as seconds since 1970, high word first, in the datetime2 ones),
 // and the OBIS code of no measure (1.128.128.128.128.128, an unused meter channel) in the obiscode
 // variables; a data logger page gives the slave its DataLogger, recording 32-register samples (the
 // page's size) at 4800 Hz on every channel of the page, stopped and empty; a swupdate section gives
@@ -52,6 +53,11 @@ namespace DeviceStandIn
                 {
                     var now = DateTime.Now;
                     slave.SetRegisters(address, word(now.Year - 2000, now.Month), word(now.Day, now.Hour), word(now.Minute, now.Second));
+                }
+                if (variable.Element("datetime2") != null)
+                {
+                    var seconds = (uint)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
+                    slave.SetRegisters(address, (short)(seconds >> 16), (short)seconds);
                 }
             }
             var page = device.Elements("page").FirstOrDefault(x => x.Element("datalogger_page") != null);
