@@ -117,6 +117,38 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void OnDarkTheExportDialogsChannelNamesReadOnTheListsFace()
+        {
+            var theme = ThemeManager.Theme;
+            var saved = theme.Background;
+            theme.Background = ThemeBackground.Dark;
+            Color fore = Color.Empty, face = Color.Empty;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<FlyoutDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                var list = dialog.GetAllControls().OfType<CheckedListBox>().Single();
+                fore = list.ForeColor;
+                face = list.BackColor;
+                dialog.Close();
+            };
+            timer.Start();
+            try
+            {
+                _viewer.TimeDomain.ShowExport();
+            }
+            finally
+            {
+                timer.Dispose();
+                theme.Background = saved;
+            }
+
+            Assert.True(Math.Abs(fore.GetBrightness() - face.GetBrightness()) > 0.5, "names " + fore + " on " + face);
+        }
+
+        [Fact]
         public void AFileWithoutChannelColumnsIsRefusedWithTheParsersReasonOnItsOwnLine()
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dravevio");

@@ -323,6 +323,10 @@ namespace DevExpress.XtraEditors
 			list.ItemCheck += (s, e) => BeginInvokeItemCheck(e.Index);
 			Items.Changed += (s, e) => Reload();
 			Appearance.Changed += (s, e) => { if (Appearance.Options.UseFont) list.Font = Appearance.Font; };
+			// The names with no colour of their own take one that reads on the list's face, as the other editors' texts (black
+			// on a list's window face in the Dark flyout dialog's light text), not the light colour the inner list inherits.
+			EventHandler textColor = (s, e) => list.ForeColor = AppearanceHelper.TextColorOf(this);
+			ForeColorChanged += textColor; BackColorChanged += textColor; ParentChanged += textColor;
 		}
 		void BeginInvokeItemCheck(int index)
 		{

@@ -38,9 +38,10 @@ namespace EkipConnect.Modules.Service.Diana
         {
             lstPlants = new CheckedListBox();
             SuspendLayout();
-            // The list's own window face, as a list box has on Windows: under Mono it took the flyout's
-            // Dark grey and drew its names black on it.
+            // The list's own window face and text colour, as a list box has on Windows: under Mono it took
+            // the flyout's Dark grey and drew its names black on it, then the flyout's light text on white.
             lstPlants.BackColor = SystemColors.Window;
+            lstPlants.ForeColor = SystemColors.WindowText;
             lstPlants.CheckOnClick = true;
             lstPlants.Dock = DockStyle.Fill;
             lstPlants.DisplayMember = nameof(LocalPlantInfo.Name);
