@@ -838,10 +838,11 @@ namespace DevExpress.XtraCharts
 			var b = pane.lastMappingBounds;
 			if (CrosshairOptions.ShowArgumentLine)
 				using (var pen = new Pen(CrosshairOptions.ArgumentLineColor)) g.DrawLine(pen, mouse.X, b.Top, mouse.X, b.Bottom);
-			// A line in its series' or the chart's colour that would not read on the label's face takes one that does.
+			// A series' line keeps its series' colour, as its curve and the legend; a line in the chart's colour that would not read
+			// on the label's face takes one that does.
 			var face = CrosshairOptions.CrosshairLabelBackColor.IsEmpty ? Color.White : CrosshairOptions.CrosshairLabelBackColor;
 			var lines = groups.SelectMany(gr => new[] { (text: gr.HeaderElement.Visible ? gr.HeaderElement.Text : null, color: gr.HeaderElement.TextColor, font: CrosshairOptions.GroupHeaderTextOptions.Font) }
-				.Concat(gr.CrosshairElements.Where(e => e.Visible && e.LabelElement.Visible).Select(e => (text: e.LabelElement.Text, color: e.LabelElement.TextColor.IsEmpty ? XtraEditors.AppearanceHelper.TextColorOn(face, SeriesColor(e.Series)) : e.LabelElement.TextColor, font: CrosshairOptions.CrosshairLabelTextOptions.Font))))
+				.Concat(gr.CrosshairElements.Where(e => e.Visible && e.LabelElement.Visible).Select(e => (text: e.LabelElement.Text, color: e.LabelElement.TextColor.IsEmpty ? SeriesColor(e.Series) : e.LabelElement.TextColor, font: CrosshairOptions.CrosshairLabelTextOptions.Font))))
 				.Where(l => !string.IsNullOrEmpty(l.text)).ToList();
 			if (lines.Count == 0) return;
 			var sizes = lines.Select(l => g.MeasureString(l.text, l.font ?? Font)).ToList();
