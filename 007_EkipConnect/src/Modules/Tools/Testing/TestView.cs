@@ -69,7 +69,12 @@ namespace EkipConnect.Modules.Tools.Testing
                 if (view is TestChildView childView)
                     childView.Loaded = false;
             }
+            // Under Mono the keyboard focus stays on a control of the removed view, where keys (F12)
+            // no longer reach the form, so this view takes it.
+            bool hadFocus = ContainsFocus;
             Controls.Clear();
+            if (hadFocus)
+                Focus();
 
             int index = _viewModel.SelectedIndex;
             if (index < 0 || index >= _childViews.Count)
