@@ -28,8 +28,10 @@ namespace EkipConnect.Tools.Tests
         private static IEnumerable<Control> descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(descendants(x)));
 
-        [Fact]
-        public void BasicConfiguratorClosesWithItsCloseLabel()
+        /// <summary>
+        /// A new basic project's page shown on a form, handed to the test.
+        /// </summary>
+        private static void withBasicView(Action<LoadSheddingViewModel, BasicView> test)
         {
             var viewModel = new LoadSheddingViewModel();
             viewModel.SelectionViewModel.NewBasic();
@@ -38,26 +40,30 @@ namespace EkipConnect.Tools.Tests
                 var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
                 form.Controls.Add(view);
                 form.Show();
-                viewModel.BasicViewModel.ShowBasicConfigurator();
-
-                clickClose(descendants(view).OfType<BasicConfigurator>().Single());
-
-                Assert.False(viewModel.BasicViewModel.ConfiguratorVisible);
+                test(viewModel, view);
                 // The page outlives its form: its load panel follows the session's device selection.
                 form.Controls.Clear();
             }
         }
 
         [Fact]
+        public void BasicConfiguratorClosesWithItsCloseLabel()
+        {
+            withBasicView((viewModel, view) =>
+            {
+                viewModel.BasicViewModel.ShowBasicConfigurator();
+
+                clickClose(descendants(view).OfType<BasicConfigurator>().Single());
+
+                Assert.False(viewModel.BasicViewModel.ConfiguratorVisible);
+            });
+        }
+
+        [Fact]
         public void BasicPanelShowsTheNewProjectsTimeoutAndEnabled()
         {
-            var viewModel = new LoadSheddingViewModel();
-            viewModel.SelectionViewModel.NewBasic();
-            using (var form = new Form { Width = 1400, Height = 900 })
+            withBasicView((viewModel, view) =>
             {
-                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
-                form.Controls.Add(view);
-                form.Show();
                 viewModel.BasicViewModel.ShowBasicConfigurator();
                 var timeout = (UxTrackBar)descendants(view).OfType<BasicConfigurator>().Single().Controls.Find("trackBarReconnectionTimeout", true).Single();
                 var enabled = descendants(view).OfType<CheckBox>().Single();
@@ -69,40 +75,28 @@ namespace EkipConnect.Tools.Tests
                 // Ticks from 1 s: 299 is the new project's 300 s.
                 Assert.Equal(299, timeout.Value);
                 Assert.True(enabled.Checked);
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
         public void BasicLoadsGridListsTheLoadsAdded()
         {
-            var viewModel = new LoadSheddingViewModel();
-            viewModel.SelectionViewModel.NewBasic();
-            using (var form = new Form { Width = 1400, Height = 900 })
+            withBasicView((viewModel, view) =>
             {
-                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
-                form.Controls.Add(view);
-                form.Show();
                 viewModel.BasicViewModel.AddLoad();
                 viewModel.BasicViewModel.AddLoad();
                 viewModel.BasicViewModel.RemoveLoad(viewModel.BasicViewModel.Loads[0]);
 
                 var grid = descendants(view).OfType<DataGridView>().First();
                 Assert.Equal(new object[] { "Load 2" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value));
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
         public void BasicLoadsGridHighlightsTheSelectedLoad()
         {
-            var viewModel = new LoadSheddingViewModel();
-            viewModel.SelectionViewModel.NewBasic();
-            using (var form = new Form { Width = 1400, Height = 900 })
+            withBasicView((viewModel, view) =>
             {
-                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
-                form.Controls.Add(view);
-                form.Show();
                 var grid = descendants(view).OfType<DataGridView>().First();
                 Button command(string text) => descendants(view).OfType<Button>().First(x => x.Text == text);
                 for (int i = 0; i < 3; i++)
@@ -115,20 +109,14 @@ namespace EkipConnect.Tools.Tests
                 command("-").PerformClick();
 
                 Assert.Equal(new object[] { "Load 2", "Load 3" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[0].Value));
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
         public void LoadsGridKeepsTheClickedCellOfAnotherRowCurrent()
         {
-            var viewModel = new LoadSheddingViewModel();
-            viewModel.SelectionViewModel.NewBasic();
-            using (var form = new Form { Width = 1400, Height = 900 })
+            withBasicView((viewModel, view) =>
             {
-                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
-                form.Controls.Add(view);
-                form.Show();
                 viewModel.BasicViewModel.AddLoad();
                 viewModel.BasicViewModel.AddLoad();
                 var grid = descendants(view).OfType<DataGridView>().First();
@@ -138,20 +126,14 @@ namespace EkipConnect.Tools.Tests
 
                 Assert.Same(power, grid.CurrentCell);
                 Assert.Equal("Load 1", viewModel.BasicViewModel.SelectedLoad.Name);
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
         public void LoadsGridGivesBackThePowerForTextThatIsNoNumber()
         {
-            var viewModel = new LoadSheddingViewModel();
-            viewModel.SelectionViewModel.NewBasic();
-            using (var form = new Form { Width = 1400, Height = 900 })
+            withBasicView((viewModel, view) =>
             {
-                var view = new BasicView { Dock = DockStyle.Fill, ViewModel = viewModel.BasicViewModel };
-                form.Controls.Add(view);
-                form.Show();
                 viewModel.BasicViewModel.AddLoad();
                 viewModel.BasicViewModel.Loads[0].NominalPower = 12;
                 var grid = descendants(view).OfType<DataGridView>().First();
@@ -163,8 +145,7 @@ namespace EkipConnect.Tools.Tests
 
                 Assert.False(grid.IsCurrentCellInEditMode);
                 Assert.Equal("12", power.FormattedValue);
-                form.Controls.Clear();
-            }
+            });
         }
 
         [Fact]
