@@ -381,6 +381,9 @@ namespace EkipConnect.Tests
         public void ProtectionTiles_EnabledTileTextFollowsABackgroundChange()
         {
             using (var slave = new TestModbusSlave())
+            using (var its2Slave = new TestModbusSlave())
+            // An ITS2 connected before: its currents (no load profiles) follow a background change ahead of the tiles.
+            using (new EkipConnect.Modules.ITS2.CurrentsViewModel((EkipConnect.Models.ITS2.ITS2Base)device(its2Slave, 30, "ITS2.xml")))
             using (var options = new EkipConnect.Modules.Options.GeneralOptions())
             {
                 Program.MainForm = Program.MainForm ?? new Form();

@@ -129,12 +129,12 @@ namespace EkipConnect.Modules
         }
 
         /// <summary>
-        /// Throws if _loadProfiles is still null when the theme changes; subclasses must create it
-        /// first.
+        /// The ITS2 and TruOne currents have no load profiles: there is nothing to recolour, and the
+        /// theme's other subscribers still follow the change.
         /// </summary>
         protected void setSliceColors()
         {
-            _loadProfiles.ApplyTheme(ThemeManager.Theme);
+            _loadProfiles?.ApplyTheme(ThemeManager.Theme);
         }
 
         protected override void Dispose(bool disposing)
