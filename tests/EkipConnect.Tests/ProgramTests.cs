@@ -244,6 +244,9 @@ namespace EkipConnect.Tests
 				using (var viewModel = new NotificationsViewModel())
 				using (var control = new NotificationsControl { ViewModel = viewModel })
 				{
+					// The pane has its window, as in the program: a fetch's update reaches it on this thread (while
+					// waitFor pumps), not on the fetch's thread while this one disposes it.
+					control.CreateControl();
 					// The list fills as the fetch sets the cached collection, just before the fetch saves the
 					// settings: acknowledging saves them too, so it waits until that save has been written.
 					waitFor(() => viewModel.Notifications.Length == 1 && savedSettingsHold("n-42"));
