@@ -26,7 +26,9 @@ namespace EkipConnect.Modules.Tools.Testing
             Controls.Add(_grid);
             Controls.Add(_phasorDiagram);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
-            _grid.DataError += (s, e) => _grid.CancelEdit();
+            // Cancelling takes the cell editor off the grid; under Mono the keyboard focus stays on it,
+            // where keys (F12) no longer reach the form, so the grid takes it, as after a valid edit.
+            _grid.DataError += (s, e) => { bool hadFocus = _grid.ContainsFocus; _grid.CancelEdit(); if (hadFocus) _grid.Focus(); };
         }
 
         public SignalsViewModel ViewModel
@@ -94,7 +96,8 @@ namespace EkipConnect.Modules.Tools.Testing
             _grid.Columns["Amplitude"].DefaultCellStyle.Format = "F1";
             Controls.Add(_grid);
             _grid.CellEndEdit += (s, e) => onCellEndEdit(e.RowIndex);
-            _grid.DataError += (s, e) => _grid.CancelEdit();
+            // As in AcSignalsView, the grid takes the focus that the cancelled cell editor held.
+            _grid.DataError += (s, e) => { bool hadFocus = _grid.ContainsFocus; _grid.CancelEdit(); if (hadFocus) _grid.Focus(); };
         }
 
         public SignalsViewModel ViewModel
