@@ -369,6 +369,38 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void MainGeneratorTemplatePageFollowsABackgroundChange()
+        {
+            var viewModel = new MainViewModel();
+            viewModel.TemplateSelectionViewModel.NewProject("MainGeneratorOpen");
+            using (var options = new Modules.Options.GeneralOptions())
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1024, 700) })
+            {
+                options.LoadOptions();
+                var background = (DevExpress.XtraEditors.ComboBoxEdit)options.Controls.Find("cmbBackground", true).Single();
+                var before = background.SelectedItem;
+                try
+                {
+                    // Options > Background > Save: the page is made on Dark and kept open while Light is saved.
+                    background.SelectedItem = ThemeBackground.Dark;
+                    options.SaveOptions();
+                    var view = new EditView { Dock = DockStyle.Fill, ViewModel = viewModel.TemplateEditingViewModel };
+                    form.Controls.Add(view);
+                    form.Show();
+                    background.SelectedItem = ThemeBackground.Light;
+                    options.SaveOptions();
+                    Assert.Equal(ThemeManager.Theme.SkinForeColor, ((UxTrackBar)view.Controls.Find("TsDelay", true).Single()).Properties.MaxTopInfo.Color);
+                    Assert.Equal(ThemeManager.Theme.SkinBackColor2, view.Controls.Find("diagramControl1", true).Single().BackColor);
+                }
+                finally
+                {
+                    background.SelectedItem = before;
+                    options.SaveOptions();
+                }
+            }
+        }
+
+        [Fact]
         public void MainGeneratorTemplateSettingsKeepTheTsDelayToItsProvidersRange()
         {
             var viewModel = new MainViewModel();

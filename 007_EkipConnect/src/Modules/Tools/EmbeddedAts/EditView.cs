@@ -30,6 +30,10 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
             addCommand("Save as...", () => _viewModel.SaveAs());
             addCommand("Save", () => _viewModel.Save());
             addCommand("Back", () => _viewModel.Back());
+            // The page is kept open across a change of background: its track bars and diagram take the new colours.
+            void applyTheme() { restyleTrackBars(); initDiagram(); }
+            ThemeManager.ThemeChanged += applyTheme;
+            Disposed += (s, e) => ThemeManager.ThemeChanged -= applyTheme;
         }
 
         public EditViewModel ViewModel
@@ -83,7 +87,14 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
                 return;
 
             _settingsPanel.Controls.Add(new LayoutBuilder2().BuildPage(settings, ("thresholdsGroup", null), ("timesGroup", null), ("setpointsGroup", null)));
-            // Its track bars are restyled as on the protection pages, so their end labels take the skin fore colour.
+            restyleTrackBars();
+        }
+
+        /// <summary>
+        /// The settings' track bars are restyled as on the protection pages, so their end labels take the skin fore colour.
+        /// </summary>
+        private void restyleTrackBars()
+        {
             var controls = Helpers.ControlHelper.GetAllControls(_settingsPanel).ToList();
             foreach (var trackBar in controls.OfType<UxTrackBar>())
                 ThemeHelper.ApplyTheme(trackBar, ThemeManager.Theme);
