@@ -64,6 +64,39 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// F12 toggles the developer tools after a Tools tile opened its tool: the clicked tile goes
+		/// with the tiles, so the focus must stay in the window.
+		/// </summary>
+		[Fact]
+		public void F12TogglesTheDeveloperToolsAfterAToolsTileClick()
+		{
+			onMainForm(form =>
+			{
+				bool visible = form.ViewModel.BottomAreaVisible;
+				try
+				{
+					form.ViewModel.BlackBar.ModuleName = "Tools";
+					Application.DoEvents();
+					var tile = descendants(form).First(x => x.Text == EkipConnect.Resources.Localization.ReportLocals.Reports);
+					tile.Focus();
+					Assert.True(tile.Focused);
+					typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty });
+					Application.DoEvents();
+					var focused = descendants(form).FirstOrDefault(x => x.Focused);
+					Assert.NotNull(focused);
+					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+					focused.PreProcessMessage(ref key);
+					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
+				}
+				finally
+				{
+					form.ViewModel.BottomAreaVisible = visible;
+					form.ViewModel.BlackBar.ModuleName = "Scan";
+				}
+			});
+		}
+
+		/// <summary>
 		/// F12 toggles the developer tools after a dialog closed: the key goes to the focused
 		/// control, which must be in the window, not on the closed dialog's button.
 		/// </summary>

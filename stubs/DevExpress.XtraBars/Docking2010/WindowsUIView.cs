@@ -165,6 +165,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             Host.SuspendLayout();
             if (_content != null)
             {
+                // Under Mono the keyboard focus stays on a control of the removed content (the clicked
+                // tile or button), where keys (F12) no longer reach the form, so the host takes it.
+                if (_content.ContainsFocus)
+                    Host.Focus();
                 Host.Controls.Remove(_content);
                 releaseContent(_content);
             }
