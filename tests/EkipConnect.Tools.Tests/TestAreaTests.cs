@@ -114,30 +114,12 @@ namespace EkipConnect.Tools.Tests
                 var grid = view.Controls.OfType<DataGridView>().Single();
                 grid.CurrentCell = grid.Rows[0].Cells["Amplitude"];
                 grid.BeginEdit(true);
+                grid.EditingControl.Focus();
                 grid.EditingControl.Text = "65a";
                 typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
 
                 Assert.False(grid.IsCurrentCellInEditMode);
                 Assert.Equal("630.0", grid.Rows[0].Cells["Amplitude"].FormattedValue);
-            }
-        }
-
-        [Fact]
-        public void SignalsGridKeepsTheFocusAfterTextThatIsNoNumber()
-        {
-            var viewModel = new SignalsViewModel(new Test(new SignalCollection { new Signal { Name = "IL1", NominalValue = 630, RelativeAmplitude = 1 } }));
-            using (var form = new Form())
-            {
-                var view = new AcSignalsView { Dock = DockStyle.Fill, ViewModel = viewModel };
-                form.Controls.Add(view);
-                form.Show();
-                var grid = view.Controls.OfType<DataGridView>().Single();
-                grid.CurrentCell = grid.Rows[0].Cells["Amplitude"];
-                grid.BeginEdit(true);
-                grid.EditingControl.Focus();
-                grid.EditingControl.Text = "x7";
-                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
-
                 // Keys (F12) reach the form only from a control still on it.
                 Assert.True(grid.ContainsFocus);
             }
