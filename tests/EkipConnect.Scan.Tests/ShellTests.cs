@@ -44,22 +44,13 @@ namespace EkipConnect.Tests
 				var button = descendants(descendants(form).OfType<ScanView>().Single()).First(x => x.CanFocus && x is DevExpress.XtraEditors.SimpleButton);
 				button.Focus();
 				Assert.True(button.Focused);
-				bool visible = form.ViewModel.BottomAreaVisible;
-				try
+				assertF12TogglesTheDeveloperToolsAfter(form, () =>
 				{
 					// As a page change from the left bar does (this page reads no files that other tests change).
 					form.ViewModel.BlackBar.ModuleName = "Provisioning";
 					Application.DoEvents();
-					var focused = new[] { button }.Concat(descendants(form)).First(x => x.Focused);
-					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
-					focused.PreProcessMessage(ref key);
-					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
-				}
-				finally
-				{
-					form.ViewModel.BottomAreaVisible = visible;
-					form.ViewModel.BlackBar.ModuleName = "Scan";
-				}
+					return new[] { button }.Concat(descendants(form)).First(x => x.Focused);
+				});
 			});
 		}
 
@@ -72,8 +63,7 @@ namespace EkipConnect.Tests
 		{
 			onMainForm(form =>
 			{
-				bool visible = form.ViewModel.BottomAreaVisible;
-				try
+				assertF12TogglesTheDeveloperToolsAfter(form, () =>
 				{
 					form.ViewModel.BlackBar.ModuleName = "Tools";
 					Application.DoEvents();
@@ -82,17 +72,8 @@ namespace EkipConnect.Tests
 					Assert.True(tile.Focused);
 					typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tile, new object[] { EventArgs.Empty });
 					Application.DoEvents();
-					var focused = descendants(form).FirstOrDefault(x => x.Focused);
-					Assert.NotNull(focused);
-					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
-					focused.PreProcessMessage(ref key);
-					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
-				}
-				finally
-				{
-					form.ViewModel.BottomAreaVisible = visible;
-					form.ViewModel.BlackBar.ModuleName = "Scan";
-				}
+					return descendants(form).FirstOrDefault(x => x.Focused);
+				});
 			});
 		}
 
@@ -106,8 +87,7 @@ namespace EkipConnect.Tests
 			onMainForm(form =>
 			{
 				descendants(descendants(form).OfType<ScanView>().Single()).First(x => x.CanFocus && x is DevExpress.XtraEditors.SimpleButton).Focus();
-				bool visible = form.ViewModel.BottomAreaVisible;
-				try
+				assertF12TogglesTheDeveloperToolsAfter(form, () =>
 				{
 					// The user closes a message with its OK button.
 					var ok = new Button { DialogResult = DialogResult.OK };
@@ -117,17 +97,31 @@ namespace EkipConnect.Tests
 						dialog.ShowDialog(form);
 					}
 					Application.DoEvents();
-					var focused = descendants(form).FirstOrDefault(x => x.Focused);
-					Assert.NotNull(focused);
-					var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
-					focused.PreProcessMessage(ref key);
-					Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
-				}
-				finally
-				{
-					form.ViewModel.BottomAreaVisible = visible;
-				}
+					return descendants(form).FirstOrDefault(x => x.Focused);
+				});
 			});
+		}
+
+		/// <summary>
+		/// Runs the user's action, then sends F12 to the control that holds the focus after it, where
+		/// the window's keys go: the developer tools must toggle. They and the Scan page are put back.
+		/// </summary>
+		private static void assertF12TogglesTheDeveloperToolsAfter(MainForm form, Func<Control> action)
+		{
+			bool visible = form.ViewModel.BottomAreaVisible;
+			try
+			{
+				var focused = action();
+				Assert.NotNull(focused);
+				var key = Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+				focused.PreProcessMessage(ref key);
+				Assert.Equal(!visible, form.ViewModel.BottomAreaVisible);
+			}
+			finally
+			{
+				form.ViewModel.BottomAreaVisible = visible;
+				form.ViewModel.BlackBar.ModuleName = "Scan";
+			}
 		}
 
 		/// <summary>
