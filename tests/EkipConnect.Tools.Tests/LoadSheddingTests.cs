@@ -340,10 +340,14 @@ namespace EkipConnect.Tools.Tests
         public void TripUnitTypeWarningNamesTheTypeReadAfterTheManagerWasMade()
         {
             var device = new EkipTouch();
+            var ekipUp = new EkipUp();
             var manager = device.LoadSheddingManager;
+            var ekipUpManager = ekipUp.LoadSheddingManager;
             device.Information.TripUnitType = "Ekip Dip";
+            ekipUp.Information.TripUnitType = "Ekip Monitor";
 
             Assert.EndsWith("this unit is Ekip Dip", manager.Preconditions.First(x => !x.Verified).Message);
+            Assert.EndsWith("this unit is Ekip Monitor", ekipUpManager.Preconditions.First(x => !x.Verified).Message);
         }
 
         [Fact]

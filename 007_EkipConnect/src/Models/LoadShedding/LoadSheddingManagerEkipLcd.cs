@@ -29,7 +29,7 @@ namespace EkipConnect.Models.LoadShedding
             // extra text fails.
             var preconditions = new PreconditionCollection
             {
-                new Precondition(true).VerifiedIf(() => information.TripUnitType == $"Ekip Hi-LCD" || information.TripUnitType == $"Ekip G LCD" || information.TripUnitType == $"Ekip G Hi-LCD").IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Hi-LCD", "Ekip G LCD", "Ekip G Hi-LCD"))),
+                new Precondition(true).VerifiedIf(() => information.TripUnitType == $"Ekip Hi-LCD" || information.TripUnitType == $"Ekip G LCD" || information.TripUnitType == $"Ekip G Hi-LCD").IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Hi-LCD", "Ekip G LCD", "Ekip G Hi-LCD"))),
                 new Precondition(true).VerifiedIf(() => information.MeasuringModuleType != MeasuringModuleType.None).IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModuleNotPresent, SharedLocals.Measuring, SharedLocals.LoadShedding)),
                 new Precondition(true).VerifiedIf(() =>
                 {

@@ -25,7 +25,7 @@ namespace EkipConnect.Models.LoadShedding
             // comparison is case-sensitive.
             var preconditions = new PreconditionCollection
             {
-                new Precondition(true).VerifiedIf(() => information.TripUnitType == "Ekip Protect" || information.TripUnitType == "Ekip Protect+" || information.TripUnitType == "Ekip Control+").IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Protect", "Ekip Protect+", "Ekip Control+"))),
+                new Precondition(true).VerifiedIf(() => information.TripUnitType == "Ekip Protect" || information.TripUnitType == "Ekip Protect+" || information.TripUnitType == "Ekip Control+").IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitType, information.TripUnitType, SharedLocals.LoadShedding, string.Join(", ", "Ekip Protect", "Ekip Protect+", "Ekip Control+"))),
                 new Precondition(true).VerifiedIf(() => information.MeasuringModuleType != MeasuringModuleType.None).IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModuleNotPresent, SharedLocals.Measuring, SharedLocals.LoadShedding)),
                 new Precondition(true).VerifiedIf(() =>
                 {
