@@ -78,6 +78,45 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// F12 toggles the developer tools after a device change with the Data logger page kept out
+		/// of the window: the page rebuilds its tabs, which must leave the focus in the window.
+		/// </summary>
+		[Fact]
+		public void F12TogglesTheDeveloperToolsAfterADeviceChangeWithTheDataLoggerKept()
+		{
+			onMainForm(form =>
+			{
+				form.ViewModel.BlackBar.ModuleName = "Tools";
+				Application.DoEvents();
+				var tools = descendants(form).OfType<ToolCollectionView>().Single().ViewModel;
+				tools.SelectedId = "DataLogger";
+				Application.DoEvents();
+				var device = DeviceFactory.Build(132);
+				try
+				{
+					assertF12TogglesTheDeveloperToolsAfter(form, () =>
+					{
+						// As Scan > SELECT does, from the Scan page.
+						form.ViewModel.BlackBar.ModuleName = "Scan";
+						Application.DoEvents();
+						var button = descendants(descendants(form).OfType<ScanView>().Single()).First(x => x.CanFocus && x is DevExpress.XtraEditors.SimpleButton);
+						button.Focus();
+						Session.Devices.SelectedDevice = device;
+						Application.DoEvents();
+						return descendants(form).FirstOrDefault(x => x.Focused);
+					});
+				}
+				finally
+				{
+					Session.Devices.SelectedDevice = null;
+					form.ViewModel.BlackBar.ModuleName = "Tools";
+					tools.SelectedId = null;
+					form.ViewModel.BlackBar.ModuleName = "Scan";
+				}
+			});
+		}
+
+		/// <summary>
 		/// F12 toggles the developer tools after a dialog closed: the key goes to the focused
 		/// control, which must be in the window, not on the closed dialog's button.
 		/// </summary>

@@ -79,6 +79,38 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        /// <summary>
+        /// The page rebuilt for another device shows that device's caption and description.
+        /// </summary>
+        [Fact]
+        public void PageShowsTheCaptionAndDescriptionOfADeviceSelectedLater()
+        {
+            var first = selectEkipTouch();
+            Device second = null;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var viewModel = new DataLoggerViewModel();
+                    var view = new DataLoggerView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                    form.Controls.Add(view);
+                    form.Show();
+                    second = selectEkipTouch();
+                    Application.DoEvents();
+                    var download = (DownloadViewModel)viewModel.Children.Single(x => x.Id == "DataLogger");
+                    var labels = descendants(view).OfType<DevExpress.XtraEditors.LabelControl>().Where(x => x.Parent is FlowLayoutPanel && x.Parent.Dock == DockStyle.Top);
+                    Assert.Equal(new[] { download.Caption, download.Description }, labels.Select(x => x.Text));
+                }
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(first);
+                if (second != null)
+                    Session.Devices.Remove(second);
+            }
+        }
+
         [Fact]
         public void ExtendedTriggerOperationsAreTallEnoughForTheirChoices()
         {

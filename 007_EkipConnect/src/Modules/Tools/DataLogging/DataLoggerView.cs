@@ -50,6 +50,9 @@ namespace EkipConnect.Modules.Tools.DataLogging
 
         private void createTabs()
         {
+            // Mono's tab control takes the focus when its selected page changes, also while the view
+            // is kept out of the window (a device change), where keys (F12) no longer reach the form.
+            _tabs.Visible = false;
             foreach (TabPage page in _tabs.TabPages)
                 page.Dispose();
             _tabs.TabPages.Clear();
@@ -61,8 +64,12 @@ namespace EkipConnect.Modules.Tools.DataLogging
                     fillDownloadPage(page, download);
                 else
                     page.Controls.Add(new LabelControl { Text = DianaLocals.NoDeviceSelected, Location = new Point(12, 12) });
+                // Mono's binding takes its context from the control's parents when made, and a page
+                // added to a made tab control passes none on: its caption, description and Enabled stayed idle.
+                page.BindingContext = BindingContext;
                 _tabs.TabPages.Add(page);
             }
+            _tabs.Visible = true;
         }
 
         private void fillDownloadPage(TabPage page, DownloadViewModel download)
