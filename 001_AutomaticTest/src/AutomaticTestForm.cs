@@ -44,6 +44,12 @@ namespace AutomaticTest
                 m_bMeasuringModulePresent = measuringModulePresent;
                 m_eTestState = TestStateEnum.TestIdle;
                 InitializeComponent();
+                if (m_eDeviceType == DeviceTypeEnum.dcDevice)
+                {
+                    atPolar1.Visible = false;
+                    atPolar2.Visible = false;
+                    atBarChart1.Visible = true;
+                }
                 updateControls();
             }
             catch
@@ -103,7 +109,7 @@ namespace AutomaticTest
                     atDataGridView1.HighlightRow(m_testIndex);
                     pTest = (Dictionary<string, Fasore>)atDataGridView1.AutomaticTestList[m_testIndex];
                     // AC devices show the test on both phasor diagrams, one for current and one
-                    // for voltage; DC devices use the bar chart, which starts hidden.
+                    // for voltage; DC devices use the bar chart, shown in their place.
                     if (m_eDeviceType == DeviceTypeEnum.acDevice)
                     {
                         atPolar1.Test = pTest;
