@@ -215,9 +215,9 @@ namespace CustomPlots {
       base.OnPaint(pe);
 
       // update the paint if it is required (marked by isChanged)
-      if (isChanged) {
-        // The bitmap is rebuilt only when isChanged has been set by Resize, a focus change or a
-        // property setter. Otherwise the cached image is copied as is.
+      if (isChanged || customBitmap == null) {
+        // The bitmap is rebuilt when none exists yet or isChanged has been set by Resize, a focus
+        // change or a property setter. Otherwise the cached image is copied as is.
         if (customBitmap != null) customBitmap.Dispose();
    			customBitmap = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
 
@@ -1239,13 +1239,14 @@ namespace CustomPlots {
        if (pointList != null) {
 
 		     // Alpha 20 gives a faint highlight while the marker is being moved.
-		     SolidBrush backBrush = new SolidBrush(Color.FromArgb(20, Color.Blue));
+		     using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(20, Color.Blue)))
                if (isSelectedMarker1)
 		          graph.FillRectangle(backBrush, marker1Area);
 
            // The line is at marker1Area.Left + markerDim, which is the sample's x. The dot is
            // markerDim wide and centred on that x and on the sample value.
-           graph.DrawLine(new Pen(Color.Blue, 0.75F), (int) marker1Area.Left + markerDim, (int) areaRectangle.Top, (int) marker1Area.Left + markerDim, (int) areaRectangle.Bottom);
+           using (Pen linePen = new Pen(Color.Blue, 0.75F))
+           graph.DrawLine(linePen, (int) marker1Area.Left + markerDim, (int) areaRectangle.Top, (int) marker1Area.Left + markerDim, (int) areaRectangle.Bottom);
 
 
     		  Point point = new Point((int) marker1Area.Left + (markerDim >> 1), (int) (offsetYf - pointList[marker1] / scaleYf) - (markerDim >> 1));
@@ -1254,7 +1255,8 @@ namespace CustomPlots {
 						  Console.WriteLine("Error marker out of bounds Y");
 					  	return;
 					}
-          graph.FillEllipse(new SolidBrush(Color.Blue), point.X, point.Y, markerDim, markerDim);
+          using (SolidBrush dotBrush = new SolidBrush(Color.Blue))
+          graph.FillEllipse(dotBrush, point.X, point.Y, markerDim, markerDim);
 		}
 	}
 
@@ -1262,18 +1264,20 @@ namespace CustomPlots {
 	  private void PaintMarker2(Graphics graph) {
        if (pointList != null) {
 
-		     SolidBrush backBrush = new SolidBrush(Color.FromArgb(20, Color.Red));
+		     using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(20, Color.Red)))
                if (isSelectedMarker2)
                graph.FillRectangle(backBrush, marker2Area);
 
-           graph.DrawLine(new Pen(Color.Red, 0.75F), (int) marker2Area.Left + markerDim, (int) areaRectangle.Top, (int) marker2Area.Left + markerDim, (int) areaRectangle.Bottom);
+           using (Pen linePen = new Pen(Color.Red, 0.75F))
+           graph.DrawLine(linePen, (int) marker2Area.Left + markerDim, (int) areaRectangle.Top, (int) marker2Area.Left + markerDim, (int) areaRectangle.Bottom);
 
     		  Point point = new Point((int) marker2Area.Left + (markerDim >> 1), (int) (offsetYf - pointList[marker2] / scaleYf) - (markerDim >> 1));
 					if (point.Y < 0 || point.Y > areaRectangle.Bottom) {
 						  Console.WriteLine("Error marker out of bounds Y");
 						  return;
 					}
-         graph.FillEllipse(new SolidBrush(Color.Red), point.X, point.Y, markerDim, markerDim);
+         using (SolidBrush dotBrush = new SolidBrush(Color.Red))
+         graph.FillEllipse(dotBrush, point.X, point.Y, markerDim, markerDim);
 		}
 	}
 
@@ -1317,7 +1321,7 @@ namespace CustomPlots {
 		// The difference is the first marker minus the second, in both value and time.
 		if (marker1 != -1 && marker2 != -1) {
         nflConstX = FindUnit(((marker1 - marker2) * incXf), ref charX);
-        nflConstY = FindUnit(((pointList[marker1] - pointList[marker2]) * scaleYf), ref charY);
+        nflConstY = FindUnit((pointList[marker1] - pointList[marker2]), ref charY);
 
           markerString = string.Format("{0:0.###}{1} {2}{3} / {4:0.###}{5} {6}{7}", (pointList[marker1] - pointList[marker2]) * nflConstY, charY, delta, yUnit, (marker1 - marker2) * incXf * nflConstX, charX, delta, xUnit);
 
@@ -1377,9 +1381,10 @@ namespace CustomPlots {
       set {
         isSuspended = value;
 
-        // Only clearing the flag invalidates. The cached bitmap is reused unless isChanged is
-        // already set.
+        // Only clearing the flag invalidates. Clearing it also flags a rebuild, so the plot
+        // replaces the cached background.
         if (!isSuspended) {
+           isChanged = true;
            this.Invalidate(this.ClientRectangle);
         }
       }
@@ -2113,9 +2118,12 @@ namespace CustomPlots {
               rect.Y += (rect.Height - fSize.Height) / 2 ;
 
               graph.DrawString(text, fText, brush, rect);
+              brush.Dispose();
+              fText.Dispose();
               break;
            }
 
+           fText.Dispose();
            fontDim = fontDim - 0.1F;
         }
      }
@@ -2159,6 +2167,8 @@ namespace CustomPlots {
 
         // PAINT THE DIGITAL LINES
         PaintDigital(graph, areaRectangle);
+
+        isChanged = true;
         }
 
        /// <summary> Minimum Scale Limit </summary>
