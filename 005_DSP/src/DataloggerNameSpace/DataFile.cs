@@ -84,7 +84,15 @@ namespace DataloggerNameSpace
           {
             this.fileName = fileName;
             buffer = new char[256];
-            GetHeader();
+            try
+            {
+              GetHeader();
+            }
+            catch
+            {
+              reader.Close();
+              throw;
+            }
           }
         }
       }
@@ -150,8 +158,7 @@ namespace DataloggerNameSpace
         str = ReadLine();
         str = ReadLine(); // Address            2  
       }
-      if (str != null)
-        pos = str.IndexOf("Address");
+      pos = (str != null) ? str.IndexOf("Address") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 7);
@@ -166,8 +173,7 @@ namespace DataloggerNameSpace
         str = ReadLine();
         str = ReadLine(); // Slave ID            5 
       }
-      if (str != null)
-      pos = str.IndexOf("Slave ID");
+      pos = (str != null) ? str.IndexOf("Slave ID") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 8);
@@ -182,8 +188,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // CB Tag Name
       }
-      if (str != null)
-        pos = str.IndexOf("CB Tag Name");
+      pos = (str != null) ? str.IndexOf("CB Tag Name") : 0;
       if (pos > 0)
       {
         GlobalParams.CBTagName = str.Remove(0,pos + 11);
@@ -197,8 +202,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); // Log date        30.MAR.2006  
       }
       // This label is Log Date with capital D; IndexOf is case sensitive.
-      if (str != null)
-        pos = str.IndexOf("Log Date");
+      pos = (str != null) ? str.IndexOf("Log Date") : 0;
       if (pos > 0)
       {
         GlobalParams.Date = str.Remove(0,pos + 8);
@@ -211,8 +215,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Log time        12: 34: 37  
       }
-      if (str != null)
-        pos = str.IndexOf("Log Time");
+      pos = (str != null) ? str.IndexOf("Log Time") : 0;
       if (pos > 0)
       {
         GlobalParams.Time = str.Remove(0,pos + 8);
@@ -225,8 +228,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Operator name
       }
-      if (str != null)
-        pos = str.IndexOf("Operator Name");
+      pos = (str != null) ? str.IndexOf("Operator Name") : 0;
       if (pos > 0)
       {
         GlobalParams.OperatorName = str.Remove(0,pos + 13);
@@ -239,8 +241,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Notes        
       }
-      if (str != null)
-        pos = str.IndexOf("Notes");
+      pos = (str != null) ? str.IndexOf("Notes") : 0;
       if (pos > 0)
       {
         GlobalParams.Notes = str.Remove(0,pos + 5);
@@ -253,8 +254,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Sampling Freq (Hz)    48 
       }
-      if (str != null)
-        pos = str.IndexOf("Sampling Freq");
+      pos = (str != null) ? str.IndexOf("Sampling Freq") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 13);
@@ -268,8 +268,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Net Freq (Hz)    50    
       }
-      if (str != null)
-        pos = str.IndexOf("Net Freq");
+      pos = (str != null) ? str.IndexOf("Net Freq") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 8);
@@ -283,8 +282,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Nominal current         400  
       }
-      if (str != null)
-        pos = str.IndexOf("Nominal Curr");
+      pos = (str != null) ? str.IndexOf("Nominal Curr") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 12);
@@ -298,8 +296,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Voltage Unit
       }
-      if (str != null)
-        pos = str.IndexOf("Voltage Unit");
+      pos = (str != null) ? str.IndexOf("Voltage Unit") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 12);
@@ -333,8 +330,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Channel L1 input tag name   PW1 
       }
-      if (str != null)
-        pos = str.IndexOf("Channel L1");
+      pos = (str != null) ? str.IndexOf("Channel L1") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -351,8 +347,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Channel L2 input tag name   PW2 
       }
-      if (str != null)
-        pos = str.IndexOf("Channel L2");
+      pos = (str != null) ? str.IndexOf("Channel L2") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -369,8 +364,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Channel L3 input tag name   PW3 
       }
-      if (str != null)
-        pos = str.IndexOf("Channel L3");
+      pos = (str != null) ? str.IndexOf("Channel L3") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -387,8 +381,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // Channel Ne input tag name   PW4  
       }
-      if (str != null)
-        pos = str.IndexOf("Channel Ne");
+      pos = (str != null) ? str.IndexOf("Channel Ne") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -405,8 +398,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // DC shunt size        200   
       }
-      if (str != null)
-        pos = str.IndexOf("DC shunt");
+      pos = (str != null) ? str.IndexOf("DC shunt") : 0;
       // Counts lines still to skip before the sample rows: 3 after a full firmware version or a
       // trip unit serial, otherwise 1.
       int nLeft =0; // cate linii mai sunt de citit
@@ -423,8 +415,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // DC poles        2  
       }
-      if (str != null)
-        pos = str.IndexOf("DC poles");
+      pos = (str != null) ? str.IndexOf("DC poles") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 8);
@@ -438,8 +429,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // DC sensors        0  
       }
-      if (str != null)
-        pos = str.IndexOf("DC sensors");
+      pos = (str != null) ? str.IndexOf("DC sensors") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -453,8 +443,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // SW version        1.39   
       }
-      if (str != null)
-        pos = str.IndexOf("SW version");
+      pos = (str != null) ? str.IndexOf("SW version") : 0;
       if (pos > 0)
       {
         str = str.Remove(0,pos + 10);
@@ -481,8 +470,7 @@ namespace DataloggerNameSpace
         str = ReadLine(); 
         str = ReadLine(); // TU SN             66
       }
-      if (str != null)
-        pos = str.IndexOf("TU SN");
+      pos = (str != null) ? str.IndexOf("TU SN") : 0;
       // When TU SN is present the header ends with three more lines, so nLeft is set to 3 whatever
       // the firmware step chose.
       if (pos > 0)
