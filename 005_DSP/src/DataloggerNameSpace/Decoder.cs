@@ -183,8 +183,8 @@ namespace DataloggerNameSpace
                     {
 						float [] fl_data = (float[])GlobalParams.Streams.GetStream(seek).Data;
 						float average = 0.0f;
-						float min_value = fl_data[0];
-						float max_value = fl_data[0];
+						float min_value = fl_data.Length > 0 ? fl_data[0] : 0.0f;
+						float max_value = fl_data.Length > 0 ? fl_data[0] : 0.0f;
 						for (int fl_seek = 0; fl_seek < fl_data.Length; fl_seek++)
 						{
 							if (fl_data[fl_seek] < min_value)
@@ -193,7 +193,7 @@ namespace DataloggerNameSpace
 								max_value = fl_data[fl_seek];
 							average += fl_data[fl_seek];
 						}
-						// An empty array yields NaN here, and fl_data[0] above throws first.
+						// An empty array yields NaN here, which raises no warning.
 						average /= fl_data.Length;
 						if (System.Math.Abs(average) > 50)
 							MessageBox.Show("Samples average value too high for signal " + st.Name, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -248,7 +248,7 @@ namespace DataloggerNameSpace
 		}
 
 		/// <summary>
-		/// Columns follow BuildHeader: time, then each visible float or bool stream, joined by the
+		/// Columns follow BuildHeader: time, then each visible float, bool or int stream, joined by the
 		/// culture's list separator.
 		/// </summary>
 		private string BuildDataLine(int line)
@@ -270,7 +270,7 @@ namespace DataloggerNameSpace
 			{
 				stream = GlobalParams.Streams.GetStream(i);
 				
-				// Visible int streams get no value here, although BuildHeader gives them a column.
+				// Every visible stream gets a value, matching the columns BuildHeader gives them.
 				if (stream.IsVisible)
 				{
                     type = stream.Data.ToString();
@@ -278,6 +278,8 @@ namespace DataloggerNameSpace
 						data += String.Format((IFormatProvider)numberInfo, "{0}{1}", ((float[])stream.Data)[line].ToString(), cultureInfo.TextInfo.ListSeparator);
                     else if(type == "System.Boolean[]")
 						data += String.Format((IFormatProvider)numberInfo, "{0}{1}", ((bool[])stream.Data)[line].ToString(), cultureInfo.TextInfo.ListSeparator);
+                    else if(type == "System.Int32[]")
+						data += String.Format((IFormatProvider)numberInfo, "{0}{1}", ((int[])stream.Data)[line].ToString(), cultureInfo.TextInfo.ListSeparator);
 				}
 			}
 			// Drops the trailing separator, which is assumed to be a single character.
@@ -350,9 +352,9 @@ namespace DataloggerNameSpace
                 {
                     //DC Datalogger
                     this.unloadDescriptor();
-                    // Both major and minor must be within limit, so for example 0.9 and 1.4 take
-                    // the old descriptor but 0.5 does not.
-                    if (GlobalParams.nSWMajor <= 1 && GlobalParams.nSWMinor <= 4)
+                    // Versions up to 1.4 take the old descriptor, so for example 0.5, 0.9 and 1.4
+                    // do but 1.10 does not.
+                    if (GlobalParams.nSWMajor < 1 || (GlobalParams.nSWMajor == 1 && GlobalParams.nSWMinor <= 4))
                     {
                         //Old software
                         this.loadDescriptor("dtlg DC 1.04.dsc");
@@ -390,7 +392,7 @@ namespace DataloggerNameSpace
                     if (Pair != null)
                         Pair.Visible = file.HasL2;
 
-                    if (GlobalParams.bIsDC)
+                    if (GlobalParams.bIsDC && Pair != null)
                     {
                         if (GlobalParams.nSlaveId != 0x11)
                         {
@@ -414,7 +416,7 @@ namespace DataloggerNameSpace
                     if (Pair != null)
                         Pair.Visible = file.HasNeutral;
 
-                    if (GlobalParams.bIsDC && file.HasNeutral)
+                    if (GlobalParams.bIsDC && file.HasNeutral && Pair != null)
                         Pair.Visible = !GlobalParams.hideSecretMenu;
 
                     // Always hide RMS current
@@ -531,10 +533,10 @@ namespace DataloggerNameSpace
                                         else
                                         {
                                             if (Pair.Operation == OperationType.SCALE_BY_FACTOR && (GlobalParams.nSlaveId == 0x54 || GlobalParams.nSlaveId == 0x55 || GlobalParams.nSlaveId == 0x56)
-                                                    && (GlobalParams.nSWMajor >= 2 && GlobalParams.nSWMinor >= 5))
+                                                    && (GlobalParams.nSWMajor > 2 || (GlobalParams.nSWMajor == 2 && GlobalParams.nSWMinor >= 5)))
                                             {
-                                                // Listed slaves need major at least 2 and minor at
-                                                // least 5 together; the ratio is applied only to
+                                                // Listed slaves need version 2.5 or later; the
+                                                // ratio is applied only to
                                                 // Scale operations.
                                                 scale_factor = scale_factor * 726 / 523;
                                             }
