@@ -15,16 +15,23 @@ namespace Parser
 		public XMLParser(string fileName)
 		{
 		    XmlTextReader xmlReader = new XmlTextReader(fileName);
-			// With no resolver, external DTDs and entities are not fetched while reading.
-			xmlReader.XmlResolver = null;
-			newChannel = null;
-			while(xmlReader.Read())
+			try
 			{
-				XmlNodeType nType = xmlReader.NodeType;
-				if(nType == XmlNodeType.Element &&  xmlReader.Name.CompareTo("datalogger")==0)
+				// With no resolver, external DTDs and entities are not fetched while reading.
+				xmlReader.XmlResolver = null;
+				newChannel = null;
+				while(xmlReader.Read())
 				{
-					ParseDatalogger(xmlReader);
+					XmlNodeType nType = xmlReader.NodeType;
+					if(nType == XmlNodeType.Element &&  xmlReader.Name.CompareTo("datalogger")==0)
+					{
+						ParseDatalogger(xmlReader);
+					}
 				}
+			}
+			finally
+			{
+				xmlReader.Close();
 			}
 		}
 
