@@ -122,10 +122,15 @@ namespace DevExpressExtras
             if (marker.Rotate)
             {
                 // Rotate image
-                Image rotatedImage = RotateImage(marker.Image, rotationAngle);
-
-                // Draw image
-                g.DrawImage(rotatedImage, x, y, imageWidth, imageHeight);
+                using (Image rotatedImage = RotateImage(marker.Image, rotationAngle))
+                {
+                    // Draw image
+                    g.DrawImage(rotatedImage, x, y, imageWidth, imageHeight);
+                }
+            }
+            else
+            {
+                g.DrawImage(marker.Image, x, y, imageWidth, imageHeight);
             }
         }  // DrawImage
 
