@@ -55,8 +55,8 @@ namespace EkipConnect.Helpers.Attributes
             const double adimensionalEpsilon = 1e-9;
             // Relative tolerance of 1e-9 absorbs rounding from floating-point conversions, so
             // 9.9999999999 passes a maximum of 10. A bound of zero gets no tolerance.
-            if (_currentValue - _minimum < -_minimum * adimensionalEpsilon
-                || _currentValue - _maximum > _maximum * adimensionalEpsilon)
+            if (_currentValue - _minimum < -Math.Abs(_minimum) * adimensionalEpsilon
+                || _currentValue - _maximum > Math.Abs(_maximum) * adimensionalEpsilon)
             {
                 // ErrorMessage is a resource key when one exists; otherwise it is used as the
                 // literal format.
