@@ -13,13 +13,17 @@ namespace EkipConnect.Helpers
         public static Image CreateColoredRectangle(Size size, Color fillColor, string text, Font font, Color textColor)
         {
             var bmp = new Bitmap(size.Width, size.Height);
-            Graphics gfx = Graphics.FromImage(bmp);
-            gfx.FillRectangle(new SolidBrush(fillColor), new Rectangle(new Point(0, 0), size));
-            SizeF textSize = gfx.MeasureString(text, font);
-            PointF locationToDraw = new PointF();
-            locationToDraw.X = (size.Width - textSize.Width) / 2;
-            locationToDraw.Y = (size.Height - textSize.Height) / 2;
-            gfx.DrawString(text, font, new SolidBrush(textColor), locationToDraw);
+            using (Graphics gfx = Graphics.FromImage(bmp))
+            using (var fillBrush = new SolidBrush(fillColor))
+            using (var textBrush = new SolidBrush(textColor))
+            {
+                gfx.FillRectangle(fillBrush, new Rectangle(new Point(0, 0), size));
+                SizeF textSize = gfx.MeasureString(text, font);
+                PointF locationToDraw = new PointF();
+                locationToDraw.X = (size.Width - textSize.Width) / 2;
+                locationToDraw.Y = (size.Height - textSize.Height) / 2;
+                gfx.DrawString(text, font, textBrush, locationToDraw);
+            }
             return bmp;
         }
 
@@ -29,12 +33,15 @@ namespace EkipConnect.Helpers
         /// </summary>
         public static void DrawStringInCenter(Image image, string text, Font font, Color textColor)
         {
-            Graphics gfx = Graphics.FromImage(image);
-            SizeF textSize = gfx.MeasureString(text, font);
-            PointF locationToDraw = new PointF();
-            locationToDraw.X = (image.Width - textSize.Width) / 2;
-            locationToDraw.Y = (image.Height - textSize.Height) / 2;
-            gfx.DrawString(text, font, new SolidBrush(textColor), locationToDraw);
+            using (Graphics gfx = Graphics.FromImage(image))
+            using (var textBrush = new SolidBrush(textColor))
+            {
+                SizeF textSize = gfx.MeasureString(text, font);
+                PointF locationToDraw = new PointF();
+                locationToDraw.X = (image.Width - textSize.Width) / 2;
+                locationToDraw.Y = (image.Height - textSize.Height) / 2;
+                gfx.DrawString(text, font, textBrush, locationToDraw);
+            }
         }
 
         /// <summary>
@@ -89,10 +96,12 @@ namespace EkipConnect.Helpers
             Rectangle destRect = new Rectangle(0, 0, (int)(srcImage.Width * ratio), (int)(srcImage.Height * ratio));
             var bmp = new Bitmap(destRect.Width, destRect.Height);
 
-            var g = Graphics.FromImage(bmp);
-            g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            g.DrawImage(srcImage, destRect);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                g.DrawImage(srcImage, destRect);
+            }
 
             return bmp;
         }
