@@ -39,7 +39,7 @@ namespace EkipConnect.Helpers
 
             if (absValue >= 1.0E-6 && absValue < 0.001)
             {
-                return " µ";
+                return "µ";
             }
 
             if (absValue >= 0.001 && absValue < 1.0)
