@@ -85,16 +85,17 @@ namespace EkipConnect.Helpers
             string first1Char = splittedText.Length > 1 ? splittedText[0].Substring(0, 1).ToUpper() + splittedText[1].Substring(0, 1).ToUpper() : text.Substring(0, Math.Min(1, text.Length)).ToUpper();
             Image image = ImageColorizer.GetColoredImage(GetImageFromResources("Classic.RoundedSquare-32.png"), currentColor);
 
-            DrawingHelper.DrawStringInCenter(image, first1Char, new Font("Helvetica Neue eText Pro Medium", 12, FontStyle.Regular, GraphicsUnit.Pixel), Color.White);
+            using (var font = new Font("Helvetica Neue eText Pro Medium", 12, FontStyle.Regular, GraphicsUnit.Pixel))
+                DrawingHelper.DrawStringInCenter(image, first1Char, font, Color.White);
             return image;
         }
 
         public static Image FromByteArray(byte[] ba)
         {
-            using (var ms = new MemoryStream(ba))
-            {
-                return Image.FromStream(ms);
-            }
+            // The stream is not disposed here because GDI+ may read from it for as long as the
+            // Image lives.
+            var ms = new MemoryStream(ba);
+            return Image.FromStream(ms);
         }
 
     }

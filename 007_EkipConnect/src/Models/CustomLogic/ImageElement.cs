@@ -61,7 +61,6 @@ namespace EkipConnect.Models.CustomLogic
             {
                 var ms = new MemoryStream(_allBytes);
                 var img = Image.FromStream(ms);
-                ms.Dispose();
                 return img;
             }
             else
