@@ -34,11 +34,11 @@ namespace EkipConnect.Helpers
 
         public static short[] RegistersFromObisCode(string obisCode)
         {
-            short res;
+            byte res;
             var split = obisCode.Split(".".ToCharArray());
             // Returns null unless there are exactly six numeric fields. Each field must also fit
             // in a byte for the parses below.
-            if ((split.Length != 6) || !split.All(x => short.TryParse(x, out res)))
+            if ((split.Length != 6) || !split.All(x => byte.TryParse(x, out res)))
                 return null;
 
             // ToWord takes the low byte first, so split[0] becomes the high byte. This mirrors
