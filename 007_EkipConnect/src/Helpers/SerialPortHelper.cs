@@ -157,7 +157,7 @@ namespace EkipConnect.Helpers
             }
             else
             {
-                var key = Registry.LocalMachine.OpenSubKey("HARDWARE\\DEVICEMAP\\SERIALCOMM", false);
+                using (var key = Registry.LocalMachine.OpenSubKey("HARDWARE\\DEVICEMAP\\SERIALCOMM", false))
                 if (key != null)
                 {
                     var valueNames = key.GetValueNames();
