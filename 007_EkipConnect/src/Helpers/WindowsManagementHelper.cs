@@ -35,11 +35,11 @@ namespace EkipConnect.Helpers
         {
             VolumeInfoCollection collection = new VolumeInfoCollection();
 
-            var win32_volumes = new ManagementObjectSearcher(
+            using (var win32_volumes = new ManagementObjectSearcher(
                 "root\\CIMV2",
-                "SELECT * FROM Win32_Volume");
-
-            foreach (ManagementObject queryObj in win32_volumes.Get())
+                "SELECT * FROM Win32_Volume"))
+            using (var volumes = win32_volumes.Get())
+            foreach (ManagementObject queryObj in volumes)
             {
                 // WMI leaves DriveLetter null for volumes not mounted on a letter.
                 collection.Add(new VolumeInfo()
