@@ -534,9 +534,9 @@ namespace EkipConnect.Models
             writeOptions = writeOptions ?? new WriteOptions();
             bool success = true;
             // The filter keeps a binding when it is out of sync or when WriteOutOfSyncOnly is off,
-            // so by default every binding is written. The query is lazy and is evaluated again at
-            // each later use.
-            IEnumerable<VariableBinding> bindings = (writeOptions.WriteNestedObjects ? bindableCollection.SelectMany(x => x.AllDescendants).SelectMany(x => x.VariableBindings) : bindableCollection.SelectMany(x => x.VariableBindings)).Where(x => !x.InSync || !writeOptions.WriteOutOfSyncOnly);
+            // so by default every binding is written. The selection is taken once, before any
+            // binding is synced.
+            IEnumerable<VariableBinding> bindings = (writeOptions.WriteNestedObjects ? bindableCollection.SelectMany(x => x.AllDescendants).SelectMany(x => x.VariableBindings) : bindableCollection.SelectMany(x => x.VariableBindings)).Where(x => !x.InSync || !writeOptions.WriteOutOfSyncOnly).ToList();
             foreach (VariableBinding binding in bindings)
             {
                 // Copies the model value into the variable before the write; bindings already in
@@ -548,8 +548,8 @@ namespace EkipConnect.Models
                     binding.SyncVariable();
                 }
             }
-            // Enumerating this re-runs the binding query; the InSync filter above is then
-            // evaluated against the already synced bindings.
+            // The variables come from the selection taken above, before the bindings were
+            // synced.
             IEnumerable<Variable> variables = bindings.Select(x => x.Variable);
             // An empty selection writes nothing and the method returns true.
             if (variables.Any())
