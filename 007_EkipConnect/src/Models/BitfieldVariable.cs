@@ -75,6 +75,10 @@ namespace EkipConnect.Models
             {
                 // Convert the string to array of bytes
                 registersData = display.BitStringToByteArray();
+                if (registersData.Length < Registers.Length * 2)
+                {
+                    Array.Resize(ref registersData, Registers.Length * 2);
+                }
             }
             else
             {
