@@ -28,10 +28,14 @@ namespace EkipConnect.Models.Breakers.Signalling
 
         protected override void SetItem(int index, _3TInput item)
         {
+            var oldItem = Items[index];
             base.SetItem(index, item);
 
-            // The item being replaced keeps its old Module reference; only the new item is
-            // attached.
+            // The item being replaced is detached; the new item is attached.
+            if (!ReferenceEquals(oldItem, item))
+            {
+                oldItem.Module = null;
+            }
             item.Module = _module;
         }
 
