@@ -15,6 +15,7 @@ namespace EkipConnect.Models
         #region Private attributes
 
         private List<Action> _children;
+        private bool _hasUnresolvedActions;
 
         #endregion
 
@@ -54,17 +55,19 @@ namespace EkipConnect.Models
                 {
                     // Forse è un'azione custom
                     a = CustomActionFactory.CreateCustomAction(Page, ai.Name, null);
-                    // An unresolved name stops filling, leaving only the actions found before it;
-                    // the false result is not checked by the caller.
+                    // An unresolved name is skipped and recorded, so Execute reports failure.
                     if (a == null)
-                        return false;
+                    {
+                        _hasUnresolvedActions = true;
+                        continue;
+                    }
                 }
                 // Overwrites the delay on the shared action instance found in the page.
                 a.DelayAfterExecute = ai.DelayAfterExecute;
                 _children.Add(a);
             }
 
-            return true;
+            return !_hasUnresolvedActions;
         }
 
         private Action findAction(string actionName)
@@ -84,12 +87,12 @@ namespace EkipConnect.Models
                 // sequence.
                 success &= action.Execute();
                 if (!action.ContinueSequence)
-                    return success;
+                    return success && !_hasUnresolvedActions;
 
                 if (action.DelayAfterExecute > 0)
                     Thread.Sleep(action.DelayAfterExecute);
             }
-            return success;
+            return success && !_hasUnresolvedActions;
         }
     }
 }
