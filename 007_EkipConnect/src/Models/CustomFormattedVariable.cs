@@ -30,7 +30,7 @@ namespace EkipConnect.Models
         {
             if (!_parseRunnerLoaded)
                 loadParseRunner();
-            (_parseRunner?.Invoke(new Services.Scripting.Params { display = display }).Result).CopyTo(Registers, 0);
+            (_parseRunner?.Invoke(new Services.Scripting.Params { display = display }).Result)?.CopyTo(Registers, 0);
         }
 
         public CustomFormattedVariable()
