@@ -41,12 +41,12 @@ namespace EkipConnect.Models.CustomLogic
         {
             _project.Rules.ListChanged += (s, e) =>
             {
-                // An ItemChanged event is followed only when the Nodes property changed; other
-                // property edits do not trigger an update.
+                // An ItemChanged event is followed only when the Nodes property changed or the whole
+                // item was replaced; other property edits do not trigger an update.
                 if (e.ListChangedType == ListChangedType.ItemAdded ||
                     e.ListChangedType == ListChangedType.ItemDeleted ||
                     e.ListChangedType == ListChangedType.Reset ||
-                    e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor.Name == "Nodes")
+                    e.ListChangedType == ListChangedType.ItemChanged && (e.PropertyDescriptor == null || e.PropertyDescriptor.Name == "Nodes"))
                 {
                     this.update();
                 }
