@@ -20,6 +20,13 @@ namespace EkipConnect.Models.DataLogging
             item.DataLogger = _dataLogger;
         }
 
+        protected override void SetItem(int index, Channel item)
+        {
+            this[index].DataLogger = null;
+            base.SetItem(index, item);
+            item.DataLogger = _dataLogger;
+        }
+
         protected override void RemoveItem(int index)
         {
             // Cleared before removal while the item can still be reached by index.
