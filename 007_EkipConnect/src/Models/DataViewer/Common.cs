@@ -250,7 +250,7 @@ namespace EkipConnect.Models.DataViewer
                 module[0] /= 2;
             }
 
-            return module.Take(numSamples / 2).ToArray();
+            return module == null ? null : module.Take(numSamples / 2).ToArray();
         }
 
         /// <summary>
