@@ -273,7 +273,7 @@ namespace EkipConnect.Models.DataViewer
                 if (transition != null)
                 {
                     transition.Type = SignalTransitionType.SignalToNoSignal;
-                    transition.Index = signal.MaxNumSamples - transition.Index;
+                    transition.Index = signal.MaxNumSamples - 1 - transition.Index;
                     transitions.Add(transition);
                 }
             }
