@@ -161,10 +161,10 @@ namespace EkipConnect.Models.DataViewer
                 }
 
                 var maxTotal = _samples.Take(MaxNumSamples).Select(x => System.Math.Abs(x)).Max();
-                // Skips Length-1-NumSamplesFlat samples. With 100 samples and a window of 6 it
-                // reads indexes 93 to 98, so the last sample is left out. With fewer samples than
+                // Skips Length-NumSamplesFlat samples. With 100 samples and a window of 6 it
+                // reads indexes 94 to 99, so the last sample is included. With fewer samples than
                 // the window, the skip count is negative and the read starts at index 0.
-                var maxLast = _samples.Skip(MaxNumSamples - 1 - NumSamplesFlat).Take(NumSamplesFlat).Select(x => System.Math.Abs(x)).Max();
+                var maxLast = _samples.Skip(MaxNumSamples - NumSamplesFlat).Take(NumSamplesFlat).Select(x => System.Math.Abs(x)).Max();
                 if (maxTotal > 5.0 * maxLast) return true;
                 return false;
             }
