@@ -64,8 +64,8 @@ namespace EkipConnect.Models
                         var device1 = Session.Devices.SelectedDevice as IDataLoggerProvider;
                         var device2 = Session.Devices.SelectedDevice as IAdditionalDataLoggerProvider;
 
-                        return (DataLoggerIndex == 0 && ChannelIndex < device1.DataLogger.Channels.Count) ||
-                               (DataLoggerIndex == 1 && ChannelIndex < device2.AdditionalDataLogger.Channels.Count);
+                        return (DataLoggerIndex == 0 && ChannelIndex < device1.DataLogger?.Channels.Count) ||
+                               (DataLoggerIndex == 1 && ChannelIndex < device2.AdditionalDataLogger?.Channels.Count);
                     })
                     .IfNotVerifiedDisplay("Wrong channel index.")
             });
