@@ -64,8 +64,7 @@ namespace EkipConnect.Models
             electronic.Protections.AddRange(new Protection[] {
                 new ekipProtectionL(),
                 new ekipProtectionS(),
-                new ekipProtectionI(),
-                new ekipProtectionG()});
+                new ekipProtectionI()});
             ProtectionSets.Add(electronic);
 
             var manual = new ProtectionSet
@@ -76,8 +75,7 @@ namespace EkipConnect.Models
             manual.Protections.AddRange(new Protection[] {
                 new ekipProtectionL(),
                 new ekipProtectionS(),
-                new ekipProtectionI(),
-                new ekipProtectionG()});
+                new ekipProtectionI()});
             ProtectionSets.Add(manual);
         }
         #endregion
