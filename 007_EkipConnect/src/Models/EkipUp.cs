@@ -63,9 +63,9 @@ namespace EkipConnect.Models
 
             foreach (StatusBit bit in Status.Bits)
             {
-                // String.Replace returns a new string, so this result is discarded and Description
-                // keeps its text.
-                bit.Description.Replace("Circuit breaker", "Unit").Replace("circuit breaker", "unit");
+                // String.Replace returns a new string, so the result is assigned back to
+                // Description.
+                bit.Description = bit.Description.Replace("Circuit breaker", "Unit").Replace("circuit breaker", "unit");
             }
         }
 
