@@ -188,9 +188,9 @@ namespace EkipConnect.Models
                     // binding.
                     if (VariableBindings.Any(x => x.PropertyName == "DateTime" && x.Variable is DateTimeVariable2))
                     {
-                        // First matches on name only, so with several DateTime bindings it assumes
-                        // the first one is the DateTimeVariable2.
-                        _dateTimeVariable = VariableBindings.First(x => x.PropertyName == "DateTime").Variable as DateTimeVariable2;
+                        // First matches on name and type, so with several DateTime bindings it takes
+                        // the first one that is a DateTimeVariable2.
+                        _dateTimeVariable = VariableBindings.First(x => x.PropertyName == "DateTime" && x.Variable is DateTimeVariable2).Variable as DateTimeVariable2;
                         _dateTimeVariable.PropertyChanged += (sender, args) =>
                         {
                             if (args.PropertyName == "SyncToComputer")
