@@ -664,7 +664,7 @@ namespace EkipConnect.Models
                 new EventInfo()
                 {
                     EventCode = 254,
-                    Description = EventsLocals.OPAlarmBlockedTripOff,
+                    Description = EventsLocals.S2VAlarmBlockedTripOff,
                     EventKind = EventKind.AlarmOff
                 },
                 new EventInfo()
@@ -743,7 +743,7 @@ namespace EkipConnect.Models
                 {
                     EventCode = 270,
                     Description = EventsLocals.VoltageModuleErrorOff,
-                    EventKind = EventKind.ErrorOn
+                    EventKind = EventKind.ErrorOff
                 },
                 new EventInfo()
                 {
@@ -1404,7 +1404,7 @@ namespace EkipConnect.Models
                 {
                     EventCode = 10216,
                     Description = EventsLocals.TPrealarmOn,
-                    EventKind = EventKind.AlarmOn
+                    EventKind = EventKind.WarningOn
                 },
                 new EventInfo
                 {
