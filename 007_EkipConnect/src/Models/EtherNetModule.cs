@@ -65,10 +65,12 @@ namespace EkipConnect.Models
         {
             try
             {
-                Ping pingSender = new Ping();
-                // Timeout is 1000 ms. The call blocks the calling thread for up to that long.
-                PingReply reply = pingSender.Send(address, 1000);
-                return reply.Status == IPStatus.Success;
+                using (Ping pingSender = new Ping())
+                {
+                    // Timeout is 1000 ms. The call blocks the calling thread for up to that long.
+                    PingReply reply = pingSender.Send(address, 1000);
+                    return reply.Status == IPStatus.Success;
+                }
             }
             catch
             {
