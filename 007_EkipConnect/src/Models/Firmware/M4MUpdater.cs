@@ -354,11 +354,16 @@ namespace EkipConnect.Models.Firmware
             _m4m.ModbusMap.CloseProtocol();
             if (!_yModem.IsOpen)
                 _yModem.Open();
-            await _yModem.SendFile(options.FileName,
+            try
+            {
+                await _yModem.SendFile(options.FileName,
                      new Progress<int>(i => { progress.Report(new UpdateModuleProgress { Text = FirmwareUpdateLocals.UploadingFw, Progress = i, Waiting = false }); }), token).ConfigureAwait(false);
-            // Close is skipped if SendFile throws, so the port may stay open; the next call then
-            // skips Open because of the IsOpen check.
-            _yModem.Close();
+            }
+            finally
+            {
+                // Close runs even if SendFile throws, so the port or socket is released.
+                _yModem.Close();
+            }
         }
 
         /// <summary>
