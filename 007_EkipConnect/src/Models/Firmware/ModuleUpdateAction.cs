@@ -40,7 +40,7 @@ namespace EkipConnect.Models.Firmware
                     Text = x.Text;
                     Progress = x.Progress;
                     Title = x.Title;
-                }), token).ConfigureAwait(false);
+                }), token);
                 Status = UpdateActionStatus.Done;
                 Text = FirmwareUpdateLocals.ModuleUpdateDone;
             }
