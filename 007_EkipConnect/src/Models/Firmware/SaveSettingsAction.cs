@@ -42,16 +42,27 @@ namespace EkipConnect.Models.Firmware
             {
                 Status = UpdateActionStatus.Doing;
                 Text = FirmwareUpdateLocals.SavingSettings;
+                var progressLock = new object();
+                var completed = false;
                 // Only parameters with both read and write firmware-update privilege are exported,
                 // since others could not be written back. The log is not saved.
                 await SettingsManager.Export(_device, _filename, new ExportOptions { ExportFilter = x => x.FirmwareUpdatePrivilege.AllowRead && x.FirmwareUpdatePrivilege.AllowWrite, SaveLog = false }, new Progress<ExportProgress>(x =>
                 {
-                    Text = x.Text;
-                    Progress = x.Progress;
-                    Title = "Save settings file...";
+                    lock (progressLock)
+                    {
+                        if (completed)
+                            return;
+                        Text = x.Text;
+                        Progress = x.Progress;
+                        Title = "Save settings file...";
+                    }
                 }), token).ConfigureAwait(false);
-                Status = UpdateActionStatus.Done;
-                Text = FirmwareUpdateLocals.SaveDone;
+                lock (progressLock)
+                {
+                    completed = true;
+                    Status = UpdateActionStatus.Done;
+                    Text = FirmwareUpdateLocals.SaveDone;
+                }
             }
             catch
             {
