@@ -48,14 +48,14 @@ namespace EkipConnect.Models
         }
 
         /// <summary>
-        /// Polls the first three flags, while the fourth is only read once per call.
+        /// Polls all four frequency flags.
         /// </summary>
         public override void PollActivation()
         {
             _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.ProtectionUFActive));
             _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.ProtectionOFActive));
             _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.ProtectionUF2Active));
-            _emax2d.ReservedConfiguration.ReadProperty(nameof(Emax2ReservedConfiguration.ProtectionOF2Active));
+            _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.ProtectionOF2Active));
         }
     }
 }
