@@ -133,18 +133,22 @@ namespace EkipConnect.Models
                 },
                 new EnergyMeasure("ReactiveEnergy")
                 {
+                    Unit = "kVARh",
                     ResourceName = SharedLocals.ReactiveEnergy
                 },
                 new EnergyMeasure("ReactiveEnergyPositive")
                 {
+                    Unit = "kVARh",
                     ResourceName = SharedLocals.ReactiveEnergyPositive
                 },
                 new EnergyMeasure("ReactiveEnergyNegative")
                 {
+                    Unit = "kVARh",
                     ResourceName = SharedLocals.ReactiveEnergyNegative
                 },
                 new EnergyMeasure("ApparentEnergy")
                 {
+                    Unit = "kVAh",
                     ResourceName = SharedLocals.ApparentEnergy
                 },
                 new PowerFactorMeasure("PowerFactor")

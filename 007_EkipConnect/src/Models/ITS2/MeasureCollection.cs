@@ -17,8 +17,8 @@ namespace EkipConnect.Models.ITS2
         private void initMeasures()
         {
             // Entries without an explicit ResourceName or Unit rely on the defaults of their
-            // measure type. All energy entries, including reactive and apparent energy, carry the
-            // unit "kWh" as written here.
+            // measure type. Active energy entries carry the unit "kWh", reactive energy "kVARh"
+            // and apparent energy "kVAh".
             _measureCollection.AddRange(new List<Measure>
             {
                 new CurrentMeasure("IL1"),
@@ -59,11 +59,11 @@ namespace EkipConnect.Models.ITS2
                 new EnergyMeasure("ActiveEnergyNegative") {Unit = "kWh", ResourceName = SharedLocals.ActiveEnergyNegative},
                 new EnergyMeasure("ActiveEnergyTotal") {Unit = "kWh", ResourceName = SharedLocals.ActiveEnergyTotal},
 
-                new EnergyMeasure("ReactiveEnergyPositive") {Unit = "kWh", ResourceName = SharedLocals.ReactiveEnergyPositive},
-                new EnergyMeasure("ReactiveEnergyNegative") {Unit = "kWh", ResourceName = SharedLocals.ReactiveEnergyNegative},
-                new EnergyMeasure("ReactiveEnergyTotal") {Unit = "kWh", ResourceName = SharedLocals.ReactiveEnergyTotal},
+                new EnergyMeasure("ReactiveEnergyPositive") {Unit = "kVARh", ResourceName = SharedLocals.ReactiveEnergyPositive},
+                new EnergyMeasure("ReactiveEnergyNegative") {Unit = "kVARh", ResourceName = SharedLocals.ReactiveEnergyNegative},
+                new EnergyMeasure("ReactiveEnergyTotal") {Unit = "kVARh", ResourceName = SharedLocals.ReactiveEnergyTotal},
 
-                new EnergyMeasure("ApparentEnergyTotal") {Unit = "kWh", ResourceName = SharedLocals.ApparentEnergyTotal},
+                new EnergyMeasure("ApparentEnergyTotal") {Unit = "kVAh", ResourceName = SharedLocals.ApparentEnergyTotal},
 
             });
         }

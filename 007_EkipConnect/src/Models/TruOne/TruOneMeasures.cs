@@ -78,18 +78,22 @@ namespace EkipConnect.Models.TruOne
                 },
                 new EnergyMeasure("ReactiveEnergy")
                 {
+                    Unit = "kVARh",
                     ResourceName = Resources.Localization.SharedLocals.ReactiveEnergy
                 },
                 new EnergyMeasure("ReactiveEnergyPositive")
                 {
+                    Unit = "kVARh",
                     ResourceName = Resources.Localization.SharedLocals.ReactiveEnergyPositive
                 },
                 new EnergyMeasure("ReactiveEnergyNegative")
                 {
+                    Unit = "kVARh",
                     ResourceName = Resources.Localization.SharedLocals.ReactiveEnergyNegative
                 },
                 new EnergyMeasure("ApparentEnergy")
                 {
+                    Unit = "kVAh",
                     ResourceName = Resources.Localization.SharedLocals.ApparentEnergy
                 },
                 new PowerFactorMeasure("PowerFactor")
