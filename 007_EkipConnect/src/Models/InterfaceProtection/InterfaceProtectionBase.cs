@@ -222,7 +222,7 @@ namespace EkipConnect.Models.InterfaceProtection
         /// <summary>
         /// U Frequency &lt; S2 - UnderFrequency2 
         /// </summary>
-        [DisplayName("81<.S2 threshold"), NumericRange(0.94,1.0, Unit = "Hz", ErrorMessage = rangeErrorMessage)]
+        [DisplayName("81<.S2 threshold"), NumericRange(0.94,1.0, DisplayConversion = 50.0, Unit = "Hz", ErrorMessage = rangeErrorMessage)]
         public double Threshold81ltS2
         {
             get => _threshold81ltS2;
@@ -707,12 +707,12 @@ namespace EkipConnect.Models.InterfaceProtection
         }
 
         /// <summary>
-        /// Parses the text from regs2Custom back into words. The literal "Custom" is removed, and
-        /// the rest is split on spaces as hex.
+        /// Parses the text from regs2Custom back into words. The localized Custom label and the
+        /// literal "Custom" are removed, and the rest is split on spaces as hex.
         /// </summary>
         protected ushort[] custom2Regs(string custom)
         {
-            return custom.Replace("Custom","").Trim().HexStringToWordArray(" ".ToCharArray());
+            return custom.Replace(SharedLocals.Custom, "").Replace("Custom","").Trim().HexStringToWordArray(" ".ToCharArray());
         }
         
         #region Log
@@ -870,6 +870,7 @@ namespace EkipConnect.Models.InterfaceProtection
             target.PrimaryVoltageLowVoltageSide = source.PrimaryVoltageLowVoltageSide;
             target.SecondaryVoltageLowVoltageSide = source.SecondaryVoltageLowVoltageSide;
             target.OpenLoopVoltageMediumVoltageSide = source.OpenLoopVoltageMediumVoltageSide;
+            target.UseBackupOutputForTestFeedback = source.UseBackupOutputForTestFeedback;
             target._4KModuleType = source._4KModuleType;
         }
     }
