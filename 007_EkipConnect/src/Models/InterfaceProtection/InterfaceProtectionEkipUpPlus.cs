@@ -114,7 +114,7 @@ namespace EkipConnect.Models.InterfaceProtection
             base.device2Model();
             // Writing to the backing field skips the setter, so loading from the device does not
             // rebuild the inputs or clear any names.
-            _4KModuleType = _4K._4KModuleType;
+            _4KmoduleType = _4K._4KModuleType;
         }
 
 
