@@ -1316,6 +1316,7 @@ namespace EkipConnect.Models.InterfaceProtection
             Threshold81ltS1 = setA_UF2.Threshold;
             Time81ltS1 = setA_UF2.Time;
             Threshold81gtS1 = setA_OF2.Threshold;
+            Time81gtS1 = setA_OF2.Time;
 
             // Avvisi
             VoltageStability.Enabled = setA_VoltageStability.Enabled;
@@ -2273,8 +2274,9 @@ namespace EkipConnect.Models.InterfaceProtection
             progStatusQ.DelayOff = ResetTime81V <= 200 ? 0 : 100;
 
             // Sends only the RV, 59Vi and 27Vd protections of both sets and statuses A, B, P and
-            // Q. The result of the call is not checked.
-            DeviceBindingHelper.WriteBindableCollection(_voltageReclosingSettings, forceWrite);
+            // Q. A failed write raises an exception.
+            if (!DeviceBindingHelper.WriteBindableCollection(_voltageReclosingSettings, forceWrite))
+                throw new InvalidOperationException(Log.Error(string.Format(SharedLocals.ErrorWhileWriting, SharedLocals.Protections), LogSender.InterfaceProtection));
         }
 
         #endregion Interface methods
