@@ -41,10 +41,10 @@ namespace EkipConnect.Models.LoadShedding
                 new Precondition(true).VerifiedIf(() =>
                 {
                     // The trip unit must reach 2.21.0. For example, "2" and "21" parse as 2.21,
-                    // which is still below 2.21.0 because the build part is missing, so the check
-                    // fails.
+                    // and a missing build part is taken as 0, so the check
+                    // passes.
                     if (!Version.TryParse($"{information.TripUnitSoftwareVersion}.{information.TripUnitSoftwareSubversion}", out var version)) return false;
-                    return version >= TRIP_UNIT_MINVERSION;
+                    return (version.Build < 0 ? new Version(version.Major, version.Minor, 0) : version) >= TRIP_UNIT_MINVERSION;
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersion, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, SharedLocals.LoadShedding, TRIP_UNIT_MINVERSION))
             };
 
