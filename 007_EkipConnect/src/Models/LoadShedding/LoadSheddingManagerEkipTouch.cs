@@ -38,10 +38,10 @@ namespace EkipConnect.Models.LoadShedding
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionMainboardVersion, information.MainboardSoftwareVersion, information.MainboardSoftwareSubversion, SharedLocals.LoadShedding, MAINBOARD_MINVERSION)),
                 new Precondition(true).VerifiedIf(() =>
                 {
-                    // Two-part versions like "2.21" count as below 2.21.0, because an absent build
-                    // part compares lower than 0.
+                    // Two-part versions like "2.21" are treated as 2.21.0, because an absent build
+                    // part is taken as 0.
                     if (!Version.TryParse($"{information.TripUnitSoftwareVersion}.{information.TripUnitSoftwareSubversion}", out var version)) return false;
-                    return version >= TRIP_UNIT_MINVERSION;
+                    return new Version(version.Major, version.Minor, Math.Max(version.Build, 0)) >= TRIP_UNIT_MINVERSION;
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersion, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, SharedLocals.LoadShedding, TRIP_UNIT_MINVERSION))
             };
 
