@@ -176,22 +176,22 @@ namespace EkipConnect.Models.LoadShedding
 					adaptiveLs.FrequencyBackupLimit = loadSheddingElement.Element("FrequencyBackupLimit").ConvertTo<double>();
 					adaptiveLs.FrequencyFirstLimit = loadSheddingElement.Element("FrequencyFirstLimit").ConvertTo<double>();
 					// SolarPlant, Location, SolarPanel and Ats are optional and keep their
-					// defaults when absent, but Location and SolarPanel are looked up on
-					// plantElement even when it is null, so a file without SolarPlant fails here.
+					// defaults when absent; Location and SolarPanel are looked up only when
+					// SolarPlant is present.
 					XElement plantElement = loadSheddingElement.Element("SolarPlant");
 					if (plantElement != null)
 					{
 						adaptiveLs.SolarPlant.Present = plantElement.Element("Present").ConvertTo<bool>();
 						adaptiveLs.SolarPlant.NominalPower = plantElement.Element("NominalPower").ConvertTo<double>();
 					}
-					XElement locationElement = plantElement.Element("Location");
+					XElement locationElement = plantElement != null ? plantElement.Element("Location") : null;
 					if (locationElement != null) 
 					{
 						// Location is replaced with a new GeoLocation instead of being changed in
 						// place.
 						adaptiveLs.SolarPlant.Location = new GeoLocation(locationElement.Element("Latitude").ConvertTo<double>(), locationElement.Element("Longitude").ConvertTo<double>());
 					}
-					XElement panelElement = plantElement.Element("SolarPanel");
+					XElement panelElement = plantElement != null ? plantElement.Element("SolarPanel") : null;
 					if (panelElement != null)
 					{
 						adaptiveLs.SolarPlant.SolarPanel.Azimuth = panelElement.Element("Azimuth").ConvertTo<double>();
