@@ -43,9 +43,9 @@ namespace EkipConnect.Models
 
         public override void PollActivation()
         {
-            // Only LoadSheddingActive is polled; the adaptive flag is just read.
+            // Both flags are polled.
             _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.LoadSheddingActive));
-            _emax2d.ReservedConfiguration.ReadProperty(nameof(Emax2ReservedConfiguration.AdaptiveLoadSheddingActive));
+            _emax2d.ReservedConfiguration.PollProperty(nameof(Emax2ReservedConfiguration.AdaptiveLoadSheddingActive));
         }
 
         /// <summary>
