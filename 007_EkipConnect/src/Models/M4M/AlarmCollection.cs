@@ -80,7 +80,7 @@ namespace EkipConnect.Models.M4M
 
                 // Slots read back with OBIS_CODE_NONE are not copied, so the local slot keeps its
                 // previous contents rather than being cleared.
-                if (CurrentAlarm.ObisCode != ObisConst.OBIS_CODE_NONE)
+                if (tmpRes && CurrentAlarm.ObisCode != ObisConst.OBIS_CODE_NONE)
                 {
                     // The device stores the threshold as a count of steps; multiplying by
                     // ThresholdStep gives engineering units, e.g. 50 steps with a step of 0.1
