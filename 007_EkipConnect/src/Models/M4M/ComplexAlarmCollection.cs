@@ -61,7 +61,10 @@ namespace EkipConnect.Models.M4M
 
                 // Every slot is copied, including unused ones, so after a successful read the
                 // local array mirrors the device fully.
-                CurrentAlarm.CopyTo(_complexAlarms[i - 1]);
+                if (tmpRes)
+                {
+                    CurrentAlarm.CopyTo(_complexAlarms[i - 1]);
+                }
 
                 token.ThrowIfCancellationRequested();
             }

@@ -77,8 +77,9 @@ namespace EkipConnect.Models.M4M
 				result = result && Channel.ReadProperties();
 				Channel.SyncProperties();
 				// Only the first NumberOfQuantities channels are overwritten; the rest keep their
-				// earlier values.
-				Channel.CopyTo(Channels[i-1]);
+				// earlier values, as do all channels after a failed read.
+				if (result)
+					Channel.CopyTo(Channels[i-1]);
 				token.ThrowIfCancellationRequested();
 			}
 

@@ -63,9 +63,9 @@ namespace EkipConnect.Models.M4M
 
         /// <summary>
         /// Results are combined with &amp;=, so unlike the I/O loop every channel is still read
-        /// after a failure and the overall result reports it. With obisCodesOnly, only the OBIS
-        /// code is fetched, and each entry's interval and snapshot count come from whatever the
-        /// buffer held before.
+        /// after a failure and the overall result reports it, but none is copied from the failure
+        /// on. With obisCodesOnly, only the OBIS code is fetched, and each entry's interval and
+        /// snapshot count come from whatever the buffer held before.
         /// </summary>
         private bool readCollection(bool obisCodesOnly, IProgress<ProgressInfo> progress, CancellationToken token)
         {
@@ -86,7 +86,8 @@ namespace EkipConnect.Models.M4M
                     result &= obisCodesOnly ? Channel.ReadProperty(nameof(Channel.ObisCode)) : Channel.ReadProperties();
                     Channel.SyncProperties();
 
-                    Channel.CopyTo(Channels[i - 1]);
+                    if (result)
+                        Channel.CopyTo(Channels[i - 1]);
 
                     token.ThrowIfCancellationRequested();
                 }
