@@ -321,7 +321,12 @@ namespace EkipConnect.Models.M4M
                         i += BOTH_INC;
                     }
                     else
+                    {
+                        Channels[j].TraceType = obis[quantities[i].ObisCode].DemandType == ObisMinMax.Max ?
+                            DemandTraceType.Max : DemandTraceType.Min;
+                        Channels[j].Level = quantities[i].Level;
                         i += ONE_INC;
+                    }
                 }
                 else
                 {
