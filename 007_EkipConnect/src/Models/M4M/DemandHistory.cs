@@ -81,15 +81,20 @@ namespace EkipConnect.Models.M4M
                 var dataBlock = DataBlocks[dataMap];
                 // Reads the block's bindings together with its TimeStamp binding in one
                 // collection, so the entries and their block timestamp come from the same read.
-                dataBlock.ToBindingCollection().Append(dataBlock.VariableBindings
+                if (!dataBlock.ToBindingCollection().Append(dataBlock.VariableBindings
                         .FirstOrDefault(x => x.PropertyName == nameof(DemandDataBlock.TimeStamp)))
-                    .ReadBindingCollection();
+                    .ReadBindingCollection())
+                {
+                    Log.Error("Error while reading data.", LogSender.M4M);
+                    return false;
+                }
 
                 for (var entry = 0; entry < DemandDataBlock.MAX_ENTRY_IN_BLOCK; entry++)
                 {
                     // Update data
                     dataBlock[entry].SyncProperties();
                     dataBlock[entry].SavedTimestamp = dataBlock.TimeStamp;
+                    dataBlock[entry].IsFromCurrentPeriod = false;
                     // Fills only the first 152 slots, which is the period 0 layout without a
                     // period offset.
                     dataBlock[entry].CopyTo(this[dataMap * DemandDataBlock.MAX_ENTRY_IN_BLOCK + entry]);
