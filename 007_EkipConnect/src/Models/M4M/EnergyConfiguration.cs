@@ -65,8 +65,8 @@ namespace EkipConnect.Models.M4M
 		{
 			bool result = true;
 
-			// The result of this read is not added to the returned flag.
-			ReadProperty(nameof(NumberOfQuantities));
+			// The result of this read is added to the returned flag.
+			result = ReadProperty(nameof(NumberOfQuantities));
 			SyncProperties();
 
 			for(int i = 1; i <= NumberOfQuantities; i++)
@@ -83,7 +83,7 @@ namespace EkipConnect.Models.M4M
 				token.ThrowIfCancellationRequested();
 			}
 
-			ReadProperty(nameof(Period));
+			result = ReadProperty(nameof(Period)) && result;
 
 			return result;
 		}
@@ -98,17 +98,17 @@ namespace EkipConnect.Models.M4M
 
 			// All MAX_CHANNELS channels are always written, whatever was read.
 			NumberOfQuantities = Channels.Count;
-			WriteProperty(nameof(NumberOfQuantities));
+			result = WriteProperty(nameof(NumberOfQuantities));
 
 			for(int i = 1; i <= NumberOfQuantities; i++)
 			{
 				progress?.Report(new ProgressInfo { Progress = i * 100 / NumberOfQuantities });
 				Channels[i-1].CopyTo(Channel);
-				Channel.WriteProperties(new WriteOptions { WriteAsBlock = true });
+				result = Channel.WriteProperties(new WriteOptions { WriteAsBlock = true }) && result;
 				token.ThrowIfCancellationRequested();
 			}
 
-			WriteProperty(nameof(Period));
+			result = WriteProperty(nameof(Period)) && result;
 
 			return result;
 		}
