@@ -129,8 +129,8 @@ namespace EkipConnect.Models.M4M
                 Channels[i - 1].Interval = CommonInterval;
                 Channels[i - 1].CopyTo(Channel);
                 // Only OBIS code and interval are sent. MaxSnapshots is never written.
-                Channel.WriteProperty(nameof(Channel.ObisCode), new WriteOptions { WriteAsBlock = true });
-                Channel.WriteProperty(nameof(Channel.Interval), new WriteOptions { WriteAsBlock = true });
+                result &= Channel.WriteProperty(nameof(Channel.ObisCode), new WriteOptions { WriteAsBlock = true });
+                result &= Channel.WriteProperty(nameof(Channel.Interval), new WriteOptions { WriteAsBlock = true });
 
                 token.ThrowIfCancellationRequested();
             }
