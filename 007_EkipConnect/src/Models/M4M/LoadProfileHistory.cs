@@ -131,7 +131,7 @@ namespace EkipConnect.Models.M4M
                     // Because of &&, once one channel fails the later channels are not read, but
                     // their progress is still reported. Each distinct measure is converted to its
                     // first channel slot.
-                    result = result && readChannelAllHistory(orderedIndexes.ToList().IndexOf(OrderedIndexes[c]), null, token);
+                    result = result && (OrderedIndexes[c] == ObisMeasure.Unknown || readChannelAllHistory(orderedIndexes.ToList().IndexOf(OrderedIndexes[c]), null, token));
                 }
 
                 return result;
