@@ -179,7 +179,7 @@ namespace EkipConnect.Models
 
                 if (LittleEndian)
                 {
-                    iEnd = Length == 1 ? _registers[0] : (_registers[1] << 16) + _registers[0];
+                    iEnd = Length == 1 ? _registers[0] : (_registers[1] << 16) + (_registers[0] & 0xFFFF);
                     // Keeps the bits outside the mask from the current registers and replaces only
                     // the masked field.
                     iEnd = (iEnd & ~_mask) + mEnd;
@@ -191,7 +191,7 @@ namespace EkipConnect.Models
                 }
                 else
                 {
-                    iEnd = Length == 1 ? _registers[0] : (_registers[0] << 16) + _registers[1];
+                    iEnd = Length == 1 ? _registers[0] : (_registers[0] << 16) + (_registers[1] & 0xFFFF);
                     iEnd = (iEnd & ~_mask) + mEnd;
                     _registers[0] = Length == 1
                         ? (short) (iEnd & 0xFFFF)
@@ -275,21 +275,33 @@ namespace EkipConnect.Models
         /// <param name="registers">Registri del dispositivo che sono stati letti</param>
         public void RefreshUnmasked(short[] registers)
         {
-            // Always treats registers[1] as the high half, regardless of LittleEndian.
+            // Treats registers[1] as the high half for little endian and registers[0] for big endian, as Value does.
             var iRet = registers.Length == 1
                 ? registers[0]
-                : (registers[1] << 16) + registers[0];
+                : LittleEndian
+                    ? (registers[1] << 16) + (registers[0] & 0xFFFF)
+                    : (registers[0] << 16) + (registers[1] & 0xFFFF);
 
             var iEnd = Length == 1
                 ? _registers[0]
-                : (_registers[1] << 16) + _registers[0];
+                : LittleEndian
+                    ? (_registers[1] << 16) + (_registers[0] & 0xFFFF)
+                    : (_registers[0] << 16) + (_registers[1] & 0xFFFF);
 
             // Device bits outside the mask are kept, the local masked field is kept, so a write
             // does not overwrite other fields sharing the register.
             var iUnmask = (iRet & ~_mask) + (iEnd & _mask);
 
-            _registers[0] = (short) (iUnmask & 0xFFFF);
-            if (Length > 1) _registers[1] = ((short) ((iUnmask & 0xFFFF0000) >> 16));
+            if (LittleEndian || Length == 1)
+            {
+                _registers[0] = (short) (iUnmask & 0xFFFF);
+                if (Length > 1) _registers[1] = ((short) ((iUnmask & 0xFFFF0000) >> 16));
+            }
+            else
+            {
+                _registers[0] = ((short) ((iUnmask & 0xFFFF0000) >> 16));
+                _registers[1] = (short) (iUnmask & 0xFFFF);
+            }
         }
 
         /// <summary>
