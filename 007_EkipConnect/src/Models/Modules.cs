@@ -37,12 +37,14 @@ namespace EkipConnect.Models
         }
 
         /// <summary>
-        /// Replacing an item sets the new module's parent but leaves ParentDevice on the replaced
-        /// module as it was.
+        /// Replacing an item sets the new module's parent and clears ParentDevice on the replaced
+        /// module once the base replace succeeds.
         /// </summary>
         protected override void SetItem(int index, Module item)
         {
+            var replaced = Items[index];
             base.SetItem(index, item);
+            replaced.ParentDevice = null;
             item.ParentDevice = _device;
         }
 
