@@ -131,9 +131,8 @@ namespace EkipConnect.Models
             _subDeviceCollection.Clear();
 
             var index = 0;
-            // Includes slots not marked connected, whose last read register can still make them
-            // three-phase.
-            foreach (var subDeviceInfo in _subDeviceInfoCollection.Where(x => x.IsThreePhase).ToList())
+            // Only connected slots count; a disconnected slot's last read register is ignored.
+            foreach (var subDeviceInfo in _subDeviceInfoCollection.Where(x => x.IsConnected && x.IsThreePhase).ToList())
             {
                 if (!subDeviceInfo.IsSubFeed)
                 {
