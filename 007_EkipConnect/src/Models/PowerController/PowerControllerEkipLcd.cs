@@ -17,11 +17,11 @@ namespace EkipConnect.Models.PowerController
         {
             Preconditions.Clear();
 
-            // Subversion is appended to version, so "2" and "10" compare as 2.10 against the
+            // Subversion is appended to version, so "2" and "10" compare as 2.10.0 against the
             // 2.10.0 minimum. Text that does not parse counts as not verified.
             Preconditions.Add(new Precondition(true).VerifiedIf(() =>
             {
-                if (!Version.TryParse($"{ezz.Information.MainboardSoftwareVersion}.{ezz.Information.MainboardSoftwareSubversion}", out var currentVersion)) return false;
+                if (!Version.TryParse($"{ezz.Information.MainboardSoftwareVersion}.{ezz.Information.MainboardSoftwareSubversion}.0", out var currentVersion)) return false;
                 return currentVersion >= _minMainboardVersion;
             }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionMainboardVersion, ezz.Information.MainboardSoftwareVersion, ezz.Information.MainboardSoftwareSubversion, SharedLocals.PowerController, _minMainboardVersion)));
 
