@@ -57,7 +57,9 @@ namespace EkipConnect.Models
         }
         protected override void SetItem(int index, Protection item)
         {
+            var replaced = this[index];
             base.SetItem(index, item);
+            replaced.Breaker = null;
             item.Breaker = Breaker;
         }
         protected override void RemoveItem(int index)

@@ -51,7 +51,9 @@ namespace EkipConnect.Models
         }
         protected override void SetItem(int index, ProtectionSet item)
         {
+            var replaced = this[index];
             base.SetItem(index, item);
+            replaced.Breaker = null;
             item.Breaker = _breaker;
         }
         protected override void RemoveItem(int index)

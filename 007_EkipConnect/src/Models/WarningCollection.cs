@@ -35,7 +35,9 @@ namespace EkipConnect.Models
 
         protected override void SetItem(int index, Warning item)
         {
+            var replaced = this[index];
             base.SetItem(index, item);
+            replaced.Breaker = null;
             item.Breaker = Breaker;
         }
 

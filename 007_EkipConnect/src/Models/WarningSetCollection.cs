@@ -47,7 +47,9 @@ namespace EkipConnect.Models
 
         protected override void SetItem(int index, WarningSet item)
         {
+            var replaced = this[index];
             base.SetItem(index, item);
+            replaced.Breaker = null;
             item.Breaker = _breaker;
         }
 
