@@ -21,6 +21,7 @@ namespace EkipConnect.Models.Service.Diana
 
         protected override void SetItem(int index, Maintenance item)
         {
+            this[index].Plant = null;
             base.SetItem(index, item);
             item.Plant = _plant;
         }
