@@ -53,7 +53,16 @@ namespace EkipConnect.Models.Service.Diana
             {
                 foreach (string diretory in Directory.GetDirectories(path))
                 {
-                    var plantInfo = ReadPlant(Path.Combine(diretory, "plant.xml"));
+                    PlantInfo plantInfo;
+
+                    try
+                    {
+                        plantInfo = ReadPlant(Path.Combine(diretory, "plant.xml"));
+                    }
+                    catch (System.InvalidOperationException)
+                    {
+                        continue;
+                    }
 
                     if (plantInfo != null)
                     {
