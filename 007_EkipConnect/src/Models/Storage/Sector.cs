@@ -35,7 +35,7 @@ namespace EkipConnect.Models.Storage
         #region Methods
         public void ReadData()
         {
-            ReadData(0, Length);
+            ReadData(StartAddress, Data.Length);
         }
 
         public void ReadData(int offset, int length)
@@ -50,10 +50,14 @@ namespace EkipConnect.Models.Storage
             int cbBytesReturned = 0;
             int high;
             // Offset is a byte position from the start of the device, independent of StartAddress.
-            Interop.SetFilePointer(handle, offset, out high, MoveMethodType.Begin);
+            var position = Interop.SetFilePointer(handle, offset, out high, MoveMethodType.Begin);
             // Data is filled from index zero, so length must not exceed Data.Length.
             Interop.ReadFile(handle, Data, length, out cbBytesReturned, System.IntPtr.Zero);
             handle.Close();
+            if (position == uint.MaxValue || cbBytesReturned != length)
+            {
+                throw new System.IO.IOException("Sector seek failed or read returned fewer bytes than requested.");
+            }
         }
         #endregion
     }
