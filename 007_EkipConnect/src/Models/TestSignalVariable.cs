@@ -54,7 +54,7 @@ namespace EkipConnect.Models
         /// </summary>
         private short loWord(double value)
         {
-            return (short)((ulong)value & 0xFFFF);
+            return (short)((long)value & 0xFFFF);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace EkipConnect.Models
         /// </summary>
         private short hiWord(double value)
         {
-            return (short)((uint)(int)(ulong)value >> 16);
+            return (short)((uint)(int)(long)value >> 16);
         }
 
         /// <summary>
