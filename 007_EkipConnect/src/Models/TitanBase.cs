@@ -80,8 +80,8 @@ namespace EkipConnect.Models
         public override bool OnBeforeWrite(IEnumerable<Variable> variables)
         {
             if (variables.Any(x => (x.Page.Id == "DataloggerBasic" || x.Page.Id == "DataloggerAdvanced")
-                && (x.Id == "RegistersInSample" || x.Id == "Frequency")
-                && MessageService.ShowYesNo("Writing datalogger parameters will invalidate old data.\r\nProceed anyway?", ConfirmationBoxImageType.Question) == DialogResult.No))
+                && (x.Id == "RegistersInSample" || x.Id == "Frequency"))
+                && MessageService.ShowYesNo("Writing datalogger parameters will invalidate old data.\r\nProceed anyway?", ConfirmationBoxImageType.Question) == DialogResult.No)
             {
                 return false;
             }
