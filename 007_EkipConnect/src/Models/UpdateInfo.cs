@@ -177,11 +177,12 @@ namespace EkipConnect.Models
 
         protected override void SetItem(int index, UpdateInfo item)
         {
-            // The replaced item is detached first and the new one attached after the base call
-            // succeeds; if the base call throws on a key clash, the old item is left with a null
+            // The replaced item is detached and the new one attached only after the base call
+            // succeeds; if the base call throws on a key clash, the old item keeps its
             // Parent.
-            this[index].Parent = null;
+            var old = this[index];
             base.SetItem(index, item);
+            old.Parent = null;
             item.Parent = _parent;
         }
     }
