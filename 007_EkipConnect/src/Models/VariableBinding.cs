@@ -66,13 +66,13 @@ namespace EkipConnect.Models
                     return false;
 
                 // Compares the current property value with the variable converted to the
-                // property's type; this throws if the property value is null.
+                // property's type; a null property value matches only a null converted value.
                 if (RawValue2Property != null)
                 {
                     var v1 = propertyInfo.GetValue(Parent);
                     int v2Raw = Variable.Value;
                     var v2 = RawValue2Property.Invoke(v2Raw);
-                    return v1.Equals(v2);
+                    return object.Equals(v1, v2);
                 }
 
                 if (String2Property != null)
@@ -80,7 +80,7 @@ namespace EkipConnect.Models
                     var v1 = propertyInfo.GetValue(Parent);
                     string v2Raw = Variable.Display;
                     var v2 = String2Property.Invoke(v2Raw);
-                    return v1.Equals(v2);
+                    return object.Equals(v1, v2);
                 }
 
                 // Without a reading converter the binding never counts as in sync, so Write always
