@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 
 using EkipConnect.Helpers;
@@ -131,11 +132,11 @@ namespace EkipConnect.Models.Versioning
                                     ? new VersionRange
                                     {
                                         Minimum = (version?["from"] as JValue) != null
-                                            ? new Version(string.Format("{0:0.0}",
+                                            ? new Version(string.Format(CultureInfo.InvariantCulture, "{0:0.0#########}",
                                                 (version?["from"] as JValue)?.Value))
                                             : new Version(),
                                         Maximum = (version?["to"] as JValue) != null
-                                            ? new Version(string.Format("{0:0.0}",
+                                            ? new Version(string.Format(CultureInfo.InvariantCulture, "{0:0.0#########}",
                                                 (version?["to"] as JValue)?.Value))
                                             : new Version(int.MaxValue, int.MaxValue)
                                     }
@@ -153,11 +154,11 @@ namespace EkipConnect.Models.Versioning
                                             ? new VersionRange
                                             {
                                                 Minimum = (v.SelectToken("version")?["from"] as JValue) != null
-                                                    ? new Version(string.Format("{0:0.0}",
+                                                    ? new Version(string.Format(CultureInfo.InvariantCulture, "{0:0.0#########}",
                                                         (v.SelectToken("version")?["from"] as JValue)?.Value))
                                                     : new Version(),
                                                 Maximum = (v.SelectToken("version")?["to"] as JValue) != null
-                                                    ? new Version(string.Format("{0:0.0}",
+                                                    ? new Version(string.Format(CultureInfo.InvariantCulture, "{0:0.0#########}",
                                                         (v.SelectToken("version")?["to"] as JValue)?.Value))
                                                     : new Version(int.MaxValue, int.MaxValue)
                                             }
@@ -337,9 +338,9 @@ namespace EkipConnect.Models.Versioning
                                             var modulesVersionRanges = moduleRules?.Where(r => r.ModuleId == module.ModuleId)
                                                 .Select(d => d.CompatibleVersions).Select(v => v.ToStringShort() ?? "");
                                             // Module.SoftwareVersion must be parseable here. A
-                                            // null or empty value throws, unlike in
-                                            // isCompatibleModule, which falls back to 0.0.
-                                            var moduleVersion = new Version(module.SoftwareVersion)
+                                            // null or empty value falls back to 0.0, as in
+                                            // isCompatibleModule.
+                                            var moduleVersion = (!string.IsNullOrEmpty(module.SoftwareVersion) ? new Version(module.SoftwareVersion) : new Version())
                                                 .ToVersionString();
                                             // A module whose SoftwareVersion parses to 0.0 is
                                             // treated as having an unreadable version, and gets
@@ -607,9 +608,14 @@ namespace EkipConnect.Models.Versioning
                     }
                 }
             }
+            else if (_device.Information != null && _device is TruOneBase)
+            {
+                _device.Information.ReadProperty("ControllerSoftwareVersion");
+                _device.Information.ReadProperty("ControllerSoftwareSubversion");
+            }
             else if (_device.Information != null)
             {
-                // Every device that is not an Emax2 but has Information is cast to EkipEHub here,
+                // Every device that is not an Emax2 or TruOne but has Information is cast to EkipEHub here,
                 // so other device types reaching this branch throw InvalidCastException.
                 _device.Information.ReadProperty("SoftwareVersion");
                 Log.Debug(string.Format(DiagnosticLocals.ReadEHubV, ((EkipEHub)_device).Information.SoftwareVersion), LogSender.Diagnostic);
