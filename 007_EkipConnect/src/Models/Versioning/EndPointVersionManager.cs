@@ -83,8 +83,8 @@ namespace EkipConnect.Models.Versioning
             if (_compatibilityRules != null && _compatibilityRules.Any())
             {
                 // SelectMany never returns null, so the else branch below is not reached for an
-                // empty match; it also throws if a matching entry has no "rules".
-                var rules = _compatibilityRules.FindAll(ds => ValidateDeviceSelector(ds.EndpointSelector)).SelectMany(r => r.Rules)?.ToList();
+                // empty match; a matching entry with no "rules" contributes none.
+                var rules = _compatibilityRules.FindAll(ds => ValidateDeviceSelector(ds.EndpointSelector)).SelectMany(r => r.Rules ?? Enumerable.Empty<EndPointRule>())?.ToList();
 
                 if (rules != null)
                 {
@@ -136,6 +136,8 @@ namespace EkipConnect.Models.Versioning
             var isInRange = false;
             var appVersion = SoftwareUpdater.AppVersion;
 
+            // An entry without compatibleVersions holds for every version, as a device entry without "version" does.
+            if (endpointSelector.CompatibleVersions == null) return type && environment;
             if (endpointSelector.CompatibleVersions.Minimum.Build == -1 && endpointSelector.CompatibleVersions.Maximum.Build == -1)
             {
                 isInRange = endpointSelector.CompatibleVersions.ContainsValue(new Version(appVersion.Major, appVersion.Minor));
