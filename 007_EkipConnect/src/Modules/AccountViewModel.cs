@@ -125,8 +125,8 @@ namespace EkipConnect.Modules
             // with or depend on the active role. RoleExpirationDateLocal and RoleNearToExpire are
             // raised only by the RoleInfo and collection events.
             EkipConnect.Services.Profiling.RoleManager.RoleChanged += (s, e) => { OnPropertyChanged(nameof(Role)); OnPropertyChanged(nameof(ExpirationDateVisible)); OnPropertyChanged(nameof(UserRoles)); OnPropertyChanged(nameof(UserRolesDescription)); };
-            EkipConnect.Services.Profiling.RoleManager.RoleInfoChanged += (s, e) => { OnPropertyChanged(nameof(ShowAlternativeRoles)); OnPropertyChanged(nameof(RoleExpirationDateLocal)); OnPropertyChanged(nameof(RoleNearToExpire)); };
-            EkipConnect.Services.Profiling.RoleManager.RoleCollectionChanged += (s, e) => { OnPropertyChanged(nameof(ShowAlternativeRoles)); OnPropertyChanged(nameof(RoleExpirationDateLocal)); OnPropertyChanged(nameof(RoleNearToExpire)); };
+            EkipConnect.Services.Profiling.RoleManager.RoleInfoChanged += (s, e) => { OnPropertyChanged(nameof(ShowAlternativeRoles)); OnPropertyChanged(nameof(RoleExpirationDateLocal)); OnPropertyChanged(nameof(RoleNearToExpire)); OnPropertyChanged(nameof(ExpirationDateVisible)); };
+            EkipConnect.Services.Profiling.RoleManager.RoleCollectionChanged += (s, e) => { OnPropertyChanged(nameof(ShowAlternativeRoles)); OnPropertyChanged(nameof(RoleExpirationDateLocal)); OnPropertyChanged(nameof(RoleNearToExpire)); OnPropertyChanged(nameof(ExpirationDateVisible)); };
         }
 
         private void loadRoleRequestData(EkipConnect.Services.Profiling.RoleRequest roleRequest)
