@@ -10,6 +10,7 @@ namespace EkipConnect.Modules
     public class BarCurrentView : MeasureComposite
     {
         private BarCurrentsViewModel _viewModel;
+        private bool _resetClickSubscribed;
 
         public BarCurrentView()
         {
@@ -59,7 +60,11 @@ namespace EkipConnect.Modules
                 DataBinder.SetBinding(this, nameof(MaxBottomText), _viewModel.MaxCurrent, nameof(MeasureValueViewModel.BottomText), BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             }
 
-            ResetClick += (s, e) => _viewModel.CurrentMinMaxReset();
+            if (!_resetClickSubscribed)
+            {
+                _resetClickSubscribed = true;
+                ResetClick += (s, e) => _viewModel.CurrentMinMaxReset();
+            }
         }
     }
 }

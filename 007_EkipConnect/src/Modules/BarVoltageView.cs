@@ -13,6 +13,7 @@ namespace EkipConnect.Modules
 	public partial class BarVoltageView : MeasureComposite
 	{
 		private BarVoltagesViewModel _viewModel;
+		private bool _resetClickSubscribed;
 
 		/// <summary>
 		/// Class constructor.
@@ -101,10 +102,14 @@ namespace EkipConnect.Modules
 
 			// The handler reads _viewModel at click time, so it resets whichever view model is
 			// current then.
-			ResetClick += (s, e) =>
+			if (!_resetClickSubscribed)
 			{
-				_viewModel.VoltageMinMaxReset();
-			};
+				_resetClickSubscribed = true;
+				ResetClick += (s, e) =>
+				{
+					_viewModel.VoltageMinMaxReset();
+				};
+			}
 		}
 	}
 }
