@@ -415,6 +415,7 @@ namespace EkipConnect.Modules.Bars
                 item.StripColor = theme.Color;
             }
             // A new brush is made on every theme change.
+            _brush?.Dispose();
             _brush = new SolidBrush(theme.Color);
             _deviceCollectionGrid1.SelectionCellColor = theme.Color;
             Refresh();
