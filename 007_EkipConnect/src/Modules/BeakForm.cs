@@ -71,8 +71,10 @@ namespace EkipConnect.Modules
                 new System.Drawing.Point(BeakPosition.X + 10, 0)
             };
 
-            graphics.FillPolygon(new SolidBrush(BackColor), points);
-            graphics.DrawPolygon(new System.Drawing.Pen(BorderColor), points);
+            using (var brush = new SolidBrush(BackColor))
+                graphics.FillPolygon(brush, points);
+            using (var pen = new System.Drawing.Pen(BorderColor))
+                graphics.DrawPolygon(pen, points);
         }
     }
 }
