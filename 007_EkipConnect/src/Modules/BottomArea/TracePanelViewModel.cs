@@ -108,7 +108,7 @@ namespace EkipConnect.Modules.BottomArea
         var traceEvents = items.Where(x => (x.Sender & SenderFilter) != 0)
                             .Select(x => new TraceEvent
                             {
-                              Text = $"{x.Timestamp,-20:hh:mm:ss:fff}{x.Message}",
+                              Text = $"{x.Timestamp,-20:HH:mm:ss:fff}{x.Message}",
                               Sender = x.Sender
                             })
                             .ToArray();
@@ -213,7 +213,7 @@ namespace EkipConnect.Modules.BottomArea
           ndx = i;
       }
 
-      for (int i = 0; null == ndx && i <= _selectedIndex; i++)
+      for (int i = 0; null == ndx && i <= _selectedIndex && i < TraceEventCollection.Count; i++)
       {
         if (TraceEventCollection[i].ContainsTrigger(_trigger))
           ndx = i;

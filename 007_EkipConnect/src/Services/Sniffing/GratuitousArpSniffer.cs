@@ -104,7 +104,7 @@ namespace EkipConnect.Services.Sniffing
                     switch (result)
                     {
                         case PacketCommunicatorReceiveResult.Ok:
-                            Log.Debug($"{packet.Timestamp:yyyy-MM-dd hh:mm:ss.fff} length:{packet.Length}", LogSender.Communication);
+                            Log.Debug($"{packet.Timestamp:yyyy-MM-dd HH:mm:ss.fff} length:{packet.Length}", LogSender.Communication);
                             analyzePacket(packet);
                             break;
                         case PacketCommunicatorReceiveResult.Timeout:
