@@ -235,8 +235,7 @@ namespace EkipConnect.Modules
                 {
                     foreach (var itemGroup in layoutRoot.Items.OfType<LayoutControlGroup>())
                     {
-                        // These handlers, like the ones below, are added again on every rebuild of
-                        // the groups.
+                        // These handlers are added again on every rebuild of the groups.
                         itemGroup.Hidden += (s, e) => updateVisibility();
                         itemGroup.Shown += (s, e) => updateVisibility();
                     }
@@ -261,10 +260,14 @@ namespace EkipConnect.Modules
                 ((ItemPanel)itemPanel).InfoClick += (s, e) => _viewModel.ShowInfo(e.InfoOptions);
             }
 
-            // These handlers are added on each successful view model assignment and are never
-            // removed, so assigning a valid model several times subscribes the bar more than once.
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.Apply();
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+            // These handlers are added on the first successful view model assignment only; they
+            // always act on the current view model.
+            if (!_applyBarBound)
+            {
+                _applyBarBound = true;
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.Apply();
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+            }
         }
 
         private void updateVisibility()
@@ -287,6 +290,7 @@ namespace EkipConnect.Modules
         private List<AccordionContentContainer> _accordionContainers = new List<AccordionContentContainer>();
         private List<LayoutControl> _layoutControls = new List<LayoutControl>();
         private List<LayoutControlGroup> _layoutRoots = new List<LayoutControlGroup>();
+        private bool _applyBarBound;
 
         protected override void ApplyTheme(Theme theme)
         {
