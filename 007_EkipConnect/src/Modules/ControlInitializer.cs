@@ -415,6 +415,17 @@ namespace EkipConnect.Modules
             }
         }
 
+        internal static int decimalPlaces(decimal value)
+        {
+            var places = 0;
+            while (value != Math.Truncate(value))
+            {
+                value *= 10;
+                places++;
+            }
+            return places;
+        }
+
         private static void initSpinEdit(SpinEdit spinEdit, object model, string propertyName, string bindingName)
         {
             var element = model as DeviceBindableBase;
@@ -441,10 +452,10 @@ namespace EkipConnect.Modules
                 // gives an integer mask.
                 var decimals = increment - Math.Truncate(increment);
                 var isFloat = decimals != Decimal.Zero;
-                // The number of decimals comes from the fraction's power of ten. A fraction of 0.1
-                // gives -log10 = 1, so the mask is "f1". A fraction of 0.01 gives 2, so the mask
+                // The number of decimals is the count of digits in the fraction. A fraction of 0.1
+                // gives 1, so the mask is "f1". A fraction of 0.25 gives 2, so the mask
                 // is "f2".
-                var precision = decimals == Decimal.Zero ? 0 : (int)Math.Round(-Math.Log10((double)decimals));
+                var precision = decimals == Decimal.Zero ? 0 : decimalPlaces(decimals);
 
                 spinEdit.Properties.MinValue = minValue;
                 spinEdit.Properties.MaxValue = maxValue;
@@ -465,7 +476,7 @@ namespace EkipConnect.Modules
                 var increment = (decimal)(signed.Multiplier / signed.Scale);
                 var decimals = increment - Math.Truncate(increment);
                 var isFloat = decimals != Decimal.Zero;
-                var precision = decimals == Decimal.Zero ? 0 : (int)Math.Round(-Math.Log10((double)decimals));
+                var precision = decimals == Decimal.Zero ? 0 : decimalPlaces(decimals);
 
                 spinEdit.Properties.MinValue = minValue;
                 spinEdit.Properties.MaxValue = maxValue;

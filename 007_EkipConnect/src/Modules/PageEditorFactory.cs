@@ -762,11 +762,9 @@ namespace EkipConnect.Modules
             // Scale 10 the spinner moves by 0.1 and shows decimals.
             var increment = (decimal)(variable.Multiplier / variable.Scale);
             var isFloat = increment % 1 != 0;
-            // The number of decimals shown is floor(log10(|Scale|)), never below 0; Scale 100
-            // gives "f2".
-            var precision = isFloat
-                ? Math.Max((int)Math.Floor(Math.Log10(Math.Abs((double)variable.Scale))), 0)
-                : 0;
+            // The number of decimals shown is the count of digits in the step's fraction; Scale
+            // 100 gives "f2", Scale 2 "f1".
+            var precision = isFloat ? ControlInitializer.decimalPlaces(increment % 1) : 0;
 
             control.Properties.Increment = increment;
             control.Properties.IsFloatValue = isFloat;
