@@ -39,6 +39,10 @@ namespace EkipConnect.Modules
                 // onSetViewModel returns without touching the view.
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                    {
+                        _viewModel.ChildrenCollectionChanged -= onChildrenCollectionChanged;
+                    }
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -208,7 +212,12 @@ namespace EkipConnect.Modules
             buildView();
             // Any change to the children rebuilds the whole view rather than patching single
             // widgets.
-            _viewModel.ChildrenCollectionChanged += (s, e) => { buildView(); };
+            _viewModel.ChildrenCollectionChanged += onChildrenCollectionChanged;
+        }
+
+        private void onChildrenCollectionChanged(object sender, EventArgs e)
+        {
+            buildView();
         }
 
         private void initView()

@@ -41,20 +41,24 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.ChildrenCollectionChanged -= onChildrenCollectionChanged;
                     _viewModel = value;
                     onSetViewModel();
                     // The panels are rebuilt when the children change (a 3T module set present or
                     // absent), as the dashboard and its measures widget do, and the device is polled
                     // again for the new panels' values.
                     if (_viewModel != null)
-                        _viewModel.ChildrenCollectionChanged += (s, e) => this.InvokeOnUiThreadIfRequired(() =>
-                        {
-                            onSetViewModel();
-                            Messenger.Default.Send(new PollMessage());
-                        });
+                        _viewModel.ChildrenCollectionChanged += onChildrenCollectionChanged;
                 }
             }
         }
+
+        private void onChildrenCollectionChanged(object sender, System.EventArgs e) => this.InvokeOnUiThreadIfRequired(() =>
+        {
+            onSetViewModel();
+            Messenger.Default.Send(new PollMessage());
+        });
 
         private void onSetViewModel()
         {
