@@ -223,9 +223,9 @@ namespace EkipConnect.Modules
 
         private static IEnumerable<object> getItems(object parent)
         {
-            // A collection that is not an IEnumerable<object>, such as a list of value types,
-            // yields null here.
-            return (parent as IEnumerable<object>).Reverse();
+            // Items are read through the non-generic IEnumerable, so lists of value types are
+            // enumerated as boxed objects.
+            return ((System.Collections.IEnumerable)parent).Cast<object>().Reverse();
         }
 
         private static IEnumerable<object> getProperties(object parent)
