@@ -165,7 +165,7 @@ namespace EkipConnect.Modules
                             // When the widened calendar runs past the right edge of the working
                             // area, it is moved so its right edge lines up with the editor's right
                             // edge.
-                            if (screen.WorkingArea.Width < calendar.Left + calendar.Width)
+                            if (screen.WorkingArea.Right < calendar.Left + calendar.Width)
                             {
                                 // Location is relative to Parent, so it is mapped through Parent
                                 // to screen coordinates; e.g. editor at X 900, width 200, calendar
