@@ -212,7 +212,8 @@ namespace EkipConnect.Modules
             if (vector.Visible && vector.Points.Count > 1)
             {
                 var point = vector.Points[1];
-                drawImage(g, ArrowImage, point);
+                using (Image arrowImage = ArrowImage)
+                    drawImage(g, arrowImage, point);
             }
 
             vector = chartControl1.Series[3];
@@ -220,7 +221,8 @@ namespace EkipConnect.Modules
             if (vector.Points.Count > 1)
             {
                 var point = vector.Points[1];
-                drawImage(g, ArrowImage, point);
+                using (Image arrowImage = ArrowImage)
+                    drawImage(g, arrowImage, point);
                 drawLine(g, vector.Points[0], vector.Points[2]);
             }
 
@@ -229,7 +231,8 @@ namespace EkipConnect.Modules
             if (vector.Points.Count > 1)
             {
                 var point = vector.Points[1];
-                drawImage(g, ArrowImage, point);
+                using (Image arrowImage = ArrowImage)
+                    drawImage(g, arrowImage, point);
                 drawLine(g, vector.Points[0], vector.Points[2]);
             }
 
@@ -243,14 +246,15 @@ namespace EkipConnect.Modules
             vector = chartControl1.Series[0];
             drawImage(g, image, vector.Points[1]);
             drawImage(g, image, vector.Points[4]);
+            image.Dispose();
         }
 
         private void drawLine(Graphics g, SeriesPoint startPoint, SeriesPoint endPoint)
         {
             ControlCoordinates start = Diagram.DiagramToPoint(startPoint.NumericalArgument, startPoint.Values[0]);
             ControlCoordinates end = Diagram.DiagramToPoint(endPoint.NumericalArgument, endPoint.Values[0]);
-            System.Drawing.Pen pen = new System.Drawing.Pen(ThemeManager.Theme.SkinBorderColor, 3);
-            g.DrawLine(pen, start.Point, end.Point);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(ThemeManager.Theme.SkinBorderColor, 3))
+                g.DrawLine(pen, start.Point, end.Point);
         }
 
         /// <summary>
@@ -436,6 +440,9 @@ namespace EkipConnect.Modules
             gr.FillEllipse(brush, 1, 1, 18, 18);
             gr.FillEllipse(brushW, 3, 3, 14, 14);
             gr.DrawImage(curImage, 0, 0);
+            gr.Dispose();
+            brush.Dispose();
+            brushW.Dispose();
 
             return curImage;
         }
@@ -502,6 +509,7 @@ namespace EkipConnect.Modules
 
             //выводим рисунок на экран
             g.DrawImage(image, x, y, arrow.Width, arrow.Height);
+            image.Dispose();
         }
 
         /// <summary>
