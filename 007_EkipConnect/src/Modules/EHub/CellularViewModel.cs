@@ -158,6 +158,8 @@ namespace EkipConnect.Modules.EHub
 
                 ConnectStatus = SharedLocals.Connecting;
 
+                bool wasEnabled = _cellular.Enabled;
+
                 await Task.Run(() =>
                 {
                     // Only out-of-sync settings are written, so unchanged values are not sent
@@ -204,6 +206,15 @@ namespace EkipConnect.Modules.EHub
                 // This also covers the timeout, where the status is still Unknown.
                 if (_cellular.ModemStatus != ehub2CellularModemStatus.Connected)
                 {
+                    await Task.Run(() =>
+                    {
+                        _cellular.TestSettings = false;
+                        _cellular.WriteProperty(nameof(CellularInterface.TestSettings));
+
+                        _cellular.Enabled = wasEnabled;
+                        _cellular.WriteProperty(nameof(CellularInterface.Enabled));
+                    }).ConfigureAwait(true);
+
                     MessageService.ShowWarning(EHubLocals.CellularConnectionError);
                     return;
                 }
