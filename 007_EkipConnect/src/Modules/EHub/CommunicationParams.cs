@@ -14,6 +14,7 @@ namespace EkipConnect.Modules.EHub
     public partial class CommunicationParams : ThemedControl
     {
         private CommunicationViewModel _viewModel;
+        private bool _commandsBound;
 
         public CommunicationParams()
         {
@@ -31,8 +32,8 @@ namespace EkipConnect.Modules.EHub
             set
             {
                 // Assigning the same instance again is a no-op. Assigning a different one runs
-                // bindView again, and each run adds a second set of Click handlers, so one click
-                // then calls the read or write on every view model bound so far.
+                // bindView again; the Click handlers are added only once and always act on the
+                // current view model.
                 if (_viewModel != value)
                 {
                     _viewModel = value;
@@ -158,6 +159,8 @@ namespace EkipConnect.Modules.EHub
                 nameof(_viewModel.Eth2EnableDhcpServer), BindingType.TwoWay);
 
             // commands port1/port2
+            if (_commandsBound) return;
+            _commandsBound = true;
             lblDiscardPort1.Click += (s, e) => { _viewModel.ReadPort1(); };
             // Save writes only this port's section, and discard re-reads it from the view model's
             // source, so each of the four sections is committed or reverted on its own.
