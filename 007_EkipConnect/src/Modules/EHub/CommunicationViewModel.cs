@@ -21,6 +21,8 @@ namespace EkipConnect.Modules.EHub
             // Must run after _eHub is set, since the handlers it adds dereference the model's
             // sub-objects.
             subscribeToModelChanges();
+            // Addresses not read yet (null) are not counted as clients.
+            ClientsCount = ConnectedClients.Where((x) => x.IpAddress != null && x.IpAddress != "0.0.0.0").Count();
         }
 
         #region Port1
