@@ -11,6 +11,7 @@ namespace EkipConnect.Modules.EHub
     public partial class ToTheDevice : ThemedControl
     {
         private ToTheDeviceViewModel _viewModel;
+        private bool _clickHandlersAdded;
 
         public ToTheDevice()
         {
@@ -74,9 +75,8 @@ namespace EkipConnect.Modules.EHub
         }
 
         /// <summary>
-        /// Bindings and Click handlers are added on every call; the ViewModel setter only calls
-        /// this when a new non-null model is assigned, so a second assignment adds a second set of
-        /// handlers alongside the first.
+        /// Bindings are added on every call and Click handlers only on the first; the ViewModel
+        /// setter only calls this when a new non-null model is assigned.
         /// </summary>
         private void bindView()
         {
@@ -147,34 +147,38 @@ namespace EkipConnect.Modules.EHub
 
             // These handlers read _viewModel when clicked rather than capturing it, so they always
             // act on the current model.
+            if (_clickHandlersAdded)
+                return;
+            _clickHandlersAdded = true;
+
             this.lblDiscardPort1.Click += (s, e) =>
             {
-                _viewModel.ReadPort1();
+                _viewModel?.ReadPort1();
             };
 
             this.lblSavePort1.Click += (s, e) =>
             {
-                _viewModel.WritePort1();
+                _viewModel?.WritePort1();
             };
 
             this.lblDiscardPort2.Click += (s, e) =>
             {
-                _viewModel.ReadPort2();
+                _viewModel?.ReadPort2();
             };
 
             this.lblSavePort2.Click += (s, e) =>
             {
-                _viewModel.WritePort2();
+                _viewModel?.WritePort2();
             };
 
             this.lblDiscardEth2.Click += (s, e) =>
             {
-                _viewModel.ReadEth2();
+                _viewModel?.ReadEth2();
             };
 
             this.lblSaveEth2.Click += (s, e) =>
             {
-                _viewModel.WriteEth2();
+                _viewModel?.WriteEth2();
             };
         }
         /// <summary>
