@@ -13,6 +13,8 @@ namespace EkipConnect.Modules.EHub
 
         private CellularViewModel _viewModel;
 
+        private bool _clickHandlersBound;
+
         #endregion
 
         #region Public Constructors
@@ -34,8 +36,8 @@ namespace EkipConnect.Modules.EHub
         public CellularViewModel ViewModel
         {
             get => _viewModel;
-            // Every assignment runs bindView again, which also subscribes the Connect, Discard and
-            // Save click handlers.
+            // Every assignment runs bindView again; the Connect, Discard and Save click handlers
+            // are subscribed only on the first one.
             set
             {
                 _viewModel = value;
@@ -133,6 +135,9 @@ namespace EkipConnect.Modules.EHub
             // ConfigureAwait(true) resumes on the UI thread, so the view model can keep updating
             // bound properties after the await. The handler is async void, so an exception from
             // Connect surfaces on the UI thread.
+            if (_clickHandlersBound)
+                return;
+            _clickHandlersBound = true;
             btnConnect.Click += async (s, e) => await _viewModel.Connect().ConfigureAwait(true);
 
             // A label click is the only trigger: Discard calls Read and Save calls Write, with no

@@ -12,6 +12,7 @@ namespace EkipConnect.Modules.EHub
     public partial class ToTheInternetWiFi : ThemedControl
     {
         private WifiViewModel _viewModel;
+        private bool _clickHandlersBound;
 
         public WifiViewModel ViewModel
         {
@@ -124,6 +125,9 @@ namespace EkipConnect.Modules.EHub
                 _viewModel, nameof(_viewModel.Connecting), BindingType.OneWay,
                 x => LayoutVisibilityConvertor.FromBoolean((bool)x));
 
+            if (_clickHandlersBound)
+                return;
+            _clickHandlersBound = true;
             btnStartScan.Click += (s, e) => { _viewModel.StartScan(); };
             btnStopScan.Click += (s, e) => { _viewModel.StopScan(); };
             // ConfigureAwait(true) resumes on the UI thread. Because the handler is async void, an
