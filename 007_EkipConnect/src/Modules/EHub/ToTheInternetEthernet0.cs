@@ -16,6 +16,7 @@ namespace EkipConnect.Modules.EHub
     public class ToTheInternetEthernet0 : ThemedControl
     {
         private Ethernet0ViewModel _viewModel;
+        private bool _clickHandlersAdded;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraEditors.LabelControl lblEth1Caption;
@@ -116,8 +117,12 @@ namespace EkipConnect.Modules.EHub
             // The click handlers read _viewModel when clicked, so they act on the current model.
             // Discard reloads the model, and the two-way bindings then overwrite any edits in the
             // fields.
-            lblDiscardEth1.Click += (s, e) => _viewModel.Read();
-            lblSaveEth1.Click += (s, e) => _viewModel.Write();
+            if (!_clickHandlersAdded)
+            {
+                _clickHandlersAdded = true;
+                lblDiscardEth1.Click += (s, e) => _viewModel.Read();
+                lblSaveEth1.Click += (s, e) => _viewModel.Write();
+            }
         }
 
         /// <summary>
