@@ -183,10 +183,12 @@ namespace EkipConnect.Modules
             // save and cancel paths set visibility before resizing.
             if (layoutValue.Visible)
             {
-                var g = lblValue.CreateGraphics();
-                // MeasureString returns a float that the cast truncates, and 6 pixels of padding
-                // are added. For example, text measuring 100.7 px gives a width of 106.
-                layoutValue.Width = (int)g.MeasureString(lblValue.Text, lblValue.Font).Width + 6;
+                using (var g = lblValue.CreateGraphics())
+                {
+                    // MeasureString returns a float that the cast truncates, and 6 pixels of padding
+                    // are added. For example, text measuring 100.7 px gives a width of 106.
+                    layoutValue.Width = (int)g.MeasureString(lblValue.Text, lblValue.Font).Width + 6;
+                }
             }
         }
 
