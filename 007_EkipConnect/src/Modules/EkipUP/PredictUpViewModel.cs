@@ -368,11 +368,11 @@ namespace EkipConnect.Modules.EkipUP
             OnPropertyChanged(nameof(RatingCurrentCollection));
         }
         /// <summary>
-        /// Sets the field directly, so onRatingCurrentChanged is not raised from this cascade.
+        /// Goes through the setter, so onRatingCurrentChanged is raised from this cascade.
         /// </summary>
         private void resetRatingCurrent()
         {
-            _ratingCurrent = PredictUpRatingCurrent.None;
+            RatingCurrent = PredictUpRatingCurrent.None;
         }
 
         /// <summary>
@@ -381,6 +381,7 @@ namespace EkipConnect.Modules.EkipUP
         /// </summary>
         private void onRatingCurrentChanged()
         {
+            OnPropertyChanged(nameof(RatingCurrent));
             riseBreakerTypeChanged();
             riseContactWearAChanged();
             riseContactWearBChanged();
