@@ -10,6 +10,7 @@ namespace EkipConnect.Modules
     {
         private EthernetIpViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _barHandlersAttached;
 
         public EthernetIpView()
         {
@@ -92,8 +93,12 @@ namespace EkipConnect.Modules
 
             // The handlers read _viewModel at click time, so they act on whichever view model is
             // current then.
-            refreshApplyBar1.RefreshClick += (s,e) => _viewModel.Refresh();
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_barHandlersAttached)
+            {
+                refreshApplyBar1.RefreshClick += (s,e) => _viewModel.Refresh();
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+                _barHandlersAttached = true;
+            }
         }
 
         protected override void ApplyTheme(Theme theme)
