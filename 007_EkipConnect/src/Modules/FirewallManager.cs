@@ -20,7 +20,7 @@ namespace EkipConnect.Modules
                                     FwDirection direction = FwDirection.Inbound,
                                     FwAction action = FwAction.Allow)
         {
-            // The PowerShell instance is not disposed here.
+            // The PowerShell instance is disposed once the command has run.
             PowerShell powerShellInstance = PowerShell.Create();
 
             string command = 
@@ -45,6 +45,10 @@ namespace EkipConnect.Modules
             {
                 throw;
             }
+            finally
+            {
+                powerShellInstance.Dispose();
+            }
         }
 
         /// <summary>
@@ -67,6 +71,10 @@ namespace EkipConnect.Modules
             catch
             {
                 throw;
+            }
+            finally
+            {
+                powerShellInstance.Dispose();
             }
         }
 
@@ -106,7 +114,11 @@ namespace EkipConnect.Modules
 
             // Invoke runs outside the try block, so errors raised by PowerShell propagate without
             // passing through it.
-            var results = powerShellInstance.Invoke();
+            System.Collections.ObjectModel.Collection<PSObject> results;
+            using (powerShellInstance)
+            {
+                results = powerShellInstance.Invoke();
+            }
 
             try
             {
