@@ -202,9 +202,12 @@ namespace EkipConnect.Modules
             base.OnLoaded();
 
             // Hooked in OnLoaded rather than the constructor because MainView is only ready by
-            // then; Click, DoubleClick, ShownEditor and HiddenEditor are never subscribed here, so
-            // RowClick and RowDoubleClick come only through handlers wired elsewhere.
+            // then.
             this.gridView.MouseDown += gridView_MouseDown;
+            this.gridView.Click += gridView_Click;
+            this.gridView.DoubleClick += gridView_DoubleClick;
+            this.gridView.ShownEditor += gridView_ShownEditor;
+            this.gridView.HiddenEditor += gridView_HiddenEditor;
 
             this.gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
             this.gridView.OptionsSelection.EnableAppearanceHideSelection = false;
