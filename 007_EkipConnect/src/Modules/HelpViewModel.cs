@@ -1,3 +1,4 @@
+using System;
 using EkipConnect.Services.Tooltip;
 
 namespace EkipConnect.Modules
@@ -58,7 +59,12 @@ namespace EkipConnect.Modules
         private void initHandlers()
         {
             // Any tooltip hyperlink opens in the pop-out, replacing a window that is already open.
-            TooltipService.TooltipHyperlinkClick += (s, e) => PopOutForm(e.Link);
+            var weakSelf = new WeakReference<HelpViewModel>(this);
+            TooltipService.TooltipHyperlinkClick += (s, e) =>
+            {
+                if (weakSelf.TryGetTarget(out HelpViewModel target))
+                    target.PopOutForm(e.Link);
+            };
         }
 
         private string getMainPageByTopic(string topicName)
