@@ -12,6 +12,7 @@ namespace EkipConnect.Modules
     {
         private HubViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _barEventsHooked;
         
         //================================================================================================================
         public HubView()
@@ -145,8 +146,12 @@ namespace EkipConnect.Modules
             // included.
             DataBinder.Bind(ControlHelper.GetAllControls(this), _viewModel);
 
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_barEventsHooked)
+            {
+                _barEventsHooked = true;
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            }
 
         }
 
