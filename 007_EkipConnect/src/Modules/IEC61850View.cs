@@ -25,6 +25,7 @@ namespace EkipConnect.Modules
     public class IEC61850View : ThemedControl
     {
         private IEC61850ViewModel _viewModel;
+        private bool _handlersAttached;
         private MetadataBuilder<IEC61850ViewModel> _metadata;
         private LayoutBuilder2 _builder = new LayoutBuilder2();
         private LayoutBuilderOptions _options = new LayoutBuilderOptions();
@@ -201,6 +202,10 @@ namespace EkipConnect.Modules
             // together.
             DataBinder.SetBinding(this.layoutStartConfiguration, "Visibility", this._viewModel, nameof(IEC61850ViewModel.ConfigurationActionVisible), BindingType.OneWay, (x) => LayoutVisibilityConvertor.FromBoolean((bool)x));
             DataBinder.SetBinding(this.layoutStopConfiguration, "Visibility", this._viewModel, nameof(IEC61850ViewModel.ConfigurationActionVisible), BindingType.OneWay, (x) => LayoutVisibilityConvertor.FromBoolean((bool)x));
+
+            if (_handlersAttached)
+                return;
+            _handlersAttached = true;
 
             // The handler awaits the view model call. Exceptions from Download surface on the UI
             // thread through the async void lambda.
