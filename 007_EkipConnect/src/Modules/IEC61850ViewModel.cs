@@ -417,9 +417,11 @@ namespace EkipConnect.Modules
             // evaluated.
             uploadPreconditions.Add(new Precondition(true)
                 .VerifiedIf(() =>
+                    IPAddress.TryParse(_module.Address, out IPAddress moduleAddress) &&
+                    IPAddress.TryParse(_module.SubnetMask, out IPAddress moduleMask) &&
                     Dns.GetHostAddresses(Dns.GetHostName())
                         .Where(x => x.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
-                        .Any(x => x.IsInSameSubnet(IPAddress.Parse(_module.Address), IPAddress.Parse(_module.SubnetMask)))
+                        .Any(x => x.IsInSameSubnet(moduleAddress, moduleMask))
                 )
                 .IfNotVerifiedDisplay(SharedLocals.ModulesComSubnetNotValid)
             );
@@ -442,7 +444,7 @@ namespace EkipConnect.Modules
             filePreconditions.Add(
                 new Precondition(true)
                     .VerifiedIf(() => 
-                        new System.IO.FileInfo(_filename).Length < (ModuleVersion != null && ModuleVersion >= MODULE_NEW_VERSION ? MAX_FILE_SIZE_NEW : MAX_FILE_SIZE_OLD)
+                        new System.IO.FileInfo(_filename).Length <= (ModuleVersion != null && ModuleVersion >= MODULE_NEW_VERSION ? MAX_FILE_SIZE_NEW : MAX_FILE_SIZE_OLD)
                     )
                     .IfNotVerifiedDisplay(() => ModuleVersion != null ?
                          string.Format(SharedLocals.ModulesComFileSizeError, ModuleVersion >= MODULE_NEW_VERSION ? MAX_FILE_SIZE_NEW / KBYTE : MAX_FILE_SIZE_OLD / KBYTE)
