@@ -19,9 +19,8 @@ namespace EkipConnect.Modules
     public static class LayoutBuilder
     {
         /// <summary>
-        /// Set by each Build call and shared by every helper. Info-button handlers read it when
-        /// clicked, so they see the options of the most recent Build, not the one that created
-        /// them.
+        /// Set by each Build call and shared by every helper. Info-button handlers keep the
+        /// information service of the Build that created them.
         /// </summary>
         private static LayoutBuilderOptions _options;
 
@@ -251,12 +250,13 @@ namespace EkipConnect.Modules
                         Image = model.GetAttributeString(displayAttribute.Image)
                     };
 
-                    if (_options.InformationService != null)
+                    var informationService = _options.InformationService;
+                    if (informationService != null)
                         propertyGroupItemLayout.InfoClick += (s, e) =>
                         {
                             // InfoOptions is read when clicked, so the dialog shows whatever is
                             // assigned to it at that moment.
-                            _options.InformationService.ShowInfo(propertyGroupItemLayout.InfoOptions);
+                            informationService.ShowInfo(propertyGroupItemLayout.InfoOptions);
                         };
                 }
 
@@ -356,7 +356,7 @@ namespace EkipConnect.Modules
         {
             // Items are handed back in reverse order. The order they are visited in also depends
             // on Traverse.
-            return (parent as IEnumerable<object>).Reverse();
+            return (parent as System.Collections.IEnumerable).Cast<object>().Reverse();
         }
 
         private static IEnumerable<object> getProperties(object parent)
@@ -374,7 +374,7 @@ namespace EkipConnect.Modules
                 && pi.PropertyType != typeof(string)
                 && !pi.PropertyType.IsValueType
                 && !pi.PropertyType.IsNullableType()
-                && (pi.GetCustomAttribute<DisplayAttribute>() == null || pi.GetCustomAttribute<DisplayAttribute>().GenerateControl.ToLower() != "false");
+                && (pi.GetCustomAttributes<DisplayAttribute>().IsNullOrEmpty() || pi.GetCustomAttributes<DisplayAttribute>().Any(x => x.GenerateControl.ToLower() != "false"));
         }
     }
 }
