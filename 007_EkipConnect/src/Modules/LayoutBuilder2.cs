@@ -300,7 +300,7 @@ namespace EkipConnect.Modules
 
                 // Only rows with text on the left are aligned; rows with text on top keep their
                 // default sizes.
-                if (attLayout.TextPosition != TextPosition.Left)
+                if (attLayout.TextPosition != TextPosition.Left || titleItem == null || editorItem == null)
                     continue;
 
                 // Porta l'item title ad una larghezza fissa
