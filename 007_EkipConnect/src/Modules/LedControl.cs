@@ -13,8 +13,8 @@ namespace EkipConnect.Modules
     [ToolboxItem(true)]
     public class LedControl : LabelControl
     {
-        private Color _colorOn = Color.FromArgb(0x6BB324);
-        private Color _colorOff = Color.FromArgb(0xA0A0A0);
+        private Color _colorOn = Color.FromArgb(0x6B, 0xB3, 0x24);
+        private Color _colorOff = Color.FromArgb(0xA0, 0xA0, 0xA0);
         private Image _ledImage;
         private Image _ledImageOn;
         private Image _ledImageOff;
