@@ -13,6 +13,7 @@ namespace EkipConnect.Modules
     {
         private LinkViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _barHandlersAttached;
 
         /// <summary>
         /// Costruttore di default.
@@ -129,8 +130,12 @@ namespace EkipConnect.Modules
 
             // The handlers read the _viewModel field when clicked, so they act on whichever view
             // model is current at that moment.
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_barHandlersAttached)
+            {
+                _barHandlersAttached = true;
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            }
         }
 
         protected override void ApplyTheme(Theme theme)
