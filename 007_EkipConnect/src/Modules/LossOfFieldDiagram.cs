@@ -191,14 +191,16 @@ namespace EkipConnect.Modules
             Size markerSize = new Size(20, 20);
             Bitmap origB = new Bitmap(markerSize.Width, markerSize.Height);
 
-            Graphics g = Graphics.FromImage(origB);
-            g.SmoothingMode = SmoothingMode.HighQuality;
-            SolidBrush bk = new SolidBrush(color); 
-            SolidBrush dkGray = new SolidBrush(Color.White);
-            g.FillEllipse(bk, 1, 1, markerSize.Width - 2, markerSize.Height - 2);
-            g.FillEllipse(dkGray, 3, 3, markerSize.Width - 6, markerSize.Height - 6);
+            using (Graphics g = Graphics.FromImage(origB))
+            using (SolidBrush bk = new SolidBrush(color))
+            using (SolidBrush dkGray = new SolidBrush(Color.White))
+            {
+                g.SmoothingMode = SmoothingMode.HighQuality;
+                g.FillEllipse(bk, 1, 1, markerSize.Width - 2, markerSize.Height - 2);
+                g.FillEllipse(dkGray, 3, 3, markerSize.Width - 6, markerSize.Height - 6);
 
-            g.DrawImage(origB, 0, 0);
+                g.DrawImage(origB, 0, 0);
+            }
             return origB;
         }
 
@@ -280,10 +282,13 @@ namespace EkipConnect.Modules
         {
             Graphics g = e.Graphics;
             
-            drawImage(g, getMarkerImage(MarkerColor), Line24.Points[0]);
-            if (DoubleThresholdEnabled)
+            using (Image marker = getMarkerImage(MarkerColor))
             {
-                drawImage(g, getMarkerImage(MarkerColor), Line25.Points[0]);
+                drawImage(g, marker, Line24.Points[0]);
+                if (DoubleThresholdEnabled)
+                {
+                    drawImage(g, marker, Line25.Points[0]);
+                }
             }
         }
 
@@ -291,13 +296,13 @@ namespace EkipConnect.Modules
         {
             if(e.Item.Axis == Diagram.AxisY)
             {
-                // Values are rounded to two decimals so that only the grid label at a threshold's
+                // Values are rounded to three decimals, the grid spacing, so that only the grid label at a threshold's
                 // intercept is shown. Every other label on the 0.001 grid is cleared.
-                if(Math.Round(e.Item.AxisValueInternal, 2) == Math.Round(Q24, 2))
+                if(Math.Round(e.Item.AxisValueInternal, 3) == Math.Round(Q24, 3))
                 {
                     e.Item.Text = "Q24";
                 }
-                else if(Math.Round(e.Item.AxisValueInternal, 2) == Math.Round(Q25, 2) && DoubleThresholdEnabled)
+                else if(Math.Round(e.Item.AxisValueInternal, 3) == Math.Round(Q25, 3) && DoubleThresholdEnabled)
                 {
                     e.Item.Text = "Q25";
                 }
