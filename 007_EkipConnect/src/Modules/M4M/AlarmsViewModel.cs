@@ -43,9 +43,8 @@ namespace EkipConnect.Modules.M4M
             if (!_m4m.Alarms.AlarmsEverRead)
                 return string.Format("{0} {1}", Resources.Localization.SharedLocals.Alarm, index);
 
-            // Unlike the status frame, there is no fallback here, so a missing text gives a null
-            // description.
-            return alarmCollection.GetAlarmDescription(index);
+            // As in the status frame, a missing text falls back to the base description.
+            return alarmCollection.GetAlarmDescription(index) ?? base.GetDescription(entry);
         }
     }
 }
