@@ -212,6 +212,7 @@ namespace EkipConnect.Modules.M4M
             {
                 if (expandedElement != null && e.Element != expandedElement)
                 {
+                    e.Handled = true;
                     // Awaiting on the UI context, so the expansion below runs on the UI thread
                     // after the write has completed.
                     await _viewModel.Write(true).ConfigureAwait(true);
@@ -223,6 +224,7 @@ namespace EkipConnect.Modules.M4M
             {
                 if (expandedElement != null && e.Element != expandedElement)
                 {
+                    e.Handled = true;
                     await _viewModel.Write(true).ConfigureAwait(true);
                     e.Element.Expanded = true;
                 }
@@ -322,7 +324,7 @@ namespace EkipConnect.Modules.M4M
         {
             // An unchanged value would match its own slot and be cancelled, so it returns before
             // the duplicate check.
-            if (e.NewValue == e.OldValue) return;
+            if (Equals(e.NewValue, e.OldValue)) return;
             int val = (int)e.NewValue;
             // The value 255 is never rejected, so several components may share it; any other value
             // is cancelled when one of the four component slots already holds it, which keeps the
