@@ -494,7 +494,7 @@ namespace EkipConnect.Modules.M4M
             {
                 // Visibility is only changed on a real change, which avoids a relayout when
                 // progress is reported repeatedly with the same flag.
-                if (layoutItemProgress.Visible != value)
+                if (layoutItemProgress.Visibility != LayoutVisibilityConvertor.FromBoolean(value))
                 {
                     layoutItemProgress.Visibility = LayoutVisibilityConvertor.FromBoolean(value);
                 }
@@ -555,7 +555,7 @@ namespace EkipConnect.Modules.M4M
             // An invalid view model is stored but never shown. The controls keep their previous
             // contents and bindings until a valid one is assigned. Reassigning the same instance
             // later does nothing, because the setter skips equal references.
-            if (!_viewModel.IsValid) return;
+            if (_viewModel == null || !_viewModel.IsValid) return;
             
             // The view is initialised before binding so that the lists and ranges exist when bound
             // values are pushed into them. Binding first could leave values with no matching item.

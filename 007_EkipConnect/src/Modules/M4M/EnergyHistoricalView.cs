@@ -79,7 +79,7 @@ namespace EkipConnect.Modules.M4M
             {
                 // Visibility is only reassigned when the state actually changes, so repeated
                 // binding pushes of the same value leave the layout alone.
-                if (layoutItemProgress.Visible != value)
+                if (layoutItemProgress.Visibility != LayoutVisibilityConvertor.FromBoolean(value))
                 {
                     layoutItemProgress.Visibility = LayoutVisibilityConvertor.FromBoolean(value);
                 }

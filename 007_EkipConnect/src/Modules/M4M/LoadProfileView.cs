@@ -73,7 +73,7 @@ namespace EkipConnect.Modules.M4M
             set
             {
                 // The assignment is skipped when the item already has the requested visibility.
-                if (layoutItemProgress.Visible != value)
+                if (layoutItemProgress.Visibility != LayoutVisibilityConvertor.FromBoolean(value))
                     layoutItemProgress.Visibility = LayoutVisibilityConvertor.FromBoolean(value);
             }
         }
