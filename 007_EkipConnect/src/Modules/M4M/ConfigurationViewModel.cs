@@ -857,6 +857,7 @@ namespace EkipConnect.Modules.M4M
                     }
                     else
                     {
+                        _writeRefused = true;
                         ThreadHelper.SendOrPostToUiThread(() =>
                         {
                             MessageService.ShowWarning(String.Format(M4MLocals.WrongFwMsg, "1.4"));
@@ -935,6 +936,7 @@ namespace EkipConnect.Modules.M4M
             try
             {
                 Writing = true;
+                _writeRefused = false;
 
                 // Progress<T> captures the current synchronization context when it is created here
                 // on the UI thread. Reports from the worker thread are therefore marshalled back
@@ -957,9 +959,13 @@ namespace EkipConnect.Modules.M4M
 
                 }).ConfigureAwait(true);
 
-                // This is cleared only when writeConfiguration returns normally. If it throws, the
-                // catch shows the message and the pending changes stay flagged.
-                ConfigurationChanged = false;
+                // This is cleared only when writeConfiguration returns normally and did not refuse
+                // the write. If it throws, the catch shows the message and the pending changes stay
+                // flagged.
+                if (!_writeRefused)
+                {
+                    ConfigurationChanged = false;
+                }
             }
             catch (Exception ex)
             {
@@ -1047,6 +1053,7 @@ namespace EkipConnect.Modules.M4M
         private bool _progressVisible;
         private bool _reading;
         private bool _writing;
+        private bool _writeRefused;
         private readonly CapabilityManager _capabilityManager;
     }
 }
