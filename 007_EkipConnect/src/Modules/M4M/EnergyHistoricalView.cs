@@ -22,6 +22,8 @@ namespace EkipConnect.Modules.M4M
         const int CONTAINER_HEIGHT = 350;
 
         EnergyHistoricalViewModel _viewModel;
+        bool _buttonsBound;
+        ListChangedEventHandler _tilesChanged;
         System.ComponentModel.IContainer components;
         Dictionary<ObisMeasure, HistoricalControl> _controls 
             = new Dictionary<ObisMeasure, HistoricalControl>();
@@ -52,6 +54,10 @@ namespace EkipConnect.Modules.M4M
             }
             set
             {
+                if (_viewModel != null && _tilesChanged != null)
+                {
+                    _viewModel.Tiles.ListChanged -= _tilesChanged;
+                }
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -118,6 +124,7 @@ namespace EkipConnect.Modules.M4M
 
         void bindView()
         {
+            if (!_buttonsBound)
             windowsUIButtonPanel2.ButtonClick += (s, e) =>
             {
                 // Buttons are told apart only by the Tag strings set in the resources.
@@ -131,10 +138,11 @@ namespace EkipConnect.Modules.M4M
                     _viewModel.RefreshAll();
                 }
             };
+            _buttonsBound = true;
 
             layoutControl2.UseLocalBindingContext = true;
 
-            _viewModel.Tiles.ListChanged += (s, e) =>
+            _viewModel.Tiles.ListChanged += _tilesChanged = (s, e) =>
             {
                 if (e.ListChangedType == ListChangedType.Reset)
                 {
@@ -146,7 +154,8 @@ namespace EkipConnect.Modules.M4M
                 }
                 else if (e.ListChangedType == ListChangedType.ItemDeleted)
                 {
-                    removeItem(e.OldIndex);
+                    removeItem(accordionControl1.Elements.ToList().FindIndex(
+                        el => !_viewModel.Tiles.Any(t => Equals(t.Key, el.Tag))));
                 }
 
                 if (e.ListChangedType == ListChangedType.ItemChanged)
@@ -173,6 +182,10 @@ namespace EkipConnect.Modules.M4M
         {
             // Controls, elements and the key map are all cleared so the rebuild from Tiles starts
             // from nothing.
+            foreach (var el in accordionControl1.Elements.ToList())
+            {
+                el.ContentContainer?.Dispose();
+            }
             accordionControl1.Controls.Clear();
             accordionControl1.Elements.Clear();
             _controls.Clear();
@@ -238,7 +251,10 @@ namespace EkipConnect.Modules.M4M
             // Indexes outside the element list are ignored.
             if (accordionControl1.Elements.Count > itemIndex && itemIndex >= 0)
             {
+                var element = accordionControl1.Elements.ElementAt(itemIndex);
                 accordionControl1.Elements.RemoveAt(itemIndex);
+                _controls.Remove((ObisMeasure)element.Tag);
+                element.ContentContainer?.Dispose();
             }
         }
 
