@@ -292,41 +292,32 @@ namespace EkipConnect.Modules.M4M
 
         private void subscriveToEvents()
         {
-            // The lambdas react to every property change of the total measure, not only its value,
-            // and they are never unsubscribed. They keep this view model reachable from the
-            // measures for as long as the measures live.
-            this._m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setActiveBottomText();
-            };
-
-            this._m4m.MeasureCollection["ActiveExportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setActiveBottomText();
-            };
-
-            this._m4m.MeasureCollection["ReactiveImportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setReactiveBottomText();
-            };
-
-            this._m4m.MeasureCollection["ReactiveExportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setReactiveBottomText();
-            };
-
-            this._m4m.MeasureCollection["ApparentImportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setApparentBottomText();
-            };
-
-            this._m4m.MeasureCollection["ApparentExportEnergyTotal"].PropertyChanged += (s, e) =>
-            {
-                this.setApparentBottomText();
-            };
+            // The handlers react to every property change of the total measure, not only its value.
+            // They are method groups so Dispose can detach them from the measures.
+            this._m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged += onActiveTotalChanged;
+            this._m4m.MeasureCollection["ActiveExportEnergyTotal"].PropertyChanged += onActiveTotalChanged;
+            this._m4m.MeasureCollection["ReactiveImportEnergyTotal"].PropertyChanged += onReactiveTotalChanged;
+            this._m4m.MeasureCollection["ReactiveExportEnergyTotal"].PropertyChanged += onReactiveTotalChanged;
+            this._m4m.MeasureCollection["ApparentImportEnergyTotal"].PropertyChanged += onApparentTotalChanged;
+            this._m4m.MeasureCollection["ApparentExportEnergyTotal"].PropertyChanged += onApparentTotalChanged;
 
             // The theme subscription uses a method group so Dispose can remove the same handler.
             ThemeManager.ThemeChanged += setMeasuresColor;
+        }
+
+        private void onActiveTotalChanged(object sender, EventArgs e)
+        {
+            this.setActiveBottomText();
+        }
+
+        private void onReactiveTotalChanged(object sender, EventArgs e)
+        {
+            this.setReactiveBottomText();
+        }
+
+        private void onApparentTotalChanged(object sender, EventArgs e)
+        {
+            this.setApparentBottomText();
         }
 
         public void EnergyCounterReset()
@@ -380,10 +371,17 @@ namespace EkipConnect.Modules.M4M
 
         protected override void Dispose(bool disposing)
         {
-            // Only the theme handler is detached here. The measure PropertyChanged lambdas stay
-            // attached.
+            // The theme handler and the measure PropertyChanged handlers are detached here.
             if(disposing)
+            {
                 ThemeManager.ThemeChanged -= setMeasuresColor;
+                this._m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged -= onActiveTotalChanged;
+                this._m4m.MeasureCollection["ActiveExportEnergyTotal"].PropertyChanged -= onActiveTotalChanged;
+                this._m4m.MeasureCollection["ReactiveImportEnergyTotal"].PropertyChanged -= onReactiveTotalChanged;
+                this._m4m.MeasureCollection["ReactiveExportEnergyTotal"].PropertyChanged -= onReactiveTotalChanged;
+                this._m4m.MeasureCollection["ApparentImportEnergyTotal"].PropertyChanged -= onApparentTotalChanged;
+                this._m4m.MeasureCollection["ApparentExportEnergyTotal"].PropertyChanged -= onApparentTotalChanged;
+            }
 
             base.Dispose(disposing);
         }
