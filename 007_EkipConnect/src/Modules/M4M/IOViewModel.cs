@@ -269,10 +269,15 @@ namespace EkipConnect.Modules.M4M
 
                 // ConfigureAwait(true) resumes on the UI thread, so the error dialog and the
                 // Writing reset happen there.
-                await Task.Run(() =>
+                var written = await Task.Run(() =>
                 {
                     return Configuration.WriteCollection(progressHandler, token);
                 }).ConfigureAwait(true);
+
+                if (!written)
+                {
+                    MessageService.ShowError("The I/O configuration could not be written to the device.");
+                }
             }
             catch (Exception ex)
             {
