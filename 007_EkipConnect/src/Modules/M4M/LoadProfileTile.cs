@@ -82,8 +82,8 @@ namespace EkipConnect.Modules.M4M
             }
 
             // The interval comes from the first entry, valid or not; with no entries it falls back
-            // to the enum value 1. A null entries argument throws here.
-            Interval = (LoadProfileInterval)(entries.Any() ? entries.First().Interval : 1);
+            // to the enum value 1. A null entries argument falls back the same way.
+            Interval = (LoadProfileInterval)(entries != null && entries.Any() ? entries.First().Interval : 1);
 
             // Timeframe is only updated when there are points, so an empty reload keeps the
             // previous span.
