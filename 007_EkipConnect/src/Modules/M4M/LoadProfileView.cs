@@ -138,6 +138,8 @@ namespace EkipConnect.Modules.M4M
         {
             // Containers, elements and the chart map are all cleared, so a reset rebuilds from
             // scratch and does not duplicate entries.
+            foreach (var key in _controls.Keys.ToList())
+                releaseItem(key);
             accordionControl1.Controls.Clear();
             accordionControl1.Elements.Clear();
             _controls.Clear();
@@ -156,7 +158,7 @@ namespace EkipConnect.Modules.M4M
             // duplicate key.
             if (_controls.ContainsKey(tile.Key))
             {
-                _controls.Remove(tile.Key);
+                releaseItem(tile.Key);
             }
             var chartControl = new HistoricalControl() { Dock = DockStyle.Fill, ViewType = ViewType.Area };
 
@@ -186,9 +188,21 @@ namespace EkipConnect.Modules.M4M
 
         private void removeItem(int itemIndex)
         {
-            // Indices outside the element list are ignored.
-            if (accordionControl1.Elements.Count > itemIndex && itemIndex >= 0)
-                accordionControl1.Elements.RemoveAt(itemIndex);
+            // Charts whose key is no longer among the tiles are removed with their elements.
+            foreach (var key in _controls.Keys.Where(k => !_viewModel.Tiles.Any(t => t.Key == k)).ToList())
+                releaseItem(key);
+        }
+
+        private void releaseItem(ObisMeasure key)
+        {
+            foreach (var element in accordionControl1.Elements.Where(e => Equals(e.Tag, key)).ToList())
+                accordionControl1.Elements.Remove(element);
+            var chartControl = _controls[key];
+            var container = chartControl.Parent;
+            chartControl.DataBindings.Clear();
+            chartControl.Dispose();
+            container?.Dispose();
+            _controls.Remove(key);
         }
 
         private void updateItem(LoadProfileTile tile)
