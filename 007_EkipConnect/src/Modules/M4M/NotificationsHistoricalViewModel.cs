@@ -120,6 +120,7 @@ namespace EkipConnect.Modules.M4M
             }
             catch
             {
+                _count = -1;
             }
             finally
             {
@@ -136,11 +137,17 @@ namespace EkipConnect.Modules.M4M
 
         private void updateDurations()
         {
+            var validEntries = History.Where(e => e.Valid).ToList();
+            int position = 0;
+
             foreach (var item in Notifications)
             {
-                // Row position is used as the history index. This matches only when every entry
-                // before it is valid, because rows skip invalid entries.
-                item.Duration = History[Notifications.IndexOf(item)].Duration.ToString() + " s";
+                // Rows hold only valid entries, in order, so row position is matched against the
+                // valid entries.
+                if (position >= validEntries.Count)
+                    break;
+
+                item.Duration = validEntries[position++].Duration.ToString() + " s";
             }
         }
 
