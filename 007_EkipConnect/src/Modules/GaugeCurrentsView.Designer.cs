@@ -18,6 +18,7 @@ namespace EkipConnect.Modules
         private double _value;
         private System.Drawing.Color _color;
         private double _maxValue;
+        private double _minValue;
 
         public MeasureGauge(Measure measure)
         {
@@ -38,7 +39,11 @@ namespace EkipConnect.Modules
             set => SetProperty(ref _value, value, nameof(Value));
         }
 
-        public double MinValue { get; set; }
+        public double MinValue
+        {
+            get => _minValue;
+            set => SetProperty(ref _minValue, value, nameof(MinValue));
+        }
 
         public double MaxValue
         {

@@ -44,8 +44,8 @@ namespace EkipConnect.Modules
             measureConcentricGauges1.Argument1 = _viewModel.ActivePowerGauges[0].Argument;
             measureConcentricGauges1.Argument2 = _viewModel.ActivePowerGauges[1].Argument;
             measureConcentricGauges1.Argument3 = _viewModel.ActivePowerGauges[2].Argument;
-            // Entry 0 alone gives the minimum for the whole panel, and it is copied once here, so
-            // later changes to it do not reach the gauge.
+            // Entry 0 alone gives the minimum for the whole panel; the active and reactive minimums
+            // are also bound below, as they follow the scale.
             measureConcentricGauges1.MinValue = _viewModel.ActivePowerGauges[0].MinValue;
 
             measureConcentricGauges2.Argument1 = _viewModel.ReactivePowerGauges[0].Argument;
@@ -81,6 +81,8 @@ namespace EkipConnect.Modules
             // value changes.
             DataBinder.SetBinding(measureConcentricGauges1, "MaxValue", _viewModel.ActivePowerGauges[0], "MaxValue", BindingType.OneWay,
                                   null, null, DataSourceUpdateMode.OnPropertyChanged);
+            DataBinder.SetBinding(measureConcentricGauges1, "MinValue", _viewModel.ActivePowerGauges[0], "MinValue", BindingType.OneWay,
+                                  null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             DataBinder.SetBinding(measureConcentricGauges2, "Value1", _viewModel.ReactivePowerGauges[0], "Value", BindingType.OneWay,
                                   null, null, DataSourceUpdateMode.OnPropertyChanged);
@@ -91,6 +93,8 @@ namespace EkipConnect.Modules
             DataBinder.SetBinding(measureConcentricGauges2, "ValueTotal", _viewModel, "ReactivePowerTotal", BindingType.OneWay,
                                   null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(measureConcentricGauges2, "MaxValue", _viewModel.ReactivePowerGauges[0], "MaxValue", BindingType.OneWay,
+                                  null, null, DataSourceUpdateMode.OnPropertyChanged);
+            DataBinder.SetBinding(measureConcentricGauges2, "MinValue", _viewModel.ReactivePowerGauges[0], "MinValue", BindingType.OneWay,
                                   null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             DataBinder.SetBinding(measureConcentricGauges3, "Value1", _viewModel.ApparentPowerGauges[0], "Value", BindingType.OneWay,

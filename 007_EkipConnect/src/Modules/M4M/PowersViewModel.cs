@@ -79,8 +79,8 @@ namespace EkipConnect.Modules.M4M
         /// </summary>
         protected void initViewModel()
         {
-            // Gauges start at zero, so negative readings (export, capacitive) fall below the
-            // scale.
+            // Gauges start at zero; updateMaxValues extends the active and reactive scales below
+            // zero so negative readings (export, capacitive) stay on the scale.
             this._activePowerGauges = new MeasureGaugeCollection(new[] {
                 new MeasureGauge(_m4m.MeasureCollection["P1"]) { MinValue = 0 },
                 new MeasureGauge(_m4m.MeasureCollection["P2"]) { MinValue = 0 },
@@ -146,8 +146,8 @@ namespace EkipConnect.Modules.M4M
             var maxVoltage = _m4m.Configuration.VoltageTransformerRatioNumerator;
             var maxPower = maxCurrent * maxVoltage;
 
-            _activePowerGauges.ToList().ForEach(x => x.MaxValue = maxPower);
-            _reactivePowerGauges.ToList().ForEach(x => x.MaxValue = maxPower);
+            _activePowerGauges.ToList().ForEach(x => { x.MinValue = -maxPower; x.MaxValue = maxPower; });
+            _reactivePowerGauges.ToList().ForEach(x => { x.MinValue = -maxPower; x.MaxValue = maxPower; });
             _apparentPowerGauges.ToList().ForEach(x => x.MaxValue = maxPower);
         }
 
