@@ -54,6 +54,11 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                    {
+                        unbindView();
+                    }
+
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -200,32 +205,30 @@ namespace EkipConnect.Modules
 
         private void initHandlers()
         {
-            NotificationManager.NotificationCollection.ListChanged += (s, e) =>
-            {
-                if (InvokeRequired)
-                {
-                    // ListChanged can be raised off the UI thread. BeginInvoke posts the badge
-                    // update to the UI thread without blocking the caller.
-                    BeginInvoke(new Action(initBadges));
-                }
-                else
-                {
-                    initBadges();
-                }
-            };
+            NotificationManager.NotificationCollection.ListChanged += onBadgeSourceChanged;
 
             // Any settings change recounts the badge, whatever property changed.
-            Properties.Settings.Default.PropertyChanged += (s, e) =>
+            Properties.Settings.Default.PropertyChanged += onBadgeSourceChanged;
+
+            Disposed += (s, e) =>
             {
-                if (InvokeRequired)
-                {
-                    BeginInvoke(new Action(initBadges));
-                }
-                else
-                {
-                    initBadges();
-                }
+                NotificationManager.NotificationCollection.ListChanged -= onBadgeSourceChanged;
+                Properties.Settings.Default.PropertyChanged -= onBadgeSourceChanged;
             };
+        }
+
+        private void onBadgeSourceChanged(object sender, EventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                // ListChanged can be raised off the UI thread. BeginInvoke posts the badge
+                // update to the UI thread without blocking the caller.
+                BeginInvoke(new Action(initBadges));
+            }
+            else
+            {
+                initBadges();
+            }
         }
 
         #endregion
@@ -249,18 +252,66 @@ namespace EkipConnect.Modules
             // user image.
             DataBinder.SetBinding(this, "UserImage", _viewModel, "UserWarning", BindingType.OneWay, x => (bool)x ? _userWarningImage : _userImage);
 
-            _ideaTankButton.Click += (s, e) => _viewModel.NavigateToIdeaTank();
-            _userButton.Click += (s, e) => _viewModel.ShowAccount();
-            _notificationButton.Click += (s, e) => _viewModel.ShowNotifications();
-            _rightBarButton.Click += (s, e) => _viewModel.ShowOptions();
+            _ideaTankButton.Click += ideaTankButton_Click;
+            _userButton.Click += userButton_Click;
+            _notificationButton.Click += notificationButton_Click;
+            _rightBarButton.Click += rightBarButton_Click;
             // The help button opens the help page, the online manual.
-            _helpButton.Click += (s, e) => _viewModel.ModuleName = "Help";
+            _helpButton.Click += helpButton_Click;
 
             // The current module is loaded first, and later changes arrive through
             // ModuleNameChanged.
             ModuleName = _viewModel.ModuleName;
-            _viewModel.ModuleNameChanged += (s, e) => ModuleName = e;
-            _viewModel.DisposeModule += (s, e) => disposeModule(e);
+            _viewModel.ModuleNameChanged += viewModel_ModuleNameChanged;
+            _viewModel.DisposeModule += viewModel_DisposeModule;
+        }
+
+        private void unbindView()
+        {
+            _ideaTankButton.Click -= ideaTankButton_Click;
+            _userButton.Click -= userButton_Click;
+            _notificationButton.Click -= notificationButton_Click;
+            _rightBarButton.Click -= rightBarButton_Click;
+            _helpButton.Click -= helpButton_Click;
+            this.ClearBinding("UserName");
+            this.ClearBinding("UserImage");
+            _viewModel.ModuleNameChanged -= viewModel_ModuleNameChanged;
+            _viewModel.DisposeModule -= viewModel_DisposeModule;
+        }
+
+        private void ideaTankButton_Click(object sender, EventArgs e)
+        {
+            _viewModel.NavigateToIdeaTank();
+        }
+
+        private void userButton_Click(object sender, EventArgs e)
+        {
+            _viewModel.ShowAccount();
+        }
+
+        private void notificationButton_Click(object sender, EventArgs e)
+        {
+            _viewModel.ShowNotifications();
+        }
+
+        private void rightBarButton_Click(object sender, EventArgs e)
+        {
+            _viewModel.ShowOptions();
+        }
+
+        private void helpButton_Click(object sender, EventArgs e)
+        {
+            _viewModel.ModuleName = "Help";
+        }
+
+        private void viewModel_ModuleNameChanged(object sender, string e)
+        {
+            ModuleName = e;
+        }
+
+        private void viewModel_DisposeModule(object sender, string e)
+        {
+            disposeModule(e);
         }
 
         private void loadModule(string moduleName)
