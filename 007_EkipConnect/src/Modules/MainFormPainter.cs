@@ -36,17 +36,22 @@ namespace EkipConnect.Modules
             int blackBarWidth = _form.BlackBarWidth + initialOffset;
 
             Color backColor = ThemeManager.Theme.SkinBackColor;
-            cache.FillRectangle(new SolidBrush(backColor), CaptionBounds);
+            using (SolidBrush backBrush = new SolidBrush(backColor))
+                cache.FillRectangle(backBrush, CaptionBounds);
 
             // Dark strip at the left of the caption, as wide as the form's BlackBarWidth plus that
             // border.
-            cache.FillRectangle(new SolidBrush(Color.FromArgb(36,36,36)), new Rectangle(0, 0, blackBarWidth, CaptionBounds.Height));
+            using (SolidBrush darkBrush = new SolidBrush(Color.FromArgb(36,36,36)))
+                cache.FillRectangle(darkBrush, new Rectangle(0, 0, blackBarWidth, CaptionBounds.Height));
             Color borderColor = Color.FromArgb(1, 115, 199);
             // Blue border on the left, top and right edges only; the caption's bottom edge is left
             // open.
-            cache.Graphics.DrawLine(new Pen(borderColor), new Point(0, CaptionBounds.Height-1), new Point(0, 0));
-            cache.Graphics.DrawLine(new Pen(borderColor), new Point(0, 0), new Point(CaptionBounds.Width-1, 0));
-            cache.Graphics.DrawLine(new Pen(borderColor), new Point(CaptionBounds.Width-1, 0), new Point(CaptionBounds.Width-1, CaptionBounds.Height-1));
+            using (Pen borderPen = new Pen(borderColor))
+            {
+                cache.Graphics.DrawLine(borderPen, new Point(0, CaptionBounds.Height-1), new Point(0, 0));
+                cache.Graphics.DrawLine(borderPen, new Point(0, 0), new Point(CaptionBounds.Width-1, 0));
+                cache.Graphics.DrawLine(borderPen, new Point(CaptionBounds.Width-1, 0), new Point(CaptionBounds.Width-1, CaptionBounds.Height-1));
+            }
         }
 
         public override void DrawBackground(PaintEventArgs e)
