@@ -28,6 +28,7 @@ namespace EkipConnect.Modules.Marketplace
         private string _caption;
         private bool _captionVisible;
         private readonly MarketplaceViewModel _parent;
+        private System.Action _unsubscribePackages;
 
         public PackageViewModelCollection Packages { get; } = new PackageViewModelCollection();
         public PackageViewModelCollection PackagesAllInOne { get; } = new PackageViewModelCollection();
@@ -48,9 +49,9 @@ namespace EkipConnect.Modules.Marketplace
         #endregion
         #region Methods
         /// <summary>
-        /// Handlers are detached before reloading because the base class has already swapped the
-        /// provider, so the old provider's packages are unsubscribed only if base code has not yet
-        /// replaced it; the new provider is subscribed last so each package holds exactly one
+        /// Handlers are detached before reloading; the base class has already swapped the
+        /// provider, so the packages subscribed earlier are remembered and unsubscribed here;
+        /// the new provider is subscribed last so each package holds exactly one
         /// handler.
         /// </summary>
         protected override void onPackagedProviderChanged()
@@ -73,14 +74,21 @@ namespace EkipConnect.Modules.Marketplace
         void subscribeToPackageProviderChanges()
         {
             if (_packageProvider != null)
-                foreach (var package in _packageProvider.SoftwarePackages)
+            {
+                var packages = _packageProvider.SoftwarePackages.ToList();
+                foreach (var package in packages)
                     package.PropertyChanged += packageActivationChanged;
+                _unsubscribePackages = () =>
+                {
+                    foreach (var package in packages)
+                        package.PropertyChanged -= packageActivationChanged;
+                };
+            }
         }
         void unsubscribeFromPackageProviderChanges()
         {
-            if (_packageProvider != null)
-                foreach (var package in _packageProvider.SoftwarePackages)
-                    package.PropertyChanged -= packageActivationChanged;
+            _unsubscribePackages?.Invoke();
+            _unsubscribePackages = null;
         }
         /// <summary>
         /// The caption casts the provider to Device; a provider that is not a Device would throw on
