@@ -2,6 +2,7 @@ using EkipConnect.Models;
 using EkipConnect.Services.LicenseProvider;
 using EkipConnect.Resources.Localization;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EkipConnect.Services.Notification;
@@ -19,6 +20,7 @@ namespace EkipConnect.Modules.Marketplace
         protected bool _updating;
         private readonly MarketplaceViewModel _parent;
         private readonly PackageViewModelCollection _packages = new PackageViewModelCollection();
+        private readonly List<SoftwarePackage> _subscribedPackages = new List<SoftwarePackage>();
 
         /// <summary>
         /// Starts true and is cleared only after a successful subscription refresh; failures and
@@ -62,13 +64,12 @@ namespace EkipConnect.Modules.Marketplace
 
         private void unsubscribeFromPackageProviderChanges()
         {
-            if (_packageProvider != null)
+            foreach (SoftwarePackage package in _subscribedPackages)
             {
-                foreach (SoftwarePackage package in _packageProvider.SoftwarePackages)
-                {
-                    package.PropertyChanged -= packageActivationChanged;
-                }
+                package.PropertyChanged -= packageActivationChanged;
             }
+
+            _subscribedPackages.Clear();
         }
 
         private void subscribeToPackagedProviderChanges()
@@ -78,6 +79,7 @@ namespace EkipConnect.Modules.Marketplace
                 foreach (SoftwarePackage package in _packageProvider.SoftwarePackages)
                 {
                     package.PropertyChanged += packageActivationChanged;
+                    _subscribedPackages.Add(package);
                 }
             }
         }
@@ -133,7 +135,7 @@ namespace EkipConnect.Modules.Marketplace
 
         /// <summary>
         /// Handlers are removed before the list is rebuilt; the provider field already holds the
-        /// new value when this runs, so removal acts on the new provider's packages.
+        /// new value when this runs, so removal acts on the packages recorded at subscription.
         /// </summary>
         protected override void onPackagedProviderChanged()
         {
