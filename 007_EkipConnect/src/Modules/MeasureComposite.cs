@@ -134,9 +134,13 @@ namespace EkipConnect.Modules
         public bool ShowResetButton
         {
             // The getter reads Visible while the setter writes Visibility. Changing this property
-            // does not rerun onSetVisibility, so min/max row heights stay as last computed.
+            // reruns onSetVisibility, so min/max row heights follow it.
             get => layoutResetButton.Visible;
-            set => layoutResetButton.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibilityConvertor.FromBoolean(value);
+            set
+            {
+                layoutResetButton.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibilityConvertor.FromBoolean(value);
+                onSetVisibility();
+            }
         }
 
         public bool ShowGrid
