@@ -2,6 +2,7 @@ using DevExpress.XtraCharts;
 using EkipConnect.Helpers;
 using EkipConnect.Models;
 using Newtonsoft.Json;
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -22,11 +23,17 @@ namespace EkipConnect.Modules
             Argument = measure.Name;
             Value = measure.Value;
 
-            // The handler keeps the slice alive as long as the measure is.
-            measure.PropertyChanged += (s, e) =>
+            // The handler holds the slice weakly and detaches itself once the slice is collected.
+            var weakSelf = new WeakReference<MeasureSlice>(this);
+            PropertyChangedEventHandler handler = null;
+            handler = (s, e) =>
             {
-                Value = measure.Value;
+                if (weakSelf.TryGetTarget(out var slice))
+                    slice.Value = measure.Value;
+                else
+                    measure.PropertyChanged -= handler;
             };
+            measure.PropertyChanged += handler;
         }
 
         public string Argument { get; set; }
