@@ -73,7 +73,7 @@ namespace EkipConnect.Modules
                     _count = 0;
                 }
 
-                _memo.MaskBox.AppendText(value);
+                _memo.MaskBox.AppendText(value + Environment.NewLine);
                 _memo.SelectionStart = _memo.Text.Length;
                 _memo.ScrollToCaret();
                 _count++;
