@@ -15,6 +15,7 @@ namespace EkipConnect.Modules
     {
         private ModbusTcpViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _barHandlersAttached;
 
         private IContainer components;
         private LayoutControl layoutControl1;
@@ -180,8 +181,12 @@ namespace EkipConnect.Modules
         {
             DataBinder.Bind(this.GetAllControls(), _viewModel);
 
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_barHandlersAttached)
+            {
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+                _barHandlersAttached = true;
+            }
         }
 
         protected override void ApplyTheme(Theme theme)
