@@ -1130,10 +1130,10 @@ namespace EkipConnect.Modules
                 x =>
                 {
                     // BitArray numbers bits from the least significant bit of each byte, byte by
-                    // byte in array order, so index 0 is bit 0 of the first byte and
-                    // BitDescriptions[index] names that bit; bits beyond the description count are
-                    // dropped from the display text.
-                    var array = new System.Collections.BitArray(((string)x).HexStringToByteArray());
+                    // byte in array order; the bytes are reversed first, so index 0 is bit 0 of the
+                    // least significant byte and BitDescriptions[index] names that bit; bits beyond
+                    // the description count are dropped from the display text.
+                    var array = new System.Collections.BitArray(((string)x).HexStringToByteArray().AsEnumerable().Reverse().ToArray());
                     return string.Join(", ", array.Cast<bool>()
                         .Select((bit, index) => { return (bit && index < variable.BitDescriptions.Count) ? variable.BitDescriptions[index] : null; })
                         .Where(desc => desc != null));
