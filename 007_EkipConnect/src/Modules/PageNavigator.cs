@@ -21,6 +21,7 @@ namespace EkipConnect.Modules
         private AccordionControl accordionControl1;
         private AccordionControlElement accordionControlElement1;
         private LayoutControlItem layoutControlItem1;
+        private static readonly System.Drawing.Font itemFont = new System.Drawing.Font("Helvetica Neue eText Pro Light", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 
         public PageNavigator()
         {
@@ -34,6 +35,11 @@ namespace EkipConnect.Modules
             get => _viewModel;
             set
             {
+                if (!(_viewModel is null))
+                {
+                    _viewModel.PageValidityChanged -= onViewModelPagesChanged;
+                    _viewModel.PageAccessibilityChanged -= onViewModelPagesChanged;
+                }
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -95,19 +101,16 @@ namespace EkipConnect.Modules
 
             buildView();
             bindView();
-            // These handlers are added each time a non-null view model is assigned and never
-            // removed, so reassigning adds another rebuild per event and keeps the old view
-            // model's events wired to this control.
-            _viewModel.PageValidityChanged += (s, e) =>
-            {
-                buildView();
-                bindView();
-            };
-            _viewModel.PageAccessibilityChanged += (s, e) =>
-            {
-                buildView();
-                bindView();
-            };
+            // These handlers are removed from the previous view model when another is assigned
+            // and when this control is disposed.
+            _viewModel.PageValidityChanged += onViewModelPagesChanged;
+            _viewModel.PageAccessibilityChanged += onViewModelPagesChanged;
+        }
+
+        private void onViewModelPagesChanged(object sender, EventArgs e)
+        {
+            buildView();
+            bindView();
         }
 
         private void buildView()
@@ -172,11 +175,9 @@ namespace EkipConnect.Modules
                 }
                 else
                 {
-                    // A non-container page is skipped if an element with the same text already
-                    // sits under a group, so a child is not listed twice. This works only when the
-                    // container is enumerated before its children; a child that comes first is
-                    // added at root level and again under its group.
-                    if (!accordionControl1.Elements.Where(x => x.Style == ElementStyle.Group).SelectMany(x => x.Elements).Any(x => x.Text == page.Name))
+                    // A non-container page is skipped if a visible container lists it as a child,
+                    // so a child is not listed twice, whatever the enumeration order.
+                    if (!pages.Any(x => x.Visible && x is ContainerPage c && c.ChildNames.Contains(page.Name)))
                     {
                         var childElement = new AccordionControlElement()
                         {
@@ -237,11 +238,13 @@ namespace EkipConnect.Modules
             // further from SkinBackColor2 than hover.
             item.Hovered.BackColor = group.Hovered.BackColor = ColorHelper.Blend(theme.SkinBackColor2, theme.SkinBackColor, 0.3);
             item.Pressed.BackColor = group.Pressed.BackColor = ColorHelper.Blend(theme.SkinBackColor2, theme.SkinBackColor, 0.6);
-            // A new Font is created on every theme change and shared by all six appearance states.
-            item.Normal.Font = item.Hovered.Font = item.Pressed.Font = group.Normal.Font = group.Hovered.Font = group.Pressed.Font = new System.Drawing.Font("Helvetica Neue eText Pro Light", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            // One Font, created once and shared by every navigator, serves all six appearance states.
+            item.Normal.Font = item.Hovered.Font = item.Pressed.Font = group.Normal.Font = group.Hovered.Font = group.Pressed.Font = itemFont;
             // The rebuild recolors the rectangle images from the new theme; with no view model it
             // does nothing.
+            Page selectedPage = SelectedPage;
             buildView();
+            SelectedPage = selectedPage;
         }
 
         // Designer
@@ -251,6 +254,11 @@ namespace EkipConnect.Modules
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && !(_viewModel is null))
+            {
+                _viewModel.PageValidityChanged -= onViewModelPagesChanged;
+                _viewModel.PageAccessibilityChanged -= onViewModelPagesChanged;
             }
             base.Dispose(disposing);
         }
