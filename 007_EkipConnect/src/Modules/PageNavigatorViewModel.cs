@@ -96,8 +96,9 @@ namespace EkipConnect.Modules
             if (disposing)
             {
                 // RoleManager is static and would otherwise hold this instance alive. Rule
-                // handlers are not removed here.
+                // handlers are removed as well.
                 unsubscribeFromRoleChanges();
+                unsubscribeFromPageChanges();
             }
 
             base.Dispose(disposing);
@@ -125,6 +126,14 @@ namespace EkipConnect.Modules
         private void unsubscribeFromRoleChanges()
         {
             RoleManager.RoleChanged -= onRoleChanged;
+        }
+
+        private void unsubscribeFromPageChanges()
+        {
+            foreach (Page page in _pages.Where(x => x.ValidityRule != null))
+            {
+                page.ValidityRule.RuleChanged -= onPageValidityChanged;
+            }
         }
 
         private void onSelectedPageChanged()
