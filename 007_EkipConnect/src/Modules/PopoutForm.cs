@@ -84,6 +84,8 @@ namespace EkipConnect.Modules
         /// </summary>
         private readonly PopoutForm _form;
 
+        private static readonly Font captionFont = new Font("Helvetica Neue eText Pro Light", 10f, FontStyle.Regular, GraphicsUnit.Pixel);
+
         public PopoutFormPainter(Control owner, ISkinProvider provider) : base(owner, provider)
         {
         }
@@ -99,15 +101,15 @@ namespace EkipConnect.Modules
             // frame, e.g. (1000 - 984) / 2 = 8.
             int edgeWidth = (FormBounds.Width - ClientBounds.Width) / 2;
             var captionBackgroundColor = Color.FromArgb(40, 40, 40);
-            cache.FillRectangle(new SolidBrush(captionBackgroundColor), CaptionBounds);
+            cache.FillRectangle(cache.GetSolidBrush(captionBackgroundColor), CaptionBounds);
             // Only the left edge strip is filled with the darker shade.
-            cache.FillRectangle(new SolidBrush(Color.FromArgb(36, 36, 36)), new Rectangle(0, 0, edgeWidth, CaptionBounds.Height)); // dark edges
+            cache.FillRectangle(cache.GetSolidBrush(Color.FromArgb(36, 36, 36)), new Rectangle(0, 0, edgeWidth, CaptionBounds.Height)); // dark edges
             var borderLight = Color.FromArgb(1, 115, 199);
             // Draws the left, top and right sides of the caption in the accent colour; the bottom
             // is left open toward the client area.
-            cache.Graphics.DrawLine(new Pen(borderLight), new Point(0, CaptionBounds.Height - 1), new Point(0, 0));
-            cache.Graphics.DrawLine(new Pen(borderLight), new Point(0, 0), new Point(CaptionBounds.Width - 1, 0));
-            cache.Graphics.DrawLine(new Pen(borderLight), new Point(CaptionBounds.Width - 1, 0), new Point(CaptionBounds.Width - 1, CaptionBounds.Height - 1));
+            cache.Graphics.DrawLine(cache.GetPen(borderLight), new Point(0, CaptionBounds.Height - 1), new Point(0, 0));
+            cache.Graphics.DrawLine(cache.GetPen(borderLight), new Point(0, 0), new Point(CaptionBounds.Width - 1, 0));
+            cache.Graphics.DrawLine(cache.GetPen(borderLight), new Point(CaptionBounds.Width - 1, 0), new Point(CaptionBounds.Width - 1, CaptionBounds.Height - 1));
         }
 
         protected override void DrawText(GraphicsCache cache)
@@ -117,7 +119,7 @@ namespace EkipConnect.Modules
             if ((text == null) || (text.Length == 0) || TextBounds.IsEmpty) return;
 
             AppearanceObject appear = new AppearanceObject(GetDefaultAppearance());
-            appear.Font = new Font("Helvetica Neue eText Pro Light", 10f, FontStyle.Regular, GraphicsUnit.Pixel);
+            appear.Font = captionFont;
             appear.TextOptions.Trimming = Trimming.EllipsisCharacter;
             appear.TextOptions.HAlignment = HorzAlignment.Center;
             if (AllowHtmlDraw)
@@ -132,7 +134,7 @@ namespace EkipConnect.Modules
                 DrawTextShadow(cache, appear, r);
                 // The caption background is dark, so the text is always white rather than taken
                 // from the skin.
-                Brush textBrush = new SolidBrush(Color.White);
+                Brush textBrush = cache.GetSolidBrush(Color.White);
                 cache.DrawString(text, appear.Font, textBrush, r, appear.GetStringFormat());
             }
         }
