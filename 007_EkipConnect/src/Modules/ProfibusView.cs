@@ -9,6 +9,7 @@ namespace EkipConnect.Modules
     {
         private ProfibusViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _clickHandlersAttached;
 
         public ProfibusView()
         {
@@ -104,8 +105,11 @@ namespace EkipConnect.Modules
             DataBinder.Bind(this.GetAllControls(), _viewModel);
 
             // The handlers read _viewModel when clicked, so they act on the current view model.
-            refreshApplyBar1.RefreshClick += (s, e) => { _viewModel.Refresh(); };
-            refreshApplyBar1.ApplyClick += (s, e) => { _viewModel.CommitChanges(); };
+            if (_clickHandlersAttached)
+                return;
+            _clickHandlersAttached = true;
+            refreshApplyBar1.RefreshClick += (s, e) => { if (_viewModel != null) _viewModel.Refresh(); };
+            refreshApplyBar1.ApplyClick += (s, e) => { if (_viewModel != null) _viewModel.CommitChanges(); };
         }
 
         protected override void ApplyTheme(Theme theme)
