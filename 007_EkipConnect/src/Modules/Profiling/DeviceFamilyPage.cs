@@ -32,11 +32,11 @@ namespace EkipConnect.Modules.Profiling {
 
             set {
                 // Setting is a no-op when the service supplied no DeviceFamily property. A null
-                // value throws once any rows exist. Matching is a substring test on the whole
-                // string, so a value "A1" is also checked by "A10,B".
+                // value throws once any rows exist. Matching compares each comma-separated entry
+                // of the string with the whole Value of a row.
                 if (_propertyValues!=null)
                     for (int i=0; i < _propertyValues.Count; i++)
-                        lstDeviceFamilies.SetItemChecked(i, value.Contains(lstDeviceFamilies.GetItemValue(i).ToString()));
+                        lstDeviceFamilies.SetItemChecked(i, value.Split(',').Select(x => x.Trim()).Contains(lstDeviceFamilies.GetItemValue(i).ToString()));
             }
         }
 
