@@ -13,6 +13,7 @@ namespace EkipConnect.Modules
     public partial class ProfinetView : ThemedControl
     {
         private ProfinetViewModel _viewModel;
+        private bool _buttonsBound;
 
         // groups
         private LayoutControlGroup[] _containerGroups;
@@ -71,9 +72,9 @@ namespace EkipConnect.Modules
         private void buildView()
         {
             // BeginInit and EndInit batch the generated items into one layout update.
-            layoutControl1.BeginInit();
+            layoutControl2.BeginInit();
             LayoutBuilder.Build(_containerGroups, _viewModel);
-            layoutControl1.EndInit();
+            layoutControl2.EndInit();
         }
 
         private void bindView()
@@ -81,10 +82,14 @@ namespace EkipConnect.Modules
             DataBinder.Bind(this.GetAllControls(), _viewModel);
 
             // buttons
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
-            // The lambdas read _viewModel when clicked, so they act on whichever model is current
-            // at that time.
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_buttonsBound)
+            {
+                _buttonsBound = true;
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+                // The lambdas read _viewModel when clicked, so they act on whichever model is current
+                // at that time.
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            }
         }
 
         protected override void ApplyTheme(Theme theme)
