@@ -24,7 +24,7 @@ namespace EkipConnect.Modules
         public ProtectionParamsViewModel(ProtectionCollection protections)
         {
             // With a null or empty collection both protections and their view models stay null, so
-            // FirstValid and FirstDescription would then throw.
+            // FirstValid then returns false and FirstDescription returns null.
             if (!CollectionHelper.IsNullOrEmpty(protections))
             {
                 FirstProtection = protections[0];
@@ -58,8 +58,8 @@ namespace EkipConnect.Modules
         {
             get
             {
-                // Unlike SecondValid, this assumes the first protection exists.
-                return FirstProtection.IsValid;
+                // Like SecondValid, this returns false when the first protection is missing.
+                return FirstProtection != null && FirstProtection.IsValid;
             }
         }
 
@@ -75,7 +75,7 @@ namespace EkipConnect.Modules
         {
             get
             {
-                return FirstProtection.Description;
+                return FirstProtection?.Description;
             }
         }
 
