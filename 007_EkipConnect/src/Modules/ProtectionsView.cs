@@ -57,7 +57,10 @@ namespace EkipConnect.Modules
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
-			{ if(components!=null) components.Dispose(); }
+			{
+				if (_viewModel != null) _viewModel.ProtectionSetValidityChanged -= _protectionsViewModel_ProtectionSetValidityChanged;
+				if(components!=null) components.Dispose();
+			}
 			//
 			base.Dispose(disposing);
 		}
@@ -72,7 +75,7 @@ namespace EkipConnect.Modules
 
 		#region View model
 
-		public ProtectionsViewModel ViewModel { get { return _viewModel; } set { if (_viewModel != value) { _viewModel = value; onSetViewModel(); } } }
+		public ProtectionsViewModel ViewModel { get { return _viewModel; } set { if (_viewModel != value) { if (_viewModel != null) _viewModel.ProtectionSetValidityChanged -= _protectionsViewModel_ProtectionSetValidityChanged; _viewModel = value; onSetViewModel(); } } }
 
 		#endregion
 
