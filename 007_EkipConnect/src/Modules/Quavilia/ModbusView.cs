@@ -82,8 +82,12 @@ namespace EkipConnect.Modules.Quavilia
         private void bindViewModel()
         {
             layoutControl1.UseLocalBindingContext = true;
-            // OnPropertyChanged pushes each pick into the configuration at once, so Cancel leaves
-            // those edits in the configuration and only skips the device write.
+            var configuration = _viewModel.Device.Configuration;
+            var originalBaudrate = configuration.Baudrate;
+            var originalParity = configuration.Parity;
+            var originalModbusAddress = configuration.ModbusAddress;
+            // OnPropertyChanged pushes each pick into the configuration at once, so Cancel puts
+            // back the values held when the view was bound and skips the device write.
             DataBinder.SetBinding(cmbBaudrate, "EditValue", _viewModel.Device.Configuration, "Baudrate", BindingType.TwoWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(cmbParity, "EditValue", _viewModel.Device.Configuration, "Parity", BindingType.TwoWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(cmbAddress, "EditValue", _viewModel.Device.Configuration, "ModbusAddress", BindingType.TwoWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
@@ -98,6 +102,9 @@ namespace EkipConnect.Modules.Quavilia
             };
             btnCancel.Click += (s, e) =>
             {
+                configuration.Baudrate = originalBaudrate;
+                configuration.Parity = originalParity;
+                configuration.ModbusAddress = originalModbusAddress;
                 ParentForm.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 ParentForm.Close();
             };
