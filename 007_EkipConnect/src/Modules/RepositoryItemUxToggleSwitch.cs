@@ -52,7 +52,7 @@ namespace EkipConnect.Modules
         }
 
         /// <summary>
-        /// Only the base settings are copied. The four colors are not taken from the source item.
+        /// Copies the base settings and, when the source is of this type, the four colors.
         /// </summary>
         public override void Assign(RepositoryItem item)
         {
@@ -60,7 +60,14 @@ namespace EkipConnect.Modules
             try
             {
                 base.Assign(item);
-
+                RepositoryItemUxToggleSwitch source = item as RepositoryItemUxToggleSwitch;
+                if (source != null)
+                {
+                    _thumbColor = source.ThumbColor;
+                    _onColor = source.OnColor;
+                    _offColor = source.OffColor;
+                    _dragColor = source.DragColor;
+                }
             }
             finally
             {
