@@ -63,9 +63,19 @@ namespace EkipConnect.Modules
             this.BeginUpdate();
             try
             {
-                // Only the base settings are copied here; the thumb, colour and bound fields of
-                // this class stay as they were.
+                // The base settings are copied first, then the thumb, colour and bound fields of
+                // this class.
                 base.Assign(item);
+                RepositoryItemUxTrackBar source = item as RepositoryItemUxTrackBar;
+                if (source == null) return;
+                _topThumbInfo = source.TopThumbInfo;
+                _bottomThumbInfo = source.BottomThumbInfo;
+                _trackLineColor = source.TrackLineColor;
+                _rangeColor = source.RangeColor;
+                _minBottomInfo = source.MinBottomInfo;
+                _maxBottomInfo = source.MaxBottomInfo;
+                _minTopInfo = source.MinTopInfo;
+                _maxTopInfo = source.MaxTopInfo;
             }
             finally
             {

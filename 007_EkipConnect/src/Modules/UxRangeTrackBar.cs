@@ -62,6 +62,18 @@ namespace EkipConnect.Modules
             try
             {
                 base.Assign(item);
+                RepositoryItemUxRangeTrackBar source = item as RepositoryItemUxRangeTrackBar;
+                if (source == null) return;
+                _minTopThumbInfo = source.MinTopThumbInfo;
+                _minBottomThumbInfo = source.MinBottomThumbInfo;
+                _maxTopThumbInfo = source.MaxTopThumbInfo;
+                _maxBottomThumbInfo = source.MaxBottomThumbInfo;
+                _trackLineColor = source.TrackLineColor;
+                _rangeColor = source.RangeColor;
+                _minBottomInfo = source.MinBottomInfo;
+                _maxBottomInfo = source.MaxBottomInfo;
+                _minTopInfo = source.MinTopInfo;
+                _maxTopInfo = source.MaxTopInfo;
             }
             finally
             {
