@@ -126,7 +126,8 @@ namespace EkipConnect.Modules
                 // The scan runs off the UI thread; Progress created here reports back on the
                 // captured context. Cancellation ends the scan quietly, and afterScan still runs
                 // on whatever was found.
-                await Task.Run(() => Scanner.Scan(new Progress<int>(x => Progress = x), _cts.Token)).ConfigureAwait(true);
+                var progress = new Progress<int>(x => Progress = x);
+                await Task.Run(() => Scanner.Scan(progress, _cts.Token)).ConfigureAwait(true);
             }
             catch (OperationCanceledException)
             {
