@@ -14,6 +14,7 @@ namespace EkipConnect.Modules
     public class ScanView : ModuleBase
     {
         private ScanViewModel _viewModel;
+        private bool _handlersAttached;
 
         private IContainer components;
         private LayoutControl layoutControl1;
@@ -160,33 +161,40 @@ namespace EkipConnect.Modules
             deviceCollectionGrid1.SelectedDevice = Session.Devices.SelectedDevice;
             // Selection is mirrored both ways between the grid and the session's device
             // collection.
-            deviceCollectionGrid1.SelectedDeviceChanged += (s, e) => Session.Devices.SelectedDevice = deviceCollectionGrid1.SelectedDevice;
-            Session.Devices.SelectedDeviceChanged += (s, e) => deviceCollectionGrid1.SelectedDevice = Session.Devices.SelectedDevice;
+            if (!_handlersAttached)
+            {
+                deviceCollectionGrid1.SelectedDeviceChanged += (s, e) => Session.Devices.SelectedDevice = deviceCollectionGrid1.SelectedDevice;
+                Session.Devices.SelectedDeviceChanged += (s, e) => deviceCollectionGrid1.SelectedDevice = Session.Devices.SelectedDevice;
+            }
 
             DataBinder.SetBinding(this, nameof(SmartVisionVisible), _viewModel, nameof(ViewModel.SmartVisionVisible), BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(this, nameof(SmartVisionLogoutVisible), _viewModel, nameof(ViewModel.SmartVisionLogoutVisible), BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(lblEnvironment, nameof(LabelControl.Text), _viewModel, nameof(ViewModel.SmartVisionEnvironment), BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            // These handlers read _viewModel when the event fires, so they follow whichever view
-            // model is current at that moment.
-            smartVisionActivator1.ActivateSmartVision += (s, e) => _viewModel.ShowSmartVision();
-            labelCloseSmartVision.Click += (s, e) => _viewModel.HideSmartVision();
-            // ConfigureAwait(true) resumes on the UI thread. That matters because the handler is
-            // async void and its continuation may touch controls.
-            lblSmartVisionLogout.Click += async (s, e) => await _viewModel.SmartVisionLogout().ConfigureAwait(true);
-            lblEnvironment.Click += (s, e) => _viewModel.SelectEnvironment();
-
-            lblAddDeviceManually.HyperlinkClick += async (s, e) => await _viewModel.AddDeviceManually().ConfigureAwait(true);
-
-            // Unload clears the grid's collection, so Load has to attach it again before expanding
-            // the tree.
-            Load += (s, e) =>
+            if (!_handlersAttached)
             {
-                deviceCollectionGrid1.DeviceCollection = Session.Devices;
-                deviceCollectionGrid1.ExpandAll();
-            };
+                // These handlers read _viewModel when the event fires, so they follow whichever view
+                // model is current at that moment.
+                smartVisionActivator1.ActivateSmartVision += (s, e) => _viewModel.ShowSmartVision();
+                labelCloseSmartVision.Click += (s, e) => _viewModel.HideSmartVision();
+                // ConfigureAwait(true) resumes on the UI thread. That matters because the handler is
+                // async void and its continuation may touch controls.
+                lblSmartVisionLogout.Click += async (s, e) => await _viewModel.SmartVisionLogout().ConfigureAwait(true);
+                lblEnvironment.Click += (s, e) => _viewModel.SelectEnvironment();
 
-            Unload += (s, e) => deviceCollectionGrid1.DeviceCollection = null;
+                lblAddDeviceManually.HyperlinkClick += async (s, e) => await _viewModel.AddDeviceManually().ConfigureAwait(true);
+
+                // Unload clears the grid's collection, so Load has to attach it again before expanding
+                // the tree.
+                Load += (s, e) =>
+                {
+                    deviceCollectionGrid1.DeviceCollection = Session.Devices;
+                    deviceCollectionGrid1.ExpandAll();
+                };
+
+                Unload += (s, e) => deviceCollectionGrid1.DeviceCollection = null;
+                _handlersAttached = true;
+            }
         }
 
         private void setChildViewModels()
