@@ -37,6 +37,11 @@ namespace EkipConnect.Modules
         /// </summary>
         private int _selectedIndex = -1;
 
+        /// <summary>
+        /// The labels' font, created once and shared by every label.
+        /// </summary>
+        private static readonly Font labelFont = new Font("Segoe UI", 10f);
+
         #endregion Private Fields
 
         #region Public Constructors
@@ -234,6 +239,10 @@ namespace EkipConnect.Modules
         private void updateControl()
         {
             // Full rebuild: every label and column is recreated from SegmentCollection.
+            for (var index = tableLayoutPanel1.Controls.Count - 1; index >= 0; index--)
+            {
+                tableLayoutPanel1.Controls[index].Dispose();
+            }
             tableLayoutPanel1.Controls.Clear();
 
             // Dropping to zero columns and clearing the styles removes the designer's two 50%
@@ -273,7 +282,7 @@ namespace EkipConnect.Modules
             labelControl.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
             labelControl.Appearance.TextOptions.VAlignment = VertAlignment.Center;
 
-            labelControl.Appearance.Font = new Font("Segoe UI", 10f);
+            labelControl.Appearance.Font = labelFont;
 
             labelControl.AutoSizeMode = LabelAutoSizeMode.None;
             labelControl.BorderStyle = BorderStyles.HotFlat;
