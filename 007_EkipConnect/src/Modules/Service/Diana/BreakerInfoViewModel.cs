@@ -279,10 +279,9 @@ namespace EkipConnect.Modules.Service.Diana
 
 					_afterScanAction = () =>
 					{
-						// Warns only when the scan found devices but none matched; with no devices
-						// at all it still calls the read with a null device, which does nothing
-						// inside the try since null is not an Emax2.
-						if (Session.Devices.Any() && _selectedDevice == null)
+						// Warns when the scan found no matching device, including when it found
+						// no devices at all.
+						if (_selectedDevice == null)
 						{
 							MessageService.ShowWarning(string.Format(DianaLocals.NoDeviceFound, DeviceMaintenance.SerialNumber));
 							return;
