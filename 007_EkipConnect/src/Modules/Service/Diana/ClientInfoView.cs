@@ -40,6 +40,7 @@ namespace EkipConnect.Modules.Service.Diana
                 // twice for it.
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null) _viewModel.MaintenanceChanged -= onMaintenanceChanged;
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -65,11 +66,13 @@ namespace EkipConnect.Modules.Service.Diana
             initView();
             bindView();
 
-            _viewModel.MaintenanceChanged += (s, e) =>
-            {
-                initView();
-                bindView();
-            };
+            _viewModel.MaintenanceChanged += onMaintenanceChanged;
+        }
+
+        private void onMaintenanceChanged(object s, EventArgs e)
+        {
+            initView();
+            bindView();
         }
 
         private void initView()
@@ -170,6 +173,7 @@ namespace EkipConnect.Modules.Service.Diana
             this.mapControl1.Layers.Add(imageLayer1);
             // This is the same layer instance that bindMap fills, so the callout appears on the
             // map whichever of the two runs later.
+            if (_vectorItemsLayer == null) _vectorItemsLayer = new VectorItemsLayer();
             this.mapControl1.Layers.Add(_vectorItemsLayer);
             this.mapControl1.ShowSearchPanel = false;
             this.mapControl1.NavigationPanelOptions.Visible = false;
@@ -209,6 +213,7 @@ namespace EkipConnect.Modules.Service.Diana
                 initMap();
                 mapInitialized = true;
             }
+            base.OnLoad(e);
         }
 
         protected override void Dispose(bool disposing)
