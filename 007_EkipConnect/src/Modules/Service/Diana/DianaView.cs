@@ -155,6 +155,13 @@ namespace EkipConnect.Modules.Service.Diana
             {
                 components.Dispose();
             }
+            if (disposing && _childViews != null)
+            {
+                foreach (var childView in _childViews)
+                {
+                    childView.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
