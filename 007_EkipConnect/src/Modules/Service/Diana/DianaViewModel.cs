@@ -77,6 +77,8 @@ namespace EkipConnect.Modules.Service.Diana
         /// </summary>
         private async Task updateOldMaintenanceUploadStatus()
         {
+            if (MaintenanceCollectionViewModel.SelectedMaintenance == null)
+                return;
             foreach (var deviceMaintenance in MaintenanceCollectionViewModel.SelectedMaintenance.DeviceMaintenances)
             {
                 if (deviceMaintenance.InSync && deviceMaintenance.UploadStatus != MaintenanceUploadStatus.Completed)
