@@ -106,6 +106,8 @@ namespace EkipConnect.Modules.Service.Diana
             _errors = 0;
             foreach (var plant in this.PlantsList.Where(x=> downloadAll || x.IsChecked))
             {
+                try
+                {
                 Log.Debug("[DownloadHistories] for plant " + plant.Id + ".", LogSender.Diana);
                 var plantFolder = this.GetLocalPlantFolder(plant.Id);
                 var plantTempFolder = this.GetTempPlantFolder(plant.Id);
@@ -202,6 +204,14 @@ namespace EkipConnect.Modules.Service.Diana
                 {
                     Log.Debug("[DownloadHistories] delete file " + plantTempFolder + ".zip.", LogSender.Diana);
                     File.Delete(plantTempFolder + ".zip");
+                }
+                }
+                catch (Exception exception)
+                {
+                    _errors++;
+                    var data = new Dictionary<string, string> { { "PlantId", plant.Id } };
+                    Telemetry.TrackException(exception, "Exception while downloading plant history." + Environment.NewLine + exception.Message, true, data);
+                    Log.Debug("[DownloadHistories] Exception " + exception.Message + ".", LogSender.Diana);
                 }
             }
 
