@@ -232,7 +232,7 @@ namespace EkipConnect.Modules.Service.Diana
 
                 typeRepository.EditValueChanged += (s, e) => gridView1.PostEditor();
 
-                var types = ComponentManager.Accessories.Where(x => x.AccessibleByRole(RoleManager.Role) && x.Name == name && (x.ValidIfBreakerType & BreakerType) != 0).Select(x => x.Type);
+                var types = ComponentManager.Accessories.Where(x => x.AccessibleByRole(RoleType) && x.Name == name && (x.ValidIfBreakerType & BreakerType) != 0).Select(x => x.Type);
                 foreach (var type in types)
                 {
                     typeRepository.Items.Add(new ImageComboBoxItem(type));
@@ -252,7 +252,7 @@ namespace EkipConnect.Modules.Service.Diana
                     new Rectangle(e.Bounds.X + 4, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), e.Appearance.GetStringFormat());
             }
 
-            e.Graphics.DrawLine(new Pen(Brushes.LightGray), new Point(e.Bounds.X, e.Bounds.Y + e.Bounds.Height - 1), new Point(e.Bounds.X + e.Bounds.Width, e.Bounds.Y + e.Bounds.Height - 1));
+            e.Graphics.DrawLine(Pens.LightGray, new Point(e.Bounds.X, e.Bounds.Y + e.Bounds.Height - 1), new Point(e.Bounds.X + e.Bounds.Width, e.Bounds.Y + e.Bounds.Height - 1));
             // Suppresses the grid's default header painting.
             e.Handled = true;
         }
