@@ -164,8 +164,7 @@ namespace EkipConnect.Modules.Service.Diana
             {
                 if (DeviceMaintenance != null)
                 {
-                    // Value is read without a null check, so assigning null is not supported here.
-                    DeviceMaintenance.StandardReference = (int)value.Value;
+                    DeviceMaintenance.StandardReference = (int?)value;
                     OnPropertyChanged(nameof(StandardReference));
                 }
             }
@@ -188,7 +187,7 @@ namespace EkipConnect.Modules.Service.Diana
             {
                 if (DeviceMaintenance != null)
                 {
-                    DeviceMaintenance.ProductExecution = (int)value.Value;
+                    DeviceMaintenance.ProductExecution = (int?)value;
                     OnPropertyChanged(nameof(ProductExecution));
                 }
             }
