@@ -218,7 +218,12 @@ namespace EkipConnect.Modules.Service.Diana
         {
             // A role change reruns the whole visibility computation against the current breaker
             // type.
-            RoleManager.RoleChanged += (s, e) => { initViewModel(); };
+            var weakSelf = new WeakReference<NotesViewModel>(this);
+            RoleManager.RoleChanged += (s, e) =>
+            {
+                if (weakSelf.TryGetTarget(out var target))
+                    target.initViewModel();
+            };
 
             DeviceMaintenanceChanged += (s, e) =>
             {
