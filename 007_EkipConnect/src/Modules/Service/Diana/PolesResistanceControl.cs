@@ -37,10 +37,15 @@ namespace EkipConnect.Modules.Service.Diana
             get => _viewModel;
             set
             {
+                if (_viewModel != null)
+                {
+                    _viewModel.PropertyChanged -= onViewModelPropertyChanged;
+                    _viewModel.DeviceMaintenanceChanged -= onDeviceMaintenanceChanged;
+                }
                 _viewModel = value;
-                // Setting null leaves the previous bindings and handlers in place. A non-null
-                // value binds again and attaches a new set of event handlers without removing the
-                // old ones.
+                // Setting null leaves the previous bindings in place, while the previous model's
+                // event handlers are detached. A non-null value binds again and attaches a new set
+                // of event handlers.
                 onSetViewModel();
             }
         }
@@ -165,42 +170,44 @@ namespace EkipConnect.Modules.Service.Diana
             initComboBoxes();
 
             // Image updates
-            this._viewModel.PropertyChanged += new PropertyChangedEventHandler(
-                (s, e) =>
-                {
-                    // The handler compares property names, so it only reacts to changes raised for
-                    // the four performance properties. Each change replaces just that pole's icon,
-                    // and every other property change is ignored.
-                    if (e.PropertyName == nameof(this._viewModel.PerformanceL1))
-                        this.lblPerformanceL1.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL1);
-                    if (e.PropertyName == nameof(this._viewModel.PerformanceL2))
-                        this.lblPerformanceL2.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL2);
-                    if (e.PropertyName == nameof(this._viewModel.PerformanceL3))
-                        this.lblPerformanceL3.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL3);
-                    if (e.PropertyName == nameof(this._viewModel.PerformanceNe))
-                        this.lblPerformanceNe.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceNe);
-                });
+            this._viewModel.PropertyChanged += new PropertyChangedEventHandler(this.onViewModelPropertyChanged);
 
-            // Device Maintenance mode change handler
-            this._viewModel.DeviceMaintenanceChanged += (s, e) =>
-            {
-                // Bind view
-                DataBinder.UpdateBindings(this);
-            };
-
-            // Device Maintenance mode change handler (for captured images)
-            this._viewModel.DeviceMaintenanceChanged += (s, e) =>
-            {
-                // Init images on view
-                this.initImages();
-            };
+            // Device Maintenance mode change handler (bindings and captured images)
+            this._viewModel.DeviceMaintenanceChanged += this.onDeviceMaintenanceChanged;
 
             // Handle "default values" apply in ViewModel
-            this.btnApply.Click += (s, e) =>
-            {
-                // Populate default values
-                this._viewModel.PopulateDefaultValues();
-            };
+            this.btnApply.Click -= this.onApplyClick;
+            this.btnApply.Click += this.onApplyClick;
+        }
+
+        private void onViewModelPropertyChanged(object s, PropertyChangedEventArgs e)
+        {
+            // The handler compares property names, so it only reacts to changes raised for
+            // the four performance properties. Each change replaces just that pole's icon,
+            // and every other property change is ignored.
+            if (e.PropertyName == nameof(this._viewModel.PerformanceL1))
+                this.lblPerformanceL1.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL1);
+            if (e.PropertyName == nameof(this._viewModel.PerformanceL2))
+                this.lblPerformanceL2.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL2);
+            if (e.PropertyName == nameof(this._viewModel.PerformanceL3))
+                this.lblPerformanceL3.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceL3);
+            if (e.PropertyName == nameof(this._viewModel.PerformanceNe))
+                this.lblPerformanceNe.Appearance.Image = this.getPerformanceImage(this._viewModel.PerformanceNe);
+        }
+
+        private void onDeviceMaintenanceChanged(object s, System.EventArgs e)
+        {
+            // Bind view
+            DataBinder.UpdateBindings(this);
+
+            // Init images on view
+            this.initImages();
+        }
+
+        private void onApplyClick(object s, System.EventArgs e)
+        {
+            // Populate default values
+            this._viewModel.PopulateDefaultValues();
         }
 
         /// <summary>
