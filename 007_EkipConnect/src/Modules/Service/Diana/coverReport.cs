@@ -13,10 +13,11 @@ namespace EkipConnect.Modules.Service.Diana
         /// </summary>
         public coverReport()
         {
+            InitializeComponent();
         }
         /// <summary>
-        /// The parameterless constructor never calls InitializeComponent, so only this one creates
-        /// the bands and controls.
+        /// Both constructors call InitializeComponent to create the bands and controls; this one
+        /// also binds the given model.
         /// </summary>
         public coverReport(CoverReportViewModel viewModel):base()
         {
@@ -24,8 +25,7 @@ namespace EkipConnect.Modules.Service.Diana
             // strings. Renaming a control in the designer breaks the lookup at run time.
             InitializeComponent(); // and bind data to all controls.
             _viewModel = viewModel;
-            // This must follow the assignment above, because getAddress reads the ViewModel
-            // property rather than the argument passed to bindReport.
+            // This binds the model stored by the assignment above.
             bindReport(_viewModel);
         }
         /// <summary>
@@ -48,7 +48,7 @@ namespace EkipConnect.Modules.Service.Diana
             ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblRMO"]).Text = viewModel.RMO;
             ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblOperator"]).Text = viewModel.Operator;
             ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblCustomer"]).Text = viewModel.Customer;
-            ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblAddress"]).Text = getAddress();
+            ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblAddress"]).Text = getAddress(viewModel);
             ((XRLabel)((XRControl)this.ReportHeader).Controls["xrLblPlantID"]).Text = viewModel.PlantID;
             // footer :
             ((XRLabel)((XRTable)this.BottomMargin.Controls["xrFooter"]).Controls["xrTableRow2"].Controls["xrCellMaintenanceReportID"]).Text = viewModel.RMO;
@@ -59,14 +59,14 @@ namespace EkipConnect.Modules.Service.Diana
             ((XRLabel)((XRTable)this.BottomMargin.Controls["xrFooter"]).Controls["xrTableRow8"].Controls["xrCellApproved"]).Text = string.Empty;
             ((XRLabel)((XRTable)this.BottomMargin.Controls["xrFooter"]).Controls["xrTableRow8"].Controls["xrMaintenanceDate"]).Text = viewModel.MaintenanceDate;
         }
-        private string getAddress()
+        private string getAddress(CoverReportViewModel model)
         {
             // An empty Address blanks the whole block, even when the postcode, location, zone or
             // country are filled.
-            if (string.IsNullOrEmpty(ViewModel.Address))
+            if (string.IsNullOrEmpty(model.Address))
                 return null;
             else
-                return ViewModel.Address + System.Environment.NewLine + ViewModel.PostCode+" - "+ViewModel.Location+" ("+ViewModel.Zone+") - "+ViewModel.CountryCode;
+                return model.Address + System.Environment.NewLine + model.PostCode+" - "+model.Location+" ("+model.Zone+") - "+model.CountryCode;
 
         }
     }
