@@ -205,7 +205,10 @@ namespace EkipConnect.Modules.Service.LocalView
                     Services.Notification.NotificationService.ShowNotification(SharedLocals.DownloadCompleted, Services.Notification.NotificationType.Success);
                 }
                 else
+                {
+                    WaitingService.CloseWait();
                     MessageService.ShowError(string.Format(DianaLocals.ErrorReadingLocalViewPlant, LocalViewApi.ErrorDescription));
+                }
             }
             catch (Exception ex)
             {
