@@ -27,6 +27,7 @@ namespace EkipConnect.Modules.Service
         private string _selectedId;
         private TileContainer _tileContainer;
         private PageGroup _pageGroup;
+        private bool _documentActivateHooked;
 
         public ServiceCollectionView()
         {
@@ -79,7 +80,7 @@ namespace EkipConnect.Modules.Service
 
             windowsUIView1.DocumentDeactivated += (s, e) =>
                 {
-                    Caption = SharedLocals.Tools;
+                    Caption = SharedLocals.Service;
                     AllowBack = false;
                 };
         }
@@ -181,6 +182,11 @@ namespace EkipConnect.Modules.Service
             // the view model opens the matching document.
             DataBinder.SetBinding(this, "SelectedId", _viewModel, "SelectedId", BindingType.TwoWay, null, null,
                 DataSourceUpdateMode.OnPropertyChanged);
+            if (_documentActivateHooked)
+            {
+                return;
+            }
+            _documentActivateHooked = true;
             documentManager1.DocumentActivate += (s, e) =>
                 {
                     if (e.Document != null)
