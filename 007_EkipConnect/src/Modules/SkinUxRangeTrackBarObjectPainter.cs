@@ -86,11 +86,16 @@ namespace EkipConnect.Modules
                             new PointF(point.X , pointTop.Y + size.Height - 2),
                         };
 
-                        gr.FillPolygon(new SolidBrush(infoTop.TextBackgroundColor), points);
-                        gr.DrawPolygon(new Pen(infoTop.TextBorderColor), points);
+                        using (var brush = new SolidBrush(infoTop.TextBackgroundColor))
+                        using (var pen = new Pen(infoTop.TextBorderColor))
+                        {
+                            gr.FillPolygon(brush, points);
+                            gr.DrawPolygon(pen, points);
+                        }
                     }
 
-                    gr.DrawString(s, font, new SolidBrush(textColor), pointTop);
+                    using (var textBrush = new SolidBrush(textColor))
+                        gr.DrawString(s, font, textBrush, pointTop);
                 }
 
             }
@@ -107,7 +112,8 @@ namespace EkipConnect.Modules
 
                 if (infoBottom.TextVisible == true)
                 {
-                    gr.DrawString(s, font, new SolidBrush(textColor), pointTop);
+                    using (var textBrush = new SolidBrush(textColor))
+                        gr.DrawString(s, font, textBrush, pointTop);
                 }
                 if (infoBottom.ImageVisible == true )
                 {
@@ -167,11 +173,16 @@ namespace EkipConnect.Modules
                             new PointF(point.X , pointTop.Y + size.Height - 2)
                         };
 
-                        gr.FillPolygon(new SolidBrush(infoTop.TextBackgroundColor), points);
-                        gr.DrawPolygon(new Pen(infoTop.TextBorderColor), points);
+                        using (var brush = new SolidBrush(infoTop.TextBackgroundColor))
+                        using (var pen = new Pen(infoTop.TextBorderColor))
+                        {
+                            gr.FillPolygon(brush, points);
+                            gr.DrawPolygon(pen, points);
+                        }
                     }
 
-                    gr.DrawString(s, font, new SolidBrush(textColor), pointTop);
+                    using (var textBrush = new SolidBrush(textColor))
+                        gr.DrawString(s, font, textBrush, pointTop);
                 }
                 if (infoTop.ImageVisible == true && infoTop.Image != null)
                 {
@@ -194,7 +205,8 @@ namespace EkipConnect.Modules
 
                 if (infoBottom.TextVisible == true)
                 {
-                    gr.DrawString(s, font, new SolidBrush(textColor), pointBottom);
+                    using (var textBrush = new SolidBrush(textColor))
+                        gr.DrawString(s, font, textBrush, pointBottom);
                 }
                 if (infoBottom.ImageVisible == true && infoBottom.Image != null)
                 {
@@ -218,10 +230,12 @@ namespace EkipConnect.Modules
             Point maxPoint = info.MaxThumbPos;
             var p1 = new Point(info.TrackLineRect.Left, minPoint.Y);
             var p2 = new Point(info.TrackLineRect.Right, minPoint.Y);
-            gr.DrawLine(new Pen(trackColor, 5), p1, p2);
+            using (var trackPen = new Pen(trackColor, 5))
+                gr.DrawLine(trackPen, p1, p2);
             // The range segment must be drawn after the full track line so it stays visible on
             // top.
-            gr.DrawLine(new Pen(rangeColor, 5), minPoint, maxPoint);
+            using (var rangePen = new Pen(rangeColor, 5))
+                gr.DrawLine(rangePen, minPoint, maxPoint);
 
 
             var infoMinb = info.MinBottomInfo;
@@ -232,7 +246,8 @@ namespace EkipConnect.Modules
                 // within the text's width of the left edge, so the two do not overlap.
                 if (info.MinBottomThumbInfo.Visible == false || getMinBottomTextPoint(e).X > info.Bounds.Left + size.Width)
                 {
-                    gr.DrawString(infoMinb.Text, infoMinb.Font, new SolidBrush(infoMinb.Color), new PointF(info.Bounds.Left, minPoint.Y + 5));
+                    using (var textBrush = new SolidBrush(infoMinb.Color))
+                        gr.DrawString(infoMinb.Text, infoMinb.Font, textBrush, new PointF(info.Bounds.Left, minPoint.Y + 5));
                 }
             }
 
@@ -242,7 +257,8 @@ namespace EkipConnect.Modules
             {
                 if (info.MinTopThumbInfo.Visible == false || getMinTopTextPoint(e).X > info.Bounds.Left + size.Width)
                 {
-                    gr.DrawString(infoMint.Text, infoMint.Font, new SolidBrush(infoMint.Color), new PointF(info.Bounds.Left, minPoint.Y - 20));
+                    using (var textBrush = new SolidBrush(infoMint.Color))
+                        gr.DrawString(infoMint.Text, infoMint.Font, textBrush, new PointF(info.Bounds.Left, minPoint.Y - 20));
                 }
             }
 
@@ -254,7 +270,8 @@ namespace EkipConnect.Modules
                 // the right-aligned edge text.
                 if (info.MaxBottomThumbInfo.Visible == false || getMaxBottomTextPoint(e).X + getMaxBottomTextSize(e).Width < info.Bounds.Right - size.Width)
                 {
-                    gr.DrawString(infoMaxb.Text, infoMaxb.Font, new SolidBrush(infoMaxb.Color), new PointF(info.Bounds.Right - size.Width, minPoint.Y + 5));
+                    using (var textBrush = new SolidBrush(infoMaxb.Color))
+                        gr.DrawString(infoMaxb.Text, infoMaxb.Font, textBrush, new PointF(info.Bounds.Right - size.Width, minPoint.Y + 5));
                 }
             }
 
@@ -264,7 +281,8 @@ namespace EkipConnect.Modules
             {
                 if (info.MaxTopThumbInfo.Visible == false || getMaxTopTextPoint(e).X + getMaxTopTextSize(e).Width < info.Bounds.Right - size.Width)
                 {
-                    gr.DrawString(infoMaxt.Text, infoMaxt.Font, new SolidBrush(infoMaxt.Color), new PointF(info.Bounds.Right - size.Width, minPoint.Y - 20));
+                    using (var textBrush = new SolidBrush(infoMaxt.Color))
+                        gr.DrawString(infoMaxt.Text, infoMaxt.Font, textBrush, new PointF(info.Bounds.Right - size.Width, minPoint.Y - 20));
                 }
             }
         }
