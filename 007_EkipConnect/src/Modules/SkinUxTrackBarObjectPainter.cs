@@ -54,10 +54,13 @@ namespace EkipConnect.Modules
                         new PointF(p.X+sz.Width/2+6, point.Y+sz.Height-2),
                         new PointF(p.X, point.Y+sz.Height-2)
                     };
-                    g.FillPolygon(new SolidBrush(viewInfo.TopThumbInfo.TextBackgroundColor), ps);
-                    g.DrawPolygon(new Pen(viewInfo.TopThumbInfo.TextBorderColor), ps);
+                    using (var bgBrush = new SolidBrush(viewInfo.TopThumbInfo.TextBackgroundColor))
+                        g.FillPolygon(bgBrush, ps);
+                    using (var borderPen = new Pen(viewInfo.TopThumbInfo.TextBorderColor))
+                        g.DrawPolygon(borderPen, ps);
                 }
-                g.DrawString(s, f, new SolidBrush(c), point);
+                using (var textBrush = new SolidBrush(c))
+                    g.DrawString(s, f, textBrush, point);
             }
             if (viewInfo.BottomThumbInfo.Visible)
             {
@@ -68,7 +71,8 @@ namespace EkipConnect.Modules
                 var point = new PointF(
                     Math.Max(Math.Min(p.X - sz.Width / 2, e.Bounds.Right - sz.Width), e.Bounds.Left),
                     p.Y + deltayBottomText);
-                g.DrawString(s, f, new SolidBrush(c), point);
+                using (var textBrush = new SolidBrush(c))
+                    g.DrawString(s, f, textBrush, point);
             }
         }
 
@@ -108,8 +112,10 @@ namespace EkipConnect.Modules
 
             // The range colour runs from the start to the thumb, and the track colour from the
             // thumb to the end, both 5 px thick.
-            g.DrawLine(new Pen(darkcolor, 5), start, mid);
-            g.DrawLine(new Pen(lightcolor, 5), mid, end);
+            using (var darkPen = new Pen(darkcolor, 5))
+                g.DrawLine(darkPen, start, mid);
+            using (var lightPen = new Pen(lightcolor, 5))
+                g.DrawLine(lightPen, mid, end);
 
             var ubMinBottomInfo = viewInfo.MinBottomInfo;
             // Measured before the visibility check so the width can be used for the overlap test.
@@ -120,8 +126,9 @@ namespace EkipConnect.Modules
                 // thumb is within the text width plus 15 px of the left edge.
                 if (!viewInfo.BottomThumbInfo.Visible ||
                     mid.X > texSize.Width + 15)
+                    using (var labelBrush = new SolidBrush(ubMinBottomInfo.Color))
                     g.DrawString(ubMinBottomInfo.Text, ubMinBottomInfo.Font,
-                        new SolidBrush(ubMinBottomInfo.Color),
+                        labelBrush,
                         new PointF(viewInfo.Bounds.Left, mid.Y + 5));
             }
 
@@ -131,8 +138,9 @@ namespace EkipConnect.Modules
             {
                 if (!viewInfo.TopThumbInfo.Visible ||
                  mid.X > texSize.Width + 15)
+                    using (var labelBrush = new SolidBrush(ubMinTopInfo.Color))
                     g.DrawString(ubMinTopInfo.Text, ubMinTopInfo.Font,
-                        new SolidBrush(ubMinTopInfo.Color),
+                        labelBrush,
                         new PointF(viewInfo.Bounds.Left, mid.Y - 15));
             }
 
@@ -144,8 +152,9 @@ namespace EkipConnect.Modules
                 // comes near the right edge.
                 if (!viewInfo.BottomThumbInfo.Visible ||
                  mid.X < viewInfo.Bounds.Right - texSize.Width - 15)
+                    using (var labelBrush = new SolidBrush(ubMaxBottomInfo.Color))
                     g.DrawString(ubMaxBottomInfo.Text, ubMaxBottomInfo.Font,
-                        new SolidBrush(ubMaxBottomInfo.Color),
+                        labelBrush,
                         new PointF(viewInfo.Bounds.Right - texSize.Width, mid.Y + 5));
                 }
 
@@ -155,8 +164,9 @@ namespace EkipConnect.Modules
             {
                 if (!viewInfo.TopThumbInfo.Visible ||
                     mid.X < viewInfo.Bounds.Right - texSize.Width - 15)
+                    using (var labelBrush = new SolidBrush(ubMaxTopInfo.Color))
                     g.DrawString(ubMaxTopInfo.Text, ubMaxTopInfo.Font,
-                        new SolidBrush(ubMaxTopInfo.Color),
+                        labelBrush,
                         new PointF(viewInfo.Bounds.Right - texSize.Width, mid.Y - 15));
             }
         }
