@@ -133,6 +133,8 @@ namespace EkipConnect.Modules.SmartVision
     private void riseSelectedNodeChanged()
     {
       OnPropertyChanged(nameof(SelectedNode));
+      OnPropertyChanged(nameof(SelectedChild));
+      OnPropertyChanged(nameof(DeviceCollection));
     }
   }
 }
