@@ -249,10 +249,15 @@ namespace EkipConnect.Modules.SmartVision
 					hub.ProvisionStart();
 					hub.DisableRouting();
 
-					await scan485Network(hub.IpAddress, progress, ct, options).ConfigureAwait(true);
-
-					hub.EnableRouting();
-					hub.ProvisionEnd();
+					try
+					{
+						await scan485Network(hub.IpAddress, progress, ct, options).ConfigureAwait(true);
+					}
+					finally
+					{
+						hub.EnableRouting();
+						hub.ProvisionEnd();
+					}
 				}
 			}
 
