@@ -342,7 +342,7 @@ namespace EkipConnect.Modules.SmartVision
                     lines.Add($"{this.replaceIfNullOrEmpty(tag.Name)},{this.replaceIfNullOrEmpty(tag.Unit)},{tag.Id},{(int)tag.Flags},{this.replaceIfNullOrEmpty(tag.WebPage)}");
                     // A full mask of 0xFFFF is written as "0". Any other mask is written as four
                     // hex digits, e.g. 0x00F0.
-                    lines.Add($"{tag.StartAddress},{tag.InputSize},{tag.OutputSize},{tag.Scale},{((tag.Mask == 0xFFFF) ? "0" : $"0x{tag.Mask:X4}")}");
+                    lines.Add($"{tag.StartAddress},{tag.InputSize},{tag.OutputSize},{tag.Scale.ToString(System.Globalization.CultureInfo.InvariantCulture)},{((tag.Mask == 0xFFFF) ? "0" : $"0x{tag.Mask:X4}")}");
                     // The bounds use 4 hex digits for single-register tags and 8 hex digits
                     // otherwise.
                     lines.Add($"{((Math.Abs(tag.InputSize) == 1) ? $"0x{tag.BoundInvalid:X4}" : $"0x{tag.BoundInvalid:X8}")}," +
@@ -376,7 +376,7 @@ namespace EkipConnect.Modules.SmartVision
                     throw new InvalidOperationException($"{SmartVisionLocals.GetLastData}{Environment.NewLine}{content}");
                 }
                 string apiResponseData = await response.Content.ReadAsStringAsync().ConfigureAwait(true);
-                _dataPublish = apiResponseData;
+                content = _dataPublish = apiResponseData;
             }
             catch (Exception e)
             {
@@ -598,10 +598,12 @@ namespace EkipConnect.Modules.SmartVision
                 try
                 {
                     // Only a 200 response counts as valid.
-                    var response = (HttpWebResponse)await request.GetResponseAsync().ConfigureAwait(true);
-                    if (response.StatusCode == HttpStatusCode.OK)
+                    using (var response = (HttpWebResponse)await request.GetResponseAsync().ConfigureAwait(true))
                     {
-                        isValid = true;
+                        if (response.StatusCode == HttpStatusCode.OK)
+                        {
+                            isValid = true;
+                        }
                     }
                 }
                 catch (WebException ex)
