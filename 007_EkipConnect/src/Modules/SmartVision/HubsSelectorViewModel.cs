@@ -126,7 +126,7 @@ namespace EkipConnect.Modules.SmartVision
 
 		/// <summary>
 		/// async void because it runs from the HubCurrent setter; cancellation is swallowed here,
-		/// other exceptions are not caught.
+		/// other exceptions are logged here.
 		/// </summary>
 		private async void OnHubCurrentChanged()
 		{
@@ -155,6 +155,10 @@ namespace EkipConnect.Modules.SmartVision
 			}
 			catch (OperationCanceledException)
 			{ }
+			catch (Exception ex)
+			{
+				Log.Error($"Message: {ex.Message} - InnerException: {ex.InnerException}", LogSender.EDCS);
+			}
 			finally
 			{
 				// Runs on every path, so the wait dialog is closed and the processing flag cleared
