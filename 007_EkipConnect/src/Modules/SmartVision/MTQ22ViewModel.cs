@@ -45,7 +45,7 @@ namespace EkipConnect.Modules.SmartVision
         /// <summary>
         /// Detaches from the outgoing device so its sub-device changes no longer rebuild this list.
         /// </summary>
-        private void onDeviceChanging()
+        protected override void onDeviceChanging()
         {
             if (Device != null)
             {

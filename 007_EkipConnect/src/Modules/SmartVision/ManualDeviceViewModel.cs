@@ -28,6 +28,7 @@ namespace EkipConnect.Modules.SmartVision
                 {
                     return;
                 }
+                onDeviceChanging();
                 _device = value;
                 if (_device != null)
                 {
@@ -38,6 +39,13 @@ namespace EkipConnect.Modules.SmartVision
 
         public virtual IEnumerable<DeviceAdapter> DeviceCollection =>
             Device == null ? Enumerable.Empty<DeviceAdapter>() : new[] { new DeviceAdapter(Device) };
+
+        /// <summary>
+        /// Runs while Device still returns the outgoing device.
+        /// </summary>
+        protected virtual void onDeviceChanging()
+        {
+        }
 
         protected virtual void onDeviceChanged()
         {

@@ -34,7 +34,7 @@ namespace EkipConnect.Modules.SmartVision
             subDevicesChangedHandler = (s, e) => loadSubDeviceViewModelCollection();
         }
 
-        void onDeviceChanging()
+        protected override void onDeviceChanging()
         {
             // Detaches from the old device so its meter changes no longer rebuild this list.
             if (Device != null)

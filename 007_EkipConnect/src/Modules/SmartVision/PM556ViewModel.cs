@@ -43,7 +43,7 @@ namespace EkipConnect.Modules.SmartVision
     /// Must run before the device is replaced, otherwise the old device keeps rebuilding this
     /// collection.
     /// </summary>
-    private void onDeviceChanging()
+    protected override void onDeviceChanging()
     {
       if (Device != null)
       {
