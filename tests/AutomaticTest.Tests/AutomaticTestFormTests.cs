@@ -33,5 +33,23 @@ namespace AutomaticTest.Tests
             Assert.True(form.VoltageModulePresent);
             Assert.Throws<ArgumentOutOfRangeException>(() => form.WriteTestResult("trip", 2));
         }
+
+        [Fact]
+        public void ARunOnADcDeviceShowsTheStepOnTheBarChart()
+        {
+            using (var host = new Form())
+            {
+                var form = new AutomaticTestForm(DeviceTypeEnum.dcDevice, true) { Dock = DockStyle.Fill };
+                host.Controls.Add(form);
+                host.Show();
+                form.AutomaticTestList = new ArrayList { Step(1.0, 1.0), Step(4.2, 0.8) };
+                form.TestState = TestStateEnum.TestRunning;
+                form.TestIndex = 1;
+
+                Assert.True(form.Controls.Find("atBarChart1", true)[0].Visible);
+                Assert.False(form.Controls.Find("atPolar1", true)[0].Visible);
+                Assert.False(form.Controls.Find("atPolar2", true)[0].Visible);
+            }
+        }
     }
 }

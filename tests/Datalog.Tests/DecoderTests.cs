@@ -91,6 +91,30 @@ namespace Datalog.Tests
 		}
 
 		[Fact]
+		public void DcFilesOfFirmwareBelowOneTakeTheOldDescriptor()
+		{
+			string input = Path.Combine(dir, "dc 0.5.dtl");
+			var decoder = new Decoder();
+
+			SampleDatalogFile.Write(input, netFrequency: 1, swVersion: "0.5", rows: 100);
+			Assert.False(decoder.OpenFile(input, false));
+			Assert.Null(StreamNamed("Pole 1 current").LinkName_DCSecondPole);
+			decoder.CloseFile();
+		}
+
+		[Fact]
+		public void AHeaderThatEndsRightAfterALabelIsReportedAsAnError()
+		{
+			var decoder = new Decoder();
+			string cut = Path.Combine(dir, "cut after label.dtl");
+			SampleDatalogFile.Write(cut);
+			string text = File.ReadAllText(cut);
+			File.WriteAllText(cut, text.Substring(0, text.IndexOf("*\tLog Date")));
+
+			Assert.True(decoder.OpenFile(cut, false));
+		}
+
+		[Fact]
 		public void FilesThatAreNoDataloggerFilesAreReportedAsErrors()
 		{
 			var decoder = new Decoder();

@@ -161,6 +161,18 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void BitfieldVariable_TakesABitStringShorterThanItsRegisters()
+        {
+            var map = buildMap();
+
+            // Only the three named bits are typed; the rest of the register stays clear.
+            var alarms = variable(map, "Alarms");
+            alarms.Display = "101";
+            Assert.Equal(new short[] { 0x0005 }, alarms.Registers);
+            Assert.Equal("Overload,Earth", alarms.Display);
+        }
+
+        [Fact]
         public void Page_ReadsAndWritesThroughASimulationFile()
         {
             var map = buildMap();
