@@ -281,6 +281,33 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void OpeningAnAdaptiveProjectWithoutSolarPlantRestoresItsLoads()
+        {
+            // SolarPlant is optional, but Location and SolarPanel were looked up on it when it
+            // was absent: the read failed and no load came back.
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lds" + Guid.NewGuid().ToString("N") + ".lds");
+            try
+            {
+                var adaptive = new EkipTouch().LoadSheddingManager.Adaptive;
+                adaptive.Loads[0].Name = "Pump";
+                Models.LoadShedding.LoadSheddingSerializer.Serialize(adaptive, file);
+                var xml = System.Xml.Linq.XDocument.Parse(Services.Encrypting.Encryption.ReadEncryptedFile(file, System.Text.Encoding.UTF8));
+                xml.Root.Element("SolarPlant").Remove();
+                Services.Encrypting.Encryption.WriteEncryptedFile(file, xml.ToString(), System.Text.Encoding.UTF8);
+
+                var loadShedding = new LoadSheddingViewModel();
+                loadShedding.SelectionViewModel.OpenFile(file);
+
+                var opened = Assert.IsType<Models.LoadShedding.AdaptiveLoadShedding>(loadShedding.SelectionViewModel.SelectedLoadShedding);
+                Assert.Equal("Pump", opened.Loads[0].Name);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void SelectionNamesTheTypeOnADeviceWhoseAdaptiveFlagsDisagree()
         {
             // Adaptive load shedding enabled (8412) but its reserved enable (8417) off.
