@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using EkipConnect.Attributes;
+using EkipConnect.DataAnnotation;
 using EkipConnect.Helpers;
 using EkipConnect.Modules;
 using Xunit;
@@ -22,6 +24,56 @@ namespace EkipConnect.Tests
 			private Action<Control> galleryInitializer()
 			{
 				return x => { x.MinimumSize = new Size(0, 150); ((ImageGallery)x).ImageSize = new Size(128, 128); };
+			}
+		}
+
+		// As a relay's list of thresholds beside an edited value, and a sub-model shown twice.
+		private class ListModel : NotifyPropertyChangedBase
+		{
+			[Display(Caption = "Power direction", GroupName = "UnitParams", ControlName = "galleryPowerDirection", ControlType = typeof(ImageGallery))]
+			public int PowerDirection { get; set; }
+
+			public List<int> Thresholds { get; } = new List<int> { 1, 2 };
+
+			[Display(Caption = "Unit", GroupName = "UnitParams")]
+			[Display(Caption = "Unit copy", GroupName = "UnitParams")]
+			public Model Unit { get; } = new Model();
+		}
+
+		[Fact]
+		public void AModelWithAListOfNumbersAndATwiceShownSubModelIsBuilt()
+		{
+			using (var layout = new LayoutControl())
+			{
+				var group = layout.Root.AddGroup("Unit parameters");
+				group.Name = "UnitParams";
+
+				LayoutBuilder.Build(new LayoutGroup[] { group }, new ListModel());
+
+				Assert.Equal(2, layout.Items.OfType<LayoutControlItem>().Count(x => x.Text == "Power direction"));
+			}
+		}
+
+		private class AddressModel
+		{
+			public string Address { get; set; }
+		}
+
+		[Fact]
+		public void AValueWithTextOnTheLeftButNoCaptionIsBuilt()
+		{
+			using (var layout = new LayoutControl())
+			{
+				var group = layout.Root.AddGroup("Network");
+				group.Name = "networkGroup";
+				var metadata = new EkipConnect.DataAnnotation.MetadataBuilder<AddressModel>(new AddressModel());
+				metadata.Property(x => x.Address)
+					.RenderWith(EkipConnect.DataAnnotation.Attributes.EditorType.Label)
+					.PlaceInGroup("networkGroup", EkipConnect.DataAnnotation.Attributes.TextPosition.Left, ContentAlignment.MiddleRight);
+
+				new LayoutBuilder2().Build(metadata, new LayoutGroup[] { group });
+
+				Assert.Single(layout.Items.OfType<LayoutControlItem>(), x => x.Name == "editorItemAddress");
 			}
 		}
 
