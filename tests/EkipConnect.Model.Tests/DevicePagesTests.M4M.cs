@@ -194,6 +194,28 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Configuration_DemandQuantitiesOfOneMeasureAndOneTypeReadAsTwoMaximumChannels()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Two quantities, both the maximum demand of I1 (1.0.31.6.0.255), on 2 levels.
+                slave.Holding[8251] = 2;
+                slave.Holding[8260] = 0x0100;
+                slave.Holding[8261] = 0x1F06;
+                slave.Holding[8262] = 0x00FF;
+                slave.Holding[8268] = 2;
+                var device = m4m30(slave);
+                Assert.True(device.DemandConfiguration.ReadCollection());
+                foreach (var channel in device.DemandConfiguration.Channels.Take(2))
+                {
+                    Assert.Equal(ObisMeasure.I1, channel.Measure);
+                    Assert.Equal(DemandTraceType.Max, channel.TraceType);
+                    Assert.Equal(DemandLevel._2Level, channel.Level);
+                }
+            }
+        }
+
+        [Fact]
         public void Configuration_ComplexAlarmComponentPickedOnScreenReachesTheViewModel()
         {
             using (var slave = new TestModbusSlave())

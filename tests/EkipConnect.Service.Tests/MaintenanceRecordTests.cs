@@ -51,6 +51,22 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_half_written_plant_is_skipped_and_the_others_are_listed()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            maintenance.DeviceMaintenances.Add(new DeviceMaintenance { EquipmentId = "E1", SerialNumber = "SN100", Rmo = maintenance.RMO, Timestamp = new DateTime(2026, 3, 1) });
+            SerializationManager.WriteLocal(maintenance, false);
+            // Another plant's file cut off halfway through writing.
+            var xml = File.ReadAllText(Directory.GetFiles(SerializationManager.DianaPath, "plant.xml", SearchOption.AllDirectories).Single());
+            var broken = Directory.CreateDirectory(Path.Combine(SerializationManager.DianaPath, "P2"));
+            File.WriteAllText(Path.Combine(broken.FullName, "plant.xml"), xml.Substring(0, xml.Length / 2));
+
+            Assert.Equal("North Substation", SerializationManager.ReadLocalPlants(false).Single().Name);
+        }
+
+        [Fact]
         public void A_device_record_keeps_its_photo()
         {
             var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };

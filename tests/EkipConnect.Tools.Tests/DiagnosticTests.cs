@@ -132,6 +132,17 @@ namespace EkipConnect.Tools.Tests
             });
         }
 
+        [Fact]
+        public void FirmwareCheckOfATruOneReadsItsVersionsAndGetsItsPreconditions()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var slave = new ModbusSlave { TypeCode = 171 };
+            RegisterMap.Load(slave, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "TruOneLcd.xml"));
+            var truOne = device(171, "TruOneLcd.xml", "127.0.0.1:" + new TcpServer(slave).Start(IPAddress.Loopback, 0), 247);
+
+            Assert.NotNull(truOne.VersionManager.GetPreconditions(truOne, true));
+        }
+
         /// <summary>
         /// An E-Hub 2.0 on its default address with an Ekip Touch at address 3 behind its gateway,
         /// the hub selected and the diagnostic's options scanning both addresses: the firmware
@@ -164,6 +175,21 @@ namespace EkipConnect.Tools.Tests
                 Session.Devices.Remove(ekipTouch);
                 settings["ScanTcpSlaveAddressCollection"] = addresses;
             }
+        }
+
+        [Fact]
+        public async Task CloudPublishingCheckOfAMatrixEntryWithoutRulesHasNothingToProbe()
+        {
+            Directory.CreateDirectory(PathHelper.DiagnosticPath);
+            File.WriteAllText(Path.Combine(PathHelper.DiagnosticPath, "0_EkipConnectCompatibility.json"),
+                "[ { \"endpointSelector\": { \"type\": \"ekipconnect\", \"environment\": \"" + EnvironmentManager.Environment +
+                "\", \"compatibleVersions\": { \"minimum\": \"0.0\", \"maximum\": \"99.0\" } } } ]");
+            var tile = new EDCSDiagnosticViewModel().PreconditionTiles.Single();
+
+            await tile.Verify();
+
+            Assert.Empty(tile.Preconditions);
+            Assert.True(tile.Verified);
         }
 
         [Fact]
