@@ -84,6 +84,33 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// The data gathering file sent to the hub is comma separated: a cloud variable whose scale
+		/// is not a power of ten keeps its exponent with a point where the decimal separator is a comma.
+		/// </summary>
+		[Fact]
+		public void TheDataGatheringFileWritesAScaleWithAPointWhereTheDecimalSeparatorIsAComma()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+			((System.Threading.Tasks.Task)typeof(PublishViewModel).GetMethod("LoadPublicableDevices", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(publish, null)).Wait();
+			publish.PublicableDevices.Single().CloudPage.VariableGroups.SelectMany(x => x.Variables).OfType<UnsignedVariable>().First().Scale = 0.5;
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+			comma.NumberFormat.NumberDecimalSeparator = ",";
+			string file;
+			System.Threading.Thread.CurrentThread.CurrentCulture = comma;
+			try
+			{
+				file = new HubConfigurator { Hub = publish.Hub, Devices = publish.PublicableDevices }.GetDataGathering().Result;
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+
+			Assert.Contains("8912,1,1,0.30103,0", file.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+		}
+
+		/// <summary>
 		/// The publish page's Add device offers the device kinds of the settings; a kind reached
 		/// through the hub is built at the hub's address and can be added.
 		/// </summary>
@@ -179,6 +206,25 @@ namespace EkipConnect.Scan.Tests
 			publish.HubsSelectorViewModel.PlantCurrent = plant;
 
 			Assert.Equal("P1", publish.PlantInfoViewModel.PlantId);
+		}
+
+		/// <summary>
+		/// Replace, the old hub chosen is the hub itself and its file cannot be read from it: the
+		/// selector is free again and no file is taken.
+		/// </summary>
+		[Fact]
+		public void AnOldHubWhoseFileCannotBeReadLeavesTheReplaceSelectorFree()
+		{
+			var publish = (PublishViewModel)discoverEHub().Children["Publish"];
+			publish.ReplaceWizardStartHub = publish.Hub;
+
+			publish.HubsSelectorViewModel.HubCurrent = new Modules.SmartVision.DeviceInfo { SerialNumber = "EHUB0001" };
+			var started = DateTime.Now;
+			while (publish.HubsSelectorViewModel.OnHubCurrentChangedIsProcessing && DateTime.Now - started < TimeSpan.FromSeconds(60))
+				Application.DoEvents();
+
+			Assert.False(publish.HubsSelectorViewModel.OnHubCurrentChangedIsProcessing);
+			Assert.True(string.IsNullOrEmpty(publish.ReplaceWizardDataGatheringFile));
 		}
 
 		/// <summary>

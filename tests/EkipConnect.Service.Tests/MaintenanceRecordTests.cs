@@ -121,6 +121,20 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_maintenance_selection_that_is_cleared_clears_the_maintenance_page()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var viewModel = new DianaViewModel();
+            viewModel.MaintenanceCollectionViewModel.SelectedMaintenance = maintenance;
+
+            viewModel.MaintenanceCollectionViewModel.SelectedMaintenance = null;
+
+            Assert.Null(viewModel.MaintenanceViewModel.Maintenance);
+        }
+
+        [Fact]
         public void A_device_of_the_maintenance_opens_its_record_and_Back_returns_to_the_maintenance()
         {
             var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
