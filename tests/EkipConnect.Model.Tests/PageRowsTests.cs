@@ -312,5 +312,32 @@ namespace EkipConnect.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ClassicView_BitfieldHexChecksTheBitsOfItsValue()
+        {
+            // A bitfield hex variable of one register; its descriptions name bit 0 upwards.
+            var map = new ModbusMap();
+            EkipConnect.Services.Parsing.DeviceDescriptorParser.Parse(map, System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "TestDevice.xml")).Replace("<variable><name>Hardware</name>",
+                "<variable><name>Flags</name><id>Flags</id><readAddressSTD>214</readAddressSTD><writeAddressSTD>214</writeAddressSTD><reg_type>HOLDING</reg_type>" +
+                "<hexadecimal_number><length>1</length><bitfield/><bit_descriptions>B0,B1,B2,B3,B4,B5,B6,B7,B8,B9</bit_descriptions></hexadecimal_number></variable><variable><name>Hardware</name>"));
+            var variable = map.GetVariableById("Settings.Protection.Flags");
+            variable.MapItem.SetRegisters(new short[] { 0x0002 });
+            var editor = Assert.IsType<DevExpress.XtraEditors.CheckedComboBoxEdit>(PageEditorFactory.CreateControlForVariable(variable));
+            using (var form = new Form { Controls = { editor } })
+            {
+                form.Show();
+                Application.DoEvents();
+                Func<string[]> shown = () => editor.Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>()
+                    .Where(x => x.CheckState == CheckState.Checked).Select(x => x.Value.ToString()).ToArray();
+                Assert.Equal(new[] { "B1" }, shown());
+                // Checking B3 as well writes bits 1 and 3, and the editor shows them back.
+                editor.Properties.Items[3].CheckState = CheckState.Checked;
+                editor.RefreshEditValue();
+                Application.DoEvents();
+                Assert.Equal(0x000A, variable.Registers[0]);
+                Assert.Equal(new[] { "B1", "B3" }, shown());
+            }
+        }
     }
 }
