@@ -178,6 +178,48 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EHubCellular_AConnectionThatFailsGivesTheHubBackItsCellularLink()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(device(slave, 73, "EkipEHub2.xml"));
+                // The cellular link is on, and the modem cannot connect with the settings tested.
+                slave.Holding[8475] = 1;
+                slave.Holding[8530] = (short)ehub2CellularModemStatus.NotConnected;
+                var cellular = new Modules.EHub.CellularViewModel(hub);
+                cellular.Read();
+                // The warning is modal: its message is read and the box closed once it shows.
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                string shown = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    shown = EkipConnect.Helpers.ControlHelper.GetAllControls(dialog).OfType<IConfirmationBox>().Single().Message;
+                    dialog.Close();
+                };
+                timer.Start();
+                try
+                {
+                    var connect = cellular.Connect();
+                    Assert.True(waitFor(() => { Application.DoEvents(); return connect.IsCompleted; }), "connect still running");
+                }
+                finally
+                {
+                    timer.Dispose();
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+
+                Assert.Equal(Resources.Localization.EHubLocals.CellularConnectionError, shown);
+                Assert.Equal(1, slave.Holding[8475]);
+                Assert.Equal(0, slave.Holding[8476]);
+            }
+        }
+
+        [Fact]
         public void EHubReplacement_PreservedSettingsFindTheirGroupsByName()
         {
             // A replaced E-Hub 2.0 keeps the settings its publish page exports by 'Page.Group' name paths.

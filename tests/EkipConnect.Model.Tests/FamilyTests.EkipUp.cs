@@ -74,6 +74,29 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EkipUp_PredictWizardClearsTheShownRatedCurrentWhenAnotherBreakerIsPicked()
+        {
+            Directory.CreateDirectory(PathHelper.DianaProgramDataPath);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Diana", "PredictItems.json"), Path.Combine(PathHelper.DianaProgramDataPath, "PredictItems.json"), true);
+            using (var slave = new TestModbusSlave())
+            using (var form = new Form())
+            {
+                var up = Assert.IsType<EkipUp>(DevicePagesTests.device(slave, 143, "EkipUp.xml"));
+                var predict = new PredictUpViewModel(up) { Version = PredictUpVersion.Automatic, Family = PredictUpFamily.Emax2, Standard = PredictUpStandard.IEC, Breaker = PredictUpBreaker.E1_2, PerformanceLevel = PredictUpPerformanceLevel.N, CbSize = PredictUpCbSize._4P, RatingCurrent = PredictUpRatingCurrent._1000 };
+                var wizard = new PredictUpWizard { ViewModel = predict };
+                form.Controls.Add(wizard);
+                form.Show();
+                ImageComboBoxEdit combo(string name) => (ImageComboBoxEdit)wizard.Controls.Find(name, true).Single();
+                Assert.Equal(PredictUpRatingCurrent._1000, combo("cmbRatingCurrent").EditValue);
+
+                combo("cmbBreaker").EditValue = PredictUpBreaker.E2_2;
+
+                Assert.Equal(PredictUpRatingCurrent.None, predict.RatingCurrent);
+                Assert.Equal(PredictUpRatingCurrent.None, combo("cmbRatingCurrent").EditValue);
+            }
+        }
+
+        [Fact]
         public void EkipUp_InterfaceProtectionNamesTheUnitsTripUnitVersionAmongWhatItLacks()
         {
             using (var slave = new TestModbusSlave())

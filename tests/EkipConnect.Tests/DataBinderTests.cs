@@ -119,5 +119,26 @@ namespace EkipConnect.Tests
 				Assert.Equal("192.168.1.5", model.HostName);
 			}
 		}
+
+		private class ModelWithPorts : Model
+		{
+			public System.Collections.Generic.List<int> Ports { get; } = new System.Collections.Generic.List<int> { 502, 503 };
+		}
+
+		[Fact]
+		public void AModelWithAListOfNumbersStillBindsItsEditors()
+		{
+			var model = new ModelWithPorts { HostName = "127.0.0.1" };
+			using (var form = new Form())
+			{
+				var edit = new TextEdit { Name = "txtHostName" };
+				form.Controls.Add(edit);
+				form.Show();
+
+				DataBinder.Bind(new Control[] { edit }, model);
+
+				Assert.Equal("127.0.0.1", edit.Text);
+			}
+		}
 	}
 }

@@ -134,5 +134,20 @@ namespace EkipConnect.Tests
 				Assert.Equal(viewModel.Messages.Count, gridView.RowCount);
 			}
 		}
+
+		/// <summary>
+		/// The trace stamps each event with its time of day; an afternoon event reads as such.
+		/// </summary>
+		[Fact]
+		public void TraceShowsAnAfternoonEventsTimeOfDay()
+		{
+			var viewModel = new TracePanelViewModel { Tracing = true };
+			var events = new EkipConnect.Services.Logging.LogEventCollection();
+			events.Add(new EkipConnect.Services.Logging.LogEvent { Timestamp = new System.DateTime(2024, 5, 6, 15, 4, 5, 123), Message = "Read 9481", Sender = EkipConnect.Services.Logging.LogSender.Modbus });
+
+			EkipConnect.Services.Logging.Log.LogChanged(null, events);
+
+			Assert.StartsWith("15:04:05:123", viewModel.TraceEventCollection.Last().Text);
+		}
 	}
 }
