@@ -63,9 +63,9 @@ namespace EkipConnect.Models.M4M
 
         /// <summary>
         /// Results are combined with &amp;=, so unlike the I/O loop every channel is still read
-        /// after a failure and the overall result reports it. With obisCodesOnly, only the OBIS
-        /// code is fetched, and each entry's interval and snapshot count come from whatever the
-        /// buffer held before.
+        /// after a failure and the overall result reports it, but none is copied from the failure
+        /// on. With obisCodesOnly, only the OBIS code is fetched, and each entry's interval and
+        /// snapshot count come from whatever the buffer held before.
         /// </summary>
         private bool readCollection(bool obisCodesOnly, IProgress<ProgressInfo> progress, CancellationToken token)
         {
@@ -86,7 +86,8 @@ namespace EkipConnect.Models.M4M
                     result &= obisCodesOnly ? Channel.ReadProperty(nameof(Channel.ObisCode)) : Channel.ReadProperties();
                     Channel.SyncProperties();
 
-                    Channel.CopyTo(Channels[i - 1]);
+                    if (result)
+                        Channel.CopyTo(Channels[i - 1]);
 
                     token.ThrowIfCancellationRequested();
                 }
@@ -128,8 +129,8 @@ namespace EkipConnect.Models.M4M
                 Channels[i - 1].Interval = CommonInterval;
                 Channels[i - 1].CopyTo(Channel);
                 // Only OBIS code and interval are sent. MaxSnapshots is never written.
-                Channel.WriteProperty(nameof(Channel.ObisCode), new WriteOptions { WriteAsBlock = true });
-                Channel.WriteProperty(nameof(Channel.Interval), new WriteOptions { WriteAsBlock = true });
+                result &= Channel.WriteProperty(nameof(Channel.ObisCode), new WriteOptions { WriteAsBlock = true });
+                result &= Channel.WriteProperty(nameof(Channel.Interval), new WriteOptions { WriteAsBlock = true });
 
                 token.ThrowIfCancellationRequested();
             }
