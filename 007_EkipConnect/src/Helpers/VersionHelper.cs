@@ -22,5 +22,14 @@ namespace EkipConnect.Helpers
         {
             return version.ToString(2);
         }
+
+        /// <summary>
+        /// The version with a missing build part taken as 0, so "2.21" compares as 2.21.0 against
+        /// a three-part minimum instead of below it.
+        /// </summary>
+        public static Version WithMissingBuildAsZero(this Version version)
+        {
+            return version.Build < 0 ? new Version(version.Major, version.Minor, 0) : version;
+        }
     }
 }

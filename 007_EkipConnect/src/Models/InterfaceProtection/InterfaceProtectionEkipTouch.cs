@@ -42,7 +42,7 @@ namespace EkipConnect.Models.InterfaceProtection
                     // Version and subversion are joined as "x.y" plus a subversion, so "2.24" with
                     // subversion "0" becomes 2.24.0. A value that does not parse fails the check.
                     bool isValid = Version.TryParse(information.TripUnitSoftwareVersion + "." + information.TripUnitSoftwareSubversion, out var myversion);
-                    return isValid && new Version(myversion.Major, myversion.Minor, Math.Max(myversion.Build, 0)) >= TRIP_UNIT_MINVERSION;
+                    return isValid && myversion.WithMissingBuildAsZero() >= TRIP_UNIT_MINVERSION;
                 })
                 .IfNotVerifiedDisplay(() =>
                 string.Format(SharedLocals.PreconditionTripUnitVersionBrief, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, this.TRIP_UNIT_MINVERSION)),

@@ -96,7 +96,7 @@ namespace EkipConnect.Models.InterfaceProtection
                     .IfNotVerifiedDisplay(string.Format(SharedLocals.PreconditionModule, SharedLocals.MeasuringPro)),
 
                 new Precondition(true)
-                    .VerifiedIf(() => Version.TryParse(information.TripUnitSoftwareVersion + "." + information.TripUnitSoftwareSubversion, out Version v) && new Version(v.Major, v.Minor, Math.Max(v.Build, 0)) >= TRIP_UNIT_MINVERSION)
+                    .VerifiedIf(() => Version.TryParse(information.TripUnitSoftwareVersion + "." + information.TripUnitSoftwareSubversion, out Version v) && v.WithMissingBuildAsZero() >= TRIP_UNIT_MINVERSION)
                     .IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersionBrief, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, TRIP_UNIT_MINVERSION)),
 
                 new Precondition(true)

@@ -44,7 +44,7 @@ namespace EkipConnect.Models.LoadShedding
                     // and a missing build part is taken as 0, so the check
                     // passes.
                     if (!Version.TryParse($"{information.TripUnitSoftwareVersion}.{information.TripUnitSoftwareSubversion}", out var version)) return false;
-                    return (version.Build < 0 ? new Version(version.Major, version.Minor, 0) : version) >= TRIP_UNIT_MINVERSION;
+                    return version.WithMissingBuildAsZero() >= TRIP_UNIT_MINVERSION;
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersion, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, SharedLocals.LoadShedding, TRIP_UNIT_MINVERSION))
             };
 

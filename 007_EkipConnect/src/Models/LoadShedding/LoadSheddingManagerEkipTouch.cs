@@ -41,7 +41,7 @@ namespace EkipConnect.Models.LoadShedding
                     // Two-part versions like "2.21" are treated as 2.21.0, because an absent build
                     // part is taken as 0.
                     if (!Version.TryParse($"{information.TripUnitSoftwareVersion}.{information.TripUnitSoftwareSubversion}", out var version)) return false;
-                    return new Version(version.Major, version.Minor, Math.Max(version.Build, 0)) >= TRIP_UNIT_MINVERSION;
+                    return version.WithMissingBuildAsZero() >= TRIP_UNIT_MINVERSION;
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersion, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, SharedLocals.LoadShedding, TRIP_UNIT_MINVERSION))
             };
 

@@ -39,7 +39,7 @@ namespace EkipConnect.Models.LoadShedding
                     // "2" and "21" give 2.21, taken as 2.21.0 because an absent build part is
                     // taken as 0, so a unit reporting exactly that passes.
                     if (!Version.TryParse($"{information.TripUnitSoftwareVersion}.{information.TripUnitSoftwareSubversion}", out var version)) return false;
-                    return new Version(version.Major, version.Minor, Math.Max(version.Build, 0)) >= TRIP_UNIT_MINVERSION;
+                    return version.WithMissingBuildAsZero() >= TRIP_UNIT_MINVERSION;
                 }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionTripUnitVersion, information.TripUnitSoftwareVersion, information.TripUnitSoftwareSubversion, SharedLocals.LoadShedding, TRIP_UNIT_MINVERSION))
             };
 

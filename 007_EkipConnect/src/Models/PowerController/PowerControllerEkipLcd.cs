@@ -21,8 +21,8 @@ namespace EkipConnect.Models.PowerController
             // 2.10.0 minimum. Text that does not parse counts as not verified.
             Preconditions.Add(new Precondition(true).VerifiedIf(() =>
             {
-                if (!Version.TryParse($"{ezz.Information.MainboardSoftwareVersion}.{ezz.Information.MainboardSoftwareSubversion}.0", out var currentVersion)) return false;
-                return currentVersion >= _minMainboardVersion;
+                if (!Version.TryParse($"{ezz.Information.MainboardSoftwareVersion}.{ezz.Information.MainboardSoftwareSubversion}", out var currentVersion)) return false;
+                return currentVersion.WithMissingBuildAsZero() >= _minMainboardVersion;
             }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionMainboardVersion, ezz.Information.MainboardSoftwareVersion, ezz.Information.MainboardSoftwareSubversion, SharedLocals.PowerController, _minMainboardVersion)));
 
             // Listed after the version check, so an old mainboard is reported before a disabled

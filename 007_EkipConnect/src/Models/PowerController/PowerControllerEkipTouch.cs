@@ -22,7 +22,7 @@ namespace EkipConnect.Models.PowerController
             Preconditions.Add(new Precondition(true).VerifiedIf(() =>
             {
                 if (!Version.TryParse($"{ezz.Information.MainboardSoftwareVersion}.{ezz.Information.MainboardSoftwareSubversion}", out var currentVersion)) return false;
-                return new Version(currentVersion.Major, currentVersion.Minor, Math.Max(currentVersion.Build, 0)) >= _minMainboardVersion;
+                return currentVersion.WithMissingBuildAsZero() >= _minMainboardVersion;
             }).IfNotVerifiedDisplay(() => string.Format(SharedLocals.PreconditionMainboardVersion, ezz.Information.MainboardSoftwareVersion, ezz.Information.MainboardSoftwareSubversion, SharedLocals.PowerController, _minMainboardVersion)));
 
             // Second in order, so InvalidReason shows the version message first when both checks
