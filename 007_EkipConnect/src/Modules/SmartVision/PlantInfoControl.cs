@@ -30,6 +30,7 @@ namespace EkipConnect.Modules.SmartVision
         public event EventHandler PublishClick;
         public event EventHandler CancelClick;
         public event EventHandler IsValidChanged;
+        public event EventHandler ErrorOccurredChanged;
 
         public PlantInfoViewModel ViewModel
         {
@@ -197,6 +198,16 @@ namespace EkipConnect.Modules.SmartVision
                 RiseIsValidChanged();
             };
 
+            // The role check sets UserCanProvisioning after the plant is picked, so IsValid and
+            // ErrorOccurred are raised again when it changes.
+            _viewModel.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(PlantInfoViewModel.UserCanProvisioning))
+                {
+                    RiseIsValidChanged();
+                }
+            };
+
             // When the plant list is replaced, the selection is cleared both before and after
             // refilling so no stale PlantInfo survives and the existing-plant branch of IsValid is
             // false until the user picks again.
@@ -302,7 +313,7 @@ namespace EkipConnect.Modules.SmartVision
                 // carry no country.
                 if (culture.LCID != 127 && !culture.IsNeutralCulture)
                 {
-                    RegionInfo region = new RegionInfo(culture.LCID);
+                    RegionInfo region = new RegionInfo(culture.Name);
                     string code = region.TwoLetterISORegionName;
                     // The ISO code for Great Britain is stored under "UK", so any caller matching
                     // country codes must expect "UK", never "GB".
@@ -340,6 +351,7 @@ namespace EkipConnect.Modules.SmartVision
         private void RiseIsValidChanged()
         {
             IsValidChanged?.Invoke(this, EventArgs.Empty);
+            ErrorOccurredChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void ApplyTheme(Theme theme)
