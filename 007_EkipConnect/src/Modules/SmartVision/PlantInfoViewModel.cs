@@ -142,7 +142,7 @@ namespace EkipConnect.Modules.SmartVision
         Telemetry.TrackEvent("Check User Role");
 
         // Comma-separated role list; each entry is trimmed so "A, B" matches "B".
-        List<string> rolesEnabled = AppSettings.Default.ProvisioningRoles?.Trim()?.Split(',').Select(p => p.Trim()).ToList();
+        List<string> rolesEnabled = AppSettings.Default.ProvisioningRoles?.Trim()?.Split(',').Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
         if (rolesEnabled?.Count > 0)
         {
           if (!string.IsNullOrEmpty(plantId) && (PlantCollection?.ToList()?.Count > 0))
@@ -169,7 +169,9 @@ namespace EkipConnect.Modules.SmartVision
       }
       catch (Exception ex)
       {
-        // Any failure is only logged; permission flags keep what they had.
+        // Any failure is logged and provisioning is denied.
+        UserCanProvisioning = false;
+        NewPlantEnabled = false;
         Log.Error($"Message: {ex?.Message} - InnerException: {ex?.InnerException}", LogSender.EDCS);
       }
     }
