@@ -47,11 +47,10 @@ namespace EkipConnect.Modules.SmartVision
       string p2 = "<!-- Part2 -->";
 
       // Part 1
-      int part1StartIndex = terms.IndexOf(p1) > 0 ? terms.IndexOf(p1) + p1.Length : terms.Length;
+      int part1StartIndex = terms.IndexOf(p1) >= 0 ? terms.IndexOf(p1) + p1.Length : terms.Length;
       int part1EndIndex = terms.IndexOf(p2, part1StartIndex) > 0 ? terms.IndexOf(p2, part1StartIndex) : terms.Length;
-      // The greedy pattern removes from the first '<' to the last '>' on each line, not tag by
-      // tag.
-      return Regex.Replace(terms.Substring(part1StartIndex, part1EndIndex - part1StartIndex), "<.*>", "");
+      // The lazy pattern removes markup tag by tag.
+      return Regex.Replace(terms.Substring(part1StartIndex, part1EndIndex - part1StartIndex), "<.*?>", "");
     }
 
     private string extractPart2(string terms)
@@ -62,7 +61,7 @@ namespace EkipConnect.Modules.SmartVision
       // Part 2
       int part2StartIndex = terms.IndexOf(p2) > 0 ? terms.IndexOf(p2) + p2.Length : terms.Length;
       // Without a Part2 marker the start equals the length, giving an empty string.
-      return Regex.Replace(part2StartIndex <= terms.Length ? terms.Substring(part2StartIndex) : terms, "<.*>", "");
+      return Regex.Replace(part2StartIndex <= terms.Length ? terms.Substring(part2StartIndex) : terms, "<.*?>", "");
     }
 
     private PreconditionCollection getPublishOwnerPreconditions() => new PreconditionCollection
