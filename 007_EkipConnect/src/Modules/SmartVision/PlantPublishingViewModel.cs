@@ -174,22 +174,27 @@ namespace EkipConnect.Modules.SmartVision
                 this.DataPublishFileName = $"dataPublish_{deviceOperationWithDateTime}.txt";
                 var fileName = PathHelper.Temp + "\\" + this.DataPublishFileName;
                 // The file is written to the temp folder first because the TFTP put sends a file
-                // path, not a string. It is deleted only after a successful put, so a failed put
-                // leaves it in temp.
+                // path, not a string. It is deleted once the put ends, whatever its outcome.
                 File.WriteAllText(fileName, dataPublish);
                 
                 var client = new TFTPSession();
                 
-                var isSuccess = await client
-                    .PutAsync(fileName, ipAddress, new Progress<int>(x => this.Progress = x))
-                    .ConfigureAwait(true);
+                bool isSuccess;
+                try
+                {
+                    isSuccess = await client
+                        .PutAsync(fileName, ipAddress, new Progress<int>(x => this.Progress = x))
+                        .ConfigureAwait(true);
+                }
+                finally
+                {
+                    File.Delete(fileName);
+                }
 
                 if (!isSuccess)
                 {
                     throw new InvalidOperationException(SmartVisionLocals.DataPublishFailed);
                 }
-
-                File.Delete(fileName);
 
                 await Task.Delay(1000)
                     .ConfigureAwait(true);
@@ -223,16 +228,22 @@ namespace EkipConnect.Modules.SmartVision
                 
                 var client = new TFTPSession();
                 
-                var isSuccess = await client
-                    .PutAsync(fileName, ipAddress, new Progress<int>(x => this.Progress = x))
-                    .ConfigureAwait(true);
+                bool isSuccess;
+                try
+                {
+                    isSuccess = await client
+                        .PutAsync(fileName, ipAddress, new Progress<int>(x => this.Progress = x))
+                        .ConfigureAwait(true);
+                }
+                finally
+                {
+                    File.Delete(fileName);
+                }
 
                 if (!isSuccess)
                 {
                     throw new InvalidOperationException(SmartVisionLocals.DataGatheringTransferFailed);
                 }
-
-                File.Delete(fileName);
 
                 await Task.Delay(1000)
                     .ConfigureAwait(true);
