@@ -56,12 +56,13 @@ namespace EkipConnect.Modules.SmartVision
     /// <param name="items">An enumerable of <see cref="PrerequisiteTileInfo"/>.</param>
     public void AddRange(IEnumerable<PrerequisiteTileInfo> items)
     {
-      // Notifications are re-enabled afterwards, but no reset is raised here, so bound controls
-      // may need a refresh.
+      // Notifications are re-enabled afterwards and a single reset is raised, so bound controls
+      // refresh once.
       RaiseListChangedEvents = false;
       foreach (var item in items)
         Add(item);
       RaiseListChangedEvents = true;
+      ResetBindings();
     }
   }
 }
