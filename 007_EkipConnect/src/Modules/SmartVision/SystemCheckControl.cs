@@ -11,6 +11,8 @@ public class SystemCheckControl : ThemedControl
 {
 	private SystemCheckViewModel _viewModel;
 
+	private bool _movedToLastBound;
+
 	private IContainer components;
 
 	private LayoutControl layoutControl1;
@@ -94,8 +96,13 @@ public class SystemCheckControl : ThemedControl
 
 	private void bindView()
 	{
-		// Every non-null assignment adds another handler. The handler reads the field when it
+		// The handler is added only once. It reads the field when it
 		// fires, so it completes whichever view model is current at that moment.
+		if (_movedToLastBound)
+		{
+			return;
+		}
+		_movedToLastBound = true;
 		slideControl1.MovedToLast += delegate
 		{
 			_viewModel.SetCompleted();
