@@ -115,12 +115,20 @@ namespace EkipConnect.Modules
             foreach (var label in labels)
             {
                 Control c = (Control)label;
-                c.Font = new Font(c.Font.FontFamily, fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
+                Font oldFont = c.Font;
+                c.Font = new Font(oldFont.FontFamily, fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
+                oldFont.Dispose();
             }
         }
 
         private void updateControl()
         {
+            foreach (Control oldLabel in this.tableLayoutPanel1.Controls.OfType<LabelControl>().ToList())
+            {
+                Font oldFont = oldLabel.Font;
+                oldLabel.Dispose();
+                oldFont.Dispose();
+            }
             this.tableLayoutPanel1.Controls.Clear();
             this.tableLayoutPanel1.ColumnCount = 0;
             this.tableLayoutPanel1.ColumnStyles.Clear();
