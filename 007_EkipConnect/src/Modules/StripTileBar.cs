@@ -67,9 +67,10 @@ namespace EkipConnect.Modules
 
         private void update()
         {
-            // Clears every tile first so the strip leaves the previously selected one. Only the
-            // first group is covered, and a bar with no groups throws here.
-            foreach (var item in Groups[0].Items)
+            // Clears every tile first so the strip leaves the previously selected one. All groups
+            // are covered.
+            foreach (TileGroup group in Groups)
+            foreach (var item in group.Items)
             {
                 ((TileBarItem)item).BackgroundImage = null;
             }
