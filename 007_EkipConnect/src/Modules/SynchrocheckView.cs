@@ -19,6 +19,7 @@ namespace EkipConnect.Modules
         /// </summary>
         private SynchrocheckViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _barEventsBound;
 
         private IContainer components;
         private LayoutControl layoutControl1;
@@ -190,10 +191,14 @@ namespace EkipConnect.Modules
             DataBinder.Bind(ControlHelper.GetAllControls(this), _viewModel);
             
             // Updates bar event
-            refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
-            // The handlers read _viewModel when clicked, so they act on whichever view model is
-            // current at that time.
-            refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            if (!_barEventsBound)
+            {
+                _barEventsBound = true;
+                refreshApplyBar1.RefreshClick += (s, e) => _viewModel.Refresh();
+                // The handlers read _viewModel when clicked, so they act on whichever view model is
+                // current at that time.
+                refreshApplyBar1.ApplyClick += (s, e) => _viewModel.CommitChanges();
+            }
         }
 
         /// <summary>
