@@ -333,10 +333,9 @@ namespace EkipConnect.Modules
         [Display(Caption = "res:DeadVoltageThreshold", Description = "res:SynchrocheckDeadVoltageThresholdDescription", GroupName = "deadBarParamsGroup", ControlType = typeof(UxTrackBar), ControlName = "trkDeadVoltageThreshold", BindToProperty = "TopEditValue", ControlInitializer = "controlInitializer; parameters: DeadVoltageThreshold")]
         public double DeadVoltageThreshold
         {
-            // Reads and writes the module's DeltaVoltage, the same value as the DeltaVoltage
-            // property above. Changing either one changes what both show.
-            get { return _module.DeltaVoltage; }
-            set { _module.DeltaVoltage = value; }
+            // Reads and writes the module's DeadVoltageThreshold.
+            get { return _module.DeadVoltageThreshold; }
+            set { _module.DeadVoltageThreshold = value; }
         }
 
         /// <summary>
