@@ -94,10 +94,9 @@ namespace EkipConnect.Modules
 
             buttonPanel.AppearanceButton.Hovered.ForeColor = HoveredForeColor;
 
-            // A single chained assignment gives the pressed state's back and fore colours one
-            // value.
-            buttonPanel.AppearanceButton.Pressed.BackColor =
-                buttonPanel.AppearanceButton.Pressed.ForeColor = PressedForeColor;
+            // The pressed state keeps the panel back colour and uses the pressed fore colour.
+            buttonPanel.AppearanceButton.Pressed.BackColor = BackColor;
+            buttonPanel.AppearanceButton.Pressed.ForeColor = PressedForeColor;
         }
 
         public static void RemoveTheme(this SimpleButton btn)
@@ -300,9 +299,14 @@ namespace EkipConnect.Modules
             Bitmap img = new Bitmap(size, size);
             using (Graphics g = Graphics.FromImage(img))
             {
-                g.FillRectangle(new SolidBrush(BackColor), new Rectangle(0, 0, size, size));
+                using (var brush = new SolidBrush(BackColor))
+                {
+                    g.FillRectangle(brush, new Rectangle(0, 0, size, size));
+                }
             }
+            var oldImage = group.BackgroundImage;
             group.BackgroundImage = img;
+            oldImage?.Dispose();
             group.BackgroundImageLayout = ImageLayout.Stretch;
             group.BackgroundImageVisible = true;
         }
