@@ -470,6 +470,10 @@ namespace EkipConnect.Modules
             g.DrawLine(rectFillPen, 3, 17, 14, 17);
 
             g.DrawImage(trackbartrack, 0, 0);
+            g.Dispose();
+            rect.Dispose();
+            rectBorderPen.Dispose();
+            rectFillPen.Dispose();
 
             Skin skin = EditorsSkins.GetSkin(UserLookAndFeel.Default);
             SkinElement trackbar = skin[EditorsSkins.SkinTrackBarTrack];
@@ -496,6 +500,11 @@ namespace EkipConnect.Modules
             g.FillRectangle(white, 1, 45, 49, 20);
             g.FillRectangle(lightGray, 3, 47, 45, 16);
             g.DrawImage(toggleSwitch, 0, 0);
+            g.Dispose();
+            gray.Dispose();
+            white.Dispose();
+            lightGray.Dispose();
+            mainColor.Dispose();
 
             Skin skin = EditorsSkins.GetSkin(UserLookAndFeel.Default);
             SkinElement trackbar = skin[EditorsSkins.SkinToggleSwitch];
@@ -510,6 +519,8 @@ namespace EkipConnect.Modules
             Graphics g = Graphics.FromImage(trackbarThumb);
             SolidBrush rect = new SolidBrush(Color.Transparent);
             g.FillRectangle(rect, 0, 0, Theme.TrackBarTumbWidth, Theme.TrackBarTumbHeightDouble * 4);
+            g.Dispose();
+            rect.Dispose();
             Skin skin = EditorsSkins.GetSkin(UserLookAndFeel.Default);
             SkinElement trackbar = skin[EditorsSkins.SkinTrackBarThumb];
             trackbar.SetActualImage(trackbarThumb, false);
