@@ -75,6 +75,11 @@ namespace EkipConnect.Modules
             {
                 components.Dispose();
             }
+            if (disposing && (_timer != null))
+            {
+                _timer.Elapsed -= _timer_Elapsed;
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
