@@ -19,6 +19,7 @@ namespace EkipConnect.Modules
         private string _selectedId;
         private TileContainer _tileContainer;
         private PageGroup _pageGroup;
+        private bool _documentActivateAttached;
 
         #region Constructors
         public ToolCollectionView()
@@ -181,13 +182,17 @@ namespace EkipConnect.Modules
             // SelectedId set by the view model activates the matching document here.
             DataBinder.SetBinding(this, "SelectedId", _viewModel, "SelectedId", BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            documentManager1.DocumentActivate += (s, e) =>
+            if (!_documentActivateAttached)
             {
-                if (e.Document != null)
+                _documentActivateAttached = true;
+                documentManager1.DocumentActivate += (s, e) =>
                 {
-                    _viewModel.ExecuteActivationAction(e.Document.Tag as string);
-                }
-            };
+                    if (e.Document != null)
+                    {
+                        _viewModel.ExecuteActivationAction(e.Document.Tag as string);
+                    }
+                };
+            }
         }
 
         private void onSelectedIdChanged()
