@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows;
@@ -154,14 +155,22 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             var pins = (BeginItem as NodeShape)?.Node?.OutputPin;
             if (pins == null) return;
+            if (Connection.BeginPin != null) Connection.BeginPin.PropertyChanged -= onBeginPinPropertyChanged;
             Connection.BeginPin = pins;
             updateBeginArrow();
-            // A handler is added on every begin assignment and is never removed, so reassigning
-            // the begin item stacks handlers on the pin.
-            Connection.BeginPin.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == nameof(Connection.BeginPin.Negated)) updateBeginArrow();
-            };
+            // The handler is detached from the previous pin before it is attached to the new one,
+            // so reassigning the begin item keeps a single handler.
+            Connection.BeginPin.PropertyChanged += onBeginPinPropertyChanged;
+        }
+
+        private void onBeginPinPropertyChanged(object s, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Connection.BeginPin.Negated)) updateBeginArrow();
+        }
+
+        private void onEndPinPropertyChanged(object s, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Connection.EndPin.Negated)) updateEndArrow();
         }
 
         private void setConnectionEnd()
@@ -173,12 +182,10 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             if (!pins.Any(x => x.Index == EndItemPointIndex)) return;
             // The diagram point index is used directly as the list position, so this assumes pin
             // Index values match their positions in InputPins.
+            if (Connection.EndPin != null) Connection.EndPin.PropertyChanged -= onEndPinPropertyChanged;
             Connection.EndPin = pins[EndItemPointIndex];
             updateEndArrow();
-            Connection.EndPin.PropertyChanged += (s, e) =>
-            {
-                if (e.PropertyName == nameof(Connection.EndPin.Negated)) updateEndArrow();
-            };
+            Connection.EndPin.PropertyChanged += onEndPinPropertyChanged;
         }
 
         public void SetConnectorProperties(IEnumerable<DiagramItem> items)
