@@ -161,7 +161,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                                 {
                                     BeginItem = beginShape,
                                     EndItem = endShape,
-                                    BeginItemPointIndex = beginShape.ConnectionPoints.Count == 0 ? 0 : beginShape.ConnectionPoints.Count - 1,
+                                    BeginItemPointIndex = incomingRule.Nodes.Count(x => x is InputSignal && ((InputSignal)x).IsAlsoOuputSignal),
                                     EndItemPointIndex = endShapePoint,
                                     Type = ConnectorType.Curved,
                                     CanEdit = false,
@@ -170,13 +170,11 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                                     CanDragBeginPoint = false,
                                     CanDragEndPoint = false
                                 });
-                                // The index advances once per drawn connector, not once per input
-                                // signal, so several rules feeding one input each take their own
-                                // point. The point count equals the input count, so extra
-                                // connectors run past the last input point.
-                                endShapePoint++;
                             }
                         }
+                        // The index advances once per input signal, so several rules feeding one
+                        // input share its point and an input with no feeding rule keeps its own.
+                        endShapePoint++;
                     }
                 }
             }
@@ -360,8 +358,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         public bool IsOutOfView(DiagramItem item)
         {
             var pointInClientPosition = PointToControl(new PointFloat(item.X, item.Y));
-            return pointInClientPosition.X > Location.X + Width - item.Width
-                || pointInClientPosition.Y > Location.Y + Height - item.Height;
+            return pointInClientPosition.X > Width - item.Width
+                || pointInClientPosition.Y > Height - item.Height;
         }
 
         public void ScrollToItem(DiagramItem item)
@@ -473,6 +471,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                     // Stored entries are matched to shapes by Id, and the stored JSON overwrites
                     // the shape's properties.
                     var shape = items.FirstOrDefault(x => (x as IIdOwner)?.Id == element.GetProperty("Id").GetString());
+                    if (shape == null) continue;
                     JsonConvert.PopulateObject(element.GetRawText(), shape);
                 }
             }
