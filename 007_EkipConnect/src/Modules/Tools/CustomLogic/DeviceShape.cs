@@ -41,6 +41,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 // twice.
                 if (value != _project)
                 {
+                    if (_project != null) _project.PropertyChanged -= onProjectPropertyChanged;
+                    ContentChanged -= onContentChanged;
                     _project = value;
                     onSetProject();
                 }
@@ -76,8 +78,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             if (_project == null) return;
             Content = Project.Name;
-            // Each newly assigned project gets handlers; those added for an earlier project stay
-            // attached.
+            // Each newly assigned project gets handlers; those added for an earlier project are
+            // removed when it is replaced.
             bindShape();
         }
 
@@ -85,11 +87,18 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
         private void bindShape()
         {
-            Project.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Project.Name)) Content = Project.Name; };
+            Project.PropertyChanged += onProjectPropertyChanged;
             // Renaming in the diagram writes straight into the project's name, and renaming the
             // project updates the text.
-            ContentChanged += (s, e) => Project.Name = Content;
+            ContentChanged += onContentChanged;
         }
+
+        private void onProjectPropertyChanged(object s, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Project.Name)) Content = Project.Name;
+        }
+
+        private void onContentChanged(object s, System.EventArgs e) => Project.Name = Content;
 
         public override ICloneableShape Clone()
         {
