@@ -16,6 +16,10 @@ namespace EkipConnect.Modules.Tools.CustomLogic
     public class LargeFlyoutContainer : ThemedControl
     {
         LargeFlyoutContainerViewModel _viewModel;
+        LargeFlyoutContainerViewModel _boundViewModel;
+        PropertyChangedEventHandler _sizeHandler;
+        LayoutControlItem _contentItem;
+        bool _handlersAttached;
         public LargeFlyoutContainerViewModel ViewModel
         {
             get
@@ -83,7 +87,14 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
         void setControl()
         {
+            if (_contentItem != null)
+            {
+                var oldControl = _contentItem.Control;
+                layoutControlGroup1.Remove(_contentItem);
+                oldControl?.Dispose();
+            }
             var newItem = new LayoutControlItem();
+            _contentItem = newItem;
             layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
                 newItem});
 
@@ -106,7 +117,9 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             DataBinder.SetBinding(labelTitle, "Text", ViewModel, "Title", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(labelText, "Text", ViewModel, "Text", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            ViewModel.PropertyChanged += (s, e) =>
+            if (_boundViewModel != null) _boundViewModel.PropertyChanged -= _sizeHandler;
+            _boundViewModel = ViewModel;
+            _sizeHandler = (s, e) =>
             {
                 // The model's Size overrides the designer size of 673 x 459.
                 if (e.PropertyName == "Size")
@@ -115,10 +128,13 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                     layoutControl1.Dock = DockStyle.Fill;
                 }
             };
+            ViewModel.PropertyChanged += _sizeHandler;
         }
 
         void initHandlers()
         {
+            if (_handlersAttached) return;
+            _handlersAttached = true;
             windowsUIButtonPanel1.ButtonClick += (s, e) =>
             {
                 // These tags must match the strings given to the buttons in InitializeComponent. A
