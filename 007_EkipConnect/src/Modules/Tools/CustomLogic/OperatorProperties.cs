@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.Repository;
 using EkipConnect.Helpers;
 using EkipConnect.Models.CustomLogic;
 using System;
+using System.Collections.Specialized;
 using System.Windows.Forms;
 
 namespace EkipConnect.Modules.Tools.CustomLogic
@@ -27,6 +28,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 // subscription happens.
                 if (value != _viewModel)
                 {
+                    if (_viewModel != null)
+                        _viewModel.Properties.CollectionChanged -= onPropertiesCollectionChanged;
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -135,11 +138,13 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             // The text box is hidden, so the time can only be set through the touch picker.
             timeEdit.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
             timeEdit.Properties.AllowNullInput = property.IsMandatory ? DefaultBoolean.False : DefaultBoolean.True;
-            // Opening the popup removes every editor button, including the clear button added
-            // below, for the rest of the editor's life.
+            // Opening the popup removes the editor's built-in buttons; the clear button added
+            // below stays.
             timeEdit.Popup += (s, e) =>
             {
-                timeEdit.Properties.Buttons.Clear();
+                for (int i = timeEdit.Properties.Buttons.Count - 1; i >= 0; i--)
+                    if (timeEdit.Properties.Buttons[i].Kind != ButtonPredefines.Glyph)
+                        timeEdit.Properties.Buttons.RemoveAt(i);
             };
             if (!property.IsMandatory)
                 addNullButton(timeEdit);
@@ -168,13 +173,14 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
         private void buildView()
         {
-            // Each assignment of a new view model subscribes again and never unsubscribes from the
-            // previous collection, so an earlier list can still trigger a rebuild after the panel
-            // has moved on.
-            ViewModel.Properties.CollectionChanged += (s, e) =>
-            {
-                buildControl();
-            };
+            // Each assignment of a new view model subscribes to its collection; the setter
+            // unsubscribes from the previous one.
+            ViewModel.Properties.CollectionChanged += onPropertiesCollectionChanged;
+        }
+
+        private void onPropertiesCollectionChanged(object s, NotifyCollectionChangedEventArgs e)
+        {
+            buildControl();
         }
     }
 }
