@@ -133,30 +133,43 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             spin.Properties.Mask.MaskType = MaskType.Numeric;
             // The mask is built from the range and step. Integer digits come from Stop, decimals
             // from Step, then the unit. Example: Stop = 300, Step = 0.1, Unit = "s" gives
-            // floor(log10 300) = 2 → "##", then "0", then ceil(|log10 0.1|) = 1 → ".0", so the
+            // floor(log10 300) = 2 → "##", then "0", then 0.1 has 1 decimal place → ".0", so the
             // mask is "##0.0 s". A Stop below 10 gives no '#', and a Step of 1 or more gives no
             // decimal part.
             spin.Properties.Mask.EditMask =
                 (data.Stop >= 10 ? new string('#', (int)Math.Floor(Math.Log10(data.Stop))) : string.Empty)
                 + "0" +
-                (data.Step < 1 ? "." + new string('0', (int)Math.Ceiling(Math.Abs(Math.Log10(data.Step)))) : string.Empty)
+                (data.Step < 1 ? "." + new string('0', stepDecimals(data.Step)) : string.Empty)
                 + (string.IsNullOrEmpty(data.Unit) ? string.Empty : $" {data.Unit}");
             spin.Properties.Mask.UseMaskAsDisplayFormat = true;
 
-            spin.EditValueChanging += (s, e) =>
+            spin.EditValueChanging -= spinEditValueChanging;
+            spin.EditValueChanging += spinEditValueChanging;
+        }
+
+        private void spinEditValueChanging(object s, ChangingEventArgs e)
+        {
+            SpinEdit edit = s as SpinEdit;
+            decimal? min = edit.Properties.MinValue;
+            decimal? max = edit.Properties.MaxValue;
+            // The new value is read as a decimal in the current culture; an empty value is kept.
+            decimal? newValue = e.NewValue is null ? (decimal?)null : Convert.ToDecimal(e.NewValue);
+            // Cancelling the change keeps the previous value, so an out-of-range entry is
+            // rejected rather than clamped.
+            e.Cancel = newValue > max ||
+                newValue < min;
+        }
+
+        private static int stepDecimals(double step)
+        {
+            decimal value = Convert.ToDecimal(step);
+            int decimals = 0;
+            while (value != decimal.Truncate(value))
             {
-                SpinEdit edit = s as SpinEdit;
-                decimal? min = edit.Properties.MinValue;
-                decimal? max = edit.Properties.MaxValue;
-                // The typed text has its '.' removed and is read as a count of steps, then scaled
-                // by Step. Example: "12.5" with Step 0.1 becomes 125 × 0.1 = 12.5, and "30" with
-                // Step 1 stays 30.
-                decimal? newValue = Convert.ToDecimal(e.NewValue.ToString().Replace(".", "")) * Convert.ToDecimal(data.Step);
-                // Cancelling the change keeps the previous value, so an out-of-range entry is
-                // rejected rather than clamped.
-                e.Cancel = newValue > max ||
-                    newValue < min;
-            };
+                value *= 10;
+                decimals++;
+            }
+            return decimals;
         }
 
         /// <summary>
