@@ -133,8 +133,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
         private void resetSelectedRule()
         {
-            // First() throws if the project has no rules; a null project gives a null Id.
-            this.SelectedRuleId = this.Rules?.First().Id;
+            // A project with no rules, like a null project, gives a null Id.
+            this.SelectedRuleId = this.Rules?.FirstOrDefault()?.Id;
         }
 
         protected void riseProjectChanged()
