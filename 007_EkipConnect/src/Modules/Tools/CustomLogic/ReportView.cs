@@ -344,6 +344,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 _streams.Add(stream);
 
                 diagramControl.ExportDiagram(stream, DiagramExportFormat.PNG);
+                stream.Position = 0;
                 Image image = Image.FromStream(stream);
 
                 rep.GeneratedBy = "Ekip Connect " + Application.ProductVersion;
