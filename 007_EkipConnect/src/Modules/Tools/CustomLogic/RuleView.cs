@@ -220,9 +220,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
                 }
             }
 
-            // Only the first connection leaving the old operator is moved to the new output pin.
-            Connection bpConnection = _rule.Connections.FirstOrDefault(x => x.BeginPin.ParentNode == oldOperator);
-            if (bpConnection != null)
+            // Every connection leaving the old operator is moved to the new output pin.
+            foreach (Connection bpConnection in _rule.Connections.Where(x => x.BeginPin.ParentNode == oldOperator).ToList())
             {
                 bpConnection.BeginPin = newOperator.OutputPin;
                 bpConnection.BeginPin.Negated = oldOperator.OutputPin.Negated;
@@ -1207,7 +1206,35 @@ namespace EkipConnect.Modules.Tools.CustomLogic
 
         private bool canPasteSelection(IEnumerable<ICloneableShape> clipboard)
         {
-            return clipboard.All(x => addingNewItemValid(x));
+            // Items already checked stay in the rule while the next ones are checked, so the
+            // limits apply to the whole paste; they are taken out again afterwards.
+            List<ICloneableShape> checkedItems = new List<ICloneableShape>();
+            bool valid = true;
+            foreach (ICloneableShape x in clipboard)
+            {
+                if (!addingNewItemValid(x))
+                {
+                    valid = false;
+                    break;
+                }
+                onAddingItem(x);
+                checkedItems.Add(x);
+            }
+
+            foreach (ICloneableShape added in checkedItems)
+            {
+                if (added is NodeShape)
+                {
+                    _rule.Nodes.Remove((added as NodeShape).Node);
+                }
+
+                if (added is ConnectionShape)
+                {
+                    _rule.Connections.Remove((added as ConnectionShape).Connection);
+                }
+            }
+
+            return valid;
         }
 
         private void diagramControl1_CustomDrawItem(object sender, CustomDrawItemEventArgs e)
