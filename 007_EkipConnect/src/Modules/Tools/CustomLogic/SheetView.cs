@@ -24,6 +24,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         /// One-shot permission read and cleared by diagramControl1_ShowingEditor for device shapes.
         /// </summary>
         bool _allowEditor;
+        bool _panelHandlersBound;
         /// <summary>
         /// Last item under the cursor, updated on mouse moves without the left button. Nearly every
         /// menu decision reads it.
@@ -149,6 +150,8 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             _viewModel.DragComponent += (s, e) => startDragTool(e.ComponentId);
             _viewModel.PopComponent += async (s, e) => await pop(e.ComponentId);
             _viewModel.GetSerializedUI += () => getSerializedUI();
+            if (_panelHandlersBound) return;
+            _panelHandlersBound = true;
             windowsUIButtonPanel1.ButtonClick += async (s, e) =>
             {
                 if ((string)e.Button.Properties.Tag == "btnTagAddImage")
