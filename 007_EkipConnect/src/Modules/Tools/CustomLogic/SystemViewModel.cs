@@ -155,6 +155,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             if(SystemProject != null)
             {
+                SystemProject.PropertyChanged -= systemProjectPropertyChanged;
                 SystemProject.PropertyChanged += systemProjectPropertyChanged;
             }            
         }
