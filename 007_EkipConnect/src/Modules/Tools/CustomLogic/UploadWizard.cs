@@ -8,6 +8,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
     public class UploadWizard : CustomLogicWizard
     {
         private UploadViewModel _viewModel;
+        private bool _pageHandlersAttached;
 
         private readonly UploadSelectionPage _selectionPage = new UploadSelectionPage();
         private readonly MessagesPage _messagePage = new MessagesPage();
@@ -91,21 +92,26 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             // Every forward action goes through Next(), which lets the view model decide the
             // following step. ConfigureAwait(true) resumes on the UI thread, which the controls
             // require.
-            _selectionPage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
-            _selectionPage.LogicSelectedChanged += (s, e) => _viewModel.LogicSelectionInfo.Selected = _selectionPage.LogicSelected;
-            _selectionPage.SettingsSelectedChanged += (s, e) => _viewModel.SettingsSelectionInfo.Selected = _selectionPage.SettingsSelected;
-            _selectionPage.DifferenceClick += (s, e) => _viewModel.ShowDifference();
+            if (!_pageHandlersAttached)
+            {
+                _selectionPage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
+                _selectionPage.LogicSelectedChanged += (s, e) => _viewModel.LogicSelectionInfo.Selected = _selectionPage.LogicSelected;
+                _selectionPage.SettingsSelectedChanged += (s, e) => _viewModel.SettingsSelectionInfo.Selected = _selectionPage.SettingsSelected;
+                _selectionPage.DifferenceClick += (s, e) => _viewModel.ShowDifference();
+            }
 
             // Messages page
             DataBinder.SetBinding(_messagePage, "NextEnabled", _viewModel, "NextEnabled", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
-            _messagePage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
+            if (!_pageHandlersAttached)
+                _messagePage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
             // Messages and resource rows are handed over once here. Only changes made inside these
             // same collections reach the pages later.
             _messagePage.DataSource = ViewModel.Messages;
 
             // BOM Verification page
             _bomVerifierPage.DataSource = ViewModel.ResourceRows;
-            _bomVerifierPage.UploadClik += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
+            if (!_pageHandlersAttached)
+                _bomVerifierPage.UploadClik += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
             DataBinder.SetBinding(_bomVerifierPage, "UploadEnabled", _viewModel, "UploadEnabled", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             // Progress page
@@ -114,7 +120,9 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             DataBinder.SetBinding(_progressPage, "Progress", _viewModel, "Progress", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             // Stop only asks the view model to cancel. The page changes once the view model
             // reports its next tag.
-            _progressPage.StopClick += (s, e) => _viewModel.CancelUpload();
+            if (!_pageHandlersAttached)
+                _progressPage.StopClick += (s, e) => _viewModel.CancelUpload();
+            _pageHandlersAttached = true;
 
             // Completion page
             DataBinder.SetBinding(_completionPage, "CompletionKind", _viewModel.CompletionInfo, "CompletionKind", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
