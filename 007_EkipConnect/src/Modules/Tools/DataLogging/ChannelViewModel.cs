@@ -230,7 +230,16 @@ namespace EkipConnect.Modules.Tools.DataLogging
         /// </summary>
         private void writeSingleOrMultiTrigger()
         {
-            Channel.WriteProperty(nameof(Channel.IsMultiTrigger));
+            // When writes are forbidden the following trigger write shows the warning.
+            if (_writePreconditions.Any(x => !x.Verified))
+            {
+                return;
+            }
+
+            if (!Channel.WriteProperty(nameof(Channel.IsMultiTrigger)))
+            {
+                NotificationService.ShowNotification(string.Format(SharedLocals.ProgramFailed, SharedLocals.Trigger), NotificationType.Error);
+            }
         }
 
         private void writeTrigger()
