@@ -143,7 +143,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 columns.Add((ii + 1).ToString());
                 // Time in microseconds from the sample index. At 1000 Hz, index 5 gives 5000.
                 var timestamp = Math.Round(ii * Math.Pow(10, 6) / SamplingFreq);
-                var ob = timestamp.ToString().Length > 6 ? timestamp.ToString().Substring(0, 6) : timestamp.ToString();
+                var ob = timestamp.ToString();
                 columns.Add(ob);
                 foreach (var analogCh in CfgSchema.AnalogChannels)
                 {
