@@ -70,9 +70,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 if (Signals == null || string.IsNullOrEmpty(_linkedSignalName))
                     return null;
 
-                // FirstOrDefault returns null when no signal has the linked name, and .Unit would
-                // then throw.
-                return Signals.FirstOrDefault(x => x.Name == _linkedSignalName).Unit;
+                // FirstOrDefault returns null when no signal has the linked name, and the unit is
+                // then null.
+                return Signals.FirstOrDefault(x => x.Name == _linkedSignalName)?.Unit;
             }
         }
 
