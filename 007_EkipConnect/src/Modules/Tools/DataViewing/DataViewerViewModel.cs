@@ -326,10 +326,10 @@ namespace EkipConnect.Modules.Tools.DataViewing
         private void updateFrequencyFTTPoints()
         {
             // The cursor positions are converted to sample indexes by dividing by the sample
-            // spacing. Math.Abs makes a negative cursor value count as a positive index. For
+            // spacing. A negative cursor value is clamped to index 0. For
             // example, with X1 = 0.0125 and DeltaXSample = 0.0005, idx1 = 25.
-            var idx1 = (int)Math.Round(Math.Abs(TimeDomain.Cursors["X1"].Value) / TimeDomain.DeltaXSample);
-            var idx2 = (int)Math.Round(Math.Abs(TimeDomain.Cursors["X2"].Value) / TimeDomain.DeltaXSample);
+            var idx1 = Math.Max(0, (int)Math.Round(TimeDomain.Cursors["X1"].Value / TimeDomain.DeltaXSample));
+            var idx2 = Math.Max(0, (int)Math.Round(TimeDomain.Cursors["X2"].Value / TimeDomain.DeltaXSample));
             // The cursors can be in either order, so the two indexes are sorted into a lower and
             // an upper bound before the spectrum window is built.
             var lowerBound = Math.Min(idx1, idx2);

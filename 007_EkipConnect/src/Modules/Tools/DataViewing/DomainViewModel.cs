@@ -237,9 +237,8 @@ namespace EkipConnect.Modules.Tools.DataViewing
             {
                 // Maps the X1 position to a sample index by dividing by the spacing between
                 // samples. With MaxXValue 10 and 1000 linked points, DeltaXSample is 0.01, so X1
-                // at 2.345 rounds to index 235. The absolute value keeps a cursor left of zero
-                // from giving a negative index.
-                int index = (int)Math.Round(Math.Abs(Cursors["X1"].Value) / DeltaXSample);
+                // at 2.345 rounds to index 235. A cursor left of zero is clamped to index 0.
+                int index = Math.Max(0, (int)Math.Round(Cursors["X1"].Value / DeltaXSample));
                 // Rounding at the right edge can give an index equal to the point count, so the
                 // bounds check leaves Y1 unchanged instead of reading past the end.
                 if (index < GetLinkedPoints(LinkedSignalName).Count)

@@ -326,11 +326,11 @@ namespace EkipConnect.Modules.Tools.DataViewing
                     info.Color = signal.Color;
                     info.THD = $"{signal.Thd:F2} %";
 
-                    // Cursor positions in Hz become harmonic sample indexes. Abs allows a cursor
-                    // left of zero, and Round snaps to the nearest bin. For example, 149 Hz with a
-                    // DeltaXSample of 50 gives index 3.
-                    int x1Index = (int)Math.Round(Math.Abs(Cursors["X1"].Value) / DeltaXSample);
-                    int x2Index = (int)Math.Round(Math.Abs(Cursors["X2"].Value) / DeltaXSample);
+                    // Cursor positions in Hz become harmonic sample indexes. A cursor left of zero
+                    // is clamped to index 0, and Round snaps to the nearest bin. For example, 149 Hz
+                    // with a DeltaXSample of 50 gives index 3.
+                    int x1Index = Math.Max(0, (int)Math.Round(Cursors["X1"].Value / DeltaXSample));
+                    int x2Index = Math.Max(0, (int)Math.Round(Cursors["X2"].Value / DeltaXSample));
 
                     // The cursors may be dragged in either order, so the range is ordered before
                     // it is passed on.

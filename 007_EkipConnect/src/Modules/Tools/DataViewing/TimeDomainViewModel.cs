@@ -195,10 +195,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
                     // Cursor positions are seconds; dividing by DeltaXSample turns them into
                     // sample indices. For example, a cursor at 0.02 s with a 0.001 s sample step
-                    // gives index 20. Math.Abs folds negative cursor positions onto the positive
-                    // side.
-                    var t1 = (int)Math.Round(Math.Abs(Cursors["X1"].Value) / DeltaXSample);
-                    var t2 = (int)Math.Round(Math.Abs(Cursors["X2"].Value) / DeltaXSample);
+                    // gives index 20. A negative cursor position is clamped to index 0.
+                    var t1 = Math.Max(0, (int)Math.Round(Cursors["X1"].Value / DeltaXSample));
+                    var t2 = Math.Max(0, (int)Math.Round(Cursors["X2"].Value / DeltaXSample));
 
                     // The cursors may be placed in either order, so the range is normalised to
                     // xMin <= xMax before the per-signal values are computed.
