@@ -285,9 +285,12 @@ namespace EkipConnect.Modules.Tools.DataViewing
         {
             OnPropertyChanged(nameof(LinkedSignalName));
             // With no linked signal, cursor pane and link settings are left as they are. Cursor
-            // visibility is also left alone, so cursors shown earlier stay visible.
+            // visibility is still updated, so cursors shown earlier are hidden.
             if (!IsSignalLinked)
+            {
+                updateCursorVisibilities();
                 return;
+            }
 
             foreach (var cursor in Cursors)
             {
