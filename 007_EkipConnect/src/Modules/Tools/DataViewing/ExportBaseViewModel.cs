@@ -136,9 +136,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
                 foreach (var signal in ExportableSignals)
                 {
-                    // New items are named by DisplayName but matched by Name here and in the
-                    // removal pass below, so the two only line up where both names are equal.
-                    var found = ExportableSignalItems.Any(s => s.Name == signal.Name);
+                    // New items are named by DisplayName and matched by DisplayName here and in the
+                    // removal pass below.
+                    var found = ExportableSignalItems.Any(s => s.Name == signal.DisplayName);
 
                     if (!found)
                     {
@@ -157,7 +157,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 var signalsToRemove = new List<ExportSignalItem>();
                 foreach (var item in ExportableSignalItems)
                 {
-                    var found = ExportableSignals.Any(s => s.Name == item.Name);
+                    var found = ExportableSignals.Any(s => s.DisplayName == item.Name);
 
                     if (!found)
                     {
@@ -284,7 +284,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             Adapter.CfgSchema.SampleRates = SamplingFrequency;
             // The start time is written day first with microseconds, and the trigger time is set
             // to the same moment.
-            Adapter.CfgSchema.StartTime = AcquisitionInfo.LogTime.ToString("dd/MM/yyyy, HH:mm:ss.ffffff");
+            Adapter.CfgSchema.StartTime = AcquisitionInfo.LogTime.ToString("dd/MM/yyyy, HH:mm:ss.ffffff", CultureInfo.InvariantCulture);
             Adapter.CfgSchema.TriggerTime = Adapter.CfgSchema.StartTime;
             Adapter.CfgSchema.FileType = FileType.Ascii;
             Adapter.CfgSchema.TimeFactor = 1;
