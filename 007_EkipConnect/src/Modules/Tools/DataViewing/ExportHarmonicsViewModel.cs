@@ -84,6 +84,12 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
         private void updateHarmonicList()
         {
+            if (HarmonicSelectedSignal == null)
+            {
+                HarmonicItemList.Clear();
+                return;
+            }
+
             // Page 0 shows harmonics; any other page shows subharmonics.
             if (SelectedPageIndex == 0)
             {
