@@ -422,6 +422,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             try
             {
                 ExportDiagram(stream, DiagramExportFormat.JPEG, diagramBounds, 150, scale);
+                stream.Position = 0;
                 return Image.FromStream(stream);
             }
             catch (ArgumentException)

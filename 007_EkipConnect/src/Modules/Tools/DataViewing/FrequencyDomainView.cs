@@ -444,6 +444,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             
             Stream stream = new MemoryStream();
             chartControl1.ExportToImage(stream, ImageFormat.Png);
+            stream.Position = 0;
             
             return Image.FromStream(stream);
         }

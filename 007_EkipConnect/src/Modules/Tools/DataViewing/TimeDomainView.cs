@@ -370,6 +370,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             // open for as long as the image is used.
             var ms = new System.IO.MemoryStream();
             chartControl1.ExportToImage(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
             return Image.FromStream(ms);
         }
 
