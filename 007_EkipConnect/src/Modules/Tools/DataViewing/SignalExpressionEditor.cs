@@ -55,6 +55,9 @@ namespace EkipConnect.Modules.Tools.DataViewing
         [Obfuscation(Exclude = true)]
         private class MyExpressionEditor : ExpressionEditorControl
         {
+            private static readonly Font IntelliSenseFont = new Font("Helvetica Neue eText Pro Light", 12, FontStyle.Regular, GraphicsUnit.Pixel);
+            private static readonly Font ControlsFont = new Font("Helvetica Neue eText Pro Light", 11, FontStyle.Regular, GraphicsUnit.Pixel);
+
             public MyExpressionEditor()
             {
                 var provider = new ExpressionEditorColorProvider(UserLookAndFeel.Default);
@@ -70,7 +73,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
                 // The IntelliSense window is built on demand, so its fonts are set here each time
                 // one is created; fonts applied in OnCreateControl would not reach it.
                 foreach (var control in (window as Control).GetAllControls())
-                    control.Font = new Font("Helvetica Neue eText Pro Light", 12, FontStyle.Regular, GraphicsUnit.Pixel);
+                    control.Font = IntelliSenseFont;
                 return window;
             }
 
@@ -87,7 +90,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             {
                 // Fonts are given in pixels, so text keeps the same size whatever the display DPI.
                 foreach (var control in SplitContainer.GetAllControls())
-                    control.Font = new Font("Helvetica Neue eText Pro Light", 11, FontStyle.Regular, GraphicsUnit.Pixel);
+                    control.Font = ControlsFont;
                 foreach (DevExpress.XtraGrid.Columns.GridColumn col in GridErrorsView.Columns)
                     col.AppearanceCell.Font = col.AppearanceHeader.Font = new Font("Helvetica Neue eText Pro Light", 12, FontStyle.Regular, GraphicsUnit.Pixel);
                 this.GridErrorsView.Appearance.Row.Font = new Font("Helvetica Neue eText Pro Light", 12, FontStyle.Regular, GraphicsUnit.Pixel);
