@@ -700,7 +700,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
             // Null means the scan ran off the end or landed on NaN. The caller then leaves the
             // previous anchor in place.
-            if (pointIndex == series.Points.Count || point.Values.Any(p => double.IsNaN(p)))
+            if (pointIndex >= series.Points.Count || point.Values.Any(p => double.IsNaN(p)))
                 return null;
 
             return point;
