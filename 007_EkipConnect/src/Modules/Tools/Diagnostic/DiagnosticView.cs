@@ -114,6 +114,11 @@ namespace EkipConnect.Modules.Tools.Diagnostic
             {
                 components.Dispose();
             }
+            if (disposing && _childViews != null)
+            {
+                foreach (ChildView child in _childViews)
+                    child.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -141,6 +141,11 @@ namespace EkipConnect.Modules.Tools.EmbeddedAts
             {
                 components.Dispose();
             }
+            if (disposing && _childViews != null)
+            {
+                foreach (ChildView child in _childViews)
+                    child.Dispose();
+            }
             base.Dispose(disposing);
         }
 
