@@ -500,11 +500,10 @@ namespace EkipConnect.Modules.Tools.Firmware
 
         private void swapFileNames()
         {
-            // Assigns the fields directly, so no property change is raised and bound views keep
-            // showing the old order.
+            // Assigns through the properties, so bound views show the new order.
             string temp = _fileName;
-            _fileName = _additionalFileName;
-            _additionalFileName = temp;
+            FileName = _additionalFileName;
+            AdditionalFileName = temp;
         }
 
         private void beforeCheckPreconditions()
