@@ -132,7 +132,14 @@ namespace EkipConnect.Modules.Tools.Firmware
                 {
                     wizardControl1.PageIndex = PROGRESS_PAGEINDEX;
                     await _viewModel.Update();
-                    wizardControl1.NextPage();
+                    if (_viewModel.CompletionInfo.CompletionKind == CompletionKind.Error || !_viewModel.CompareInfoCollection.Any(x => x.Compare == CompareType.Changed))
+                    {
+                        wizardControl1.LastPage();
+                    }
+                    else
+                    {
+                        wizardControl1.NextPage();
+                    }
                 }
                 else
                 {
