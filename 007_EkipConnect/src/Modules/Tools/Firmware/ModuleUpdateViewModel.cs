@@ -475,8 +475,12 @@ namespace EkipConnect.Modules.Tools.Firmware
             // is Doing, Progress keeps its last values rather than being cleared.
             _updateActions.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged) { var updateAction = _updateActions.FirstOrDefault(x => x.Status == UpdateActionStatus.Doing); if (updateAction != null) { _progress.Text = updateAction.Text; _progress.Progress = updateAction.Progress; _progress.Waiting = updateAction.Waiting; _progress.Title = updateAction.Title; } } };
             // AllowSkipParams only forwards the permission value, so its change must be re-raised
-            // here for bindings to refresh.
-            PermissionManager.Firmware.PropertyChanged += (s, e) => { if (e.PropertyName == "AllowFirmwareUpdateSkipParams") OnPropertyChanged("AllowSkipParams"); };
+            // here for bindings to refresh. The shared permission object holds only a weak
+            // reference to this view model, and the handler detaches once it is collected.
+            var weakSelf = new WeakReference<ModuleUpdateViewModel>(this);
+            PropertyChangedEventHandler permissionHandler = null;
+            permissionHandler = (s, e) => { if (!weakSelf.TryGetTarget(out var self)) { PermissionManager.Firmware.PropertyChanged -= permissionHandler; return; } if (e.PropertyName == "AllowFirmwareUpdateSkipParams") self.OnPropertyChanged("AllowSkipParams"); };
+            PermissionManager.Firmware.PropertyChanged += permissionHandler;
         }
 
         private bool isInLocalMode() {

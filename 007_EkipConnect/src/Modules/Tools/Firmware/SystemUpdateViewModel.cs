@@ -119,15 +119,24 @@ namespace EkipConnect.Modules.Tools.Firmware
                 }
             };
 
-            // This handler is attached to a shared permission object, so it holds a reference to
-            // this view model for as long as that object lives.
-            PermissionManager.Firmware.PropertyChanged += (s, e) =>
+            // This handler is attached to a shared permission object, so it holds only a weak
+            // reference to this view model and detaches itself once the view model is collected.
+            var weakSelf = new WeakReference<SystemUpdateViewModel>(this);
+            System.ComponentModel.PropertyChangedEventHandler permissionHandler = null;
+            permissionHandler = (s, e) =>
             {
+                if (!weakSelf.TryGetTarget(out var self))
+                {
+                    PermissionManager.Firmware.PropertyChanged -= permissionHandler;
+                    return;
+                }
+
                 if (e.PropertyName == nameof(PermissionManager.Firmware.AllowSystemUpdateModuleSelection))
                 {
-                    AllowModuleSelectionChanged?.Invoke(this, EventArgs.Empty);
+                    self.AllowModuleSelectionChanged?.Invoke(self, EventArgs.Empty);
                 }
             };
+            PermissionManager.Firmware.PropertyChanged += permissionHandler;
         }
 
         #endregion Subscribing to model changes
