@@ -69,25 +69,27 @@ namespace EkipConnect.Modules.Tools.ImportExport
         /// </summary>
         public async Task SaveFile()
         {
-            XtraSaveFileDialog sfd = new XtraSaveFileDialog();
-            sfd.Filter = "Settings Files|*.enc|All Files (*.*)|*.*";
-            sfd.FileName = SuggestedFileName;
-            if (sfd.ShowDialog() == DialogResult.OK)
+            using (XtraSaveFileDialog sfd = new XtraSaveFileDialog())
             {
-                StorageKind = StorageKind.Computer;
-                FileName = sfd.FileName;
-                nextPage();
-                if (ExportType == ExportType.Settings)
+                sfd.Filter = "Settings Files|*.enc|All Files (*.*)|*.*";
+                sfd.FileName = SuggestedFileName;
+                if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    // ConfigureAwait(true) keeps the continuation on the UI thread, which the
-                    // following page change and the progress callbacks need.
-                    await ExportSettings().ConfigureAwait(true);
+                    StorageKind = StorageKind.Computer;
+                    FileName = sfd.FileName;
+                    nextPage();
+                    if (ExportType == ExportType.Settings)
+                    {
+                        // ConfigureAwait(true) keeps the continuation on the UI thread, which the
+                        // following page change and the progress callbacks need.
+                        await ExportSettings().ConfigureAwait(true);
+                    }
+                    else
+                    {
+                        await ExportSimulation().ConfigureAwait(true);
+                    }
+                    nextPage();
                 }
-                else
-                {
-                    await ExportSimulation().ConfigureAwait(true);
-                }
-                nextPage();
             }
         }
 
@@ -123,9 +125,10 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 // parameters were blocked.
                 _completionInfo.Message = result ? ImportExportLocals.ExportCompleted : ImportExportLocals.ExportCompletedBlockedParams;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _completionInfo.CompletionKind = CompletionKind.Error;
+                _completionInfo.Message = ex.Message;
             }
         }
 
@@ -159,9 +162,10 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 _completionInfo.CompletionKind = CompletionKind.Success;
                 _completionInfo.Message = ImportExportLocals.ExportCompleted;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _completionInfo.CompletionKind = CompletionKind.Error;
+                _completionInfo.Message = ex.Message;
             }
         }
     }

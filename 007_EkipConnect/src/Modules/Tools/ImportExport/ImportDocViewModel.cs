@@ -88,34 +88,35 @@ namespace EkipConnect.Modules.Tools.ImportExport
 
         public void OpenFile()
         {
-            XtraOpenFileDialog ofd = new XtraOpenFileDialog();
-
-            if (ofd.ShowDialog() != DialogResult.OK)
+            using (XtraOpenFileDialog ofd = new XtraOpenFileDialog())
             {
-                return;
+                if (ofd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+
+                DocFileInfo info = new DocFileInfo(ofd.FileName);
+
+                // A file with no entry matching this device's SlaveId is rejected, and the current
+                // list is left untouched.
+                if (!info.DeviceInfoCollection.Any(x => x.SlaveId == _device.SlaveId))
+                {
+                    MessageService.ShowWarning(string.Format(Localization.DeviceTypeNotPresentInFile, _device.FamilyName));
+
+                    return;
+                }
+
+                DeviceInfoCollection.Clear();
+                // Only entries for this device's SlaveId are kept, so index 0 always points to a
+                // matching entry.
+                DeviceInfoCollection.AddRange(info.DeviceInfoCollection.Where(x => x.SlaveId == _device.SlaveId));
+                SelectedDeviceIndex = 0;
+                StorageKind = StorageKind.Computer;
+                FileName = ofd.FileName;
+                // Moves on only after the list, index and file name are set, so the next page sees
+                // consistent state.
+                nextPage();
             }
-
-            DocFileInfo info = new DocFileInfo(ofd.FileName);
-
-            // A file with no entry matching this device's SlaveId is rejected, and the current
-            // list is left untouched.
-            if (!info.DeviceInfoCollection.Any(x => x.SlaveId == _device.SlaveId))
-            {
-                MessageService.ShowWarning(string.Format(Localization.DeviceTypeNotPresentInFile, _device.FamilyName));
-
-                return;
-            }
-
-            DeviceInfoCollection.Clear();
-            // Only entries for this device's SlaveId are kept, so index 0 always points to a
-            // matching entry.
-            DeviceInfoCollection.AddRange(info.DeviceInfoCollection.Where(x => x.SlaveId == _device.SlaveId));
-            SelectedDeviceIndex = 0;
-            StorageKind = StorageKind.Computer;
-            FileName = ofd.FileName;
-            // Moves on only after the list, index and file name are set, so the next page sees
-            // consistent state.
-            nextPage();
         }
 
         public async Task DownloadFile()

@@ -115,25 +115,27 @@ namespace EkipConnect.Modules.Tools.ImportExport
 
         public void OpenFile()
         {
-            XtraOpenFileDialog ofd = new XtraOpenFileDialog();
-            if (ofd.ShowDialog() != DialogResult.OK)
-                return;
-            // Rejects files that are unreadable or were made for a different slave id before the
-            // wizard moves on.
-            SettingFileInfo info = SettingsManager.GetInfo(ofd.FileName);
-            if (!info.IsValid)
+            using (XtraOpenFileDialog ofd = new XtraOpenFileDialog())
             {
-                MessageService.ShowError(ImportExportLocals.FileNotValid);
-                return;
+                if (ofd.ShowDialog() != DialogResult.OK)
+                    return;
+                // Rejects files that are unreadable or were made for a different slave id before the
+                // wizard moves on.
+                SettingFileInfo info = SettingsManager.GetInfo(ofd.FileName);
+                if (!info.IsValid)
+                {
+                    MessageService.ShowError(ImportExportLocals.FileNotValid);
+                    return;
+                }
+                if (info.SlaveId != _device.SlaveId)
+                {
+                    MessageService.ShowError(ImportExportLocals.SourceTargetMismatch);
+                    return;
+                }
+                StorageKind = StorageKind.Computer;
+                FileName = ofd.FileName;
+                nextPage();
             }
-            if (info.SlaveId != _device.SlaveId)
-            {
-                MessageService.ShowError(ImportExportLocals.SourceTargetMismatch);
-                return;
-            }
-            StorageKind = StorageKind.Computer;
-            FileName = ofd.FileName;
-            nextPage();
         }
 
         public void DownloadFile()
