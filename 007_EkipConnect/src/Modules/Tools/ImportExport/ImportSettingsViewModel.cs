@@ -196,13 +196,15 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 ImportPreconditionFactory factory = new ImportPreconditionFactory();
                 PreconditionCollection preconditions = factory.BuildPreconditions(_device, _fileName);
 
-                // An unmet mandatory precondition stops the import after only a warning, and no
-                // later page is reached. The finally block still moves forward because the
+                // An unmet mandatory precondition stops the import with a warning and an Error
+                // completion. The finally block still moves forward because the
                 // completion kind is not Stopped.
                 Precondition mandatoryPrecondition = preconditions.FirstOrDefault(x => x.IsMandatory && !x.Verified);
                 if (mandatoryPrecondition != null)
                 {
                     MessageService.ShowWarning(mandatoryPrecondition.Message);
+                    _completionInfo.CompletionKind = CompletionKind.Error;
+                    _completionInfo.Message = mandatoryPrecondition.Message;
                     return;
                 }
                 // Each unmet optional precondition asks for confirmation. One No closes the page
@@ -236,9 +238,10 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 _completionInfo.CompletionKind = CompletionKind.Success;
                 _completionInfo.Message = result ? ImportExportLocals.ImportCompleted : ImportExportLocals.ImportCompletedSomeParamsBlocked;
             }
-            catch
+            catch (Exception ex)
             {
                 _completionInfo.CompletionKind = CompletionKind.Error;
+                _completionInfo.Message = ex.Message;
             }
             finally
             {
