@@ -18,6 +18,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         public event EventHandler CloseClick;
 
         private configContactsViewModel _viewModel;
+        private bool _infoClicksBound;
         private ImageComboBoxEdit[] _cmbInputs;
         private ImageComboBoxEdit[] _cmbOutputs;
 
@@ -51,6 +52,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 // Setting the same instance again does nothing, so it does not bind twice.
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null) detachViewModel(_viewModel);
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -111,10 +113,42 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
             bindControl();
 
-            // The handler is attached on every view model assignment and is never detached. A view
-            // model that is replaced keeps calling bindControl on this control.
-            this._viewModel.ValidityChanged += (s, e) => bindControl();
+            // The handlers are detached from the previous view model when another one is
+            // assigned.
+            this._viewModel.ValidityChanged += viewModel_ValidityChanged;
         }
+
+        private void detachViewModel(configContactsViewModel viewModel)
+        {
+            viewModel.ValidityChanged -= viewModel_ValidityChanged;
+            viewModel.InterfaceProtectionChanged -= viewModel_InterfaceProtectionChanged;
+            viewModel.InputChanged -= viewModel_InputChanged;
+            viewModel._4KModuleChanged -= viewModel_4KModuleChanged;
+            viewModel.OutputChanged -= viewModel_OutputChanged;
+            viewModel.CandidateInterfaceProtectorChanged -= viewModel_CandidateInterfaceProtectorChanged;
+        }
+
+        private void viewModel_ValidityChanged(object sender, EventArgs e)
+        {
+            bindControl();
+        }
+
+        private void viewModel_InterfaceProtectionChanged(object sender, EventArgs e)
+        {
+            initInputs();
+            initOutputs();
+            DataBinder.UpdateBindings(this);
+        }
+
+        private void viewModel_InputChanged(object sender, EventArgs e) => updateInputs();
+
+        // Both the input and the output lists are rebuilt, because each one lists the signals
+        // of the current InterfaceProtection.
+        private void viewModel_4KModuleChanged(object sender, EventArgs e) { initInputs(); initOutputs(); }
+
+        private void viewModel_OutputChanged(object sender, EventArgs e) => updateOutputs();
+
+        private void viewModel_CandidateInterfaceProtectorChanged(object sender, EventArgs e) => DataBinder.UpdateBindings(this);
 
         private void bindControl()
         {
@@ -133,31 +167,33 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             DataBinder.SetBinding(this.cmbAutomaticReclosingEnableOutput, nameof(this.cmbAutomaticReclosingEnableOutput.EditValue), this._viewModel, nameof(ViewModel.AutomaticReclosingEnabledOutputName), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(this.cmbAutomaticReclosingDisableOutput, nameof(this.cmbAutomaticReclosingDisableOutput.EditValue), this._viewModel, nameof(ViewModel.AutomaticReclosingDisabledOutputName), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            this.infoInputLocalCommand.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.LocalCommandInputName), this.infoInputLocalCommand);
-            this.infoInputRemoteConnection.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.RemoteDisconnectionInputName), this.infoInputRemoteConnection);
-            this.infoOutputUndervoltageRelease.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.UndervoltageReleaseOutputName), this.infoOutputUndervoltageRelease);
-            this.infoOutputBackupFunction.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.BackupFunctionOutputName), this.infoOutputBackupFunction);
-            this.infoOutputAutoReclosingEnabled.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.AutomaticReclosingEnabledOutputName), this.infoOutputAutoReclosingEnabled);
-            this.infoOutputAutoReclosingDisabled.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.AutomaticReclosingDisabledOutputName), this.infoOutputAutoReclosingDisabled);
+            if (!this._infoClicksBound)
+            {
+                this._infoClicksBound = true;
+                this.infoInputLocalCommand.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.LocalCommandInputName), this.infoInputLocalCommand);
+                this.infoInputRemoteConnection.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.RemoteDisconnectionInputName), this.infoInputRemoteConnection);
+                this.infoOutputUndervoltageRelease.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.UndervoltageReleaseOutputName), this.infoOutputUndervoltageRelease);
+                this.infoOutputBackupFunction.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.BackupFunctionOutputName), this.infoOutputBackupFunction);
+                this.infoOutputAutoReclosingEnabled.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.AutomaticReclosingEnabledOutputName), this.infoOutputAutoReclosingEnabled);
+                this.infoOutputAutoReclosingDisabled.Click += (s, e) => showInfo(this._viewModel, nameof(ViewModel.AutomaticReclosingDisabledOutputName), this.infoOutputAutoReclosingDisabled);
+            }
 
             initInputs();
-            // These subscriptions are added on every successful bindControl call. Each further
-            // ValidityChanged adds another set of handlers, so one event can rebuild the lists
-            // several times.
-            this._viewModel.InterfaceProtectionChanged += (s, e) => initInputs();
-            this._viewModel.InputChanged += (s, e) => updateInputs();
-            // Both the input and the output lists are rebuilt, because each one lists the signals
-            // of the current InterfaceProtection.
-            this._viewModel._4KModuleChanged += (s, e) => { initInputs(); initOutputs(); };
-
             initOutputs();
-            this._viewModel.InterfaceProtectionChanged += (s, e) => initOutputs();
-            this._viewModel.OutputChanged += (s, e) => updateOutputs();
-
-            // The bindings are refreshed after the item lists are rebuilt. Otherwise a combo can
-            // show no selection once its items were cleared and added again.
-            this._viewModel.CandidateInterfaceProtectorChanged += (s, e) => DataBinder.UpdateBindings(this);
-            this._viewModel.InterfaceProtectionChanged += (s, e) => DataBinder.UpdateBindings(this);
+            // These subscriptions are removed first, so a further ValidityChanged does not add
+            // another set of handlers. On a protection change the bindings are refreshed after
+            // the item lists are rebuilt. Otherwise a combo can show no selection once its items
+            // were cleared and added again.
+            this._viewModel.InterfaceProtectionChanged -= viewModel_InterfaceProtectionChanged;
+            this._viewModel.InputChanged -= viewModel_InputChanged;
+            this._viewModel._4KModuleChanged -= viewModel_4KModuleChanged;
+            this._viewModel.OutputChanged -= viewModel_OutputChanged;
+            this._viewModel.CandidateInterfaceProtectorChanged -= viewModel_CandidateInterfaceProtectorChanged;
+            this._viewModel.InterfaceProtectionChanged += viewModel_InterfaceProtectionChanged;
+            this._viewModel.InputChanged += viewModel_InputChanged;
+            this._viewModel._4KModuleChanged += viewModel_4KModuleChanged;
+            this._viewModel.OutputChanged += viewModel_OutputChanged;
+            this._viewModel.CandidateInterfaceProtectorChanged += viewModel_CandidateInterfaceProtectorChanged;
         }
 
         #endregion
