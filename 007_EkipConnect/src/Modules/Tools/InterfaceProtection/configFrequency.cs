@@ -16,6 +16,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         /// </summary>
         private configFrequencyViewModel _viewModel;
 
+        private bool clickHandlersAttached;
+
         /// <summary>
         /// Thresholds are per-unit of the 50 Hz conversion: 1.00 to 1.04 shows as 50.00 Hz to 52.00
         /// Hz, and a step of 0.001 gives 40 steps of 0.05 Hz.
@@ -77,6 +79,13 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 // not attached a second time for it.
                 if (!ReferenceEquals(_viewModel, value))
                 {
+                    if (_viewModel != null)
+                    {
+                        _viewModel.InterfaceProtectionChanged -= onBindingSourceChanged;
+                        _viewModel.CandidateInterfaceProtectorChanged -= onBindingSourceChanged;
+                        _viewModel.InterfaceProtectionChanged -= onValidationSourceChanged;
+                        _viewModel.PropertyChanged -= onValidationSourceChanged;
+                    }
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -172,30 +181,44 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
             // The handlers read _viewModel when clicked, not when attached, so they use whichever
             // view model is current at that moment.
-            info81gtSxThresholds.Click += (s, e) => showInfo(_viewModel, "Thresholds81gtSx", info81gtSxThresholds);
-            info81gtS1Time.Click += (s, e) => showInfo(_viewModel, "Time81gtS1", info81gtS1Time);
-            info81gtS2Time.Click += (s, e) => showInfo(_viewModel, "Time81gtS2", info81gtS2Time);
-            info81ltSxThresholds.Click += (s, e) => showInfo(_viewModel, "Thresholds81ltSx", info81ltSxThresholds);
-            info81ltS2Time.Click += (s, e) => showInfo(_viewModel, "Time81ltS2", info81ltS2Time);
-            info81ltS1Time.Click += (s, e) => showInfo(_viewModel, "Time81ltS1", info81ltS1Time);
+            if (!clickHandlersAttached)
+            {
+                info81gtSxThresholds.Click += (s, e) => showInfo(_viewModel, "Thresholds81gtSx", info81gtSxThresholds);
+                info81gtS1Time.Click += (s, e) => showInfo(_viewModel, "Time81gtS1", info81gtS1Time);
+                info81gtS2Time.Click += (s, e) => showInfo(_viewModel, "Time81gtS2", info81gtS2Time);
+                info81ltSxThresholds.Click += (s, e) => showInfo(_viewModel, "Thresholds81ltSx", info81ltSxThresholds);
+                info81ltS2Time.Click += (s, e) => showInfo(_viewModel, "Time81ltS2", info81ltS2Time);
+                info81ltS1Time.Click += (s, e) => showInfo(_viewModel, "Time81ltS1", info81ltS1Time);
 
-            status81gtSxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Thresholds81gtSx"), status81gtSxThresholds);
-            status81gtS1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81gtS1"), status81gtS1Time);
-            status81gtS2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81gtS2"), status81gtS2Time);
-            status81ltSxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Thresholds81ltSx"), status81ltSxThresholds);
-            status81ltS1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81ltS2"), status81ltS1Time);
-            status81ltS2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81ltS1"), status81ltS2Time);
+                status81gtSxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Thresholds81gtSx"), status81gtSxThresholds);
+                status81gtS1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81gtS1"), status81gtS1Time);
+                status81gtS2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81gtS2"), status81gtS2Time);
+                status81ltSxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Thresholds81ltSx"), status81ltSxThresholds);
+                status81ltS1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81ltS2"), status81ltS1Time);
+                status81ltS2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time81ltS1"), status81ltS2Time);
+                clickHandlersAttached = true;
+            }
 
             // A change of protection or candidate device reloads every binding from the view
             // model, because those changes do not pass through the sliders.
-            _viewModel.InterfaceProtectionChanged += (s, e) => DataBinder.UpdateBindings(this);
-            _viewModel.CandidateInterfaceProtectorChanged += (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.InterfaceProtectionChanged += onBindingSourceChanged;
+            _viewModel.CandidateInterfaceProtectorChanged += onBindingSourceChanged;
 
             // Run once now so the markers match the values already loaded, before any change event
             // fires.
             updateValidationInfo();
-            _viewModel.InterfaceProtectionChanged += (s, e) => updateValidationInfo();
-            _viewModel.PropertyChanged += (s, e) => updateValidationInfo();
+            _viewModel.InterfaceProtectionChanged += onValidationSourceChanged;
+            _viewModel.PropertyChanged += onValidationSourceChanged;
+        }
+
+        private void onBindingSourceChanged(object sender, EventArgs e)
+        {
+            DataBinder.UpdateBindings(this);
+        }
+
+        private void onValidationSourceChanged(object sender, EventArgs e)
+        {
+            updateValidationInfo();
         }
 
         /// <summary>
