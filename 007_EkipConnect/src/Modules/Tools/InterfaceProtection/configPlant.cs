@@ -30,6 +30,12 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             get => _viewModel;
             set
             {
+                if (_viewModel != null)
+                {
+                    _viewModel.ValidityChanged -= onViewModelValidityChanged;
+                    _viewModel.InterfaceProtectionChanged -= onViewModelProtectionChanged;
+                    _viewModel.CandidateInterfaceProtectorChanged -= onViewModelProtectionChanged;
+                }
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -93,7 +99,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             bindControl();
             // Binding is redone on every validity change, because bindControl skips all binding
             // while the model is invalid.
-            _viewModel.ValidityChanged += (s, e) => { bindControl(); };
+            _viewModel.ValidityChanged += onViewModelValidityChanged;
         }
 
         private void bindControl()
@@ -116,20 +122,29 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             DataBinder.SetBinding(this, nameof(this.AllowRead), _viewModel, nameof(_viewModel.AllowRead), BindingType.OneWay, updateMode: DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(this, nameof(this.AllowWrite), _viewModel, nameof(_viewModel.AllowWrite), BindingType.OneWay, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
-            windowsUIButtonPanel1.ButtonClick += (s, e) =>
-            {
-            };
+            windowsUIButtonPanel1.ButtonClick -= onPanelButtonClick;
+            windowsUIButtonPanel1.ButtonClick += onPanelButtonClick;
 
-            _viewModel.InterfaceProtectionChanged += (s, e) =>
-            {
-                // Pushes current model values back into the editors when the protection changes.
-                DataBinder.UpdateBindings(this);
-            };
+            _viewModel.InterfaceProtectionChanged -= onViewModelProtectionChanged;
+            _viewModel.InterfaceProtectionChanged += onViewModelProtectionChanged;
 
-            _viewModel.CandidateInterfaceProtectorChanged += (s, e) =>
-            {
-                DataBinder.UpdateBindings(this);
-            };
+            _viewModel.CandidateInterfaceProtectorChanged -= onViewModelProtectionChanged;
+            _viewModel.CandidateInterfaceProtectorChanged += onViewModelProtectionChanged;
+        }
+
+        private void onViewModelValidityChanged(object sender, EventArgs e)
+        {
+            bindControl();
+        }
+
+        private void onPanelButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void onViewModelProtectionChanged(object sender, EventArgs e)
+        {
+            // Pushes current model values back into the editors when the protection changes.
+            DataBinder.UpdateBindings(this);
         }
 
         protected override void ApplyTheme(Theme theme)
