@@ -28,6 +28,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
         private configTestViewModel _viewModel;
 
+        private bool _commandsBound;
+
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraBars.Navigation.AccordionControl accordionControl1;
@@ -96,6 +98,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             get { return _viewModel; }
             set
             {
+                if (_viewModel != null) detachViewModel(_viewModel);
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -170,8 +173,27 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             bindControl();
             // bindControl returns early while the view model is invalid. This handler retries the
             // binding once validity changes.
-            _viewModel.ValidityChanged += (s, e) => bindControl();
+            _viewModel.ValidityChanged += onValidityChanged;
         }
+
+        private void detachViewModel(configTestViewModel viewModel)
+        {
+            viewModel.ValidityChanged -= onValidityChanged;
+            viewModel.InterfaceProtectionChanged -= onInterfaceProtectionChanged;
+            viewModel.OutputChanged -= onOutputChanged;
+            viewModel.InterfaceProtectionChanged -= onInterfaceProtectionBindingsChanged;
+            viewModel.CandidateInterfaceProtectorChanged -= onCandidateInterfaceProtectorChanged;
+        }
+
+        private void onValidityChanged(object sender, EventArgs e) => bindControl();
+
+        private void onInterfaceProtectionChanged(object sender, EventArgs e) => initOutputs();
+
+        private void onOutputChanged(object sender, EventArgs e) => updateOutputs();
+
+        private void onInterfaceProtectionBindingsChanged(object sender, EventArgs e) => DataBinder.UpdateBindings(this);
+
+        private void onCandidateInterfaceProtectorChanged(object sender, EventArgs e) => DataBinder.UpdateBindings(this);
 
         private void bindControl()
         {
@@ -199,21 +221,26 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             DataBinder.SetBinding(this, "AllowWrite", _viewModel, "AllowWrite", BindingType.OneWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(this, "BackupOutputForTestFeedbackVisible", _viewModel, "AllowUseBackupOutputForTestFeedback", BindingType.OneWay, null, null, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged);
             // Commands
-            windowsUIButtonPanel1.ButtonClick += async (s, e) =>
+            if (!_commandsBound) windowsUIButtonPanel1.ButtonClick += async (s, e) =>
             {
                 // ConfigureAwait(true) resumes on the UI thread, so controls touched after Read or
                 // Write stay on their owning thread.
                 if ((string)e.Button.Properties.Tag == "btnTagRead") await _viewModel.Read().ConfigureAwait(true);
                 if ((string)e.Button.Properties.Tag == "btnTagWrite") await _viewModel.Write().ConfigureAwait(true);
             };
+            _commandsBound = true;
             // Outputs
             initOutputs();
             // Handlers run in subscription order. Here the output items are rebuilt before the
             // bindings refresh, so the bound output name finds its item.
-            _viewModel.InterfaceProtectionChanged += (s, e) => initOutputs();
-            _viewModel.OutputChanged += (s, e) => updateOutputs();
-            _viewModel.InterfaceProtectionChanged += (s, e) => DataBinder.UpdateBindings(this);
-            _viewModel.CandidateInterfaceProtectorChanged += (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.InterfaceProtectionChanged -= onInterfaceProtectionChanged;
+            _viewModel.OutputChanged -= onOutputChanged;
+            _viewModel.InterfaceProtectionChanged -= onInterfaceProtectionBindingsChanged;
+            _viewModel.CandidateInterfaceProtectorChanged -= onCandidateInterfaceProtectorChanged;
+            _viewModel.InterfaceProtectionChanged += onInterfaceProtectionChanged;
+            _viewModel.OutputChanged += onOutputChanged;
+            _viewModel.InterfaceProtectionChanged += onInterfaceProtectionBindingsChanged;
+            _viewModel.CandidateInterfaceProtectorChanged += onCandidateInterfaceProtectorChanged;
         }
 
         /// <summary>
