@@ -15,6 +15,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         /// </summary>
         const double MIN27S1 = 0.2;
         configVoltageViewModel _viewModel;
+        configVoltageViewModel _boundViewModel;
+        bool _iconClicksBound;
         /// <summary>
         /// Each slider is set up from a min, max, step and format, and the same min and step
         /// convert values in both directions in bindControl. Changing one here changes both the
@@ -119,6 +121,15 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
         void bindControl()
         {
+            if (_boundViewModel != null)
+            {
+                _boundViewModel.InterfaceProtectionChanged -= refreshBindings;
+                _boundViewModel.CandidateInterfaceProtectorChanged -= refreshBindings;
+                _boundViewModel.InterfaceProtectionChanged -= refreshValidation;
+                _boundViewModel.PropertyChanged -= refreshValidation;
+            }
+            _boundViewModel = _viewModel;
+
             // Each layout control gets its own binding context, so the bindings on the overvoltage
             // and undervoltage sliders are kept apart.
             layoutControl1.UseLocalBindingContext = true;
@@ -187,37 +198,51 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged
                 );
 
-            // These handlers read _viewModel when the click happens, not when they are attached.
-            // Time59S1 has help and error icons but no slider of its own.
-            info59SxThresholds.Click += (s, e) => showInfo(_viewModel, "Threshold59Sx", info59SxThresholds);
-            info59S1Time.Click += (s, e) => showInfo(_viewModel, "Time59S1", info59S1Time);
-            info59S2Time.Click += (s, e) => showInfo(_viewModel, "Time59S2", info59S2Time);
-            info27SxThresholds.Click += (s, e) => showInfo(_viewModel, "Threshold27Sx", info27SxThresholds);
-            info27S1Time.Click += (s, e) => showInfo(_viewModel, "Time27S1", info27S1Time);
-            info27S2Time.Click += (s, e) => showInfo(_viewModel, "Time27S2", info27S2Time);
+            if (!_iconClicksBound)
+            {
+                _iconClicksBound = true;
+                // These handlers read _viewModel when the click happens, not when they are attached.
+                // Time59S1 has help and error icons but no slider of its own.
+                info59SxThresholds.Click += (s, e) => showInfo(_viewModel, "Threshold59Sx", info59SxThresholds);
+                info59S1Time.Click += (s, e) => showInfo(_viewModel, "Time59S1", info59S1Time);
+                info59S2Time.Click += (s, e) => showInfo(_viewModel, "Time59S2", info59S2Time);
+                info27SxThresholds.Click += (s, e) => showInfo(_viewModel, "Threshold27Sx", info27SxThresholds);
+                info27S1Time.Click += (s, e) => showInfo(_viewModel, "Time27S1", info27S1Time);
+                info27S2Time.Click += (s, e) => showInfo(_viewModel, "Time27S2", info27S2Time);
 
-            // The string keys must match the view model's property names. A wrong key is not
-            // caught at compile time.
-            status59SxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59Sx"), status59SxThresholds);
-            status59S1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59S1"), status59S1Time);
-            status59S2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59S2"), status59S2Time);
-            status27SxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Threshold27Sx"), status27SxThresholds);
-            status27S1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time27S1"), status27S1Time);
-            status27S2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time27S2"), status27S2Time);
+                // The string keys must match the view model's property names. A wrong key is not
+                // caught at compile time.
+                status59SxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59Sx"), status59SxThresholds);
+                status59S1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59S1"), status59S1Time);
+                status59S2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59S2"), status59S2Time);
+                status27SxThresholds.Click += (s, e) => showError(_viewModel.PropertyError("Threshold27Sx"), status27SxThresholds);
+                status27S1Time.Click += (s, e) => showError(_viewModel.PropertyError("Time27S1"), status27S1Time);
+                status27S2Time.Click += (s, e) => showError(_viewModel.PropertyError("Time27S2"), status27S2Time);
+            }
 
             // Update binding on InterfaceProtectionChanged event
-            _viewModel.InterfaceProtectionChanged += (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.InterfaceProtectionChanged += refreshBindings;
             // A change of the candidate protector also refreshes every binding in this control, so
             // the sliders show the new values.
-            _viewModel.CandidateInterfaceProtectorChanged += (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.CandidateInterfaceProtectorChanged += refreshBindings;
 
             // Runs once now so that the error icons are correct before any change event arrives.
             updateValidationInfo();
             // Subscribe Validation action
-            _viewModel.InterfaceProtectionChanged += (s, e) => updateValidationInfo();
+            _viewModel.InterfaceProtectionChanged += refreshValidation;
             // Any property change revalidates all six settings, because one setting's validity can
             // depend on another.
-            _viewModel.PropertyChanged += (s, e) => updateValidationInfo();
+            _viewModel.PropertyChanged += refreshValidation;
+        }
+
+        void refreshBindings(object s, EventArgs e)
+        {
+            DataBinder.UpdateBindings(this);
+        }
+
+        void refreshValidation(object s, EventArgs e)
+        {
+            updateValidationInfo();
         }
 
         /// <summary>
