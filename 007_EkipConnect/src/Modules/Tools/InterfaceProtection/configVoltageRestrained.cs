@@ -18,6 +18,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
     public partial class configVoltageRestrained : configControl
     {
         private configVoltageRestrainedViewModel _viewModel;
+        private bool _clickHandlersAttached;
         /// <summary>
         /// Each Min/Step pair feeds both the slider setup in initTrackBars and the tick converters
         /// in bindControl. Changing one value moves both the range and the value mapping. Example:
@@ -231,36 +232,41 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 BindingType.OneWay,
                 null, null);
 
-            info59V0Threshold.Click += (s, e) => showInfo(_viewModel, "Threshold59V0", info59V0Threshold);
-            info59V0ResetTime.Click += (s, e) => showInfo(_viewModel, "ResetTime59V0", info59V0ResetTime);
-            info59V0Time.Click += (s, e) => showInfo(_viewModel, "Time59V0", info59V0Time);
-            info59ViThreshold.Click += (s, e) => showInfo(_viewModel, "Threshold59Vi", info59ViThreshold);
-            info27VdThreshold.Click += (s, e) => showInfo(_viewModel, "Threshold27Vd", info27VdThreshold);
-            info81VResetTime.Click += (s, e) => showInfo(_viewModel, "ResetTime81V", info81VResetTime);
-
-            // The error text is looked up at click time, so it reflects the value current at that
-            // moment.
-            status59V0Threshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59V0"), status59V0Threshold);
-            status59V0ResetTime.Click += (s, e) => showError(_viewModel.PropertyError("ResetTime59V0"), status59V0ResetTime);
-            status59V0Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59V0"), status59V0Time);
-            status59ViThreshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59Vi"), status59ViThreshold);
-            status27VdThreshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold27Vd"), status27VdThreshold);
-            status81VResetTime.Click += (s, e) => showError(_viewModel.PropertyError("ResetTime81V"), status81VResetTime);
-
-            // ConfigureAwait(true) resumes on the UI thread. The binding refreshes that follow
-            // from view-model events touch controls and need that thread. A button with neither
-            // tag does nothing.
-            windowsUIButtonPanel1.ButtonClick += async (s, e) =>
+            // The click handlers read _viewModel when clicked, so they are attached only once.
+            if (!_clickHandlersAttached)
             {
-                if ((string)e.Button.Properties.Tag == "btnTagRead")
+                _clickHandlersAttached = true;
+                info59V0Threshold.Click += (s, e) => showInfo(_viewModel, "Threshold59V0", info59V0Threshold);
+                info59V0ResetTime.Click += (s, e) => showInfo(_viewModel, "ResetTime59V0", info59V0ResetTime);
+                info59V0Time.Click += (s, e) => showInfo(_viewModel, "Time59V0", info59V0Time);
+                info59ViThreshold.Click += (s, e) => showInfo(_viewModel, "Threshold59Vi", info59ViThreshold);
+                info27VdThreshold.Click += (s, e) => showInfo(_viewModel, "Threshold27Vd", info27VdThreshold);
+                info81VResetTime.Click += (s, e) => showInfo(_viewModel, "ResetTime81V", info81VResetTime);
+
+                // The error text is looked up at click time, so it reflects the value current at that
+                // moment.
+                status59V0Threshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59V0"), status59V0Threshold);
+                status59V0ResetTime.Click += (s, e) => showError(_viewModel.PropertyError("ResetTime59V0"), status59V0ResetTime);
+                status59V0Time.Click += (s, e) => showError(_viewModel.PropertyError("Time59V0"), status59V0Time);
+                status59ViThreshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold59Vi"), status59ViThreshold);
+                status27VdThreshold.Click += (s, e) => showError(_viewModel.PropertyError("Threshold27Vd"), status27VdThreshold);
+                status81VResetTime.Click += (s, e) => showError(_viewModel.PropertyError("ResetTime81V"), status81VResetTime);
+
+                // ConfigureAwait(true) resumes on the UI thread. The binding refreshes that follow
+                // from view-model events touch controls and need that thread. A button with neither
+                // tag does nothing.
+                windowsUIButtonPanel1.ButtonClick += async (s, e) =>
                 {
-                    await _viewModel.Read().ConfigureAwait(true);
-                }
-                if ((string)e.Button.Properties.Tag == "btnTagWrite")
-                {
-                    await _viewModel.Write().ConfigureAwait(true);
-                }
-            };
+                    if ((string)e.Button.Properties.Tag == "btnTagRead")
+                    {
+                        await _viewModel.Read().ConfigureAwait(true);
+                    }
+                    if ((string)e.Button.Properties.Tag == "btnTagWrite")
+                    {
+                        await _viewModel.Write().ConfigureAwait(true);
+                    }
+                };
+            }
 
             // Reloads every binding from the view model when it swaps in new protection data.
             _viewModel.InterfaceProtectionChanged += (s, e) =>
