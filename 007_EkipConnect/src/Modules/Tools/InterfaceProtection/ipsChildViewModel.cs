@@ -152,8 +152,8 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         {
             subscribeToBreakerEvents();
             setCandidateBreakerTypeName();
-            // Uses the current validity flag, which is only refreshed after a poll; a new breaker
-            // therefore gets a protector only if validity was already true.
+            // Validity is recomputed for the new breaker before the protector is chosen.
+            setCandidateBreakerValid();
             setCandidateInterfaceProtector();
         }
 
