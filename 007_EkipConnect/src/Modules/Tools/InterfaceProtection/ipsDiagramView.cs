@@ -532,7 +532,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
                 _voltageRestrainedShapes.Contains(shape) ||
                 _contactShapes.Contains(shape))
             {
-                shape.Appearance.BackColor = System.Drawing.Color.White;
+                shape.Appearance.BackColor = ThemeManager.Theme.SkinBackColor2;
             }
         }
 
