@@ -296,7 +296,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         private void setChildCandidateInterfaceProtector()
         {
             Plant.CandidateInterfaceProtector = Voltage.CandidateInterfaceProtector = Frequency.CandidateInterfaceProtector =
-                VoltageRestrained.CandidateInterfaceProtector = Contacts.CandidateInterfaceProtector = 
+                VoltageRestrained.CandidateInterfaceProtector = Contacts.CandidateInterfaceProtector = Reclosing.CandidateInterfaceProtector =
                 SpecialParams.CandidateInterfaceProtector = Test.CandidateInterfaceProtector = _4KModule.CandidateInterfaceProtector = CandidateInterfaceProtector;
         }
 
