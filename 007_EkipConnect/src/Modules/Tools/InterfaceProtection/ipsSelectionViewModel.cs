@@ -166,17 +166,26 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         }
         private void subscribeToChanges()
         {
-            PermissionManager.Ips.PropertyChanged += (s, e) =>
+            var weakSelf = new WeakReference<ipsSelectionViewModel>(this);
+            PropertyChangedEventHandler handler = null;
+            handler = (s, e) =>
                                                         {
+                                                            ipsSelectionViewModel self;
+                                                            if (!weakSelf.TryGetTarget(out self))
+                                                            {
+                                                                PermissionManager.Ips.PropertyChanged -= handler;
+                                                                return;
+                                                            }
                                                             // Only the two device permissions rebuild the page;
                                                             // other permission changes are ignored.
                                                             if (e.PropertyName == nameof(PermissionManager.Ips.AllowIpsOnEmax2) || e.PropertyName == nameof(PermissionManager.Ips.AllowIpsOnEkipUpPlus))
                                                             {
-                                                                initDescription();
-                                                                initButtons();
-                                                                initTiles();
+                                                                self.initDescription();
+                                                                self.initButtons();
+                                                                self.initTiles();
                                                             }
                                                         };
+            PermissionManager.Ips.PropertyChanged += handler;
         }
         /// <summary>
         /// Description and tiles are refreshed before the base notification, so listeners see the
