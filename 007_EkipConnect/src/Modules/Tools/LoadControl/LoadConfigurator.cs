@@ -33,14 +33,17 @@ namespace EkipConnect.Modules.Tools.LoadControl
             get => _signals.ViewModel;
             set
             {
+                if (_signals.ViewModel != null) _signals.ViewModel.LoadChanged -= onLoadChanged;
                 _signals.ViewModel = value;
                 if (value == null) return;
                 _name.SetBinding(nameof(TextEdit.EditValue), value, nameof(LoadViewModel.Name));
                 _power.SetBinding(nameof(SpinEdit.EditValue), value, nameof(LoadViewModel.NominalPower));
                 // Another load selected: the fields show its values.
-                value.LoadChanged += (s, e) => { _name.DataBindings[0].ReadValue(); _power.DataBindings[0].ReadValue(); };
+                value.LoadChanged += onLoadChanged;
             }
         }
+
+        private void onLoadChanged(object sender, EventArgs e) { _name.DataBindings[0].ReadValue(); _power.DataBindings[0].ReadValue(); }
 
         public event EventHandler CloseClick;
     }

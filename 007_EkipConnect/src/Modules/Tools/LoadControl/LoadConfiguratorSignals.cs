@@ -62,6 +62,7 @@ namespace EkipConnect.Modules.Tools.LoadControl
                 // Assigning the same instance again does nothing, so bindings and event handlers
                 // are not set up twice for it.
                 if (_viewModel == value) return;
+                unbindViewModel();
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -145,6 +146,8 @@ namespace EkipConnect.Modules.Tools.LoadControl
                     Title = SharedLocals.OptionalStatusSignal
                 });
             };
+
+            Disposed += (s, e) => unbindViewModel();
         }
 
         /// <summary>
@@ -259,25 +262,17 @@ namespace EkipConnect.Modules.Tools.LoadControl
             DataBinder.SetBinding(toggleSingleContactType, "EditValue", _viewModel, nameof(_viewModel.FirstCommandNormallyOpen), BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             // When the load changes, all bindings on this control are re-read from the view model.
-            _viewModel.LoadChanged += (s,e) => DataBinder.UpdateBindings(this);            
+            _viewModel.LoadChanged += onLoadChanged;
 
             // Init & handle input collection changes
             initInputs();
             // A Reset rebuilds the item lists. ItemChanged only refreshes the free, busy or
             // missing icons and keeps the existing items. Other change types are ignored.
-            _viewModel.InputListChanged += (s, e) =>
-            {
-                if (e.ListChangedType == ListChangedType.Reset) initInputs();                
-                if (e.ListChangedType == ListChangedType.ItemChanged) updateInputs();
-            };            
+            _viewModel.InputListChanged += onInputListChanged;
 
             // Init & handle output collection changes
             initOutputs();
-            _viewModel.OutputListChanged += (s, e) =>
-            {
-                if (e.ListChangedType == ListChangedType.Reset) initOutputs();                
-                if (e.ListChangedType == ListChangedType.ItemChanged) updateOutputs();
-            };
+            _viewModel.OutputListChanged += onOutputListChanged;
         }
 
         /// <summary>
@@ -385,6 +380,28 @@ namespace EkipConnect.Modules.Tools.LoadControl
             if (!signal.Present) return IMGINDEX_NOTPRESENT;
             if (!signal.Busy) return IMGINDEX_PRESENT;
             return IMGINDEX_BUSY;
+        }
+
+        private void onLoadChanged(object sender, EventArgs e) => DataBinder.UpdateBindings(this);
+
+        private void onInputListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) initInputs();
+            if (e.ListChangedType == ListChangedType.ItemChanged) updateInputs();
+        }
+
+        private void onOutputListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) initOutputs();
+            if (e.ListChangedType == ListChangedType.ItemChanged) updateOutputs();
+        }
+
+        private void unbindViewModel()
+        {
+            if (_viewModel == null) return;
+            _viewModel.LoadChanged -= onLoadChanged;
+            _viewModel.InputListChanged -= onInputListChanged;
+            _viewModel.OutputListChanged -= onOutputListChanged;
         }
 
         #endregion
