@@ -400,12 +400,13 @@ namespace EkipConnect.Modules.Tools.LoadControl
         /// </summary>
         private void initHandlers()
         {
-            // The model reports one property for the wiring mode, but the view binds to two
-            // derived flags, so both are raised instead.
+            // The model reports one property for the wiring mode, but the view also binds to two
+            // derived flags, so both are raised as well.
             propertyChangedHandler = (s, e) =>
             {
                 if (e.PropertyName == "StatusSignalsConfiguration")
                 {
+                    OnPropertyChanged("StatusSignalsConfiguration");
                     OnPropertyChanged("FirstStatusSignalPresent");
                     OnPropertyChanged("SecondStatusSignalPresent");
                 }
@@ -485,7 +486,11 @@ namespace EkipConnect.Modules.Tools.LoadControl
                 if ((e.ListChangedType == ListChangedType.ItemChanged) && (e.PropertyDescriptor != null))
                 {
                     if ((e.PropertyDescriptor.Name == "Present") || (e.PropertyDescriptor.Name == "Busy"))
+                    {
+                        if ((Candidate != null) && ReferenceEquals(s, Candidate.DigitalInputs))
+                            updateBusySignals();
                         riseInputListChanged(ListChangedType.ItemChanged);
+                    }
                 }
             };
 
@@ -494,7 +499,11 @@ namespace EkipConnect.Modules.Tools.LoadControl
                 if ((e.ListChangedType == ListChangedType.ItemChanged) && (e.PropertyDescriptor != null))
                 {
                     if ((e.PropertyDescriptor.Name == "Present") || (e.PropertyDescriptor.Name == "Busy"))
+                    {
+                        if ((Candidate != null) && ReferenceEquals(s, Candidate.DigitalOutputs))
+                            updateBusySignals();
                         riseOutputListChanged(ListChangedType.ItemChanged);
+                    }
                 }
             };
         }
@@ -666,7 +675,7 @@ namespace EkipConnect.Modules.Tools.LoadControl
             // Only items passed in at construction are hooked; items added later raise nothing
             // here. The handlers are never removed.
             foreach(var vm in list)
-                vm.LoadChanged += (s, e) => OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, TypeDescriptor.GetProperties(vm)["Load"]));
+                vm.LoadChanged += (s, e) => OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, IndexOf(vm), TypeDescriptor.GetProperties(vm)["Load"]));
         }
     }
 }
