@@ -40,10 +40,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         private double underFrequencyMin = 0.9;
         private double underFrequencyMax = 0.99;
         private double underFrequencyStep = 0.001;
-        private string underFrequencyDisplayFormat = "{0:F3}% fn";
-        private double underFrequencyDisplayConversion = 1.0;
+        private string underFrequencyDisplayFormat = "{0:F1}% fn";
+        private double underFrequencyDisplayConversion = 100.0;
 
         private AdaptiveViewModel _viewModel;
+        private bool _clickHandlersAttached;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
@@ -104,6 +105,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             get { return _viewModel; }
             set
             {
+                if (_viewModel != null)
+                    _viewModel.LoadSheddingChanged -= viewModel_LoadSheddingChanged;
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -261,10 +264,10 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // Refreshes every binding on the panel whenever the model reports a load shedding
             // change, so the controls show the new model values.
-            _viewModel.LoadSheddingChanged += (s, e) =>
-            {
-                DataBinder.UpdateBindings(this);
-            };
+            _viewModel.LoadSheddingChanged += viewModel_LoadSheddingChanged;
+            if (_clickHandlersAttached)
+                return;
+            _clickHandlersAttached = true;
             labelSpecialistParams.Click += (s, e) =>
             {
                 _viewModel.ShowSpecialistParams();
@@ -284,6 +287,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             {
                 showInfo(_viewModel, "ReconnectionTimeout", infoReconnectionTimeout);
             };
+        }
+
+        private void viewModel_LoadSheddingChanged(object sender, EventArgs e)
+        {
+            DataBinder.UpdateBindings(this);
         }
 
         /// <summary>
