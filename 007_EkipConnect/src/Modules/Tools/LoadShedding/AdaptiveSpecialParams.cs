@@ -29,6 +29,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         private const string minPowerLoadDisplayFormat = "{0:F0}% P trip";
 
         private AdaptiveViewModel _viewModel;
+        private bool _clickHandlersAttached;
 
         private IContainer components;
         private LayoutControl layoutControl1;
@@ -66,10 +67,10 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         public AdaptiveViewModel ViewModel
         {
             get => _viewModel;
-            // Each assignment binds again and adds one more set of Changed and Click handlers, so
-            // handlers from earlier view models stay attached.
             set
             {
+                if (_viewModel != null)
+                    _viewModel.LoadSheddingChanged -= onLoadSheddingChanged;
                 _viewModel = value;
                 onSetViewModel();
             }
@@ -134,15 +135,26 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // The view model can change outside the controls, so every binding on this panel is
             // refreshed when LoadSheddingChanged fires.
-            _viewModel.LoadSheddingChanged += (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.LoadSheddingChanged += onLoadSheddingChanged;
+            // The click handlers read _viewModel when clicked, so they are attached only once.
+            if (_clickHandlersAttached)
+                return;
+            _clickHandlersAttached = true;
             infoDropoutVoltage.Click += (s, e) => showInfo(_viewModel, "DropoutVoltage", infoDropoutVoltage);
             infoMinimumPowerLoad.Click += (s, e) => showInfo(_viewModel, "MinimumPowerLoad", infoMinimumPowerLoad);
             infoDirectionalTypeActivation.Click += (s, e) => showInfo(_viewModel, "DirectionalTypeActivation", infoDirectionalTypeActivation);
 
         }
 
+        private void onLoadSheddingChanged(object sender, EventArgs e)
+        {
+            DataBinder.UpdateBindings(this);
+        }
+
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _viewModel != null)
+                _viewModel.LoadSheddingChanged -= onLoadSheddingChanged;
             if (disposing && components != null)
             {
                 components.Dispose();
