@@ -85,6 +85,9 @@ namespace EkipConnect.Modules.Tools.LoadShedding
         private void onAtsChanged()
         {
             subscribeToAtsChanges();
+            OnPropertyChanged(nameof(Ats));
+            OnPropertyChanged(nameof(Present));
+            OnPropertyChanged(nameof(GeneratorPower));
             // Raised after the new instance is subscribed, so listeners see the new Ats already
             // wired.
             riseAtsChanged();
