@@ -1017,12 +1017,11 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
         public void SaveProject()
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog
             {
                 Filter = "Interface Protection Files (.ips)|*.ips|All Files (*.*)|*.*",
                 FileName = $"{"InterfaceProtection"}{DateTime.Now:yyMMddHHmmss}"
-            };
-
+            })
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The edited settings are serialized; nothing is read from the device.

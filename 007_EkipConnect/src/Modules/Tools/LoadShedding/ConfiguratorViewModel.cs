@@ -410,11 +410,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 		{
 			// The default file name is the configuration type plus a yyMMddHHmmss timestamp, so
 			// repeated saves get different names.
-			var saveDialog = new SaveFileDialog()
+			using (var saveDialog = new SaveFileDialog()
 			{ 
 				Filter = "Load Shedding Files (.lds)|*.lds|All Files (*.*)|*.*",
 				FileName = $"{_loadShedding.GetType().Name}{DateTime.Now:yyMMddHHmmss}"
-			};
+			})
 			if (saveDialog.ShowDialog() == DialogResult.OK)
             {
 	            LoadSheddingSerializer.Serialize(loadShedding, saveDialog.FileName);
