@@ -146,6 +146,14 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                transitionManager1?.Dispose();
+                foreach (ChildView childView in _childViews)
+                {
+                    childView?.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
