@@ -28,6 +28,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
         private SolarPlantViewModel _viewModel;
 
+        private bool _helpHandlersAttached;
+
         #region Constructor
         public SolarPlantConfigurator()
         {
@@ -50,6 +52,8 @@ namespace EkipConnect.Modules.Tools.LoadShedding
                 // but leaves the old bindings in place.
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.SolarPlantChanged -= onSolarPlantChanged;
                     _viewModel = value;
                     // Bindings are built only when a non-null view model is assigned.
                     onSetViewModel();
@@ -180,6 +184,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // Together with the one-way CenterPoint binding, this closes the loop: panning the map
             // writes its centre back into Location, which then refreshes the coordinate text box.
+            TilesLayer.ViewportChanged -= new ViewportChangedEventHandler(TilesLayer_ViewportChanged);
             TilesLayer.ViewportChanged += new ViewportChangedEventHandler(TilesLayer_ViewportChanged);
 
             // Latitude and longitude coordinates
@@ -189,17 +194,27 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
             // The coordinates text box is bound one way, so typed coordinates reach the view model
             // only through this Enter handler.
+            txtGeoCoordinates.KeyDown -= new KeyEventHandler(txtGeoCoordinates_KeyDown);
             txtGeoCoordinates.KeyDown += new KeyEventHandler(txtGeoCoordinates_KeyDown);
 
             // When the plant changes in the view model, every binding on this control is refreshed
             // at once.
-            _viewModel.SolarPlantChanged += delegate (object s, EventArgs e) { DataBinder.UpdateBindings(this); };
+            _viewModel.SolarPlantChanged += onSolarPlantChanged;
 
             // Help icons
-            infoPresent.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Present", infoPresent); };
-            infoAzimuth.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Azimuth", infoAzimuth); };
-            infoTilt.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Tilt", infoTilt); };
-            infoLocation.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Location", infoLocation); };
+            if (!_helpHandlersAttached)
+            {
+                infoPresent.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Present", infoPresent); };
+                infoAzimuth.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Azimuth", infoAzimuth); };
+                infoTilt.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Tilt", infoTilt); };
+                infoLocation.Click += delegate (object s, EventArgs e) { showInfo(_viewModel, "Location", infoLocation); };
+                _helpHandlersAttached = true;
+            }
+        }
+
+        private void onSolarPlantChanged(object s, EventArgs e)
+        {
+            DataBinder.UpdateBindings(this);
         }
 
         /// <summary>
@@ -211,6 +226,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             var y = uxMapControl1.Map.CenterPoint.GetY();
             var x = uxMapControl1.Map.CenterPoint.GetX();
             GeoLocation geoLocation = new GeoLocation(y, x);
+            if (_viewModel == null) return;
             _viewModel.Location = geoLocation;
         }
 
@@ -222,6 +238,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
             if (e.KeyCode == Keys.Return)
             {
                 GeoLocation location;
+                if (_viewModel == null) return;
                 // Text that fails to parse leaves Location unchanged and only shows a warning.
                 if (GeoLocation.TryParse(txtGeoCoordinates.Text, out location))
                     _viewModel.Location = location;
