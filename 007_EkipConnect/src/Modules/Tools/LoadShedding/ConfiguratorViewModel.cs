@@ -258,10 +258,10 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
 		protected virtual void updateChildViewModels()
 		{
-			// Assumes a configuration has been assigned. A null configuration would throw here,
-			// because the setter calls this after any change, including a change to null.
+			// The setter calls this after any change, including a change to null, which leaves
+			// every load without a configuration.
 			for(int i= 0; i < 15;i++)
-				Loads[i].Load = _loadShedding.Loads[i];
+				Loads[i].Load = _loadShedding?.Loads[i];
 		}
 
 		protected virtual void subscribePropertyChanged()

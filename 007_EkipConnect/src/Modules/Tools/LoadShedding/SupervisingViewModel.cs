@@ -141,7 +141,7 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 		protected virtual void updateChildViewModels()
 		{
 			for(int i= 0; i < 15;i++)
-				Loads[i].Load = _loadShedding.Loads[i];
+				Loads[i].Load = _loadShedding?.Loads[i];
 		}
 
 		private void subscribePropertyChanged()
