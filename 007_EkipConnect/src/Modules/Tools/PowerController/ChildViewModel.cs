@@ -161,8 +161,8 @@ namespace EkipConnect.Modules.Tools.PowerController
             updateViewModel();
             updateChildViewModels();
             subscribePropertyChanged();
-            // This subscribes a second time after onProviderChanged has already subscribed, so the
-            // handler can fire twice per change.
+            // This subscribes again after onProviderChanged has already subscribed; the subscription
+            // replaces the earlier one, so the handler fires once per change.
             riseProviderChanged();
         }
 
@@ -192,6 +192,7 @@ namespace EkipConnect.Modules.Tools.PowerController
         {
             if (powerController != null)
             {
+                powerController.PropertyChanged -= powerControllerChangeHandler;
                 powerController.PropertyChanged += powerControllerChangeHandler;
             }
         }
