@@ -24,6 +24,11 @@ namespace EkipConnect.Modules.Tools.PowerController
         private CommissioningViewModel _viewModel;
 
         /// <summary>
+        /// Whether the control event handlers have been attached.
+        /// </summary>
+        private bool _controlsBound;
+
+        /// <summary>
         /// Header image - colorized dynamically.
         /// </summary>
         private Image imgLogo;
@@ -200,13 +205,24 @@ namespace EkipConnect.Modules.Tools.PowerController
 
             // LoadTileControl -> ViewModel.
             loadTilesControl1.SelectedLoad = _viewModel.SelectedLoad;
+
+            // ViewModel -> LoadTileControl.
+            _viewModel.SelectedLoadChanged -= onSelectedLoadChanged;
+            _viewModel.SelectedLoadChanged += onSelectedLoadChanged;
+
+            // View-model provider changed.
+            ViewModel.ProviderChanged -= onProviderChanged;
+            ViewModel.ProviderChanged += onProviderChanged;
+
+            // Control handlers read the current view-model, so they are attached only once.
+            if (_controlsBound)
+                return;
+            _controlsBound = true;
+
             // The tile control's selection is copied from the view-model before the handlers are
             // attached, so the view-model's value wins at start-up. After that, each side copies
             // the other's selection when it changes.
             loadTilesControl1.SelectedLoadChanged += (s, e) => { _viewModel.SelectedLoad = loadTilesControl1.SelectedLoad; };
-
-            // ViewModel -> LoadTileControl.
-            _viewModel.SelectedLoadChanged += (s, e) => { loadTilesControl1.SelectedLoad = _viewModel.SelectedLoad; };
 
             // Monitoring button.
             btnMonitoring.Click += (s, e) => _viewModel.NavigateTo("Monitoring");
@@ -240,9 +256,6 @@ namespace EkipConnect.Modules.Tools.PowerController
 
             // Load configurator close.
             loadConfigurator.CloseClick += (s, e) => _viewModel.HideConfigurator();
-
-            // View-model provider changed.
-            ViewModel.ProviderChanged += onProviderChanged;
         }
 
         /// <summary>
@@ -263,6 +276,14 @@ namespace EkipConnect.Modules.Tools.PowerController
                 // Add to panel.
                 panelControl1.Controls.Add(ctrl);
             }
+        }
+
+        /// <summary>
+        /// Handles view-model selected load change.
+        /// </summary>
+        private void onSelectedLoadChanged(object sender, EventArgs e)
+        {
+            loadTilesControl1.SelectedLoad = _viewModel.SelectedLoad;
         }
 
         /// <summary>
