@@ -113,7 +113,7 @@ namespace EkipConnect.Modules.Tools.PowerController
                 {
                     PowerControllerSerializer.Serialize(powerController, dialog.FileName);
                 }
-                catch (IOException ex)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
                     MessageService.ShowError($"{PowerControllerLocals.ErrorSavingProject}{ex.Message}");
                     return false;
