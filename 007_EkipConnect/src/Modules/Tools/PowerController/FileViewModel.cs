@@ -75,7 +75,7 @@ namespace EkipConnect.Modules.Tools.PowerController
 
         public void OpenFile()
         {
-            var openFileDialog = new XtraOpenFileDialog { Filter = "Power Controller Files (.pwc)|*.pwc|All Files (*.*)|*.*" };
+            using var openFileDialog = new XtraOpenFileDialog { Filter = "Power Controller Files (.pwc)|*.pwc|All Files (*.*)|*.*" };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 OpenFile(openFileDialog.FileName);

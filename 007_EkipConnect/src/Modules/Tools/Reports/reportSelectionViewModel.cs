@@ -254,7 +254,7 @@ namespace EkipConnect.Modules.Tools.Reports
 
         public void OpenReport()
         {
-            var openFileDialog = new XtraOpenFileDialog { Filter = "pdf Files (*.pdf)|*.pdf|enc Files (*.enc)|*.enc|All Files (*.*)|*.*" };
+            using var openFileDialog = new XtraOpenFileDialog { Filter = "pdf Files (*.pdf)|*.pdf|enc Files (*.enc)|*.enc|All Files (*.*)|*.*" };
 
             if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
@@ -312,7 +312,7 @@ namespace EkipConnect.Modules.Tools.Reports
 
             try
             {
-                var saveFileDialog = new XtraSaveFileDialog()
+                using var saveFileDialog = new XtraSaveFileDialog()
                 {
                     Filter = "pdf Files (*.pdf)|*.pdf|All Files (*.*)|*.*",
                     FileName = Path.GetFileName(reportInfo.Uri)
