@@ -63,11 +63,10 @@ namespace EkipConnect.Modules.Tools.PowerController
         public PowerLimitCollection PowerLimits => Candidate?.PowerController.PowerLimits;
         public SummaryScheduleViewModel SummaryScheduleViewModel => Children.OfType<SummaryScheduleViewModel>().FirstOrDefault();
         /// <summary>
-        /// Max throws InvalidOperationException while either point list is empty, and both lists
-        /// are cleared on every candidate change.
+        /// An empty point list counts as 0, and both lists are cleared on every candidate change.
         /// </summary>
-        public double MaxYValue => Math.Max(Math.Max(ForecastedMeanPowerPoints.Max(p => p.Value),
-             MeanPowerPoints.Max(p => p.Value)),
+        public double MaxYValue => Math.Max(Math.Max(ForecastedMeanPowerPoints.Select(p => p.Value).DefaultIfEmpty(0d).Max(),
+             MeanPowerPoints.Select(p => p.Value).DefaultIfEmpty(0d).Max()),
              SummaryScheduleViewModel?.MainSeriesPoints.Max(p => p.Y) ?? 0);
 
         private void initChildViewModels()
@@ -189,13 +188,13 @@ namespace EkipConnect.Modules.Tools.PowerController
             ForecastedMeanPowerPoints.Add(newPoint);
         }
         /// <summary>
-        /// Slides the two-day window forward by one day once its exclusive end reaches today, e.g.
-        /// start Monday, end Wednesday: on Wednesday the start moves to Tuesday.
+        /// Slides the two-day window forward once its exclusive end reaches or passes today, so it
+        /// ends the day after today, e.g. start Monday, end Wednesday: on Wednesday the start moves to Tuesday.
         /// </summary>
         private void updateStartDate()
         {
-            if (EndDate == DateTime.Now.Date)
-                StartDate = StartDate.AddDays(1);
+            if (EndDate <= DateTime.Now.Date)
+                StartDate = DateTime.Now.Date.AddDays(1 - DaysInRange);
         }
 
         protected override void OnCandidatePollCompleted(object sender, PollCompletedEventArgs e)
