@@ -35,6 +35,10 @@ namespace EkipConnect.Modules.Tools.PowerController
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                    {
+                        _viewModel.InputListChanged -= onInputListChanged;
+                    }
                     _viewModel = value;
                     // This runs only when a different instance is set, so assigning the same model
                     // twice does not rebuild the lists or bind again.
@@ -111,19 +115,28 @@ namespace EkipConnect.Modules.Tools.PowerController
             DataBinder.SetBinding(this.cmbSyncSignal, "EditValue", ViewModel, "ExternalSync",
                 BindingType.TwoWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
-            labelClose.Click += (s, e) =>
-            {
-                CloseClick?.Invoke(this, EventArgs.Empty);
-            };
+            labelClose.Click -= labelClose_Click;
+            labelClose.Click += labelClose_Click;
 
-            labelSchedule.Click += (s, e) =>
-            {
-                ViewModel.Schedule();
-            };
+            labelSchedule.Click -= labelSchedule_Click;
+            labelSchedule.Click += labelSchedule_Click;
 
-            // These handlers are added on every model change and never removed, so setting a new
-            // model leaves the old handlers attached.
-            ViewModel.InputListChanged += (s, e) =>
+            // The list handler is removed from the old model when a new model is set.
+            ViewModel.InputListChanged += onInputListChanged;
+        }
+
+        private void labelClose_Click(object s, EventArgs e)
+        {
+            CloseClick?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void labelSchedule_Click(object s, EventArgs e)
+        {
+            ViewModel.Schedule();
+        }
+
+        private void onInputListChanged(object s, ListChangedEventArgs e)
+        {
             {
                 if (e.ListChangedType == ListChangedType.Reset)
                 {
@@ -136,7 +149,7 @@ namespace EkipConnect.Modules.Tools.PowerController
                 {
                     updateInputs();
                 }
-            };
+            }
         }
 
         void initInputSignals()
