@@ -131,6 +131,11 @@ namespace EkipConnect.Modules.Tools.PowerController
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (ChildView view in _childViews)
+                    view?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
