@@ -326,6 +326,12 @@ namespace EkipConnect.Modules.Tools.PowerController
 
             foreach (DayScheduleViewModel child in Children.OfType<DayScheduleViewModel>())
                 child.Reset();
+
+            if (!WeekSummaryVisible)
+            {
+                updateRemoveButton();
+                updateAddButton();
+            }
         }
 
         /// <summary>
