@@ -182,8 +182,8 @@ namespace EkipConnect.Modules.Tools.PowerController
             }
             finally
             {
-                MainSeriesPoints.RaiseListChangedEvents = true;
-                MainSeriesPoints.ResetBindings();
+                StripSeparators.RaiseListChangedEvents = true;
+                StripSeparators.ResetBindings();
             }
         }
 
