@@ -35,9 +35,16 @@ namespace EkipConnect.Modules.Tools.PowerController
             set
             {
                 // Assigning a different chart subscribes to that chart's mouse events; the
-                // previous chart's handlers stay attached.
+                // previous chart's handlers are detached.
                 if (_chart != value)
                 {
+                    if (_chart != null)
+                    {
+                        _chart.MouseDown -= _chart_MouseDown;
+                        _chart.MouseMove -= _chart_MouseMove;
+                        _chart.MouseUp -= _chart_MouseUp;
+                    }
+
                     _chart = value;
                     initConstantLine();
                 }
@@ -126,13 +133,18 @@ namespace EkipConnect.Modules.Tools.PowerController
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            // Unhooking goes through Chart, so the line must have been given a chart before it is
-            // disposed.
+            // Unhooking goes through Chart when the line has been given a chart.
             if (disposing)
             {
-                Chart.MouseDown -= _chart_MouseDown;
-                Chart.MouseUp -= _chart_MouseUp;
-                Chart.MouseMove -= _chart_MouseMove;
+                if (ViewModel != null)
+                    ViewModel.PropertyChanged -= onTimeSlotPropertyChanged;
+
+                if (Chart != null)
+                {
+                    Chart.MouseDown -= _chart_MouseDown;
+                    Chart.MouseUp -= _chart_MouseUp;
+                    Chart.MouseMove -= _chart_MouseMove;
+                }
             }
 
             base.Dispose(disposing);
