@@ -41,8 +41,8 @@ namespace EkipConnect.Modules.Tools.Reports
 
             if (reader.TokenType != JsonToken.StartObject)
             {
-                // The object form must be exactly {"Value": string, "Protection": string}, in that
-                // order.
+                // The object form must be exactly {"Value": string or null, "Protection": string}, in
+                // that order.
                 throw new JsonException();
             }
 
@@ -59,7 +59,7 @@ namespace EkipConnect.Modules.Tools.Reports
             reader.Read();
             string value = reader.Value?.ToString();
 
-            if (reader.TokenType != JsonToken.String || value == null)
+            if (reader.TokenType != JsonToken.String && reader.TokenType != JsonToken.Null)
             {
                 throw new JsonException();
             }
