@@ -64,6 +64,22 @@ namespace EkipConnect.Modules.Tools.Reports
             base[index].Parent = null;
             base.RemoveItem(index);
         }
+
+        protected override void SetItem(int index, GroupInfo item)
+        {
+            base[index].Parent = null;
+            item.Parent = _parent;
+            base.SetItem(index, item);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (GroupInfo item in Items)
+            {
+                item.Parent = null;
+            }
+            base.ClearItems();
+        }
         #endregion
     }
 }

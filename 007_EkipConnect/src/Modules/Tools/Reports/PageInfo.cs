@@ -85,6 +85,22 @@ namespace EkipConnect.Modules.Tools.Reports
             base.RemoveItem(index);
         }
 
+        protected override void SetItem(int index, PageInfo item)
+        {
+            base[index].Parent = null;
+            item.Parent = _parent;
+            base.SetItem(index, item);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (PageInfo item in Items)
+            {
+                item.Parent = null;
+            }
+            base.ClearItems();
+        }
+
         /// <summary>
         /// Adds items one at a time so each goes through InsertItem and gets its Parent.
         /// </summary>
