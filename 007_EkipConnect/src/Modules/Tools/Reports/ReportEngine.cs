@@ -173,9 +173,14 @@ namespace EkipConnect.Modules.Tools.Reports
                 DeviceDescriptor = Path.GetFileName(DeviceDescriptorManager.GetValidFileName(device.SlaveId))
             };
 
-            deviceInfo.PageInfoCollection.AddRange(device.ModbusMap.Pages.Where(pageFilter).Select(x => createPageInfo(x, options)));
-
-            RoleManager.Role = currRole;
+            try
+            {
+                deviceInfo.PageInfoCollection.AddRange(device.ModbusMap.Pages.Where(pageFilter).Select(x => createPageInfo(x, options)));
+            }
+            finally
+            {
+                RoleManager.Role = currRole;
+            }
 
             return deviceInfo;
         }
