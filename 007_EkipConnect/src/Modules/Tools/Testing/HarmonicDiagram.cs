@@ -41,6 +41,8 @@ namespace EkipConnect.Modules.Tools.Testing
                 // Assigning the same collection again neither resubscribes nor refreshes.
                 if (_signals != value)
                 {
+                    if (_signals != null)
+                        _signals.ListChanged -= signals_ListChanged;
                     _signals = value;
                     onSetSignals();
                 }
@@ -69,13 +71,14 @@ namespace EkipConnect.Modules.Tools.Testing
 
         private void initEventHandlers()
         {
-            _signals.ListChanged +=
-                (s, e) =>
-                {
-                    // Only a toggle of ChangeHarmonicsEnabled redraws; other item changes do not.
-                    if (e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor.Name == "ChangeHarmonicsEnabled")
-                        RefreshData();
-                };
+            _signals.ListChanged += signals_ListChanged;
+        }
+
+        private void signals_ListChanged(object s, ListChangedEventArgs e)
+        {
+            // Only a toggle of ChangeHarmonicsEnabled redraws; other item changes do not.
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.PropertyDescriptor.Name == "ChangeHarmonicsEnabled")
+                RefreshData();
         }
 
         private double getCommonHarmonic(System.Collections.Generic.IEnumerable<SignalItem> signals, int harmonicIndex)
