@@ -103,10 +103,12 @@ namespace EkipConnect.Modules.Tools.Testing
         {
             // When device info changes, the current test's signals are refreshed in place, not
             // rebuilt.
-            testBuilder.DeviceInfoChanged += (s, e) =>
-                {
-                    testBuilder.RefreshSignalCollection(_signals);
-                };
+            testBuilder.DeviceInfoChanged += onDeviceInfoChanged;
+        }
+
+        private void onDeviceInfoChanged(object sender, EventArgs e)
+        {
+            testBuilder.RefreshSignalCollection(_signals);
         }
 
         private void initPreconditions()
@@ -234,6 +236,19 @@ namespace EkipConnect.Modules.Tools.Testing
         #region events
 
         public event EventHandler<Test> ShowSingleTestReport;
+
+        #endregion
+
+        #region clean
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && testBuilder != null)
+            {
+                testBuilder.DeviceInfoChanged -= onDeviceInfoChanged;
+            }
+            base.Dispose(disposing);
+        }
 
         #endregion
     }
