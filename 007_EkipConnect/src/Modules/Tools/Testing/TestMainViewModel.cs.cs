@@ -157,6 +157,7 @@ namespace EkipConnect.Modules.Tools.Testing {
                     TestCollection.Remove(test);
                 }
                 TestCollection.RaiseListChangedEvents = true;
+                TestCollection.ResetBindings();
                 TestHistoryManager.Save();
             }
         }
