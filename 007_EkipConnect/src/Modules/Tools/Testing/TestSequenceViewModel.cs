@@ -207,7 +207,7 @@ namespace EkipConnect.Modules.Tools.Testing
             }
 
             //evaluate preconditions for firs test in sequence
-            Test firstTestInSequence = TestCollection.Where(x => x.Checked).First();
+            Test firstTestInSequence = TestCollection.Where(x => x.Checked).OrderBy(x => x.SequenceNumber).First();
             var result = await testPerformer.EvaluatePreconditions(firstTestInSequence).ConfigureAwait(true);
             // The message is built before the branch so it lists the preconditions that failed in
             // this evaluation.
@@ -285,7 +285,7 @@ namespace EkipConnect.Modules.Tools.Testing
                 //Post-processig
                 //testing hes been completed -> ask to generate report
                 if (MessageService.ShowYesNo(string.Format(SharedLocals.TestCompletedGenerateReport, Environment.NewLine)) == DialogResult.Yes)
-                    ShowReport(TestCollection.First(x => x.Checked));
+                    ShowReport(firstTestInSequence);
             }
         }
 
@@ -408,7 +408,7 @@ namespace EkipConnect.Modules.Tools.Testing
 
         public void OpenTestSequence()
         {
-            XtraOpenFileDialog ofd = new XtraOpenFileDialog { Filter = "Test sequence files (*.tsq)|*.tsq|All Files (*.*)|*.*" };
+            using (XtraOpenFileDialog ofd = new XtraOpenFileDialog { Filter = "Test sequence files (*.tsq)|*.tsq|All Files (*.*)|*.*" })
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 try
