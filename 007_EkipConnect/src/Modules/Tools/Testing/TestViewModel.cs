@@ -128,17 +128,21 @@ namespace EkipConnect.Modules.Tools.Testing
         {
             foreach (TestChildViewModel item in Children)
             {
-                // This removes a new lambda instance that was never added, so the handlers
-                // attached in subscribeToChildMessages stay attached to the old children.
-                item.NavigateToChild -= ((s, e) => navigateToChild(e));
+                // This removes the same handler that subscribeToChildMessages attached.
+                item.NavigateToChild -= onChildNavigateToChild;
             }
+        }
+
+        private void onChildNavigateToChild(object sender, string name)
+        {
+            navigateToChild(name);
         }
 
         private void subscribeToChildMessages()
         {
             foreach (TestChildViewModel item in Children)
             {
-                item.NavigateToChild += ((s, e) => navigateToChild(e));
+                item.NavigateToChild += onChildNavigateToChild;
             }
 
             // _singleTestViewModel is null for a non-testable device, so raising SingleTestAdded
