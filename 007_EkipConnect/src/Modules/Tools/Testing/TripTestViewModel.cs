@@ -111,7 +111,7 @@ namespace EkipConnect.Modules.Tools.Testing
         public void Finish(bool tripped)
         {
             _tripTest.Tripped = tripped;
-            _tripTest.TestResultInfo.TestResultType = tripped ? TestResultType.Fail : TestResultType.Success;
+            _tripTest.TestResultInfo.TestResultType = tripped ? TestResultType.Success : TestResultType.Fail;
             _tripTest.TestResultInfo.Description = string.Empty;
 
             TestHistoryManager.AddTest(_tripTest);
