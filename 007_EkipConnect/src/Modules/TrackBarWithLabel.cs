@@ -106,7 +106,10 @@ namespace EkipConnect.Modules
         protected override void ApplyTheme(Theme theme)
         {
             labelControl1.Appearance.ForeColor = Color.White;
+            Image oldImage = labelControl1.Appearance.Image;
             labelControl1.Appearance.Image = getLabelImage(theme.Color);
+            if (oldImage != null)
+            { oldImage.Dispose(); }
             trackBarControl1.Properties.LabelAppearance.ForeColor = theme.SkinForeColor;
         }
 
@@ -171,9 +174,12 @@ namespace EkipConnect.Modules
             if (ShowSeparator)
             {
                 // The separator is inset 10 pixels from each side, halfway down.
-                graph.DrawLine(new Pen(Color.White), 10, image.Height / 2, image.Width - 10, image.Height / 2);
+                using (Pen pen = new Pen(Color.White))
+                { graph.DrawLine(pen, 10, image.Height / 2, image.Width - 10, image.Height / 2); }
             }
 
+            graph.Dispose();
+            sb.Dispose();
             return image;
         }
 
