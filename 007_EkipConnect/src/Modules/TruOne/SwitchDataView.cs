@@ -94,6 +94,13 @@ namespace EkipConnect.Modules.TruOne
         {
             // The close label acts as the close button of the hosting form.
             lblClose.Click += (s, e) => close();
+
+            // These handlers are attached once, here in the constructor. A click while no view
+            // model is set does nothing.
+            btnFillData.Click += (s, e) => _viewModel?.FillData();
+            // WriteData sends the current view-model values, which already hold every edit because
+            // of the OnPropertyChanged bindings.
+            btnUploadData.Click += (s, e) => _viewModel?.WriteData();
         }
 
         private void close()
@@ -147,6 +154,8 @@ namespace EkipConnect.Modules.TruOne
 
         private void bindView()
         {
+            // A view model assigned again replaces the bindings of the earlier one.
+            DataBinder.ClearBindings(this);
             // This gives the layout control its own BindingContext. It is set before the
             // SetBinding calls so that every binding below is created in that context.
             layoutControl1.UseLocalBindingContext = true;
@@ -210,13 +219,6 @@ namespace EkipConnect.Modules.TruOne
             DataBinder.SetBinding(cmbCurrentModule, nameof(cmbCurrentModule.EditValue), _viewModel,
                 nameof(_viewModel.CurrentModule), BindingType.TwoWay, null, null,
                 DataSourceUpdateMode.OnPropertyChanged);
-
-            // These handlers are attached only here, after the null check in onSetViewModel. A
-            // click therefore always reaches a non-null view model.
-            btnFillData.Click += (s, e) => _viewModel.FillData();
-            // WriteData sends the current view-model values, which already hold every edit because
-            // of the OnPropertyChanged bindings.
-            btnUploadData.Click += (s, e) => _viewModel.WriteData();
         }
 
         /// <summary>
