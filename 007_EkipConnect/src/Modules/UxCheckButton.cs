@@ -114,6 +114,10 @@ namespace EkipConnect.Modules
             // but editing the same Image object in place does not.
             if (needUpdateImage()) 
             {
+                if (_img != null && _img != _imgSource)
+                {
+                    _img.Dispose();
+                }
                 _img = Image;
                 // Resize runs before colorize so the color pass works on the final pixel size.
                 _img = ImageResizeEnabled ? interpolate(_img, Size, ImageResizeFactor) : _img;
@@ -145,22 +149,21 @@ namespace EkipConnect.Modules
         private Image interpolate(Image srcImage, Size size, int zoomFactor)
         {
             // Integer math: the multiply happens before the divide so a factor below 100 does not
-            // truncate to zero early, but a result of zero width or height makes the Bitmap
-            // constructor throw.
+            // truncate to zero early; a side that still truncates to zero is kept at one pixel.
             size = new Size(size.Width * ImageResizeFactor / 100, size.Height * ImageResizeFactor / 100);
             var ratioX = (float)size.Width / srcImage.Width;
             var ratioY = (float)size.Height / srcImage.Height;
             var ratio = Math.Min(ratioX, ratioY);
             // Truncating casts can shrink each side by up to one pixel.
-            var newSize = new Rectangle(0, 0, (int)(srcImage.Width * ratio), (int)(srcImage.Height * ratio));
+            var newSize = new Rectangle(0, 0, Math.Max(1, (int)(srcImage.Width * ratio)), Math.Max(1, (int)(srcImage.Height * ratio)));
             var bitmap = new Bitmap(newSize.Width, newSize.Height);
-            var graphics = Graphics.FromImage(bitmap);
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 
-
-            graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
-
-            graphics.DrawImage(srcImage, newSize);
+                graphics.DrawImage(srcImage, newSize);
+            }
             return bitmap;
         }
 
@@ -224,13 +227,19 @@ namespace EkipConnect.Modules
             // In the hot state the background and border are not filled here, leaving whatever the
             // skin drew for hover.
             if (info.State != ObjectState.Hot) {
-                info.Cache.FillRectangle(new SolidBrush(appearance.BackColor), info.Bounds);
+                using (var backBrush = new SolidBrush(appearance.BackColor))
+                {
+                    info.Cache.FillRectangle(backBrush, info.Bounds);
+                }
                 var thickness = button.BorderThickness;
                 // The pen is centered on the rectangle edge, so the rectangle is inset by half the
                 // thickness to keep the whole stroke inside the bounds. Example: thickness 4
                 // starts at 2,2.
-                info.Cache.DrawRectangle(new Pen(appearance.BorderColor, thickness), 
-                    new Rectangle(thickness / 2, thickness / 2, info.Bounds.Width - thickness + 1, info.Bounds.Height - thickness + 1));
+                using (var borderPen = new Pen(appearance.BorderColor, thickness))
+                {
+                    info.Cache.DrawRectangle(borderPen, 
+                        new Rectangle(thickness / 2, thickness / 2, info.Bounds.Width - thickness + 1, info.Bounds.Height - thickness + 1));
+                }
             }
 
             if (button.Text != null) 
@@ -240,8 +249,11 @@ namespace EkipConnect.Modules
                 // not the full button area.
                 Point p = getLocation(button.TextAlignment, info.Bounds, new Rectangle(0, 0, (int)textSize.Width, (int)textSize.Height));
                 p = new Point(p.X + button.TextOffset.X, p.Y + button.TextOffset.Y);
-                DrawCaption(info, info.Button.Caption, appearance.Font,
-                    new SolidBrush(appearance.ForeColor), new Rectangle(p.X, p.Y, (int)textSize.Width, (int)textSize.Height), appearance.GetStringFormat());
+                using (var foreBrush = new SolidBrush(appearance.ForeColor))
+                {
+                    DrawCaption(info, info.Button.Caption, appearance.Font,
+                        foreBrush, new Rectangle(p.X, p.Y, (int)textSize.Width, (int)textSize.Height), appearance.GetStringFormat());
+                }
             }
 
             // Reads the processed image set in OnPaint through the base property, not the
