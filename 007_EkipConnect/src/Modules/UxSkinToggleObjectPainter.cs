@@ -38,11 +38,15 @@ namespace EkipConnect.Modules
             var skin = GetToggleSwitchThumbSkinElementInfo(args);
             // A square of side height minus 1, so the right and bottom edges fit inside the bounds
             // when outlined.
-            args.Graphics.FillRectangle(new SolidBrush(thumbColor), new Rectangle(skin.Bounds.Location,
-                new Size(skin.Bounds.Height - 1, skin.Bounds.Height - 1)));
+            using (borderPen)
+            using (var thumbBrush = new SolidBrush(thumbColor))
+            {
+                args.Graphics.FillRectangle(thumbBrush, new Rectangle(skin.Bounds.Location,
+                    new Size(skin.Bounds.Height - 1, skin.Bounds.Height - 1)));
 
-            args.Graphics.DrawRectangle(borderPen, new Rectangle(skin.Bounds.Location,
-                new Size(skin.Bounds.Height - 1, skin.Bounds.Height - 1)));
+                args.Graphics.DrawRectangle(borderPen, new Rectangle(skin.Bounds.Location,
+                    new Size(skin.Bounds.Height - 1, skin.Bounds.Height - 1)));
+            }
         }
 
         protected override void DrawToggleSwitch(ToggleObjectInfoArgs args)
@@ -54,13 +58,15 @@ namespace EkipConnect.Modules
             var skin = GetToggleSwitchSkinElementInfo(args, DefaultBoolean.False);
             // The track is inset by 6 px horizontally and 3 px vertically. For a 40x20 element,
             // this gives a 28x14 bar.
-            args.Graphics.FillRectangle(new SolidBrush(offColor),
-                new Rectangle(skin.Bounds.Location.X+6, skin.Bounds.Location.Y+3, skin.Bounds.Width-12, skin.Bounds.Height-6));
+            using (var offBrush = new SolidBrush(offColor))
+                args.Graphics.FillRectangle(offBrush,
+                    new Rectangle(skin.Bounds.Location.X+6, skin.Bounds.Location.Y+3, skin.Bounds.Width-12, skin.Bounds.Height-6));
 
             //On state
             skin = GetToggleSwitchSkinElementInfo(args, DefaultBoolean.True);
-            args.Graphics.FillRectangle(new SolidBrush(onColor),
-                new Rectangle(skin.Bounds.Location.X +6, skin.Bounds.Location.Y + 3, skin.Bounds.Width - 12, skin.Bounds.Height - 6));
+            using (var onBrush = new SolidBrush(onColor))
+                args.Graphics.FillRectangle(onBrush,
+                    new Rectangle(skin.Bounds.Location.X +6, skin.Bounds.Location.Y + 3, skin.Bounds.Width - 12, skin.Bounds.Height - 6));
 
         }
 
