@@ -21,8 +21,8 @@ namespace EkipConnect.Modules
         }
 
         /// <summary>
-        /// A duplicate or rejected Id throws ArgumentException, which is swallowed: the item is
-        /// silently not added and gets no parent.
+        /// A duplicate or rejected Id throws ArgumentException, which propagates to the caller: the
+        /// item is not added and gets no parent.
         /// </summary>
         protected override void InsertItem(int index, ViewModelBase item)
         {
@@ -37,6 +37,7 @@ namespace EkipConnect.Modules
             }
             catch (ArgumentException)
             {
+                throw;
             }
         }
 
