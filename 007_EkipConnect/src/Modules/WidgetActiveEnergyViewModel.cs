@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using EkipConnect.Helpers;
 using EkipConnect.Models.M4M;
 using EkipConnect.Resources.Localization;
@@ -44,17 +45,19 @@ namespace EkipConnect.Modules
         {
             // Only the total drives the bottom text; the per phase slices are expected to follow
             // their own measures.
-            _m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged += (s,e) =>
-            {
-                if (e.PropertyName == "Value")
-                {
-                    setBottomText();
-                }
-            };
+            _m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged += onTotalChanged;
 
             // Static event, so it is detached in Dispose to stop the manager keeping this view
             // model alive.
             ThemeManager.ThemeChanged += setSliceColors;
+        }
+
+        private void onTotalChanged(object s, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Value")
+            {
+                setBottomText();
+            }
         }
 
         private void setBottomText()
@@ -86,6 +89,7 @@ namespace EkipConnect.Modules
             if (disposing)
             {
                 ThemeManager.ThemeChanged -= setSliceColors;
+                _m4m.MeasureCollection["ActiveImportEnergyTotal"].PropertyChanged -= onTotalChanged;
             }
             base.Dispose(disposing);
         }
