@@ -39,6 +39,8 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.PollCompleted -= viewModel_PollCompleted;
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -127,8 +129,13 @@ namespace EkipConnect.Modules
             gridControlLeft.DataSource = _viewModel.LeftInformations;
             gridControlRight.DataSource = _viewModel.RightInformations;
             // Fires after every device poll, including polls where updateViewModel was skipped.
-            _viewModel.PollCompleted += (s, e) => { gridControlLeft.RefreshDataSource(); };
-            _viewModel.PollCompleted += (s, e) => { gridControlRight.RefreshDataSource(); };
+            _viewModel.PollCompleted += viewModel_PollCompleted;
+        }
+
+        private void viewModel_PollCompleted(object sender, EventArgs e)
+        {
+            gridControlLeft.RefreshDataSource();
+            gridControlRight.RefreshDataSource();
         }
 
         protected override void ApplyTheme(Theme theme)
