@@ -32,10 +32,12 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.ChildrenCollectionChanged -= onChildrenCollectionChanged;
                     _viewModel = value;
                     if (_viewModel == null) return;
                     buildTabs();
-                    _viewModel.ChildrenCollectionChanged += (s, e) => refreshLists();
+                    _viewModel.ChildrenCollectionChanged += onChildrenCollectionChanged;
                 }
             }
         }
@@ -59,6 +61,8 @@ namespace EkipConnect.Modules
                 tabEvents.SelectedIndex = _viewModel.SelectedIndex;
             }
         }
+
+        private void onChildrenCollectionChanged(object s, EventArgs e) => refreshLists();
 
         private void refreshLists()
         {

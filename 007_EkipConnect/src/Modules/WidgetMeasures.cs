@@ -46,6 +46,8 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.ChildrenCollectionChanged -= onChildrenCollectionChanged;
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -147,16 +149,17 @@ namespace EkipConnect.Modules
             // Two-way link between this control's SelectedIndex and the view model's, so a
             // selection from either side reaches the other.
             DataBinder.SetBinding(this, nameof(SelectedIndex), _viewModel, nameof(_viewModel.SelectedIndex));
-            // Each bindView call subscribes another handler, and the handler is never removed
-            // here; assigning a second view model leaves the first one still able to rebuild this
-            // control.
-            _viewModel.ChildrenCollectionChanged += (s, e) =>
-            {
-                buildView();
-                // After a rebuild the tile collection is new, so the bound index is pushed again
-                // to select the matching tile.
-                DataBinder.UpdateBindings(this);
-            };
+            // The handler is removed when another view model is assigned or the control is
+            // disposed.
+            _viewModel.ChildrenCollectionChanged += onChildrenCollectionChanged;
+        }
+
+        private void onChildrenCollectionChanged(object s, EventArgs e)
+        {
+            buildView();
+            // After a rebuild the tile collection is new, so the bound index is pushed again
+            // to select the matching tile.
+            DataBinder.UpdateBindings(this);
         }
 
         /// <summary>
@@ -172,14 +175,14 @@ namespace EkipConnect.Modules
             // be shown again later.
             panelControl1.Controls.Clear();
             // With an out-of-range index (for example -1 when nothing is selected) the panel stays
-            // empty, the transition is not ended and _currentIndex keeps its old value.
+            // empty and _currentIndex keeps its old value.
             if (_childViews != null && index >= 0 && index < _childViews.Count)
             {
                 _childViews[index].Dock = DockStyle.Fill;
                 panelControl1.Controls.Add(_childViews[index]);
-                transitionManager1.EndTransition();
                 _currentIndex = index;
             }
+            transitionManager1.EndTransition();
         }
 
         public event EventHandler SelectedIndexChanged;
@@ -209,6 +212,8 @@ namespace EkipConnect.Modules
             if (disposing)
             {
                 components?.Dispose();
+                if (_viewModel != null)
+                    _viewModel.ChildrenCollectionChanged -= onChildrenCollectionChanged;
                 // Child views not currently in the panel are not disposed with the panel, so they
                 // are disposed here explicitly.
                 disposeChildViews();

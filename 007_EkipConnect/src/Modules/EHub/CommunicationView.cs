@@ -154,9 +154,9 @@ namespace EkipConnect.Modules.EHub
 			{
 				_controls[index].Dock = DockStyle.Fill;
 				panelControl1.Controls.Add(_controls[index]);
-				transitionManager1.EndTransition();
 				_currentIndex = index;
 			}
+			transitionManager1.EndTransition();
 		}
 		
 		private void tileBar1_SelectedItemChanged(object sender, TileItemEventArgs e)
