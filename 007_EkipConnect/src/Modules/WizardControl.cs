@@ -223,6 +223,10 @@ namespace EkipConnect.Modules
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                transitionManager1?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
