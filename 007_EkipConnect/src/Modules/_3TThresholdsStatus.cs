@@ -82,6 +82,7 @@ namespace EkipConnect.Modules
             checkEdit.Properties.ValueUnchecked = Models.Breakers.Signalling._3TThresholdStatus.OK;
             checkEdit.Properties.ValueChecked = Models.Breakers.Signalling._3TThresholdStatus.Alarm;
             checkEdit.Properties.ValueGrayed = Models.Breakers.Signalling._3TThresholdStatus.Disabled;
+            checkEdit.Properties.AllowGrayed = true;
         }
 
         protected override void Dispose(bool disposing)
