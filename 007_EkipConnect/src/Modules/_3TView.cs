@@ -16,6 +16,9 @@ namespace EkipConnect.Modules
         private LayoutControlGroup[] _containers;
         private LayoutBuilder2 _builder = new LayoutBuilder2();
         private LayoutBuilderOptions _options = new LayoutBuilderOptions();
+        private System.ComponentModel.PropertyChangedEventHandler _bindingsHandler;
+        private System.ComponentModel.PropertyChangedEventHandler _sensorTypeHandler;
+        private bool _barHandlersAttached;
 
         public _3TView()
         {
@@ -72,6 +75,11 @@ namespace EkipConnect.Modules
                 // duplicate PropertyChanged handlers are attached.
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                    {
+                        _viewModel.PropertyChanged -= _bindingsHandler;
+                        _viewModel.PropertyChanged -= _sensorTypeHandler;
+                    }
                     _viewModel = value;
                     onSetViewModel();
                 }
@@ -81,7 +89,9 @@ namespace EkipConnect.Modules
         {
             // The order matters: captions need the view model, the metadata must exist before the
             // builder lays out editors into the containers, and binding needs those editors
-            // created.
+            // created. A null view model leaves the view as it is.
+            if (_viewModel == null)
+                return;
             initView();
             buildMetadata();
             buildView();
@@ -154,10 +164,11 @@ namespace EkipConnect.Modules
             DataBinder.SetBinding(switchT3Enable, "EditValue", _viewModel, "T3SensorEnabled", BindingType.TwoWay);
 
             #region Event
-            // These handlers are attached every time a new view model is set and are never
-            // detached, so a replaced view model keeps references to this view.
-            _viewModel.PropertyChanged += (s, e) => DataBinder.UpdateBindings(this);
-            _viewModel.PropertyChanged += (s, e) =>
+            // These handlers are attached every time a new view model is set and are detached
+            // when that view model is replaced.
+            _bindingsHandler = (s, e) => DataBinder.UpdateBindings(this);
+            _viewModel.PropertyChanged += _bindingsHandler;
+            _sensorTypeHandler = (s, e) =>
             {
                 // Sensor type rows are shown only when the device reports the sensor type as
                 // available; the same flag drives all three temperature inputs.
@@ -166,16 +177,21 @@ namespace EkipConnect.Modules
                     updateSensorTypeVisibility();
                 }
             };
-            refreshApplyBar1.RefreshClick += (s, e) =>
+            _viewModel.PropertyChanged += _sensorTypeHandler;
+            if (!_barHandlersAttached)
             {
-                // Refresh and Apply delegate straight to the view model; no validation or
-                // confirmation happens in the view.
-                _viewModel.Refresh();
-            };
-            refreshApplyBar1.ApplyClick += (s, e) =>
-            {
-                _viewModel.CommitChanges();
-            };
+                _barHandlersAttached = true;
+                refreshApplyBar1.RefreshClick += (s, e) =>
+                {
+                    // Refresh and Apply delegate straight to the view model; no validation or
+                    // confirmation happens in the view.
+                    _viewModel.Refresh();
+                };
+                refreshApplyBar1.ApplyClick += (s, e) =>
+                {
+                    _viewModel.CommitChanges();
+                };
+            }
             #endregion
         }
         private void updateSensorTypeVisibility()
