@@ -474,9 +474,10 @@ namespace EkipConnect.Modules
             Version carrierSoftwareVersion;
             Version mainboardSoftwareVersion;
 
-            // new Version throws on a null, empty or malformed string. The module must report a
-            // version with at least major.minor form, such as "3.0", before this runs.
-            carrierSoftwareVersion = new Version(_module.SoftwareVersion);
+            // A null, empty or malformed module version, such as one not yet read, reports the
+            // sensor type as unavailable.
+            if (!Version.TryParse(_module.SoftwareVersion, out carrierSoftwareVersion))
+                return false;
             // The mainboard version is assembled from two separate fields. For example, 3 and 1
             // give "3.1", which compares at or above 3.0.
             mainboardSoftwareVersion = new Version(emax2.Information.MainboardSoftwareVersion + "." + emax2.Information.MainboardSoftwareSubversion);
