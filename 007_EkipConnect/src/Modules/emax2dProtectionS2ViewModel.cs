@@ -72,8 +72,8 @@ namespace EkipConnect.Modules
             set { _protection.ZoneSelectivity.Enabled = value; }
         }
         /// <summary>
-        /// The Display ControlName is "segmentedZoneSelectivityType2", but the Bind targets
-        /// "segmentedS2ZoneSelectivityType"; SelectedIndex is mapped to the enum through Enum2Int
+        /// The Display ControlName and the Bind target are both
+        /// "segmentedZoneSelectivityType2"; SelectedIndex is mapped to the enum through Enum2Int
         /// and Int2Enum, so segment order must match enum order.
         /// </summary>
         [Display(Caption = "res:ZoneSelectivityType",
@@ -81,7 +81,7 @@ namespace EkipConnect.Modules
             ControlName = "segmentedZoneSelectivityType2",
             ControlType = typeof(SegmentedControl),
             ControlInitializer = "selectivityInitializer; parameters:Type")]
-        [Bind(ControlName = "segmentedS2ZoneSelectivityType", ControlProperty = "SelectedIndex", Format = "Enum2Int", Parse = "Int2Enum")]
+        [Bind(ControlName = "segmentedZoneSelectivityType2", ControlProperty = "SelectedIndex", Format = "Enum2Int", Parse = "Int2Enum")]
         public ZoneSelectivityType ZoneSelectivityType
         {
             // Reads ZoneSelectivity directly, so that sub-object must exist before the screen
