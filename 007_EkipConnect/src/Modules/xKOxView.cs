@@ -19,6 +19,8 @@ namespace EkipConnect.Modules
         private Image _imgLock;
         private xKOxViewModel _viewModel;
         private LayoutControlGroup[] _containerGroups;
+        private bool _commandsBound;
+        private readonly HashSet<ItemPanel> _wiredPanels = new HashSet<ItemPanel>();
 
         public xKOxView()
         {
@@ -48,6 +50,8 @@ namespace EkipConnect.Modules
             {
                 if (_viewModel != value)
                 {
+                    if (_viewModel != null)
+                        _viewModel.PropertyChanged -= this.onViewModelPropertyChanged;
                     _viewModel = value;
                     this.onSetViewModel();
                 }
@@ -246,22 +250,28 @@ namespace EkipConnect.Modules
 
             // Any property change refreshes the captions and icons. Only an InputCount change also
             // reruns initView, so visibility is recomputed for the input panels.
-            this._viewModel.PropertyChanged += (s, e) =>
-            {
-                if(e.PropertyName == nameof(xKOxViewModel.InputCount))
-                {
-                    this.initView();
-                }
-                this.setAccordionProperties();
-            };
+            this._viewModel.PropertyChanged += this.onViewModelPropertyChanged;
 
 
             foreach (var c in layoutControl1.GetAllControls(typeof(ItemPanel)))
-                ((ItemPanel)c).InfoClick += (s, e) => { _viewModel.ShowInfo(e.InfoOptions); };
+                if (_wiredPanels.Add((ItemPanel)c))
+                    ((ItemPanel)c).InfoClick += (s, e) => { _viewModel.ShowInfo(e.InfoOptions); };
+            if (_commandsBound)
+                return;
+            _commandsBound = true;
             this.refreshApplyBar1.RefreshClick += (s, e) => { _viewModel.Refresh(); };
             this.refreshApplyBar1.ApplyClick += (s, e) => { _viewModel.CommitChanges(); };
             this.tileSignalReset.ItemClick += (s, e) => { _viewModel.SignalReset(); };
             this.tileAutotest.ItemClick += (s, e) => { _viewModel.Autotest(); };
+        }
+
+        private void onViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if(e.PropertyName == nameof(xKOxViewModel.InputCount))
+            {
+                this.initView();
+            }
+            this.setAccordionProperties();
         }
 
         /// <summary>
