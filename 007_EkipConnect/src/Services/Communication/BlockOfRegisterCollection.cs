@@ -25,13 +25,14 @@ namespace EkipConnect.Services.Communication
         }
         private void chunkMapItem(Models.MapItem mapItem, int chunkSize)
         {
-            // Integer division drops any remainder: Length 10 with ChunkSize 4 yields chunks at
-            // offsets 0 and 4, and the last 2 registers are never read.
-            var numberOfChunk = mapItem.Length / chunkSize;
+            // Any remainder gets its own shorter chunk: Length 10 with ChunkSize 4 yields chunks at
+            // offsets 0, 4 and 8, the last one covering 2 registers.
+            var numberOfChunk = (mapItem.Length + chunkSize - 1) / chunkSize;
             for (int i = 0; i < numberOfChunk; i++)
             {
                 var offset = i * chunkSize;
-                Add(new ItemChunkRegisters(mapItem, chunkSize, offset));
+                var size = mapItem.Length - offset < chunkSize ? mapItem.Length - offset : chunkSize;
+                Add(new ItemChunkRegisters(mapItem, size, offset));
             }
         }
         private void addMapItem(Models.MapItem mapItem)
