@@ -135,11 +135,9 @@ namespace EkipConnect.Services.Communication
             {
                 if (MessageCount <= 0)
                     return 0;
-                // Derived from the other three rounded percentages rather than from FailCount, so
-                // the four always sum to 100. FailCount itself is never read here. Example: 1, 1,
-                // 1 of 3 messages gives 33 each, so this returns 1. If the other three round up
-                // past 100, this value goes negative.
-                return 100 - OneTryPercent - TwoTryPercent - ThreeTryPercent;
+                // Derived from FailCount in the same way as the other three, so the four need not
+                // sum to 100. Pending messages count toward none of them.
+                return (int)Math.Round((double)FailCount * 100 / MessageCount);
             }
         }
 
