@@ -79,7 +79,8 @@ namespace EkipConnect.Services.Dialogs
                 dialog.GetType().GetProperty("ViewModel").SetValue(dialog, viewModel);
             }
 
-            return dialog.ShowDialog(_owner);
+            using (dialog)
+                return dialog.ShowDialog(_owner);
         }
 
         /// <summary>
