@@ -234,11 +234,11 @@ namespace EkipConnect.Services.DigitalManaging
         {
             if (e.PropertyName == "AuthenticationJwtToken")
             {
-                // A non-empty token reapplies headers and refetches everything; an empty or null
-                // token clears the cached user data instead.
+                // Headers are reapplied for any token; a non-empty token refetches everything, an
+                // empty or null token clears the cached user data instead.
+                setAllClientstHeaders();
                 if (!string.IsNullOrEmpty(EkipConnect.Properties.Settings.Default.AuthenticationJwtToken))
                 {
-                    setAllClientstHeaders();
                     await TryRefreshAll().ConfigureAwait(false);
                     return;
                 }
@@ -256,8 +256,10 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/applications/{appIdRoleManager}/roles?nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
-                // The body is stored whatever the status code, so an error response body replaces
-                // the cached JSON and the method still returns true.
+                // Only a success response body replaces the cached JSON; any other status returns
+                // false and keeps the cache.
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveRoleCollectionJson(content);
@@ -278,6 +280,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/applications/{appIdRoleManager}/currentUser/roles?nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveUserRoleCollectionJson(content);
@@ -298,6 +302,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/localView/token?nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveLocalViewToken(content);
@@ -318,6 +324,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/applications/{appIdRoleManager}/currentUser/permissionsNew?nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveUserPermissionCollectionJson(content);
@@ -340,6 +348,8 @@ namespace EkipConnect.Services.DigitalManaging
                 // parameters.
                 var uri = $@"{apiVersionNotificationManager}/notifications/applications/{appIdNotificationManager}";
                 var response = await _httpClientNotificationManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveNotificationCollectionJson(content);
@@ -360,6 +370,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/devicefamilies?nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveDeviceFamilyCollectionJson(content);
@@ -380,6 +392,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/applications/{appIdRoleManager}/properties/?onlyRequestable=true&getPossibleValues=true&nonce={MachineIdentity.MachineId.Trim()}&sign=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 savePropertyCollectionJson(content);
@@ -437,6 +451,8 @@ namespace EkipConnect.Services.DigitalManaging
 
                 var uri = $@"{apiVersionRoleManager}/users/currentUser/properties?isRoleRequest=true";
                 var response = await _httpClientRoleManager.GetAsync(uri).ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode)
+                    return false;
                 var content = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                 saveUserInfoJson(content);
