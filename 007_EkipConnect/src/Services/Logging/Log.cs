@@ -144,7 +144,7 @@ namespace EkipConnect.Services.Logging
         private static string replaceNewLines(string message)
         {
             // "\r\n" is replaced first so a Windows line break gives one space, not two.
-            return message.Replace("\r\n", " ").Replace("\n", " ").Replace("\r", " ");
+            return (message ?? string.Empty).Replace("\r\n", " ").Replace("\n", " ").Replace("\r", " ");
         }
 
         #endregion
