@@ -77,8 +77,8 @@ namespace EkipConnect.Services.Logging
         public async Task StopRecording()
         {
             Log.Flush();
+            await Task.Delay(1000);
             Recording = false;
-            await Task.Delay(1000).ConfigureAwait(false);
         }
 
         public void Clear()
