@@ -47,9 +47,9 @@ namespace EkipConnect.Services.Notification
         public TimeSpan TimeFromPublication => DateTime.UtcNow - ValidFromUtc;
 
         /// <summary>
-        /// Substring match, so an Id contained in another stored id also counts as acknowledged.
+        /// Exact match against the stored ids, so an Id contained in another stored id does not count as acknowledged.
         /// </summary>
-        public bool IsAcknowledge => !string.IsNullOrEmpty(AcknolwledgeNotifications) && AcknolwledgeNotifications.Contains(Id);
+        public bool IsAcknowledge => !string.IsNullOrEmpty(AcknolwledgeNotifications) && AcknolwledgeNotifications.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Contains(Id);
 
         [JsonProperty("targets")]
         public List<NotificationTarget> Targets { get; set; }
