@@ -1144,6 +1144,7 @@ namespace EkipConnect.Services.Parsing
                 // by name.
                 rulegroup.Rules.ToList().ForEach(x => x.Name = string.Format("{0}[{1}]", x.Name, i));
                 rulegroup.Rules.ToList().ForEach(x => x.Id = string.Format("{0}[{1}]", x.Id, i));
+                rulegroup.Rules.OfType<CompositeRule>().ToList().ForEach(x => x.RuleExpression = x.RuleExpression.Select(y => y is string ? string.Format("{0}[{1}]", y, i) : y).ToList());
 
                 var offset = getRowOffset(page, i);
                 rulegroup.Rules.ToList().ForEach(x =>
@@ -2156,9 +2157,9 @@ namespace EkipConnect.Services.Parsing
                 variable.Populate(xrange.Elements("value").Select(x =>
                 {
                     double d;
-                    // These values use the current culture, not invariant, and any value that
+                    // These values use the invariant culture, and any value that
                     // fails to parse becomes 0.
-                    return double.TryParse(x.Value, out d) ? d : 0;
+                    return double.TryParse(x.Value, NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0;
                 }).ToArray());
 
                 return variable;
