@@ -80,7 +80,11 @@ namespace EkipConnect.Services.Scanning
                         {
                             progress.Report((delay + ONE_SECOND) * 100 / ARP_SNIFF_TIMEOUT);
                         }
-                        // Cancelling throws before StopSniff, so the sniffer is left running.
+                        // Cancelling stops the sniffer before throwing.
+                        if (ct.IsCancellationRequested)
+                        {
+                            sniffer.StopSniff();
+                        }
                         ct.ThrowIfCancellationRequested();
                     }
                     sniffer.StopSniff();
