@@ -251,9 +251,9 @@ namespace EkipConnect.Services.Serialization
                             {
                                 progress.Report(new ImportProgress() { Progress = percent, Text = Log.Information(ImportExportLocals.ImportingVariable + " " + srcPage.Name + "." + srcGroup.Name + "." + srcVariable.Name, LogSender.ImportExport) });
 
-                                // The per-variable fallback writes through the source variable
-                                // itself, not through dstDevice.ModbusMap.
-                                if (!await Task.Run(() => srcVariable.Write()).ConfigureAwait(false))
+                                // The per-variable fallback writes the source item through
+                                // dstDevice.ModbusMap.
+                                if (!await Task.Run(() => dstDevice.ModbusMap.Write(srcVariable.MapItem.SingleItemAsEnumerable(), null)).ConfigureAwait(false))
                                 {
                                     progress.Report(new ImportProgress() { Progress = percent, Text = Log.Warning(ImportExportLocals.ExceptionImportingVariable + " " + srcPage.Name + "." + srcGroup.Name + "." + srcVariable.Name, LogSender.ImportExport) });
                                 }
