@@ -83,7 +83,7 @@ namespace EkipConnect.Services.Sniffing
         private async Task sniff()
         {            
             IpAddresses.Clear();
-            LivePacketDevice device = LivePacketDevice.AllLocalMachine.FirstOrDefault(x => x.GetNetworkInterface().Description == SniffOptions.NetworkInterface);
+            LivePacketDevice device = LivePacketDevice.AllLocalMachine.FirstOrDefault(x => x.GetNetworkInterface()?.Description == SniffOptions.NetworkInterface);
             if (device == null)
             {
                 return;
