@@ -122,8 +122,8 @@ namespace EkipConnect.Services.Telemetering
                     }
                     // Handled is read from the "[Unhandled] " prefix that TrackException puts on
                     // the message.
-                    ex.Properties.Add("Handled", !ex.Properties["Message"].Contains("Unhandled") ? "true" : "false");
-                    ex.Properties.Add("StackTrace", exception.StackTrace.ToString());
+                    ex.Properties.Add("Handled", !telemetryName.StartsWith("[Unhandled] ", StringComparison.Ordinal) ? "true" : "false");
+                    ex.Properties.Add("StackTrace", exception.StackTrace ?? string.Empty);
 
                     _telemetryClient.TrackException(ex);
                     break;
