@@ -593,9 +593,10 @@ namespace EkipConnect.Services.Testing
                 return;
             }
 
-            // CreationTime is written on save but not read here, so a loaded session keeps its
-            // default creation time.
+            // CreationTime is written on save and read back here, so a loaded session keeps its
+            // stored creation time.
             session.Id = xsession.Element(nameof(session.Id)).ConvertTo<string>();
+            session.CreationTime = xsession.Element(nameof(session.CreationTime)).ConvertTo<DateTime>();
             session.Name = xsession.Element(nameof(session.Name)).ConvertTo<string>();
             session.Location = xsession.Element(nameof(session.Location)).ConvertTo<string>();
             session.Customer = xsession.Element(nameof(session.Customer)).ConvertTo<string>();

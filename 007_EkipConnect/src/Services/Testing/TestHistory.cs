@@ -18,10 +18,7 @@ namespace EkipConnect.Services.Testing
 
     public class TestSession : Helpers.NotifyPropertyChangedBase
     {
-        /// <summary>
-        /// Fixed at construction and read-only, so it is never restored from saved data.
-        /// </summary>
-        private readonly System.DateTime _creationTime = System.DateTime.Now;
+        private System.DateTime _creationTime = System.DateTime.Now;
         private readonly Models.Testing.TestCollection _testCollection = new Models.Testing.TestCollection();
 
         public TestSession()
@@ -33,7 +30,7 @@ namespace EkipConnect.Services.Testing
         }
 
         public string Id { get; set; }
-        public System.DateTime CreationTime => _creationTime;
+        public System.DateTime CreationTime { get => _creationTime; set => _creationTime = value; }
 
         public string Name { get; set; }
         public string Location { get; set; }
