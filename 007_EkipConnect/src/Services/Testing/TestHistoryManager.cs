@@ -104,14 +104,24 @@ namespace EkipConnect.Services.Testing
             // If the selected session is missing from the backup, an empty one with the same id
             // and name is added so it can still be selected. Its tests and other fields are not
             // carried over.
-            if (!_history.SessionCollection.Contains(selectedSession.Id))
+            if (selectedSession != null)
             {
-                _history.SessionCollection.Add(new TestSession() { Id = selectedSession.Id, Name = selectedSession.Name });
+                if (!_history.SessionCollection.Contains(selectedSession.Id))
+                {
+                    _history.SessionCollection.Add(new TestSession() { Id = selectedSession.Id, Name = selectedSession.Name });
+                }
+                SelectedSession = _history.SessionCollection[selectedSession.Id];
             }
-            SelectedSession = _history.SessionCollection[selectedSession.Id];
 
-            // An exception thrown here is not caught inside Save.
-            _serializer.SerializeTestHistory(_history);
+            // An exception thrown here is reported and not passed on to Save.
+            try
+            {
+                _serializer.SerializeTestHistory(_history);
+            }
+            catch (Exception ex)
+            {
+                Services.Telemetering.Telemetry.TrackException(ex);
+            }
         }
     }
 }
