@@ -51,6 +51,10 @@ namespace EkipConnect.Services.Tftp
             var UDPSock = new Socket(remoteEP.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
             UDPSock.ReceiveTimeout = timeout * 1000;          // Set Receive Timeout (in ms)
 
+            ErrorPacket transferError = null;
+
+            try
+            {
             var sendData = _packetBuilder.Request(OpCodes.RRQ, remoteFile, mode, blockSize, 0L, timeout);
             var recvData = new byte[blockSize + 4];
             UDPSock.SendTo(sendData, remoteEP);                     // Request file from server
@@ -96,7 +100,8 @@ namespace EkipConnect.Services.Tftp
                         break;
 
                     case OpCodes.ERROR:                                             // Client received ERROR packet from server
-                        _packetReader.ReadError(recvData);
+                        transferError = _packetReader.ReadError(recvData);
+                        LastErrorDescription = transferError.Message;
                         goto EndLoop;                          // End transfer when error packet is received
 
                     default:
@@ -111,10 +116,13 @@ namespace EkipConnect.Services.Tftp
             }
 
             EndLoop:
-            binWriter.Close();
-            UDPSock.Close();
-
-            return true;
+            return (transferError == null);
+            }
+            finally
+            {
+                binWriter.Close();
+                UDPSock.Close();
+            }
         }
 
         /// <summary>
@@ -258,6 +266,7 @@ namespace EkipConnect.Services.Tftp
             long bytesSent = 0;
             int previousDataIndex = 0;
             bool success = true;
+            ErrorPacket transferError = null;
 
             var fileStream = File.Open(localFile, FileMode.Open, FileAccess.Read, FileShare.Read);
             var binReader = new BinaryReader(fileStream);
@@ -335,7 +344,7 @@ namespace EkipConnect.Services.Tftp
                             // Example with blockSize 512: block 3 on page 0 gives dataIndex 3 and
                             // offset 1024, and block 1 on page 1 gives dataIndex 65537 and offset
                             // 33554432.
-                            int index = (dataIndex - 1) * blockSize;
+                            long index = (dataIndex - 1L) * blockSize;
                             binReader.BaseStream.Seek(index, SeekOrigin.Begin);
                             sendData = binReader.ReadBytes(blockSize);            // Read 512 bytes from file from position index to index + 512
                             // A repeated ACK gives the same dataIndex, so the resent bytes are not
@@ -387,7 +396,8 @@ namespace EkipConnect.Services.Tftp
                             break;
 
                         case OpCodes.ERROR:                                  // ERROR packet received from server
-                            _packetReader.ReadError(recvData);               // Read error
+                            transferError = _packetReader.ReadError(recvData);               // Read error
+                            LastErrorDescription = transferError.Message;
                             goto EndLoop;                      // End transfer
 
                         default:
@@ -405,10 +415,10 @@ namespace EkipConnect.Services.Tftp
                     remoteEP.Port = ((IPEndPoint)receivefromEP).Port;                         // Update outgoing port number
                 } // end while
 
-            // Reached on success and also after an ERROR packet, so Put returns true in both
-            // cases.
+            // Reached on success and also after an ERROR packet; Put returns false after an
+            // ERROR packet.
             EndLoop:
-                success = true;
+                success = (transferError == null);
             }
             catch (Exception ex)
             {                
@@ -480,7 +490,7 @@ namespace EkipConnect.Services.Tftp
                                                    // index = (page number * 65,535 blocks * number of bytes per page) +
                                                    //         (block number * number of bytes per page) - number of bytes per page
                             int dataIndex = page * 256 * 256 + block[0] * 256 + block[1];
-                            int index = (dataIndex - 1) * blockSize;
+                            long index = (dataIndex - 1L) * blockSize;
                             binReader.BaseStream.Seek(index, SeekOrigin.Begin);
                             sendData = binReader.ReadBytes(blockSize);              // Read 512 bytes from file from position index to index + 512
                             if (dataIndex > previousDataIndex)
@@ -488,7 +498,7 @@ namespace EkipConnect.Services.Tftp
                                 bytesSent += sendData.Length;
                                 // Percentage from the bytes read so far; for example, 1024 of 2048
                                 // bytes reports 50.
-                                progress?.Report((int)((bytesSent * 100) / File_Size));
+                                progress?.Report(File_Size == 0 ? 100 : (int)((bytesSent * 100) / File_Size));
                             }
 
                             sendData = _packetBuilder.Data(sendData, block[0], block[1]);     // Build DATA packet
