@@ -51,9 +51,10 @@ namespace EkipConnect.Modbus
         /// </summary>
         private unsafe static void log(sbyte* message, int level, int sender)
         {
-            if (_logger != null)
+            Action<string, int, int> logger = _logger;
+            if (logger != null)
             {
-                _logger(new string(message), level, sender);
+                logger(new string(message), level, sender);
             }
         }
 
