@@ -36,6 +36,7 @@ namespace EkipConnectCryptingService.Helpers
                 cert = certCollection[0];
             }
             TraceManager.Information($"Returning certificate {certificateName} {storeName} in {storeLocation}..");
+            certStore.Close();
             return cert;
         }
 
@@ -69,7 +70,7 @@ namespace EkipConnectCryptingService.Helpers
                 var randomPassword = Guid.NewGuid().ToString("n");
                 return new X509Certificate2(certificate.Export(X509ContentType.Pfx, randomPassword), // this does come up as Containing a private key
                     randomPassword,
-                    X509KeyStorageFlags.MachineKeySet);
+                    X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
             }
         }
     }
