@@ -69,6 +69,7 @@ namespace EkipConnectCryptingService.Services
                 catch (Exception ex)
                 {
                     TraceManager.Exception(ex);
+                    throw;
                 }
             }
         }
