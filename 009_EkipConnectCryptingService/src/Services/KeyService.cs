@@ -20,6 +20,7 @@ namespace EkipConnectCryptingService.Services
         private static readonly Lazy<string> SecurityDirectory = new Lazy<string>(() => EkipConnectCryptingService.Helpers.PathHelper.SecurityPath);
         private readonly IDPAPIService _dpapiService;
         private readonly IDictionary<string, string> _dicSecrets = new ConcurrentDictionary<string, string>();
+        private static readonly object SaveLock = new object();
 
         public KeyService(IDPAPIService dpapiService)
         {
@@ -124,6 +125,8 @@ namespace EkipConnectCryptingService.Services
 
                     cs.Debug(new { request = request.GetLogString() });
 
+                    lock (SaveLock)
+                    {
                     bool ret = true;
                     try
                     {
@@ -155,6 +158,7 @@ namespace EkipConnectCryptingService.Services
                     cs.Debug($"File.WriteAllText('{securityFilePath}', json);");
 
                     return response;
+                    }
                 }
                 catch (Exception ex)
                 {
