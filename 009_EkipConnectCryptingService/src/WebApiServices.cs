@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 using Common;
 
@@ -16,7 +17,7 @@ namespace EkipConnectCryptingService
 
         public WebApiServiceRequestBase()
         {
-            this.Id = _id = _id + 1;
+            this.Id = Interlocked.Increment(ref _id);
             this.ProcessId = _processId;
             this.Creation = DateTime.Now;
         }
