@@ -147,7 +147,7 @@ namespace InstallerCustomActions
                 }
 
 
-                dsAccessRules.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule("Everyone", 
+                dsAccessRules.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), 
                                                                                                    System.Security.AccessControl.FileSystemRights.FullControl,
                                                                                                     InheritanceFlags.ContainerInherit|InheritanceFlags.ObjectInherit,
                                                                                                    PropagationFlags.InheritOnly,
