@@ -445,8 +445,9 @@ namespace ManualTest
             dw = 2.0 * Math.PI * m_dblFrequency_Actual;
 
             // Must match the step used in registerPlotDataTable so y lines up with the Argument
-            // column; unlike there, a zero frequency is not replaced here.
-            deltaT = (1 / (m_dblFrequency_Actual * f2));
+            // column; as there, a zero frequency falls back to 50 Hz for the step.
+            double dStepFrequency = (m_dblFrequency_Actual == 0) ? 50 : m_dblFrequency_Actual;
+            deltaT = (1 / (dStepFrequency * f2));
 
 
 
@@ -799,6 +800,8 @@ namespace ManualTest
                     {
                         // Only gets called by Network(Server/Using NSET command) 
                         // data gets update,  Not by any UI updates. (User-Action)
+                        if (this[strChannelName] == null)
+                            return;
                         this[strChannelName].IsVisible = bValue;
 
                         eventParam = new AVDataUpdateArgs();
