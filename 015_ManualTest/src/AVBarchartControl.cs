@@ -563,6 +563,10 @@ namespace ManualTest
                 Double val;
                 DiagramCoordinates position;
 
+                // A point outside the diagram gives empty coordinates and no value.
+                if(((XYDiagram)chartControl1.Diagram).PointToDiagram(e.Location).IsEmpty)
+                    return;
+
                 // PointToDiagram reports values on the primary Y axis, which is the one the
                 // current bars use, so no conversion is needed.
                 if(m_pDraggedSeries == m_pCurrentsSeries)

@@ -76,6 +76,8 @@ namespace ManualTest
 				// Converts the mouse position to chart values, so dData is the value under the
 				// cursor, not an offset from where the drag began.
 				DiagramCoordinates	diaCoordinates = ((XYDiagram)chartControl1.Diagram).PointToDiagram(pointToDiagram);
+				if(diaCoordinates.IsEmpty)
+					return;
 				double				dData = diaCoordinates.NumericalValue;
 
 				m_pChannelSet.updateDB(	m_strDraggedSeriesType, dData, m_nDraggedHarmonicComponent, 

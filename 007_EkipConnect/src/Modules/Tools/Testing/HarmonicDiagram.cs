@@ -126,7 +126,11 @@ namespace EkipConnect.Modules.Tools.Testing
         {
             if (_draggedSeriesPoint != null)
             {
-                double value = Math.Round(((XYDiagram2D)chartControl1.Diagram).PointToDiagram(e.Location).NumericalValue);
+                DiagramCoordinates coordinates = ((XYDiagram2D)chartControl1.Diagram).PointToDiagram(e.Location);
+                // A point outside the diagram gives empty coordinates and no value.
+                if (coordinates.IsEmpty)
+                    return;
+                double value = Math.Round(coordinates.NumericalValue);
                 // Turns point position into harmonic order: point 2 gives 3 + 2 * 2 = 7.
                 int harmonicIndex = 3 + Series.Points.IndexOf(_draggedSeriesPoint) * 2;
 
