@@ -383,10 +383,14 @@ namespace ManualTest
             int nRowIndex = 0;
             
             int nMinAngle = -360, nMaxAngle = 360;
-            // Only the grid rows are cleared. The row lists and dictionaries keep their old
-            // entries, so calling setData twice leaves stale rows in m_pDirectChannel_Rows. The
-            // dictionary entries keyed by name are overwritten.
+            // The grid rows, the row lists, the dictionaries and the hovered row are all cleared,
+            // so each call starts from the channels that are visible now.
             dataGridView1.Rows.Clear();
+            m_pDirectChannel_Rows.Clear();
+            m_pDirectChannel_Channels.Clear();
+            m_pDirectChannel_Rows2.Clear();
+            m_pDirectChannel_Channels2.Clear();
+            m_pHoverRow = null;
             // Mono raises CellValueChanged for the values that Rows.Add puts in; they are no user edits.
             m_bIgnoreCellUpdate = true;
 
@@ -502,8 +506,7 @@ namespace ManualTest
                 if (e.m_pCollection.Count > 0)
                 {
                     AVChannel pChannel = e.m_pCollection[0];
-                    // Assumes the hovered channel has a row. A channel not shown here gives a null
-                    // row, which then throws at pRow.Selected.
+                    // A channel not shown here gives a null row, so no row is highlighted for it.
                     DataGridViewRow pRow = (DataGridViewRow)m_pDirectChannel_Rows2[pChannel.Name];
 
                     // Selection is the hover highlight. Only one row is selected at a time, so the
@@ -516,7 +519,10 @@ namespace ManualTest
                             m_pHoverRow.Selected = false;
                         }
                         System.Diagnostics.Debug.Print("selecting row");
-                        pRow.Selected = true;
+                        if (pRow != null)
+                        {
+                            pRow.Selected = true;
+                        }
                         m_pHoverRow = pRow;
                         bUpdate = false;
                     }
@@ -534,11 +540,14 @@ namespace ManualTest
             {
                 bUpdate = true;
 
-                // Assumes the event carries at least one channel and that the channel has a row in
-                // this grid.
+                // Assumes the event carries at least one channel. A channel without a row in this
+                // grid is skipped.
                 AVChannel pChannel = e.m_pCollection[0];
                 DataGridViewRow pRow = (DataGridViewRow)m_pDirectChannel_Rows2[pChannel.Name];
-                pRow.Cells[1].Value = pChannel.IsVisible;
+                if (pRow != null)
+                {
+                    pRow.Cells[1].Value = pChannel.IsVisible;
+                }
             }
 
             if (bUpdate)
