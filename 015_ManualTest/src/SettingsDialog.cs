@@ -260,7 +260,10 @@ namespace ManualTest
             m_pParent.ChannelSet.ShowAmplitudeAbsColumn = checkBoxShowAmplitudeAbsColumn.Checked;
             m_pParent.ChannelSet.ShowShiftColumn = checkBoxShowShiftColumn.Checked;
             m_pParent.ChannelSet.AllowExpansion = checkBoxAllowExpansion.Checked;
-            m_pParent.ChannelSet.FontSize = System.Convert.ToDouble(comboBoxFontSize.Text);
+            // The stored font size is kept if the font size box does not hold a number.
+            double fontSize;
+            if (double.TryParse(comboBoxFontSize.Text, out fontSize))
+                m_pParent.ChannelSet.FontSize = fontSize;
 
             m_pParent.ChannelSet.ShowPolarDiagram = checkBoxPolarVisible.Checked;
             // The control clamps this to between 1 and PolarMaxRangeY with two decimals, so a

@@ -256,8 +256,10 @@ namespace ManualTest.ManualTest
             m_pParent.ChannelSet.ShowAmplitudeAbsColumn = checkBoxShowAmplitudeAbsColumn.Checked;
             m_pParent.ChannelSet.ShowShiftColumn = checkBoxShowShiftColumn.Checked;
             m_pParent.ChannelSet.AllowExpansion = checkBoxAllowExpansion.Checked;
-            // This throws a FormatException if the font size box does not hold a number.
-            m_pParent.ChannelSet.FontSize = Convert.ToDouble(comboBoxFontSize.Text);
+            // The stored font size is kept if the font size box does not hold a number.
+            double fontSize;
+            if (double.TryParse(comboBoxFontSize.Text, out fontSize))
+                m_pParent.ChannelSet.FontSize = fontSize;
 
             m_pParent.ChannelSet.ShowPolarDiagram = checkBoxPolarVisible.Checked;
 
