@@ -96,19 +96,15 @@ namespace ManualTest
 				m_avPlotControlCurrent.setData();
 				m_avPlotControlVoltage.setData();
 				m_avPolarControl.setData();
-                // setData must run before updateSettings, because the harmonics field may be set
-                // to null here and updateSettings only skips it when HasHarmonics is false.
                 if (m_pChannelSet.HasHarmonics)
                 {
 					m_avHarmonicsControl.setData();
 				}
                 else
                 {
-					// Without harmonics the control is hidden and the field is set to null. Any
-					// later call on m_avHarmonicsControl must be guarded by HasHarmonics, as
-					// updateSettings does, or it throws.
+					// Without harmonics the control is hidden; it is kept, so a later update or
+					// setData still finds it.
 					m_avHarmonicsControl.Hide();
-					m_avHarmonicsControl = null;
 				}
 			}
 			else if (m_eDeviceType == DeviceTypeEnum.dcDevice)
