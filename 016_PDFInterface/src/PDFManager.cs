@@ -48,7 +48,8 @@ namespace PDFInterface
                                 if (result.RenderedImage == null)
                                 {
                                     // A null image returns before the save below, so no PDF file
-                                    // is written and the document is never closed.
+                                    // is written.
+                                    pdfDocument.Close();
                                     return;
                                 }
 
@@ -63,7 +64,7 @@ namespace PDFInterface
                                 format.Layout = PdfLayoutType.Paginate;
 
                                 // Adjust the page height with respect to the rendered image height to avoid clipping of html data.
-                                pdfDocument.PageSettings.Height = result.RenderedImage.Size.Height;
+                                page.Section.PageSettings.Height = unitcvtr.ConvertFromPixels(result.RenderedImage.Size.Height, PdfGraphicsUnit.Point);
 
                                 // Text lines and images are not cut at a page break.
                                 format.SplitTextLines = false;

@@ -67,10 +67,13 @@ namespace Syncfusion.HtmlConverter
 			// Wrapped as the PDF writer wraps them at this width (pixels at 96 dpi), so the picture
 			// holds as many lines as the page gets.
 			FontFiles.Install();
-			lines = PdfDocument.Wrap(lines, new XFont("Arial", 10), width * 72.0 / 96).ToList();
+			var pdfFont = new XFont("Arial", 10);
+			lines = PdfDocument.Wrap(lines, pdfFont, width * 72.0 / 96).ToList();
 			using (var font = new Font(FontFamily.GenericSansSerif, 10f))
 			{
-				int lineHeight = font.Height;
+				// Lines are as far apart as the PDF writer sets them (1.2 font heights, in points),
+				// so the picture's height in points holds all of them, as a metafile drawn to scale does.
+				int lineHeight = (int)Math.Ceiling(pdfFont.Height * 1.2 * 96 / 72);
 				if (height <= 0) height = Math.Max(1, lines.Count * lineHeight + 8);
 				var image = new Bitmap(width, height);
 				using (var g = Graphics.FromImage(image))

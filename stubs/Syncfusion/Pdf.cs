@@ -40,6 +40,8 @@ namespace Syncfusion.Pdf
 		readonly PdfDocument document;
 		internal readonly List<string> Lines = new List<string>();
 		internal PdfPage(PdfDocument document) { this.document = document; }
+		/// <summary>The document's one section, whose page settings are the document's.</summary>
+		public PdfSection Section => new PdfSection(document.PageSettings);
 		public SizeF GetClientSize()
 		{
 			var s = document.PageSettings;
@@ -47,6 +49,12 @@ namespace Syncfusion.Pdf
 			float h = s.Orientation == PdfPageOrientation.Portrait ? s.Height : s.Width;
 			return new SizeF(w - 2 * s.Margins, h - 2 * s.Margins);
 		}
+	}
+
+	public class PdfSection
+	{
+		internal PdfSection(PdfPageSettings pageSettings) { PageSettings = pageSettings; }
+		public PdfPageSettings PageSettings { get; }
 	}
 
 	public class PdfDocument
@@ -136,6 +144,8 @@ namespace Syncfusion.Pdf.Graphics
 				default: return value;
 			}
 		}
+
+		public float ConvertFromPixels(float value, PdfGraphicsUnit to) => value / ConvertToPixels(1f, to);
 	}
 
 	/// <summary>The rendered HTML as an image to place on a page (kept; the text is what gets written).</summary>
