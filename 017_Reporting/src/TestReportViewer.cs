@@ -146,6 +146,7 @@ namespace Reporting
 			{
 				ExceptionMessage = e;
 				Debug.WriteLine("**** CustomControl: TestReportViewer" + "\t" + "Private Methods: initTestReport()  Exception Message: " + ExceptionMessage.Message + "****");
+				MessageBox.Show("Caricamento dati: " + ExceptionMessage.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -180,18 +181,20 @@ namespace Reporting
 				// Fill the related session column values.
 				for (int i = 0; i < NewTable.Rows.Count; i++)
 				{
-					// A Test row without a parent session makes ParentRow null; the resulting
-					// exception is caught below and leaves the join table only partly filled.
+					// A Test row without a parent session makes ParentRow null; its session
+					// columns are left empty.
 					DataRow ParentRow = NewTable.Rows[i].GetParentRow(ParentRelation);
+					if (ParentRow == null)
+						continue;
 
 					for (int n = 1; n < ParentTable.Columns.Count; n++)
 					{
 						string ColumnName;
 
 						ColumnName = ParentTable.Columns[n].ColumnName;
-						// Values are stored as text and converted back to the column's data type
-						// when they are assigned.
-						m_joinTable.Rows[i][ColumnName] = ParentRow[ColumnName].ToString();
+						// Values are copied as they are, since both columns have the same data
+						// type.
+						m_joinTable.Rows[i][ColumnName] = ParentRow[ColumnName];
 					}
 				}
 			}
@@ -434,7 +437,7 @@ namespace Reporting
 				dataRow = m_testDataSet.TestSignals.Select(filter);
 
 				// When a test has no signal rows, indexing the first row throws, and the handler
-				// stops before the parameters are set and the buttons are enabled.
+				// cancels the detail report before the parameters are set and the buttons are enabled.
 				CollectedFrequency = (double)dataRow[0]["Frequency"];
 				e.Report.SetParameters(getSubreportParameters(selectedTestId, CollectedFrequency));
 
@@ -457,6 +460,9 @@ namespace Reporting
 			{
 				ExceptionMessage = ExceptionMessage_str;
                 Debug.WriteLine("**** CustomControl: TestReportViewer" + "\t" + "Event Handler: reportViewer1_Drillthrough  Exception Message: " + ExceptionMessage.Message + "****");
+				// A detail report without its parameters and data sources is not shown; the master
+				// report stays.
+				e.Cancel = true;
 			}
 		}
 
@@ -524,6 +530,10 @@ namespace Reporting
 					// The render uses the local report that is currently loaded, so exporting from
 					// a detail report produces the detail report.
 					bytes = lr.Render("PDF", filterString, out mimeType, out encoding, out extension, out streams, out warnings);
+
+					prts[0] = new ReportParameter("parRenderingReport", "False", false);
+					reportViewer1.LocalReport.SetParameters(prts);
+					reportViewer1.LocalReport.Refresh();
 
 					stream = new FileStream(sfd.FileName, FileMode.Create);
 
@@ -628,6 +638,7 @@ namespace Reporting
 			reportViewer1.LocalReport.DataSources.Clear();
 			reportViewer1.LocalReport.DataSources.Add(NewDataSource);
 			reportViewer1.LocalReport.DisplayName = displayName();
+			reportViewer1.LocalReport.SetParameters(getReportParameters());
 			reportViewer1.RefreshReport();
 
             toolStrip1.Items["btnUpdateNote"].Enabled = false;
