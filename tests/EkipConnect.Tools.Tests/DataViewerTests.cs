@@ -177,5 +177,31 @@ namespace EkipConnect.Tools.Tests
 
             Assert.Equal(DataViewerLocals.ErrorParsingFile + Environment.NewLine + "the file has no channel columns.", shown);
         }
+
+        [Fact]
+        public void AnXCursorLeftOfTheStartMeasuresFromTheFirstSample()
+        {
+            var time = _viewer.TimeDomain;
+            _viewer.SelectedDomain = DomainType.Frequency;
+            time.RuntimeSpectrum = true;
+            time.Cursors["X2"].Value = 0.02;
+            time.Cursors["X1"].Value = 0;
+            string minimum = time.InfoCollection.First(i => i.Name == "Channel#0").Minimum;
+
+            time.Cursors["X1"].Value = -0.02;
+
+            // One 50 Hz period from sample 0, not the single sample mirrored at +0.02 s.
+            Assert.Equal(minimum, time.InfoCollection.First(i => i.Name == "Channel#0").Minimum);
+            Assert.InRange(_viewer.FrequencyDomain.Signals.OfType<SignalViewModel>().First(s => s.Name == "Channel#0").ModulePoints.Max(p => p.Y), 900, 1100);
+        }
+
+        [Fact]
+        public void AComtradeDataFilePastOneSecondKeepsWholeMicrosecondTimes()
+        {
+            var adapter = new ComtradeAdapter { NumData = 12, SamplingFreq = 10 };
+            adapter.SignalsColl = new[] { new ExportSignalItem { Name = "I1", Unit = "A", IsAnalog = true, Data = Enumerable.Range(0, 12).Select(n => n * 10.0).ToArray() } };
+
+            Assert.Equal("12,1100000", string.Join(",", adapter.GetDataLines().Last().Split(',').Take(2)));
+        }
     }
 }
