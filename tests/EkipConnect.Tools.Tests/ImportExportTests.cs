@@ -63,5 +63,37 @@ namespace EkipConnect.Tools.Tests
 
             Assert.IsType<ImportSettingsWizard>(shown);
         }
+
+        [Fact]
+        public async System.Threading.Tasks.Task AnImportOfAnUnreadableFileEndsInAnErrorWithItsReason()
+        {
+            var device = DeviceFactory.Create(132, new ModbusTcpProtocol { HostName = "127.0.0.1:1", SlaveAddress = 247, Timeout = 100 });
+            device.Present = true;
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "not a settings file");
+            var vm = new ImportSettingsViewModel(device) { FileName = file };
+            // The warning box is modal: it is closed once it shows.
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<DevExpress.XtraBars.Docking2010.Customization.FlyoutDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                closer.Stop();
+                dialog.Close();
+            };
+            closer.Start();
+            try
+            {
+                await vm.ImportAll();
+            }
+            finally
+            {
+                closer.Dispose();
+                File.Delete(file);
+            }
+
+            Assert.Equal(CompletionKind.Error, vm.CompletionInfo.CompletionKind);
+            Assert.Equal(EkipConnect.Resources.Localization.ImportExportLocals.FileNotValid, vm.CompletionInfo.Message);
+        }
     }
 }
