@@ -151,6 +151,17 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ReclosingPageTakesTheCandidateDevice()
+        {
+            var viewModel = new ipsTileViewModel { InterfaceProtection = newEkipUpProtection() };
+            var device = new EkipUp();
+
+            viewModel.CandidateInterfaceProtector = device;
+
+            Assert.Same(device, viewModel.Reclosing.CandidateInterfaceProtector);
+        }
+
+        [Fact]
         public void AutomaticReclosingOutputTakesItsOutputFromAnotherRole()
         {
             var protection = newEkipUpProtection();

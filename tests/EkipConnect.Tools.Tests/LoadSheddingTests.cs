@@ -432,6 +432,49 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void AdaptivePagesTakeAClearedProject()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewAdaptive();
+
+            viewModel.SupervisingViewModel.LoadShedding = viewModel.AdaptiveViewModel.AdaptiveLoadShedding = null;
+
+            Assert.Null(viewModel.SupervisingViewModel.Loads[0].Load);
+            Assert.Null(viewModel.AdaptiveViewModel.Loads[0].Load);
+        }
+
+        [Fact]
+        public void AtsConfiguratorShowsTheAtsOfTheProjectTaken()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewAdaptive();
+            using (var form = new Form())
+            {
+                var configurator = new AtsConfigurator { ViewModel = viewModel.AdaptiveViewModel.AtsViewModel };
+                form.Controls.Add(configurator);
+                form.Show();
+                var project = new Models.LoadShedding.AdaptiveLoadShedding(new EkipTouch());
+                project.AtsInfo.Present = false;
+
+                viewModel.AdaptiveViewModel.AdaptiveLoadShedding = project;
+
+                Assert.False(((DevExpress.XtraEditors.CheckEdit)configurator.Controls.Find("chkPresent", true).Single()).Checked);
+            }
+        }
+
+        [Fact]
+        public void AdaptiveUnderFrequencyReadsInPercentOfFn()
+        {
+            var viewModel = new LoadSheddingViewModel();
+            viewModel.SelectionViewModel.NewAdaptive();
+            using (var configurator = new AdaptiveConfigurator { ViewModel = viewModel.AdaptiveViewModel })
+            {
+                var range = (UxRangeTrackBar)configurator.Controls.Find("rangeTrackBarUnderFrequency", true).Single();
+                Assert.StartsWith("90", range.Properties.MinBottomInfo.Text);
+            }
+        }
+
+        [Fact]
         public void MainGeneratorTemplateSettingsKeepTheTsDelayToItsProvidersRange()
         {
             var viewModel = new MainViewModel();
