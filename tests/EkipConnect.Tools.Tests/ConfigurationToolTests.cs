@@ -151,6 +151,27 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void MonitoringChartScaleIsZeroBeforeAnyPowerPoint()
+        {
+            Assert.Equal(0d, new PowerControllerViewModel().MonitoringViewModel.MaxYValue);
+        }
+
+        [Fact]
+        public void ScheduleResetRestoresTheAddAndRemoveButtons()
+        {
+            using (var schedule = new ScheduleViewModel(new EkipTouch()))
+            {
+                bool add = schedule.AddButtonEnabled, remove = schedule.RemoveButtonEnabled;
+                schedule.AddTimeSlot();
+
+                schedule.Reset();
+
+                Assert.Equal(add, schedule.AddButtonEnabled);
+                Assert.Equal(remove, schedule.RemoveButtonEnabled);
+            }
+        }
+
+        [Fact]
         public void EnterThatClosesTheOpenDialogLeavesTheOpenedProject()
         {
             var provider = new EkipTouch();

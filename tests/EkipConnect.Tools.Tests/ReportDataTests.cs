@@ -52,6 +52,18 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(RoleType.Service, variable.Protection);
         }
 
+        [Fact]
+        public void AnEmptyHistoryCellReadBackIsSavedAndReadAgain()
+        {
+            string json = "{\"Name\":\"Trips\",\"HistoryTable\":[{\"Time\":{\"Value\":\"12:00\",\"Protection\":\"User\"},\"Cause\":null}]}";
+
+            string saved = JsonConvert.SerializeObject(JsonConvert.DeserializeObject<PageInfo>(json));
+            var page = JsonConvert.DeserializeObject<PageInfo>(saved);
+
+            Assert.Equal("12:00", ((CellInfo)page.HistoryTable.Rows[0]["Time"]).Value);
+            Assert.Null(((CellInfo)page.HistoryTable.Rows[0]["Cause"]).Value);
+        }
+
         [Theory]
         [InlineData("[{\"Time\":{\"Value\":\"12:00\",\"Protection\":\"NoSuchRole\"}}]")]
         [InlineData("[{\"Time\":{\"Value\":12,\"Protection\":\"User\"}}]")]
