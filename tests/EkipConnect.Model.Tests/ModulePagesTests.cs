@@ -462,6 +462,19 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Modules_SynchrocheckDeadVoltageThresholdIsNotTheDeltaVoltage()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var synchrocheck = Assert.IsType<SynchrocheckViewModel>(ModulesViewModelFactory.Create(ekipTouch(slave)).Children["Synchrocheck"]);
+                synchrocheck.DeltaVoltage = 5;
+                synchrocheck.DeadVoltageThreshold = 20;
+                Assert.Equal(5, synchrocheck.DeltaVoltage);
+                Assert.Equal(20, synchrocheck.DeadVoltageThreshold);
+            }
+        }
+
+        [Fact]
         public void EventsLog_HistoryTableHasTheEventColumnsAndValues()
         {
             using (var slave = new TestModbusSlave())

@@ -146,6 +146,56 @@ namespace EkipConnect.Scan.Tests
 		}
 
 		/// <summary>
+		/// Provisioning roles set, and the chosen plant has no role for the user: provisioning and
+		/// a new plant are refused.
+		/// </summary>
+		[Fact]
+		public void APlantWithoutARoleRefusesProvisioning()
+		{
+			var plants = new PlantInfoViewModel((PublishViewModel)new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 }.Children["Publish"]);
+			Settings.Edcs.AppSettings.Default["ProvisioningRoles"] = "Admin";
+			try
+			{
+				plants.PlantCollection = new[] { new Models.Service.Diana.PlantInfo { Id = "P1", Name = "North Substation" } };
+				plants.SelectedPlant = plants.PlantCollection.Single();
+			}
+			finally
+			{
+				Settings.Edcs.AppSettings.Default["ProvisioningRoles"] = null;
+			}
+
+			Assert.False(plants.UserCanProvisioning);
+			Assert.False(plants.NewPlantEnabled);
+		}
+
+		/// <summary>
+		/// Provisioning roles set, and the user picks a plant where his role is not one of them:
+		/// the red message under the form is shown.
+		/// </summary>
+		[Fact]
+		public void PickingAPlantWithoutTheRightShowsTheMessage()
+		{
+			var plants = new PlantInfoViewModel((PublishViewModel)new SmartVisionViewModel { HubKind = HubKind.EkipEHub2 }.Children["Publish"]);
+			var control = new PlantInfoControl { ViewModel = plants };
+			using (var form = new Form { ClientSize = new Size(900, 700), Controls = { control } })
+			{
+				form.Show();
+				Settings.Edcs.AppSettings.Default["ProvisioningRoles"] = "Admin";
+				try
+				{
+					plants.PlantCollection = new[] { new Models.Service.Diana.PlantInfo { Id = "P1", Name = "North Substation", ProfileRole = "Viewer" } };
+					((ComboBoxEdit)control.GetAllControls().Single(x => x.Name == "cmbExistingPlants")).EditValue = plants.PlantCollection.Single();
+				}
+				finally
+				{
+					Settings.Edcs.AppSettings.Default["ProvisioningRoles"] = null;
+				}
+
+				Assert.True(((DevExpress.XtraLayout.BaseLayoutItem)typeof(PlantInfoControl).GetField("errorNoPublicationRight", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Visible);
+			}
+		}
+
+		/// <summary>
 		/// A new plant's country is chosen from the countries of the machine's cultures.
 		/// </summary>
 		[Fact]
