@@ -756,5 +756,25 @@ namespace EkipConnect.Tests
                 Assert.True(grid.Visible, "the warning is not listed");
             }
         }
+
+        /// <summary>
+        /// An item read in chunks whose length is no multiple of the chunk size is read to its end:
+        /// 10 registers in chunks of 4 are read as 4, 4 and 2.
+        /// </summary>
+        [Fact]
+        public void ChunkedItemIsReadToItsLastRegister()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var touch = ekipTouch(slave);
+                var item = new MapItem(null, 10) { Address = 40000, RegisterType = RegisterType.HoldingRegister, ChunkSize = 4 };
+                for (int i = 0; i < 10; i++)
+                    slave.Holding[40000 + i] = (short)(i + 1);
+
+                Assert.True(touch.ModbusMap.Read(new[] { item }));
+
+                Assert.Equal(new short[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, item.Registers);
+            }
+        }
     }
 }

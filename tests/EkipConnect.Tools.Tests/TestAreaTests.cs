@@ -248,6 +248,24 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
+        /// The test history saved and loaded again, as on the next run, keeps each session's creation time.
+        /// </summary>
+        [Fact]
+        public void SavedTestHistoryKeepsEachSessionsCreationTime()
+        {
+            var history = new TestHistory();
+            var session = new TestSession { Id = "site-a", Name = "Site A" };
+            history.SessionCollection.Add(session);
+            var serializer = new TestAreaSerializer();
+            serializer.SerializeTestHistory(history);
+            Thread.Sleep(50);
+
+            var loaded = serializer.DeserializeTestHistory(EkipConnect.Helpers.PathHelper.TestDataPath);
+
+            Assert.Equal(session.CreationTime, loaded.SessionCollection["site-a"].CreationTime);
+        }
+
+        /// <summary>
         /// Raises the button panel's ButtonClick for the button with the tag, as a click on it does.
         /// </summary>
         private static void click(Control view, string tag)
