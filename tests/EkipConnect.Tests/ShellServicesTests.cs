@@ -136,6 +136,24 @@ namespace EkipConnect.Tests
 		}
 
 		/// <summary>
+		/// A message logged as null does not stop the log: what is logged after it still reaches the list.
+		/// </summary>
+		[Fact]
+		public void MessageListTakesWhatIsLoggedAfterANullMessage()
+		{
+			var viewModel = new MessageListViewModel();
+			EkipConnect.Services.Logging.Log.Error(null);
+			EkipConnect.Services.Logging.Log.Information("Port opened");
+
+			EkipConnect.Services.Logging.Log.Flush();
+
+			// The batch reaches the list through the UI context.
+			for (int i = 0; i < 50 && !viewModel.Messages.Any(x => x.Description == "Port opened"); i++)
+				Thread.Sleep(100);
+			Assert.Contains(viewModel.Messages, x => x.Description == "Port opened");
+		}
+
+		/// <summary>
 		/// The trace stamps each event with its time of day; an afternoon event reads as such.
 		/// </summary>
 		[Fact]
