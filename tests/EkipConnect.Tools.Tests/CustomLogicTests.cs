@@ -462,6 +462,25 @@ namespace EkipConnect.Tools.Tests
             Assert.Equal(ContactType.NormallyClosed, output.ContactType);
         }
 
+        [Fact]
+        public void ProjectWithoutRulesOpensWithNoRuleSelected()
+        {
+            var project = new Project(CustomLogicDescriptor.DeviceId) { Name = "Empty" };
+            new SystemProject { Name = "Plant" }.Projects.Add(project);
+            var viewModel = new ProjectViewModel { Project = project };
+            Assert.Null(viewModel.Edit.SelectedRuleId);
+        }
+
+        [Fact]
+        public void RuleWhoseLayoutNamesAGoneShapeOpensWithItsShapes()
+        {
+            var project = newProject();
+            // The saved layout still names a connector the rule no longer has.
+            project.Rules.Single().GraphicDetails = "[{\"Id\":\"" + Guid.NewGuid() + "\"}]";
+            using (var form = new Form { Width = 1400, Height = 900 })
+                Assert.Equal(5, showEditPage(form, project).Items.OfType<NodeShape>().Count());
+        }
+
         private class FakeCustomLogicDevice : ICustomLogicProvider
         {
             public string Program;
