@@ -279,6 +279,28 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_ADisabledSensorsThresholdsShowTheGreyLed()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                // Firmware 3.10, 3T-1 present; its sensors are not enabled.
+                slave.Holding[512] = 0x030A;
+                slave.Holding[9487] = 1;
+                var device = ekipTouch(slave);
+                device.ReadInfo();
+                Program.MainForm = Program.MainForm ?? new Form();
+                var viewModel = Assert.IsAssignableFrom<_3TViewModel>(ModulesViewModelFactory.Create(device).Children["3T1"]);
+                var view = new _3TView { ViewModel = viewModel, Dock = DockStyle.Fill };
+                new Form { Controls = { view } }.Show();
+                Assert.Equal(Models.Breakers.Signalling._3TThresholdStatus.Disabled, viewModel.T1SensorThresholdAStatus);
+                // Grey (grayed), not the green OK LED (unchecked).
+                var leds = view.GetAllControls().OfType<_3TThresholdsStatus>().SelectMany(x => x.GetAllControls().OfType<DevExpress.XtraEditors.CheckEdit>()).ToList();
+                Assert.NotEmpty(leds);
+                Assert.All(leds, x => Assert.Equal(CheckState.Indeterminate, x.CheckState));
+            }
+        }
+
+        [Fact]
         public void Communication_IEC61850PageBuildsItsRows()
         {
             using (var slave = new TestModbusSlave())
