@@ -84,5 +84,28 @@ namespace Reporting.Tests
             Assert.Equal("50", parameters["parFrequency"].Values[0]);
             Assert.Equal(new[] { "Trip L" }, ReportGrid(viewer).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
         }
+
+        [Fact]
+        public void ATestWithoutSignalsKeepsTheMasterReportShown()
+        {
+            var viewer = new TestReportViewer { XmlFileName = xml };
+            viewer.RefreshData();
+            Drill(viewer, 1);
+            Assert.Equal(new[] { "T1", "T2", "T3" }, Tests(viewer));
+        }
+
+        [Fact]
+        public void ASessionWithoutADateKeepsTheOtherSessionsData()
+        {
+            var db = new TestSchema();
+            db.TestSession.Rows.Add("S1", "O'Neil-1", "XT2", "Rossi", DBNull.Value);
+            db.TestSession.Rows.Add("S2", "XT4-0002", "XT4", "Bianchi", new DateTime(2024, 3, 5));
+            db.Test.Rows.Add("T1", "S1", "Trip L", new DateTime(2024, 3, 4), "trip 0.40 s", null);
+            db.Test.Rows.Add("T3", "S2", "Trip L", new DateTime(2024, 3, 5), "no trip", null);
+            db.WriteXml(xml);
+            var viewer = new TestReportViewer { XmlFileName = xml };
+            viewer.RefreshData();
+            Assert.Contains(ReportGrid(viewer).Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()), c => Equals(c.Value, "XT4-0002"));
+        }
     }
 }
