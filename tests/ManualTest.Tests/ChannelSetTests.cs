@@ -204,5 +204,45 @@ namespace ManualTest.Tests
             Assert.False(grid.Columns[6].Visible);
             Assert.True(grid.Columns[2].Visible);
         }
+
+        [Fact]
+        public void ADcSetPlotsNumbersOnly()
+        {
+            var set = ThreePhases(1.0);
+            set.FrequencyNominal = 0;
+            var table = new System.Data.DataTable();
+            set.registerPlotDataTable(ref table, AVChannel.AVChannelType.AVChannelType_Current);
+            set.getPlotData(ref table, set["IL2"]);
+            Assert.All(table.Rows.Cast<System.Data.DataRow>(), r => Assert.False(double.IsNaN((double)r["IL2"])));
+        }
+
+        [Fact]
+        public void HarmonicsTurnedOnAfterSetDataReachTheDiagram()
+        {
+            var form = new ManualTestForm(DeviceTypeEnum.acDevice);
+            form.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 2, 100);
+            form.setData();
+            form.ChannelSet.HasHarmonics = true;
+            form.ChannelSet.updateDB(AVChannel.AVChannelType.AVChannelType_Current.ToString(), 10.0, 3, AVDataUpdateType.AVDataUpdateType_Harmonics_Group);
+            Assert.Equal(10.0, form.ChannelSet["IL1"].getHarmonicAmplitude(3));
+        }
+
+        [Fact]
+        public void SettingsDialogKeepsTheFontSizeForTextThatIsNoNumber()
+        {
+            var form = new ManualTestForm(DeviceTypeEnum.acDevice);
+            form.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 2, 100);
+            form.setData();
+            double size = form.ChannelSet.FontSize;
+            using (var dlg = new SettingsDialog(form))
+            {
+                dlg.Show();
+                ((ComboBox)dlg.Controls.Find("comboBoxFontSize", true)[0]).Text = "abc";
+                ((CheckBox)dlg.Controls.Find("checkBoxShowShiftColumn", true)[0]).Checked = false;
+                ((Button)dlg.Controls.Find("buttonApply", true)[0]).PerformClick();
+            }
+            Assert.Equal(size, form.ChannelSet.FontSize);
+            Assert.False(((DataGridView)form.Controls.Find("dataGridView1", true)[0]).Columns[6].Visible);
+        }
     }
 }
