@@ -149,6 +149,20 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ATripTestThatTrippedIsSavedAsASuccess()
+        {
+            var viewModel = new TripTestViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
+            viewModel.Next();
+            Assert.True(waitFor(() => viewModel.TestDoneVisible));
+
+            viewModel.Finish(true);
+
+            var test = TestHistoryManager.SelectedSession.TestCollection.Last();
+            Assert.Equal(TestType.TripTest, test.TestType);
+            Assert.Equal(TestResultType.Success, test.TestResultInfo.TestResultType);
+        }
+
+        [Fact]
         public void SequenceButtonsReachTheirCommands()
         {
             var viewModel = new TestSequenceViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
