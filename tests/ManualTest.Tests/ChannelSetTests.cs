@@ -244,5 +244,20 @@ namespace ManualTest.Tests
             Assert.Equal(size, form.ChannelSet.FontSize);
             Assert.False(((DataGridView)form.Controls.Find("dataGridView1", true)[0]).Columns[6].Visible);
         }
+
+        [Fact]
+        public void AChannelHiddenFromTheTableCanStillBeHovered()
+        {
+            var form = new ManualTestForm(DeviceTypeEnum.acDevice);
+            form.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 2, 100);
+            form.addChannel("IL2", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 240, 2, 100);
+            form.setData();
+            form.ChannelSet.updateDB("IL2", false, AVDataUpdateType.AVDataUpdateType_Visibility);
+            form.setData();
+
+            form.ChannelSet.updateDB("IL2", AVDataUpdateType.AVDataUpdateType_Hover);
+
+            Assert.Equal(1, ((DataGridView)form.Controls.Find("dataGridView1", true)[0]).Rows.Count);
+        }
     }
 }
