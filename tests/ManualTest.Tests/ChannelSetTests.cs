@@ -252,10 +252,12 @@ namespace ManualTest.Tests
             form.addChannel("IL1", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 0, 2, 100);
             form.addChannel("IL2", AVChannel.AVChannelType.AVChannelType_Current, 1.0, 240, 2, 100);
             form.setData();
+            form.ChannelSet.updateDB("IL1", AVDataUpdateType.AVDataUpdateType_Hover);
             form.ChannelSet.updateDB("IL2", false, AVDataUpdateType.AVDataUpdateType_Visibility);
             form.setData();
 
             form.ChannelSet.updateDB("IL2", AVDataUpdateType.AVDataUpdateType_Hover);
+            form.ChannelSet.updateDB("IL1", AVDataUpdateType.AVDataUpdateType_Hover);
 
             Assert.Equal(1, ((DataGridView)form.Controls.Find("dataGridView1", true)[0]).Rows.Count);
         }
