@@ -149,6 +149,20 @@ namespace EkipConnect.Tools.Tests
         }
 
         [Fact]
+        public void ATripTestThatTrippedIsSavedAsASuccess()
+        {
+            var viewModel = new TripTestViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
+            viewModel.Next();
+            Assert.True(waitFor(() => viewModel.TestDoneVisible));
+
+            viewModel.Finish(true);
+
+            var test = TestHistoryManager.SelectedSession.TestCollection.Last();
+            Assert.Equal(TestType.TripTest, test.TestType);
+            Assert.Equal(TestResultType.Success, test.TestResultInfo.TestResultType);
+        }
+
+        [Fact]
         public void SequenceButtonsReachTheirCommands()
         {
             var viewModel = new TestSequenceViewModel((ITestable)ekipI(new ModbusSlave { TypeCode = 5 }));
@@ -245,6 +259,24 @@ namespace EkipConnect.Tools.Tests
             }
 
             Assert.Equal(1260, viewModel.TestCollection.Single().Signals["I1"].Amplitude);
+        }
+
+        /// <summary>
+        /// The test history saved and loaded again, as on the next run, keeps each session's creation time.
+        /// </summary>
+        [Fact]
+        public void SavedTestHistoryKeepsEachSessionsCreationTime()
+        {
+            var history = new TestHistory();
+            var session = new TestSession { Id = "site-a", Name = "Site A" };
+            history.SessionCollection.Add(session);
+            var serializer = new TestAreaSerializer();
+            serializer.SerializeTestHistory(history);
+            Thread.Sleep(50);
+
+            var loaded = serializer.DeserializeTestHistory(EkipConnect.Helpers.PathHelper.TestDataPath);
+
+            Assert.Equal(session.CreationTime, loaded.SessionCollection["site-a"].CreationTime);
         }
 
         /// <summary>

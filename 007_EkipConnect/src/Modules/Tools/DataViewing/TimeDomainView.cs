@@ -370,6 +370,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
             // open for as long as the image is used.
             var ms = new System.IO.MemoryStream();
             chartControl1.ExportToImage(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
             return Image.FromStream(ms);
         }
 
@@ -699,7 +700,7 @@ namespace EkipConnect.Modules.Tools.DataViewing
 
             // Null means the scan ran off the end or landed on NaN. The caller then leaves the
             // previous anchor in place.
-            if (pointIndex == series.Points.Count || point.Values.Any(p => double.IsNaN(p)))
+            if (pointIndex >= series.Points.Count || point.Values.Any(p => double.IsNaN(p)))
                 return null;
 
             return point;

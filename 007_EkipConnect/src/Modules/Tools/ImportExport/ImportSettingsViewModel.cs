@@ -115,25 +115,27 @@ namespace EkipConnect.Modules.Tools.ImportExport
 
         public void OpenFile()
         {
-            XtraOpenFileDialog ofd = new XtraOpenFileDialog();
-            if (ofd.ShowDialog() != DialogResult.OK)
-                return;
-            // Rejects files that are unreadable or were made for a different slave id before the
-            // wizard moves on.
-            SettingFileInfo info = SettingsManager.GetInfo(ofd.FileName);
-            if (!info.IsValid)
+            using (XtraOpenFileDialog ofd = new XtraOpenFileDialog())
             {
-                MessageService.ShowError(ImportExportLocals.FileNotValid);
-                return;
+                if (ofd.ShowDialog() != DialogResult.OK)
+                    return;
+                // Rejects files that are unreadable or were made for a different slave id before the
+                // wizard moves on.
+                SettingFileInfo info = SettingsManager.GetInfo(ofd.FileName);
+                if (!info.IsValid)
+                {
+                    MessageService.ShowError(ImportExportLocals.FileNotValid);
+                    return;
+                }
+                if (info.SlaveId != _device.SlaveId)
+                {
+                    MessageService.ShowError(ImportExportLocals.SourceTargetMismatch);
+                    return;
+                }
+                StorageKind = StorageKind.Computer;
+                FileName = ofd.FileName;
+                nextPage();
             }
-            if (info.SlaveId != _device.SlaveId)
-            {
-                MessageService.ShowError(ImportExportLocals.SourceTargetMismatch);
-                return;
-            }
-            StorageKind = StorageKind.Computer;
-            FileName = ofd.FileName;
-            nextPage();
         }
 
         public void DownloadFile()
@@ -194,13 +196,15 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 ImportPreconditionFactory factory = new ImportPreconditionFactory();
                 PreconditionCollection preconditions = factory.BuildPreconditions(_device, _fileName);
 
-                // An unmet mandatory precondition stops the import after only a warning, and no
-                // later page is reached. The finally block still moves forward because the
+                // An unmet mandatory precondition stops the import with a warning and an Error
+                // completion. The finally block still moves forward because the
                 // completion kind is not Stopped.
                 Precondition mandatoryPrecondition = preconditions.FirstOrDefault(x => x.IsMandatory && !x.Verified);
                 if (mandatoryPrecondition != null)
                 {
                     MessageService.ShowWarning(mandatoryPrecondition.Message);
+                    _completionInfo.CompletionKind = CompletionKind.Error;
+                    _completionInfo.Message = mandatoryPrecondition.Message;
                     return;
                 }
                 // Each unmet optional precondition asks for confirmation. One No closes the page
@@ -234,9 +238,10 @@ namespace EkipConnect.Modules.Tools.ImportExport
                 _completionInfo.CompletionKind = CompletionKind.Success;
                 _completionInfo.Message = result ? ImportExportLocals.ImportCompleted : ImportExportLocals.ImportCompletedSomeParamsBlocked;
             }
-            catch
+            catch (Exception ex)
             {
                 _completionInfo.CompletionKind = CompletionKind.Error;
+                _completionInfo.Message = ex.Message;
             }
             finally
             {

@@ -296,7 +296,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         private void setChildCandidateInterfaceProtector()
         {
             Plant.CandidateInterfaceProtector = Voltage.CandidateInterfaceProtector = Frequency.CandidateInterfaceProtector =
-                VoltageRestrained.CandidateInterfaceProtector = Contacts.CandidateInterfaceProtector = 
+                VoltageRestrained.CandidateInterfaceProtector = Contacts.CandidateInterfaceProtector = Reclosing.CandidateInterfaceProtector =
                 SpecialParams.CandidateInterfaceProtector = Test.CandidateInterfaceProtector = _4KModule.CandidateInterfaceProtector = CandidateInterfaceProtector;
         }
 
@@ -1017,12 +1017,11 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
 
         public void SaveProject()
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog
             {
                 Filter = "Interface Protection Files (.ips)|*.ips|All Files (*.*)|*.*",
                 FileName = $"{"InterfaceProtection"}{DateTime.Now:yyMMddHHmmss}"
-            };
-
+            })
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The edited settings are serialized; nothing is read from the device.

@@ -258,10 +258,10 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 
 		protected virtual void updateChildViewModels()
 		{
-			// Assumes a configuration has been assigned. A null configuration would throw here,
-			// because the setter calls this after any change, including a change to null.
+			// The setter calls this after any change, including a change to null, which leaves
+			// every load without a configuration.
 			for(int i= 0; i < 15;i++)
-				Loads[i].Load = _loadShedding.Loads[i];
+				Loads[i].Load = _loadShedding?.Loads[i];
 		}
 
 		protected virtual void subscribePropertyChanged()
@@ -410,11 +410,11 @@ namespace EkipConnect.Modules.Tools.LoadShedding
 		{
 			// The default file name is the configuration type plus a yyMMddHHmmss timestamp, so
 			// repeated saves get different names.
-			var saveDialog = new SaveFileDialog()
+			using (var saveDialog = new SaveFileDialog()
 			{ 
 				Filter = "Load Shedding Files (.lds)|*.lds|All Files (*.*)|*.*",
 				FileName = $"{_loadShedding.GetType().Name}{DateTime.Now:yyMMddHHmmss}"
-			};
+			})
 			if (saveDialog.ShowDialog() == DialogResult.OK)
             {
 	            LoadSheddingSerializer.Serialize(loadShedding, saveDialog.FileName);
