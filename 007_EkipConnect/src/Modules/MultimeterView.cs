@@ -13,7 +13,6 @@ namespace EkipConnect.Modules
     public class MultimeterView : ThemedControl
     {
         private ModuleViewModelBase _viewModel;
-        private bool _barEventsBound;
         private LayoutControlGroup[] _containerGroups;
         private LayoutControl layoutControl1;
         private LayoutControlGroup informationGroup;
@@ -87,13 +86,9 @@ namespace EkipConnect.Modules
         {
             DataBinder.Bind(this.GetAllControls(), _viewModel);
 
-            if (!_barEventsBound)
-            {
-                _barEventsBound = true;
-                // The handlers read _viewModel when clicked, so they act on the current view model.
-                refreshApplyBar1.RefreshClick += (s, e) => { _viewModel.Refresh(); };
-                refreshApplyBar1.ApplyClick += (s, e) => { _viewModel.CommitChanges(); };
-            }
+            // The handlers read _viewModel when clicked, so they act on the current view model.
+            refreshApplyBar1.RefreshClick += (s, e) => { _viewModel.Refresh(); };
+            refreshApplyBar1.ApplyClick += (s, e) => { _viewModel.CommitChanges(); };
         }
 
         protected override void ApplyTheme(Theme theme)

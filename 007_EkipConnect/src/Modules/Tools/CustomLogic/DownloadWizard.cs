@@ -11,7 +11,6 @@ namespace EkipConnect.Modules.Tools.CustomLogic
     public class DownloadWizard : CustomLogicWizard
     {
         private DownloadViewModel _viewModel;
-        private bool _pageHandlersAttached;
 
         private readonly UploadSelectionPage _selectionPage = new UploadSelectionPage();
         private readonly ProgressPage _progressPage = new ProgressPage();
@@ -57,20 +56,15 @@ namespace EkipConnect.Modules.Tools.CustomLogic
             DataBinder.SetBinding(wizardControl1, "CloseEnabled", _viewModel, "CloseWizardEnabled", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
 
             DataBinder.SetBinding(_selectionPage, "NextEnabled", _viewModel, "NextEnabled", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
-            if (!_pageHandlersAttached)
-            {
-                _selectionPage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
-                _selectionPage.LogicSelectedChanged += (s, e) => _viewModel.LogicSelectionInfo.Selected = _selectionPage.LogicSelected;
-                _selectionPage.SettingsSelectedChanged += (s, e) => _viewModel.SettingsSelectionInfo.Selected = _selectionPage.SettingsSelected;
-                _selectionPage.DifferenceClick += (s, e) => _viewModel.ShowDifference();
-            }
+            _selectionPage.NextClick += async (s, e) => { await _viewModel.Next().ConfigureAwait(true); };
+            _selectionPage.LogicSelectedChanged += (s, e) => _viewModel.LogicSelectionInfo.Selected = _selectionPage.LogicSelected;
+            _selectionPage.SettingsSelectedChanged += (s, e) => _viewModel.SettingsSelectionInfo.Selected = _selectionPage.SettingsSelected;
+            _selectionPage.DifferenceClick += (s, e) => _viewModel.ShowDifference();
 
             DataBinder.SetBinding(_progressPage, "ProgressCaption", _viewModel, "ProgressCaption", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(_progressPage, "ProgressStatus", _viewModel, "ProgressStatus", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(_progressPage, "Progress", _viewModel, "Progress", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
-            if (!_pageHandlersAttached)
-                _progressPage.StopClick += (s, e) => _viewModel.CancelDownload();
-            _pageHandlersAttached = true;
+            _progressPage.StopClick += (s, e) => _viewModel.CancelDownload();
 
             DataBinder.SetBinding(_completionPage, "CompletionKind", _viewModel.CompletionInfo, "CompletionKind", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);
             DataBinder.SetBinding(_completionPage, "Message", _viewModel.CompletionInfo, "Message", BindingType.OneWay, null, null, DataSourceUpdateMode.OnPropertyChanged);

@@ -16,7 +16,6 @@ namespace EkipConnect.Modules.Tools.CustomLogic {
     /// </summary>
     public class OpenWizard : CustomLogicWizard {
         private OpenViewModel _viewModel;
-        private bool _pageHandlersAttached;
         private readonly SourceDestinationPage _openDownloadSelectionPage = new SourceDestinationPage(true);
         private readonly ProjectSelectionPage _projectSelectionPage = new ProjectSelectionPage();
         private readonly OperationProgressPage _operationProgressPage = new OperationProgressPage();
@@ -102,17 +101,14 @@ namespace EkipConnect.Modules.Tools.CustomLogic {
 
             // The computer choice ends the wizard with OK. Whoever opened the form then reads the
             // local file.
-            if (!this._pageHandlersAttached) {
-                this._openDownloadSelectionPage.ComputerClick += (s, e) => OpenFile();
-                this._openDownloadSelectionPage.CloudClick += async (s, e) => await this._viewModel.Next();
-                // The name is stored before Next so that the download step uses the project that was
-                // double-clicked.
-                this._projectSelectionPage.ProjectClick += async (s, e) => {
-                    this._viewModel.SelectedProjectName = e;
-                    await this._viewModel.Next();
-                };
-                this._pageHandlersAttached = true;
-            }
+            this._openDownloadSelectionPage.ComputerClick += (s, e) => OpenFile();
+            this._openDownloadSelectionPage.CloudClick += async (s, e) => await this._viewModel.Next();
+            // The name is stored before Next so that the download step uses the project that was
+            // double-clicked.
+            this._projectSelectionPage.ProjectClick += async (s, e) => {
+                this._viewModel.SelectedProjectName = e;
+                await this._viewModel.Next();
+            };
 
             // The view model drives navigation in two ways: by stepping to the next page or by
             // jumping to a tag.

@@ -16,7 +16,6 @@ namespace EkipConnect.Modules.Tools.CustomLogic {
     /// </summary>
     public class SaveWizard : CustomLogicWizard {
         private SaveViewModel _viewModel;
-        private bool _pageHandlersAttached;
         private readonly SourceDestinationPage _saveUploadSelectionPage = new SourceDestinationPage(false);
         private readonly ProjectSavePage _projectSavePage = new ProjectSavePage();
         private readonly OperationProgressPage _operationProgressPage = new OperationProgressPage();
@@ -95,16 +94,13 @@ namespace EkipConnect.Modules.Tools.CustomLogic {
             );
 
             // The computer choice ends the wizard with OK. The caller then writes the local file.
-            if (!this._pageHandlersAttached) {
-                this._saveUploadSelectionPage.ComputerClick += (s, e) => SaveFile();
-                this._saveUploadSelectionPage.CloudClick += async (s, e) => await this._viewModel.Next();
-                // The entered name is stored before Next so that the upload step uses it.
-                this._projectSavePage.SaveClick += async (s, e) => {
-                    this._viewModel.ProjectName = e;
-                    await this._viewModel.Next();
-                };
-                this._pageHandlersAttached = true;
-            }
+            this._saveUploadSelectionPage.ComputerClick += (s, e) => SaveFile();
+            this._saveUploadSelectionPage.CloudClick += async (s, e) => await this._viewModel.Next();
+            // The entered name is stored before Next so that the upload step uses it.
+            this._projectSavePage.SaveClick += async (s, e) => {
+                this._viewModel.ProjectName = e;
+                await this._viewModel.Next();
+            };
 
             // The view model either advances one page or jumps to a page by its tag.
             this._viewModel.NextPage += (s, e) => this.wizardControl1.NextPage();
