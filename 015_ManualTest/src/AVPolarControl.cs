@@ -72,11 +72,11 @@ namespace ManualTest
             // This value is read and then overwritten before it is used.
             double polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
             double polarMaxRangeY = this.m_pChannelSet.PolarMaxRangeY;
-            double b = Math.Max(this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Current), this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Voltage));
+            double maxDefaultAmplitude = Math.Max(this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Current), this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Voltage));
             // The range is fitted to the largest default amplitude of the current and voltage
             // channels plus 10%, rounded up. For example, an amplitude of 6.3 gives ceil(6.93) =
             // 7. The result is then kept between 1 and PolarMaxRangeY.
-            polarActualRangeY = Math.Ceiling((double) (b * 1.1));
+            polarActualRangeY = Math.Ceiling((double) (maxDefaultAmplitude * 1.1));
             if (polarActualRangeY < 1.0)
             {
                 polarActualRangeY = 1.0;
@@ -129,17 +129,17 @@ namespace ManualTest
                 // a straight offset.
                 this.m_dOldPoint_DiagramCoordinate_X = seriesPoint.Values[0] * Math.Cos((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
                 this.m_dOldPoint_DiagramCoordinate_Y = seriesPoint.Values[0] * Math.Sin((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
-                ControlCoordinates coordinates = this.m_pDiagram.DiagramToPoint(0.0, 0.0);
-                ControlCoordinates coordinates2 = this.m_pDiagram.DiagramToPoint(0.0, (double) this.m_pDiagram.AxisY.Range.MaxValue);
+                ControlCoordinates centre = this.m_pDiagram.DiagramToPoint(0.0, 0.0);
+                ControlCoordinates edge = this.m_pDiagram.DiagramToPoint(0.0, (double) this.m_pDiagram.AxisY.Range.MaxValue);
                 // Scale is taken from the horizontal pixel distance between the centre and the
                 // point at the maximum radius. It depends on the angle that DiagramToPoint gives
                 // to that point, and it is only recalculated when a drag begins, so it goes stale
                 // if the range changes during the drag.
-                int num = coordinates2.Point.X - coordinates.Point.X;
+                int pixels = edge.Point.X - centre.Point.X;
                 // Example: a maximum range of 10 spread over 200 pixels gives 0.05 diagram units
                 // per pixel. If that horizontal distance is zero, the division gives infinity or
                 // NaN.
-                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / ((double) num);
+                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / ((double) pixels);
             }
             else
             {
@@ -161,37 +161,37 @@ namespace ManualTest
                 // subtracted; the X delta is added unchanged. With a scale of 0.05 units per
                 // pixel, a move of 10 pixels right and 4 pixels down turns the old point (2, 1)
                 // into (2.5, 0.8).
-                double num = this.m_dOldPoint_DiagramCoordinate_X + (this.m_dScale * (e.X - this.m_dOldPoint_WindowsCoordinate_X));
-                double num2 = this.m_dOldPoint_DiagramCoordinate_Y - (this.m_dScale * (e.Y - this.m_dOldPoint_WindowsCoordinate_Y));
+                double x = this.m_dOldPoint_DiagramCoordinate_X + (this.m_dScale * (e.X - this.m_dOldPoint_WindowsCoordinate_X));
+                double y = this.m_dOldPoint_DiagramCoordinate_Y - (this.m_dScale * (e.Y - this.m_dOldPoint_WindowsCoordinate_Y));
                 AVChannel pChannel = this.m_pChannelSet[this.m_pDraggedSeries.Name];
-                double num3 = Math.Sqrt(Math.Pow(num, 2.0) + Math.Pow(num2, 2.0));
+                double amplitude = Math.Sqrt(Math.Pow(x, 2.0) + Math.Pow(y, 2.0));
                 double pPhase = 0.0;
                 // Atan only covers -90 to +90 degrees, so x = 0 is handled on its own to avoid
                 // dividing by zero, and a negative x is moved into the left half-plane by adding
                 // pi. The result lies between -90 and 270 degrees; for example, (-1, -1) gives 45
                 // + 180 = 225 degrees.
-                if (num != 0.0)
+                if (x != 0.0)
                 {
-                    pPhase = Math.Atan(num2 / num);
+                    pPhase = Math.Atan(y / x);
                 }
                 else
                 {
-                    pPhase = (num2 >= 0.0) ? 1.5707963267948966 : -1.5707963267948966;
+                    pPhase = (y >= 0.0) ? 1.5707963267948966 : -1.5707963267948966;
                 }
-                if (num < 0.0)
+                if (x < 0.0)
                 {
                     pPhase += 3.1415926535897931;
                 }
                 pPhase = (pPhase * 180.0) / 3.1415926535897931;
                 // The new amplitude and phase are written only to the channel set. The chart point
                 // changes when the update comes back through manageAVDataUpdate.
-                this.m_pChannelSet.updateDB(this.m_pDraggedSeries.Name, num3, pPhase, AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase);
+                this.m_pChannelSet.updateDB(this.m_pDraggedSeries.Name, amplitude, pPhase, AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase);
                 this.m_dOldPoint_WindowsCoordinate_X = e.X;
                 this.m_dOldPoint_WindowsCoordinate_Y = e.Y;
                 // The reference point moves forward on every move, so the drag builds up step by
                 // step instead of being measured from where it started.
-                this.m_dOldPoint_DiagramCoordinate_X = num;
-                this.m_dOldPoint_DiagramCoordinate_Y = num2;
+                this.m_dOldPoint_DiagramCoordinate_X = x;
+                this.m_dOldPoint_DiagramCoordinate_Y = y;
             }
         }
 
@@ -234,7 +234,7 @@ namespace ManualTest
 
         public void manageAVDataUpdate(object sender, AVDataUpdateArgs e)
         {
-            bool flag = false;
+            bool refresh = false;
             AVChannel channel = null;
             Series series = null;
             SeriesPoint point = null;
@@ -247,15 +247,15 @@ namespace ManualTest
                 {
                     if (e.m_pCollection.Count > 0)
                     {
-                        AVChannel channel2 = e.m_pCollection[0];
-                        Series series2 = this.chartControl1.Series[channel2.Name];
-                        if (series2 != null)
+                        AVChannel hoveredChannel = e.m_pCollection[0];
+                        Series hoveredSeries = this.chartControl1.Series[hoveredChannel.Name];
+                        if (hoveredSeries != null)
                         {
                             // Points[1] is always the "Arrow" point, because setData adds "Origin"
                             // first. Changing that order would break hover and value updates.
-                            this.m_pHotTrackedSeriesPoint = series2.Points[1];
+                            this.m_pHotTrackedSeriesPoint = hoveredSeries.Points[1];
                             this.chartControl1.Invalidate();
-                            flag = false;
+                            refresh = false;
                         }
                         return;
                     }
@@ -263,7 +263,7 @@ namespace ManualTest
                     {
                         this.m_pHotTrackedSeriesPoint = null;
                         this.chartControl1.Invalidate();
-                        flag = false;
+                        refresh = false;
                     }
                     return;
                 }
@@ -277,26 +277,26 @@ namespace ManualTest
                     {
                         series.Visible = channel.IsVisible;
                     }
-                    flag = false;
+                    refresh = false;
                 }
             }
             else
             {
-                foreach (AVChannel channel4 in e.m_pCollection)
+                foreach (AVChannel changedChannel in e.m_pCollection)
                 {
-                    series = this.chartControl1.Series[channel4.Name];
+                    series = this.chartControl1.Series[changedChannel.Name];
                     if (series != null)
                     {
                         point = series.Points[1];
                         // The argument is set as a string of the phase in degrees, which the
                         // numerical argument scale reads back as a number.
-                        point.Argument = Convert.ToString(channel4.getMainShift());
-                        point.Values[0] = channel4.getMainAmplitude();
-                        flag = true;
+                        point.Argument = Convert.ToString(changedChannel.getMainShift());
+                        point.Values[0] = changedChannel.getMainAmplitude();
+                        refresh = true;
                     }
                 }
             }
-            if (flag)
+            if (refresh)
             {
                 this.chartControl1.RefreshData();
                 this.chartControl1.Refresh();
