@@ -127,8 +127,8 @@ namespace ManualTest
                 // The arrow's starting position is converted from polar form (amplitude, angle in
                 // degrees) to Cartesian diagram units, so each later mouse move can be applied as
                 // a straight offset.
-                this.m_dOldPoint_DiagramCoordinate_X = seriesPoint.Values[0] * Math.Cos((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
-                this.m_dOldPoint_DiagramCoordinate_Y = seriesPoint.Values[0] * Math.Sin((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
+                this.m_dOldPoint_DiagramCoordinate_X = seriesPoint.Values[0] * Math.Cos((seriesPoint.NumericalArgument * Math.PI) / 180.0);
+                this.m_dOldPoint_DiagramCoordinate_Y = seriesPoint.Values[0] * Math.Sin((seriesPoint.NumericalArgument * Math.PI) / 180.0);
                 ControlCoordinates centre = this.m_pDiagram.DiagramToPoint(0.0, 0.0);
                 ControlCoordinates edge = this.m_pDiagram.DiagramToPoint(0.0, (double) this.m_pDiagram.AxisY.Range.MaxValue);
                 // Scale is taken from the horizontal pixel distance between the centre and the
@@ -176,13 +176,13 @@ namespace ManualTest
                 }
                 else
                 {
-                    pPhase = (y >= 0.0) ? 1.5707963267948966 : -1.5707963267948966;
+                    pPhase = (y >= 0.0) ? Math.PI / 2 : -Math.PI / 2;
                 }
                 if (x < 0.0)
                 {
-                    pPhase += 3.1415926535897931;
+                    pPhase += Math.PI;
                 }
-                pPhase = (pPhase * 180.0) / 3.1415926535897931;
+                pPhase = (pPhase * 180.0) / Math.PI;
                 // The new amplitude and phase are written only to the channel set. The chart point
                 // changes when the update comes back through manageAVDataUpdate.
                 this.m_pChannelSet.updateDB(this.m_pDraggedSeries.Name, amplitude, pPhase, AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase);
