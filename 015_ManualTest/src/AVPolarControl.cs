@@ -69,14 +69,12 @@ namespace ManualTest
 
         private void CenterZoom()
         {
-            // This value is read and then overwritten before it is used.
-            double polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
             double polarMaxRangeY = this.m_pChannelSet.PolarMaxRangeY;
             double maxDefaultAmplitude = Math.Max(this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Current), this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Voltage));
             // The range is fitted to the largest default amplitude of the current and voltage
             // channels plus 10%, rounded up. For example, an amplitude of 6.3 gives ceil(6.93) =
             // 7. The result is then kept between 1 and PolarMaxRangeY.
-            polarActualRangeY = Math.Ceiling((double) (maxDefaultAmplitude * 1.1));
+            double polarActualRangeY = Math.Ceiling(maxDefaultAmplitude * 1.1);
             if (polarActualRangeY < 1.0)
             {
                 polarActualRangeY = 1.0;
@@ -113,8 +111,7 @@ namespace ManualTest
 
         private void chartControl1_MouseDown(object sender, MouseEventArgs e)
         {
-            SeriesPoint seriesPoint = null;
-            seriesPoint = this.chartControl1.CalcHitInfo(e.Location).SeriesPoint;
+            SeriesPoint seriesPoint = this.chartControl1.CalcHitInfo(e.Location).SeriesPoint;
             // Only the "Arrow" point of each series can be dragged. Hits on the "Origin" point or
             // on empty space cancel any drag state.
             if ((seriesPoint != null) && (seriesPoint.Tag == "Arrow"))
@@ -139,7 +136,7 @@ namespace ManualTest
                 // Example: a maximum range of 10 spread over 200 pixels gives 0.05 diagram units
                 // per pixel. If that horizontal distance is zero, the division gives infinity or
                 // NaN.
-                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / ((double) pixels);
+                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / pixels;
             }
             else
             {
@@ -222,7 +219,7 @@ namespace ManualTest
                 // A null channel name clears the hover. Clearing happens only when something was
                 // highlighted, and the shared state is changed through the channel set, not in
                 // this control.
-                this.m_pChannelSet.updateDB((string) null, AVDataUpdateType.AVDataUpdateType_Hover);
+                this.m_pChannelSet.updateDB(null, AVDataUpdateType.AVDataUpdateType_Hover);
             }
         }
 
@@ -305,15 +302,12 @@ namespace ManualTest
 
         private void Zoom(int nValue)
         {
-            double polarActualRangeY;
             // Any positive wheel delta or a zoom-in click shrinks the range by exactly one unit,
             // whatever the delta's size. Zero or a negative value widens it by one. The range
             // always stays between 1 and PolarMaxRangeY.
             if (nValue > 0)
             {
-                polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
-                polarActualRangeY -= 1.0;
-                this.m_pChannelSet.PolarActualRangeY = polarActualRangeY;
+                this.m_pChannelSet.PolarActualRangeY -= 1.0;
                 if (this.m_pChannelSet.PolarActualRangeY < 1.0)
                 {
                     this.m_pChannelSet.PolarActualRangeY = 1.0;
@@ -321,9 +315,7 @@ namespace ManualTest
             }
             else
             {
-                polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
-                polarActualRangeY += 1.0;
-                this.m_pChannelSet.PolarActualRangeY = polarActualRangeY;
+                this.m_pChannelSet.PolarActualRangeY += 1.0;
                 if (this.m_pChannelSet.PolarActualRangeY > this.m_pChannelSet.PolarMaxRangeY)
                 {
                     this.m_pChannelSet.PolarActualRangeY = this.m_pChannelSet.PolarMaxRangeY;
@@ -362,26 +354,21 @@ namespace ManualTest
             if (this.m_pDiagram != null)
             {
                 this.m_pDiagram.FillStyle.FillMode = FillMode.Solid;
-                Color color = Color.FromArgb(0, 0, 0);
-                this.m_pDiagram.BackColor = color;
+                this.m_pDiagram.BackColor = Color.FromArgb(0, 0, 0);
                 this.m_pDiagram.BorderVisible = false;
-                Color color2 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.BorderColor = color2;
+                this.m_pDiagram.BorderColor = Color.FromArgb(0x27, 0x27, 0x27);
                 // A start angle of 270 degrees sets where 0 degrees is drawn. Drag maths assumes
                 // the standard counter-clockwise orientation.
                 this.m_pDiagram.StartAngleInDegrees = 270.0;
                 this.m_pDiagram.AxisX.GridLines.Visible = true;
-                Color color3 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.AxisX.GridLines.Color = color3;
+                this.m_pDiagram.AxisX.GridLines.Color = Color.FromArgb(0x27, 0x27, 0x27);
                 this.m_pDiagram.AxisY.GridSpacing = 1.0;
                 this.m_pDiagram.AxisY.GridSpacingAuto = false;
                 this.m_pDiagram.AxisY.Interlaced = true;
-                Color color4 = Color.FromArgb(0, 0, 0);
-                this.m_pDiagram.AxisY.InterlacedColor = color4;
+                this.m_pDiagram.AxisY.InterlacedColor = Color.FromArgb(0, 0, 0);
                 this.m_pDiagram.AxisY.GridLines.Visible = true;
                 this.m_pDiagram.AxisY.GridLines.MinorVisible = false;
-                Color color5 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.AxisY.GridLines.Color = color5;
+                this.m_pDiagram.AxisY.GridLines.Color = Color.FromArgb(0x27, 0x27, 0x27);
                 // The axis runs from 0 to the shared actual range. Auto is turned off so the chart
                 // does not rescale on its own when arrows are dragged.
                 this.m_pDiagram.AxisY.Range.SetMinMaxValues(0, Convert.ToString(this.m_pChannelSet.PolarActualRangeY));
@@ -398,8 +385,7 @@ namespace ManualTest
 
         public void updateSettings()
         {
-            PolarDiagram diagram = null;
-            diagram = this.chartControl1.Diagram as PolarDiagram;
+            PolarDiagram diagram = this.chartControl1.Diagram as PolarDiagram;
             if (diagram != null)
             {
                 // This re-applies the shared range, for example after another view has changed it.
