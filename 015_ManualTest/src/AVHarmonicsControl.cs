@@ -102,7 +102,7 @@ namespace ManualTest
 
 		private void chartControl1_CustomDrawSeriesPoint(object sender, DevExpress.XtraCharts.CustomDrawSeriesPointEventArgs e)
 		{
-            BarDrawOptions barDrawOptions = ((CustomDrawSeriesEventArgs)(e)).SeriesDrawOptions as BarDrawOptions;
+            BarDrawOptions barDrawOptions = e.SeriesDrawOptions as BarDrawOptions;
 			if(barDrawOptions == null)
 				return;
 
