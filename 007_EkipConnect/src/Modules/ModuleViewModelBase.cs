@@ -24,33 +24,33 @@ namespace EkipConnect.Modules
     public abstract class ModuleViewModelBase : ViewModelBase, IPollable
     {
 
-        protected Models.Module ceo;
+        protected Models.Module _module;
         protected ModuleViewModelBase(Models.Module module)
         {
-            ceo = module;
+            _module = module;
             // The handler is never detached, so the module keeps this view model alive as long as
             // the module itself.
-            ceo.PropertyChanged += module_PropertyChanged;
+            _module.PropertyChanged += module_PropertyChanged;
         }
 
         #region Public properties
 
         public string Name
         {
-            get { return ceo.Name; }
+            get { return _module.Name; }
         }
 
         [Bind(ControlName = "txtSerialNumber", ControlProperty = "Text")]
-        public string SerialNumber => ceo.SerialNumber;
+        public string SerialNumber => _module.SerialNumber;
 
         [Bind(ControlName = "txtSoftwareVersion", ControlProperty = "Text")]
-        public string SoftwareVersion => ceo.SoftwareVersion;
+        public string SoftwareVersion => _module.SoftwareVersion;
 
         [Bind(ControlName = "txtBootVersion", ControlProperty = "Text")]
-        public string BootVersion => ceo.BootVersion;
+        public string BootVersion => _module.BootVersion;
 
         [Bind(ControlName = "txtHardwareVersion", ControlProperty = "Text")]
-        public string HardwareVersion => ceo.HardwareVersion;
+        public string HardwareVersion => _module.HardwareVersion;
 
         public bool Visible
         {
@@ -58,13 +58,13 @@ namespace EkipConnect.Modules
             {
                 // A null module counts as not visible, but the constructor would already have
                 // thrown on one when subscribing.
-                if (ceo == null)
+                if (_module == null)
                 {
                     return false;
                 }
                 else
                 {
-                    return ceo.IsValid;
+                    return _module.IsValid;
                 }
             }
         }
@@ -76,7 +76,7 @@ namespace EkipConnect.Modules
         {
             // The module is copied to a local so the returned closure keeps binding to the module
             // current when the initializer was built.
-            var model = ceo;
+            var model = _module;
             return x => ControlInitializer.Init(x, model, propertyName, bindingName);
         }
 
@@ -152,7 +152,7 @@ namespace EkipConnect.Modules
 
         protected Action<LayoutGroup> visibilityManager(string memberName, string bindingName)
         {
-            var model = ceo;
+            var model = _module;
             return x => VisibilityManager.ManageMemberVisibility(x, model, memberName, bindingName);
         }
 
@@ -164,7 +164,7 @@ namespace EkipConnect.Modules
         {
             return x =>
             {
-                if (ceo is IDigitalInputProvider provider)
+                if (_module is IDigitalInputProvider provider)
                 {
                     var control = x as StateControlBoolean;
                     if (index < provider.DigitalInputs.Count)
@@ -186,7 +186,7 @@ namespace EkipConnect.Modules
             {
                 // Unlike the input version there is no bounds check here, so an index at or past
                 // the output count throws when the initializer runs.
-                if (ceo is IDigitalOutputProvider provider)
+                if (_module is IDigitalOutputProvider provider)
                 {
                     (x as StateControlBoolean).FalseText = provider.DigitalOutputs[index].Name + @" " + SharedLocals.ResourceManager.GetString("Open", SharedLocals.Culture);
                     (x as StateControlBoolean).FalseBackColor = Theme.FunctionalRed;
@@ -206,7 +206,7 @@ namespace EkipConnect.Modules
         /// </summary>
         protected virtual Action<Control> inputControlInitializer(int index, string propertyName)
         {
-            if (ceo is IDigitalInputProvider provider && index < provider.DigitalInputs.Count)
+            if (_module is IDigitalInputProvider provider && index < provider.DigitalInputs.Count)
             {
                 var model = provider.DigitalInputs[index];
                 return x => ControlInitializer.Init(x, model, propertyName);
@@ -220,7 +220,7 @@ namespace EkipConnect.Modules
 
         protected virtual Action<Control> outputControlInitializer(int index, string propertyName)
         {
-            if (ceo is IDigitalOutputProvider provider && index < provider.DigitalOutputs.Count)
+            if (_module is IDigitalOutputProvider provider && index < provider.DigitalOutputs.Count)
             {
                 var model = provider.DigitalOutputs[index];
                 return x => ControlInitializer.Init(x, model, propertyName);
@@ -233,7 +233,7 @@ namespace EkipConnect.Modules
 
         protected virtual Action<Control> temperatureControlInitializer(int index, string propertyName)
         {
-            if (ceo is ITemperatureInputProvider provider && index < provider.TemperatureInputs.Count)
+            if (_module is ITemperatureInputProvider provider && index < provider.TemperatureInputs.Count)
             {
                 var model = provider.TemperatureInputs[index];
                 return x => ControlInitializer.Init(x, model, propertyName);
@@ -268,7 +268,7 @@ namespace EkipConnect.Modules
         {
             // Only properties out of sync with the device are written, and without a prior
             // validity check; the success notice appears only when the write reports true.
-            if (ceo.WriteProperties(new WriteOptions { WriteOutOfSyncOnly = true, CheckValidityBeforeWrite = false }))
+            if (_module.WriteProperties(new WriteOptions { WriteOutOfSyncOnly = true, CheckValidityBeforeWrite = false }))
             {
                 NotificationService.ShowNotification(SharedLocals.ProgramSuccess, EkipConnect.Services.Notification.NotificationType.Success);
             }
@@ -281,7 +281,7 @@ namespace EkipConnect.Modules
 
         public virtual void ConfigurePoll()
         {
-            ceo.PollProperties(null);
+            _module.PollProperties(null);
         }
     }
 }

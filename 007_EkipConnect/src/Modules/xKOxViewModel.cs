@@ -24,14 +24,14 @@ namespace EkipConnect.Modules
         /// Hides the base member with the typed signalling module so the code here can reach
         /// DigitalInputs and DigitalOutputs.
         /// </summary>
-        protected new SignallingModule bvr;
+        protected new SignallingModule _module;
 
         /// <summary>
-        /// Field assignment must precede setProperties and the subscriptions, since both read bvr.
+        /// Field assignment must precede setProperties and the subscriptions, since both read _module.
         /// </summary>
         public xKOxViewModel(SignallingModule module) : base(module)
         { 
-            this.bvr = module;
+            this._module = module;
             this.setProperties();
             this.subscribeToModelChanges();
         }
@@ -100,7 +100,7 @@ namespace EkipConnect.Modules
         {
             get
             {
-                return this.bvr.DigitalInputs.Count(x => x.IsValid);
+                return this._module.DigitalInputs.Count(x => x.IsValid);
             }
         }
 
@@ -108,7 +108,7 @@ namespace EkipConnect.Modules
         {
             get
             {
-                return this.bvr.DigitalOutputs.Count(x => x.IsValid);
+                return this._module.DigitalOutputs.Count(x => x.IsValid);
             }
         }
 
@@ -117,18 +117,18 @@ namespace EkipConnect.Modules
         /// </summary>
         public string InputName(int index)
         {
-            if (index >= this.bvr.DigitalInputs.Count)
+            if (index >= this._module.DigitalInputs.Count)
                 return null;
 
-            return this.bvr.DigitalInputs[index].Name;
+            return this._module.DigitalInputs[index].Name;
         }
 
         public string OutputName(int index)
         {
-            if (index >= this.bvr.DigitalOutputs.Count)
+            if (index >= this._module.DigitalOutputs.Count)
                 return null;
 
-            return this.bvr.DigitalOutputs[index].Name;
+            return this._module.DigitalOutputs[index].Name;
         }
 
         public IInformationService InformationService { get; set; }
@@ -140,14 +140,14 @@ namespace EkipConnect.Modules
         /// </summary>
         protected virtual void setProperties()
         {
-            this.O1Caption = this.bvr.DigitalOutputs[0].Name;
+            this.O1Caption = this._module.DigitalOutputs[0].Name;
             this.O1Locked = false;
-            this.O2Caption = this.bvr.DigitalOutputs[1].Name;
+            this.O2Caption = this._module.DigitalOutputs[1].Name;
             this.O2Locked = false;
 
-            this.I1Caption = this.bvr.DigitalInputs[0].Name;
+            this.I1Caption = this._module.DigitalInputs[0].Name;
             this.I1Warning = false;
-            this.I2Caption = this.bvr.DigitalInputs[1].Name;
+            this.I2Caption = this._module.DigitalInputs[1].Name;
             this.I2Warning = false;
 
             this.ShowInformations = true;
@@ -155,11 +155,11 @@ namespace EkipConnect.Modules
 
         private void subscribeToModelChanges()
         {
-            foreach (DigitalInput item in this.bvr.DigitalInputs)
+            foreach (DigitalInput item in this._module.DigitalInputs)
             {
                 item.PropertyChanged += inputs_PropertyChanged;
             }
-            foreach (DigitalOutput item in this.bvr.DigitalOutputs)
+            foreach (DigitalOutput item in this._module.DigitalOutputs)
             {
                 item.PropertyChanged += outputs_PropertyChanged;
             }
@@ -169,12 +169,12 @@ namespace EkipConnect.Modules
 
         public void Autotest()
         {
-            this.bvr.Autotest();
+            this._module.Autotest();
         }
 
         public void SignalReset()
         {
-            this.bvr.SignalReset();
+            this._module.SignalReset();
         }
 
         #endregion
@@ -199,14 +199,14 @@ namespace EkipConnect.Modules
             var input = sender as DigitalInput;
             // IndexOf gives -1 when the sender is not in the list, and that -1 ends up in the
             // raised name.
-            var inputIndex = this.bvr.DigitalInputs.IndexOf(input);
+            var inputIndex = this._module.DigitalInputs.IndexOf(input);
                 this.OnPropertyChanged($"Input{e.PropertyName}{inputIndex}");
         }
 
         private void outputs_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             var input = sender as DigitalOutput;
-            var inputIndex = this.bvr.DigitalOutputs.IndexOf(input);
+            var inputIndex = this._module.DigitalOutputs.IndexOf(input);
             this.OnPropertyChanged($"Output{e.PropertyName}{inputIndex}");
         }
 
@@ -221,7 +221,7 @@ namespace EkipConnect.Modules
         {
             return x =>
             {
-                IDigitalInputProvider provider = this.bvr;
+                IDigitalInputProvider provider = this._module;
                 if (provider != null)
                 {
                     var state = x as StateControlBoolean;
@@ -246,7 +246,7 @@ namespace EkipConnect.Modules
         {
             return x =>
             {
-                IDigitalOutputProvider provider = this.bvr;
+                IDigitalOutputProvider provider = this._module;
 
                 if (provider != null)
                 {
@@ -266,7 +266,7 @@ namespace EkipConnect.Modules
         /// </summary>
         protected override Action<Control> inputControlInitializer(int index, string propertyName)
         {
-            IDigitalInputProvider provider = this.bvr;
+            IDigitalInputProvider provider = this._module;
             if (provider != null && index < provider.DigitalInputs.Count)
             {
                 var model = provider.DigitalInputs[index];
@@ -283,7 +283,7 @@ namespace EkipConnect.Modules
 
         protected override Action<Control> outputControlInitializer(int index, string propertyName)
         {
-            IDigitalOutputProvider provider = this.bvr;
+            IDigitalOutputProvider provider = this._module;
             if (provider != null && index < provider.DigitalOutputs.Count)
             {
                 var model = provider.DigitalOutputs[index];
