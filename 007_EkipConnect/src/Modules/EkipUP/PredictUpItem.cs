@@ -48,7 +48,7 @@ namespace EkipConnect.Modules.EkipUP
         /// "C" is read as a string because its value may go beyond the int range.
         /// </summary>
         [JsonProperty("C")]
-        public string ContactWearBString { get; set; }
+        public string ContactWearCString { get; set; }
 
         /// <summary>
         /// Values above int.MaxValue wrap into the negative range, as an unchecked 32-bit cast
@@ -60,14 +60,14 @@ namespace EkipConnect.Modules.EkipUP
             {
                 int littleIntC = 0;
 
-                if(int.TryParse(ContactWearBString, out littleIntC))
+                if(int.TryParse(ContactWearCString, out littleIntC))
                     return littleIntC;
                 
                 else
                 {
                     // long.Parse throws on null or text that is not a number, and on values beyond
                     // the long range.
-                    long longInt = long.Parse(ContactWearBString);
+                    long longInt = long.Parse(ContactWearCString);
                     if (longInt > int.MaxValue)
                         longInt = longInt - int.MaxValue - 1 + int.MinValue;
                     littleIntC = (int)longInt;
