@@ -249,18 +249,16 @@ namespace EkipConnect.Modules
 
         private void placeInfoItem(LayoutAttribute layoutAttribute, LayoutControlItem titleItem, LayoutControlItem infoItem)
         {
-            // The coalescing with null adds nothing; this is just titleItem.
-            var firstTitle = titleItem ?? (LayoutControlItem)null;
             // L'item info viene posizionato a destra dell'item di titolo
-            if (infoItem != null && firstTitle != null)
-                infoItem.Move(firstTitle, InsertType.Right);
+            if (infoItem != null && titleItem != null)
+                infoItem.Move(titleItem, InsertType.Right);
         }
 
         private void placeEditorItem(LayoutAttribute layoutAttribute, LayoutControlItem titleItem, LayoutControlItem infoItem, LayoutControlItem editorItem)
         {
             // The editor follows the info icon when present, otherwise the caption, giving the
             // order caption, icon, editor on one row.
-            var firstTitle = infoItem ?? titleItem ?? (LayoutControlItem)null;
+            var firstTitle = infoItem ?? titleItem;
             // Se il testo è a sinistra, l'item dell'editor viene posizionato a destra dell'item di titolo o dell'item info
             if (editorItem != null && firstTitle != null && layoutAttribute.TextPosition == TextPosition.Left)
                 editorItem.Move(firstTitle, InsertType.Right);
@@ -270,7 +268,7 @@ namespace EkipConnect.Modules
         {
             // Placed after the editor move, so moving to the right of the same anchor puts the
             // spacer between the anchor and the editor.
-            var firstTitle = infoItem ?? titleItem ?? (LayoutControlItem)null;
+            var firstTitle = infoItem ?? titleItem;
             // L'item spaziatore viene posizionato a destra dell'item di titolo o dell'item info
             if (spaceItem != null && firstTitle != null)
                 spaceItem.Move(firstTitle, InsertType.Right);

@@ -173,8 +173,8 @@ namespace EkipConnect.Modules
 
         private void drawImage(Graphics g, Image image, SeriesPoint point)
         {
-            int centerX = (int)Diagram.DiagramToPoint(point.NumericalArgument, point.Values[0]).Point.X;
-            int centerY = (int)Diagram.DiagramToPoint(point.NumericalArgument, point.Values[0]).Point.Y;
+            int centerX = Diagram.DiagramToPoint(point.NumericalArgument, point.Values[0]).Point.X;
+            int centerY = Diagram.DiagramToPoint(point.NumericalArgument, point.Values[0]).Point.Y;
 
             int x = centerX - image.Size.Width / 2;
             int y = centerY - image.Size.Height / 2;

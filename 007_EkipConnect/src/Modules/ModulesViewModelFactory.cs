@@ -10,9 +10,9 @@ namespace EkipConnect.Modules
             // Devices without add-on modules return null, so callers must check before use.
             switch (device)
             {
-                case Emax2 e: return new ModulesViewModel(e as Emax2) { Id = "Modules"};
-                case TruOneBase o: return new ModulesViewModel(o as TruOneBase) { Id = "Modules" };
-                case EkipEHub2 hub: return new ModulesViewModel(hub as EkipEHub2) { Id = "Modules"};
+                case Emax2 e: return new ModulesViewModel(e) { Id = "Modules"};
+                case TruOneBase o: return new ModulesViewModel(o) { Id = "Modules" };
+                case EkipEHub2 hub: return new ModulesViewModel(hub) { Id = "Modules"};
                 default: return null;
             }
         }

@@ -114,7 +114,7 @@ namespace EkipConnect.Modules
 
             foreach (var label in labels)
             {
-                Control c = (Control)label;
+                Control c = label;
                 Font oldFont = c.Font;
                 c.Font = new Font(oldFont.FontFamily, fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
                 oldFont.Dispose();

@@ -82,7 +82,7 @@ namespace EkipConnect.Modules
          {
             // Upper-cased with the invariant culture so the caption looks the same whatever UI
             // culture is active.
-            return ((string)SharedLocals.Status).ToUpperInvariant();
+            return SharedLocals.Status.ToUpperInvariant();
          }
       }
 

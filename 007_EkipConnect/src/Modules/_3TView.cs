@@ -117,7 +117,7 @@ namespace EkipConnect.Modules
         {
             _metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(_viewModel);
 
-            (new _3TMetadataProvider() as DataAnnotation.IMetadataProvider<_3TViewModel>).BuildMetadata(_metadata);
+            new _3TMetadataProvider().BuildMetadata(_metadata);
         }
         private void buildView()
         {
