@@ -160,14 +160,14 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         {
             Operator @operator = shape.Operator;
 
-            using (var vm = new ReplaceOperatorViewModel(@operator.Info as OperatorInfo))
+            using (var vm = new ReplaceOperatorViewModel(@operator.Info))
             {
                 // The current operator type is left out of the choices so a replace always changes
                 // the type.
                 vm.SetDestinationOperators(project
                     .InfoRepository
                     .Operators
-                    .Except((@operator.Info as OperatorInfo).SingleItemAsEnumerable()));
+                    .Except(@operator.Info.SingleItemAsEnumerable()));
 
                 if(DialogService.ShowFlyoutDialog(DialogType.CustomLogicSmallFlyout,vm, SharedLocals.ReplaceOperator)  == DialogResult.OK)
                 {

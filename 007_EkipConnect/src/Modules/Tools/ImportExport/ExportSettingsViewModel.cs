@@ -153,7 +153,7 @@ namespace EkipConnect.Modules.Tools.ImportExport
             {
                 var progress = new System.Progress<ProgressInfo>(x =>
                 {
-                    Progress = (int)x.Progress;
+                    Progress = x.Progress;
                     Status = x.Description;
                 });
                 var serializer = new SimulationSerializer();

@@ -303,7 +303,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
         {
             if (_candidateInterfaceProtector != null)
             {
-                foreach (var signal in ((System.Collections.IEnumerable)_candidateInterfaceProtector.DigitalInputs).Cast<Signal>().Union(((System.Collections.IEnumerable)_candidateInterfaceProtector.DigitalOutputs).Cast<Signal>()))
+                foreach (var signal in _candidateInterfaceProtector.DigitalInputs.Cast<Signal>().Union(_candidateInterfaceProtector.DigitalOutputs.Cast<Signal>()))
                 {
                     signal.ParentModule.PollValidity();
                 }
