@@ -54,7 +54,7 @@ namespace EkipConnect.Modules.Tools.CustomLogic
         /// <summary>
         /// Status 0 shows the open picture; any other value shows the closed one.
         /// </summary>
-        protected override Image getImage() => Switch.Status == 0 ? openSwitchImage : closedSwitchImage;
+        protected override Image getImage() => Switch.Status == SwitchStatus.Open ? openSwitchImage : closedSwitchImage;
 
         protected override SizeF getSize() => new SizeF(72, 72);
 

@@ -252,7 +252,7 @@ namespace EkipConnect.Modules.Tools.InterfaceProtection
             cmbVoltageRestrainedOutput.Properties.Items.Clear();
             // The item text is what the user sees. The value is the bare FullName, and the binding
             // and updateOutputs match on that value.
-            cmbVoltageRestrainedOutput.Properties.Items.Add("None", "None", 0);
+            cmbVoltageRestrainedOutput.Properties.Items.Add("None", "None", IMGINDEX_PRESENT);
             foreach (EkipConnect.Models.Signalling.Signal signal in _viewModel.InterfaceProtection.Outputs)
                 cmbVoltageRestrainedOutput.Properties.Items.Add("Ekip Signalling " + signal.FullName, signal.FullName, signalStatusToImageIndex(signal));
         }
