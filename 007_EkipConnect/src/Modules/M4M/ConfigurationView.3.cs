@@ -93,8 +93,8 @@ namespace EkipConnect.Modules.M4M
                 // Hysteresis and delay are stored as values and shown as track bar ticks,
                 // converted with the same 0 and 1 arguments both ways so a value read back matches
                 // what was set.
-                DataBinder.SetBinding(trkAlarmHysteresis, "Value", _viewModel, "AlarmHysteresis", BindingType.TwoWay, x => (int)TrackBarHelper.Value2Tick(Convert.ToDouble(x), 0, 1), x => TrackBarHelper.Tick2Value((int)x, 0, 1), DataSourceUpdateMode.OnPropertyChanged);
-                DataBinder.SetBinding(trkAlarmDelay, "Value", _viewModel, "AlarmDelay", BindingType.TwoWay, x => (int)TrackBarHelper.Value2Tick(Convert.ToDouble(x), 0, 1), x => TrackBarHelper.Tick2Value((int)x, 0, 1), DataSourceUpdateMode.OnPropertyChanged);
+                DataBinder.SetBinding(trkAlarmHysteresis, "Value", _viewModel, "AlarmHysteresis", BindingType.TwoWay, x => TrackBarHelper.Value2Tick(Convert.ToDouble(x), 0, 1), x => TrackBarHelper.Tick2Value((int)x, 0, 1), DataSourceUpdateMode.OnPropertyChanged);
+                DataBinder.SetBinding(trkAlarmDelay, "Value", _viewModel, "AlarmDelay", BindingType.TwoWay, x => TrackBarHelper.Value2Tick(Convert.ToDouble(x), 0, 1), x => TrackBarHelper.Tick2Value((int)x, 0, 1), DataSourceUpdateMode.OnPropertyChanged);
             }
 
             if (_viewModel.ShowComplexAlarms)
@@ -329,7 +329,7 @@ namespace EkipConnect.Modules.M4M
             // The value 255 is never rejected, so several components may share it; any other value
             // is cancelled when one of the four component slots already holds it, which keeps the
             // chosen components distinct.
-            e.Cancel = val != 255 && (val == (int)_viewModel.Component1 || val == (int)_viewModel.Component2 || val == (int)_viewModel.Component3 || val == (int)_viewModel.Component4);
+            e.Cancel = val != 255 && (val == _viewModel.Component1 || val == _viewModel.Component2 || val == _viewModel.Component3 || val == _viewModel.Component4);
         }
 
         protected override void ApplyTheme(Theme theme)

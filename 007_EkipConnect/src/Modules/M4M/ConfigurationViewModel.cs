@@ -943,7 +943,7 @@ namespace EkipConnect.Modules.M4M
                 // before Progress is set.
                 var progress = new Progress<ProgressInfo>(x =>
                 {
-                    Progress = (Int32)x.Progress;
+                    Progress = x.Progress;
                 });
 
                 // This is a default token that is never signalled, so the write cannot be
@@ -1033,7 +1033,7 @@ namespace EkipConnect.Modules.M4M
 
             var progress = new Progress<ProgressInfo>(x =>
             {
-                Progress = (Int32)x.Progress;
+                Progress = x.Progress;
             });
 
             _m4m.ModbusMap.PollManager.PollFunctions.Add(new PollFunction(token =>

@@ -24,7 +24,7 @@ namespace EkipConnect.Modules.M4M
         public DemandViewModel(M4MBase m4m)
         {
             _m4m = m4m;
-            var progress = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+            var progress = new Progress<ProgressInfo>(x => Progress = x.Progress);
             _readHistory = new PollFunction(token => readHistory(progress, token)) { PollOnce = true };
             _readHistory.PollFunctionCompleted += (s, e) =>
             {
@@ -71,7 +71,7 @@ namespace EkipConnect.Modules.M4M
         {
             Rows.RaiseListChangedEvents = false;
             Rows.Clear();
-            foreach (var entry in ((System.Collections.Generic.IEnumerable<DemandEntry>)History)
+            foreach (var entry in History
                 .Where(e => e.Valid && e.ObisCode != null && _obisDictionary.Contains(e.ObisCode)
                     && _obisDictionary[e.ObisCode].Aggregate == ObisAggregate.Demands))
             {

@@ -29,7 +29,7 @@ namespace EkipConnect.Modules.M4M
         protected EnergyHistoricalViewModel(M4MBase m4m)
         {
             _m4m = m4m;
-            var progress = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+            var progress = new Progress<ProgressInfo>(x => Progress = x.Progress);
             _readHistory = new PollFunction(token => readHistory(progress, token)) { PollOnce = true };
             _readHistory.PollFunctionCompleted += (s, e) =>
             {

@@ -150,7 +150,7 @@ namespace EkipConnect.Modules.M4M
 
         private bool readAllAlarms(CancellationToken token)
         {
-            var progressHandler = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+            var progressHandler = new Progress<ProgressInfo>(x => Progress = x.Progress);
 
             var result = true;
 
@@ -203,7 +203,7 @@ namespace EkipConnect.Modules.M4M
                     Read();
             };
 
-            var progressHandler = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+            var progressHandler = new Progress<ProgressInfo>(x => Progress = x.Progress);
             readConfiguration = new PollFunction(
                 token => Configuration.ReadCollection(progressHandler, token))
             { PollOnce = true };
@@ -262,7 +262,7 @@ namespace EkipConnect.Modules.M4M
             {
                 Writing = true;
 
-                var progressHandler = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+                var progressHandler = new Progress<ProgressInfo>(x => Progress = x.Progress);
 
                 // The default token can't be cancelled, so the write always runs to the end.
                 CancellationToken token = default(CancellationToken);

@@ -29,7 +29,7 @@ namespace EkipConnect.Modules.M4M
         public LoadProfileViewModel(M4MBase m4m)
         {
             _m4m = m4m;
-            var progress = new Progress<ProgressInfo>(x => Progress = (int)x.Progress);
+            var progress = new Progress<ProgressInfo>(x => Progress = x.Progress);
             _readIndexes = new PollFunction(token => History.ReadIndexes(progress, token)) { PollOnce = true };
             _readIndexes.PollFunctionCompleted += (s, e) =>
             {
@@ -92,7 +92,7 @@ namespace EkipConnect.Modules.M4M
 
         private IEnumerable<LoadProfileEntry> entriesOf(ObisMeasure measure)
         {
-            return ((IEnumerable<LoadProfileEntry>)History).Where(e => e.ObisCode != null && _obisDictionary.Contains(e.ObisCode) && _obisDictionary[e.ObisCode].Measure == measure).ToList();
+            return History.Where(e => e.ObisCode != null && _obisDictionary.Contains(e.ObisCode) && _obisDictionary[e.ObisCode].Measure == measure).ToList();
         }
 
         private void populateTiles()

@@ -155,7 +155,7 @@ namespace EkipConnect.Modules.M4M
         {
             var progress = new Progress<ProgressInfo>(x => 
             { 
-                Progress = (int)x.Progress; 
+                Progress = x.Progress; 
             });
 
             readNotifications = new PollFunction(token => History.ReadHistory(progress, token));

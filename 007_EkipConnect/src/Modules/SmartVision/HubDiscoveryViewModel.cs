@@ -338,7 +338,7 @@ namespace EkipConnect.Modules.SmartVision
 
     public void CancelDiscovery()
     {
-      Telemetry.TrackEvent("Cancel Discovery", (Dictionary<string, string>)null);
+      Telemetry.TrackEvent("Cancel Discovery", null);
       Log.Information($@"Cancel discovery", LogSender.EDCS);
 
       // Before the first scan there is no token source, so a cancel does nothing.
@@ -347,7 +347,7 @@ namespace EkipConnect.Modules.SmartVision
 
     public void StartOver()
     {
-      Telemetry.TrackEvent("Start Over", (Dictionary<string, string>)null);
+      Telemetry.TrackEvent("Start Over", null);
       Log.Information($@"Hub discovery start over.", LogSender.EDCS);
 
       _hubCollection.Clear();
@@ -356,7 +356,7 @@ namespace EkipConnect.Modules.SmartVision
 
     public void ShowHubPasswordHelp()
     {
-      Telemetry.TrackEvent("Hub Help", (Dictionary<string, string>)null);
+      Telemetry.TrackEvent("Hub Help", null);
       // Extract document to the local folder
       var file = DocHelper.MakeTempCopy("SmartVision.EkipCOMHubHelp.pdf");
       // Opening is skipped when the help PDF could not be extracted.
