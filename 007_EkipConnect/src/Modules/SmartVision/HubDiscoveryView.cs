@@ -272,8 +272,7 @@ namespace EkipConnect.Modules.SmartVision
 		/// </summary>
 		private HubViewModel rowHandleToHub(int rowHandle)
 		{
-			var v = tileViewDevices.GetRow(rowHandle) as HubViewModel;
-			return v;
+			return tileViewDevices.GetRow(rowHandle) as HubViewModel;
 		}
 
 		/// <summary>
@@ -282,8 +281,7 @@ namespace EkipConnect.Modules.SmartVision
 		/// </summary>
 		private int hubToRowHandle(HubViewModel hub)
 		{
-			int r = tileViewDevices.FindRow(hub);
-			return r;
+			return tileViewDevices.FindRow(hub);
 		}
 
 		private void gridViewEvents_RowCountChanged(object sender, EventArgs e)
