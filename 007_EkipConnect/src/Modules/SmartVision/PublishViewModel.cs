@@ -2287,7 +2287,6 @@ namespace EkipConnect.Modules.SmartVision
 
                         string oldHubSerialNumber = (_startHub as IHub).NetworkAdapterSerialNumber;
                         Log.Information($"Exporting replaceHub settings for hub '{oldHubSerialNumber}'", LogSender.EDCS);
-                        //ENHANCEMENT #2628
                         int? slaveId = (_startHub as IHub).NetworkAdapterSlaveId;
                         // The per-model list is read from a settings key built from the adapter
                         // slave id. Slave id 73 reads "DeviceReplacePreservedSettingsSlaveID73". A
