@@ -193,7 +193,7 @@ namespace EkipConnect.Modules.SmartVision
 			DataBinder.SetBinding(lblInsertHubActivationCode, "Text", _viewModel, nameof(HubDiscoveryViewModel.Hub), BindingType.OneWay, h => {
                 var hub = h as IHub;
                 string text = SmartVisionLocals.InsertEkipHubActivationCode + Environment.NewLine;
-                if (hub != null && hub.NetworkAdapterSlaveId == 75)
+                if (hub != null && hub.NetworkAdapterSlaveId == DeviceFamily.EKIP_COM_HUB)
                 {
                     text += SmartVisionLocals.ActivationCodeRetrieve;
                 }

@@ -1775,7 +1775,7 @@ namespace EkipConnect.Modules.SmartVision
                         }
 
                         //Mainboard
-                        int slaveIdHub = 75;
+                        int slaveIdHub = DeviceFamily.EKIP_COM_HUB;
                         int? oldHubSlaveId = ReplaceWizardOldHub?.SlaveId;
                         if (oldHubSlaveId == slaveIdHub
                            //SKIP MAINBOARDS CHECK
@@ -2203,7 +2203,7 @@ namespace EkipConnect.Modules.SmartVision
                     return ret;
                 }
                 //Hub device connected in v0.1 mainboards
-                int slaveIdHub = 75;
+                int slaveIdHub = DeviceFamily.EKIP_COM_HUB;
                 // A hub with slave id 75 also needs its host mainboard's serial number present on
                 // the platform.
                 if (hubSlaveID == slaveIdHub)
@@ -2301,10 +2301,10 @@ namespace EkipConnect.Modules.SmartVision
                         // leaves settings empty, and the export stops below.
                         if (string.IsNullOrWhiteSpace(settings))
                         {
-                            if (slaveId == 73) {
+                            if (slaveId == DeviceFamily.EKIP_EHUB_2) {
                                 settings = DEVICEREPLACEPRESERVEDSETTINGSSLAVEID_73_DEFAULT;
                             }
-                            if (slaveId == 74) {
+                            if (slaveId == DeviceFamily.EKIP_EHUB_1) {
                                 settings = DEVICEREPLACEPRESERVEDSETTINGSSLAVEID_74_DEFAULT;
                             }
                         }
@@ -2399,10 +2399,10 @@ namespace EkipConnect.Modules.SmartVision
                           ?.ToString();
             if (string.IsNullOrWhiteSpace(settings))
             {
-                if (slaveId == 73) {
+                if (slaveId == DeviceFamily.EKIP_EHUB_2) {
                     settings = DEVICEREPLACEPRESERVEDSETTINGSSLAVEID_73_DEFAULT;
                 }
-                if (slaveId == 74) {
+                if (slaveId == DeviceFamily.EKIP_EHUB_1) {
                     settings = DEVICEREPLACEPRESERVEDSETTINGSSLAVEID_74_DEFAULT;
                 }
             }

@@ -1,3 +1,5 @@
+using EkipConnect.Models;
+
 namespace EkipConnect.Services.Serialization
 {
     public class ExporterFactory
@@ -8,7 +10,7 @@ namespace EkipConnect.Services.Serialization
         /// </summary>
         public Exporter CreateExporter(int slaveId)
         {
-            if (slaveId == 286 /*0x11E*/ || slaveId == 287 /*0x11F*/ || slaveId == 289 /*0x121*/)
+            if (slaveId == DeviceFamily.M4M_20 || slaveId == DeviceFamily.M4M_30 || slaveId == DeviceFamily.M4M_2X)
             {
                 return new M4MExporter();
             }

@@ -1,4 +1,5 @@
 using System;
+using EkipConnect.Models;
 
 namespace EkipConnect.Services.Serialization
 {
@@ -10,7 +11,7 @@ namespace EkipConnect.Services.Serialization
         public Importer CreateImporter(SettingFileInfo fileInfo)
         {
             // Dispositivi M4...
-            if (fileInfo.SlaveId == 286 || fileInfo.SlaveId == 287 || fileInfo.SlaveId == 289)
+            if (fileInfo.SlaveId == DeviceFamily.M4M_20 || fileInfo.SlaveId == DeviceFamily.M4M_30 || fileInfo.SlaveId == DeviceFamily.M4M_2X)
                 return new M4MImporter();
 
             // Dispositivi con la nuova mappa
