@@ -96,7 +96,7 @@ namespace EkipConnect.Services.Communication
                         // Item names are cut to 800 characters so that a large block does not
                         // produce huge log lines; the names are built before the read so the same
                         // text serves both the success and the failure log.
-                        itemNames = itemNames.Length > 800 ? itemNames.Substring(0, 800) + "..." : itemNames;
+                        itemNames = itemNames.Length > Log.MAX_LINE_LENGTH ? itemNames.Substring(0, Log.MAX_LINE_LENGTH) + "..." : itemNames;
                         modbusErr = master.readBlock(slaveAddress, block);
                         if (modbusErr == MbusErr.Success)
                         {

@@ -45,7 +45,7 @@ namespace EkipConnect.Services.Communication
             if (_mapItems.Count() == 0)
             {
                 //  нет элементов в коллекции, и общий размер считанных значений, не превысил 120
-                if (_length + mapItem.Length <= 120)
+                if (_length + mapItem.Length <= MAX_LENGTH)
                 {
                     _mapItems.Add(mapItem);
                     _length += mapItem.Length;
@@ -60,7 +60,7 @@ namespace EkipConnect.Services.Communication
             // 10, so the next item must sit at address 110.
             if (mapItem.RegisterType == RegisterType && mapItem.Address == StartAddress + Length)
             {
-                if (_length + mapItem.Length <= 120)
+                if (_length + mapItem.Length <= MAX_LENGTH)
                 {
                     _mapItems.Add(mapItem);
                     _length += mapItem.Length;
