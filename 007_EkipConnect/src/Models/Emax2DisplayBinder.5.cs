@@ -27,7 +27,7 @@ namespace EkipConnect.Models
 			// than to a variable. The null is typed as Converter<bool, bool>, so overload
 			// resolution sees that parameter type. Every other call here passes a bare null or a
 			// tag string in that position.
-			DeviceBindingHelper.SetBinding(t, "IsValid", _map.GetValidityRuleById("EkipSignalling3T2"), (Converter<bool, bool>)null, true);
+			DeviceBindingHelper.SetBinding(t, "IsValid", _map.GetValidityRuleById("EkipSignalling3T2"), null, true);
 
 			// Inputs is looked up by string key. The 420mA input is "I51", and the three PT100
 			// inputs below use "I54", "I53" and "I52".
