@@ -144,7 +144,7 @@ namespace EkipConnect.Models.M4M
                             //copy only OBIS codes from whitelist - if error parsing, get the next
                             if (_obisDictionary.Contains(db[channel].ObisCode))
                             {
-                                // #657 - add timestamp from "parent" bindable
+                                // Add timestamp from "parent" bindable
                                 db[channel].Timestamp = db.TimeStamp;
                                 // Board 1, channel 3, step 5 lands at (8 + 3) * 730 + 5 = 8035;
                                 // the stride is always MAX_BLOCKS even for a recent read, so
@@ -227,7 +227,7 @@ namespace EkipConnect.Models.M4M
                 readSuccessful = readSuccessful && entry.ReadProperties();
                 entry.SyncProperties();
 
-                // #657 - add timestamp from "parent" bindable
+                // Add timestamp from "parent" bindable
                 entry.Timestamp = db.TimeStamp;
 
                 // Uses the same channel-major layout as the full read, so a single-channel read
