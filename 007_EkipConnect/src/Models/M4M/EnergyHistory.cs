@@ -27,9 +27,8 @@ namespace EkipConnect.Models.M4M
 
         public EnergyHistory(M4MBase m4m)
         {
-            // Sized as MAX_BLOCKS times MAX_CHANNELS; the literal 730 must stay equal to
-            // MAX_BLOCKS or the index math in the read loops runs past the end.
-            _history = ArrayHelper.InitializeArray<EnergyEntry>(730 * MAX_CHANNELS);
+            // Sized as MAX_BLOCKS times MAX_CHANNELS.
+            _history = ArrayHelper.InitializeArray<EnergyEntry>(MAX_BLOCKS * MAX_CHANNELS);
             DataBlocks = ArrayHelper.InitializeArray<EnergyDataBlock>(MAX_DATABLOCK_IN_MAP);
             _orderedIndexes = ArrayHelper.InitializeArray<ObisMeasure>(MAX_CHANNELS);
             _m4m = m4m;
