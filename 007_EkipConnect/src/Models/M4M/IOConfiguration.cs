@@ -45,7 +45,7 @@ namespace EkipConnect.Models.M4M
 
         #endregion Public properties
 
-        #region Snacpop
+        #region Pointers
 
         /// <summary>
         /// These pointers are device registers written by name through WriteProperty. Each one must
@@ -56,7 +56,7 @@ namespace EkipConnect.Models.M4M
         public int PulsePortPointer { get; set; }
         public int SimpleAlarmPointer { get; set; }
         public int ComplexAlarmPointer { get; set; }
-        #endregion Snacpop
+        #endregion Pointers
 
         #region Constructor
 
