@@ -61,7 +61,7 @@ namespace EkipConnect.Models
                 hub,
                 "SntpStatus",
                 _map.GetVariableById("EkipCOMHub.Status.SNTPError"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             // BUG: SNTP Success is inverted: 0 = No Success
@@ -69,7 +69,7 @@ namespace EkipConnect.Models
                 hub, 
                 "SntpSynchronized", 
                 _map.GetVariableById("EkipCOMHub.Status.SNTPSynchronized"), 
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             // CrcAlgorithmStatus takes the raw register unchanged. Only the result flag that
@@ -81,7 +81,7 @@ namespace EkipConnect.Models
                 hub, 
                 "CrcOk", 
                 _map.GetVariableById("EkipCOMHub.Status.FlashCRCAlgorithmResult"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             // BUG: Ethernet link is inverted: 0 = connected
@@ -89,7 +89,7 @@ namespace EkipConnect.Models
                 hub, 
                 "EthernetLinkStatus",
                 _map.GetVariableById("EkipCOMHub.Status.EthernetLinkStatus"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             DeviceBindingHelper.SetBinding(hub, "NewFirmwareAvailable", _map.GetVariableById("EkipCOMHub.Status.NewFWVersionAvailable"));
@@ -99,7 +99,7 @@ namespace EkipConnect.Models
                 hub, 
                 "JsonBuffer", 
                 _map.GetVariableById("EkipCOMHub.Status.InsufficientSpaceJSONBuffer"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             DeviceBindingHelper.SetBinding(hub, "ConfigurationSession", _map.GetVariableById("EkipCOMHub.Status.ConfigurationSession"));
@@ -109,13 +109,13 @@ namespace EkipConnect.Models
                 hub, 
                 "ExecutableFileMatching", 
                 _map.GetVariableById("EkipCOMHub.Status.ExecutableFileMatchingError"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
             DeviceBindingHelper.SetBinding(
                 hub, 
                 "ClockUpdateHardening", 
                 _map.GetVariableById("EkipCOMHub.Status.ClockUpdateHardeningError"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
             
             DeviceBindingHelper.SetBinding(hub, "IotEnabled", _map.GetVariableById("EkipCOMHub.Settings.IOTEnable"));
@@ -125,7 +125,7 @@ namespace EkipConnect.Models
                 hub, 
                 "GratuitousArpEnabled",
                 _map.GetVariableById("EkipCOMHub.SecurityFeatures.DisableGratuitousARP"), 
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             // CrlEnabled goes through TrySetBinding while the neighbouring settings use
@@ -208,7 +208,7 @@ namespace EkipConnect.Models
                 synchrocheck, 
                 "CrcOk", 
                 _map.GetVariableById("EkipSynchrocheck.Status.FlashCrcAlgorithmResult"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             DeviceBindingHelper.SetBinding(synchrocheck, "SynchrocheckEnabled", _map.GetVariableById("EkipSynchrocheck.SynchrocheckEnable.SynchrocheckEnabled"));
@@ -286,7 +286,7 @@ namespace EkipConnect.Models
                 module, 
                 "CrcIsOk", 
                 _map.GetVariableById("EkipCI.ModuleStatus.FlashCRCAlgorithmResult"),
-                x => (int)x == 0,
+                x => x == 0,
                 x => (bool)x ? 0 : 1);
 
             // The register is EnablePT100, but the property it drives is the module-wide Enabled.
@@ -295,7 +295,7 @@ namespace EkipConnect.Models
             // 3 included, becomes Unknown, and no write converter is given for this property.
             DeviceBindingHelper.SetBinding(module.DigitalOutput, "Status", _map.GetVariableById("EkipCI.Status.OutputStatus"), x =>
             {
-                switch ((int)x)
+                switch (x)
                 {
                     case 0:
                         return SignallingOutputStatus.Open;
@@ -309,7 +309,7 @@ namespace EkipConnect.Models
             // This reads the same register as Status but is true only for the raw value 3. A raw 2
             // therefore shows Status as Unknown while StatusUnknown stays false, so the two
             // properties must not be assumed to agree.
-            DeviceBindingHelper.SetBinding(module.DigitalOutput, "StatusUnknown", _map.GetVariableById("EkipCI.Status.OutputStatus"), x => (int)x == 3, null);
+            DeviceBindingHelper.SetBinding(module.DigitalOutput, "StatusUnknown", _map.GetVariableById("EkipCI.Status.OutputStatus"), x => x == 3, null);
             DeviceBindingHelper.SetBinding(module, "PT100ConnectionError", _map.GetVariableById("EkipCI.ModuleStatus.PT10001ConnectionError"));
             DeviceBindingHelper.SetBinding(module, "CalibrationInProgress", _map.GetVariableById("EkipCI.ModuleStatus.CalibrationInProgress"));
             DeviceBindingHelper.SetBinding(module, "CalibrationIsOk", _map.GetVariableById("EkipCI.ModuleStatus.Calibration"));
