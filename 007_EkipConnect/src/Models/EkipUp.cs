@@ -35,8 +35,8 @@ namespace EkipConnect.Models
         protected EkipUpReservedInformation _reservedInformation = new EkipUpReservedInformation();
         public EkipUpReservedInformation ReservedInformation => _reservedInformation;
 
-        protected EkipUpReservedConfiguration exm = new EkipUpReservedConfiguration();
-        public EkipUpReservedConfiguration ReservedConfiguration => exm;
+        protected EkipUpReservedConfiguration _reservedConfiguration = new EkipUpReservedConfiguration();
+        public EkipUpReservedConfiguration ReservedConfiguration => _reservedConfiguration;
 
         /// <summary>
         /// Exact, case-sensitive match on the trip unit type string; any other value, including
@@ -187,7 +187,7 @@ namespace EkipConnect.Models
 
         protected override Emax2ReservedConfiguration getEmax2ReservedConfiguration()
         {
-            return exm;
+            return _reservedConfiguration;
         }
 
         /// <summary>
