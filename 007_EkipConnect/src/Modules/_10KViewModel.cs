@@ -297,11 +297,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // The setter writes the raw values 1 and 0, while the getter tests for
-                // NormallyClosed. A round trip therefore holds only while NormallyClosed is 1 and
-                // NormallyOpen is 0. If the enum is renumbered, the control and the module
-                // disagree.
-                _module.DigitalOutputs[0].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[0].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -424,8 +420,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast as output 0, so it depends on NormallyClosed being 1.
-                _module.DigitalOutputs[1].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[1].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -528,8 +523,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[2].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[2].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -628,8 +622,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[3].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[3].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -729,8 +722,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[4].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[4].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -829,8 +821,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[5].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[5].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -929,8 +920,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[6].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[6].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -1029,8 +1019,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[7].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[7].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -1129,8 +1118,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[8].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[8].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 
@@ -1230,8 +1218,7 @@ namespace EkipConnect.Modules
             }
             set
             {
-                // Same 1/0 cast, depending on NormallyClosed being 1.
-                _module.DigitalOutputs[9].ContactType = (ContactType)(value ? 1 : 0);
+                _module.DigitalOutputs[9].ContactType = value ? ContactType.NormallyClosed : ContactType.NormallyOpen;
             }
         }
 

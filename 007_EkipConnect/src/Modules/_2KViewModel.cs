@@ -59,11 +59,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity0
         {
             get => _module.DigitalInputs[0].Polarity == SignallingInputPolarity.ActiveOpen;
-            // The setter writes raw enum values, true as 0 and false as 1, while the getter
-            // compares by name. A value written and read back round-trips only while ActiveOpen is
-            // 0 and ActiveClosed is 1 in SignallingInputPolarity. Reordering that enum would
-            // silently invert polarity.
-            set => _module.DigitalInputs[0].Polarity = (SignallingInputPolarity)(value == true ? 0 : 1);
+            set => _module.DigitalInputs[0].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed;
         }
 
         /// <summary>
@@ -89,9 +85,7 @@ namespace EkipConnect.Modules
         public bool InputPolarity1
         {
             get => _module.DigitalInputs[1].Polarity == SignallingInputPolarity.ActiveOpen;
-            // Same raw 0/1 cast as input 0, so it carries the same dependency on the
-            // SignallingInputPolarity numbering.
-            set => _module.DigitalInputs[1].Polarity = (SignallingInputPolarity)(value == true ? 0 : 1);
+            set => _module.DigitalInputs[1].Polarity = value ? SignallingInputPolarity.ActiveOpen : SignallingInputPolarity.ActiveClosed;
         }
 
         [Display(Caption = "res:Delay", GroupName = "inputConfigurationGroup1", ControlName = "trkInputDelay1", ControlType = typeof(UxTrackBar), BindToProperty = "TopEditValue",
