@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using EkipConnect.Services.Dialogs;
 
 namespace EkipConnect.Modules
 {
@@ -11,10 +12,7 @@ namespace EkipConnect.Modules
     /// </summary>
     public class RightPaneContainer : ThemedControl
     {
-        /// <summary>
-        /// As DialogService.RIGHT_PANE_PADDING.
-        /// </summary>
-        private const int PADDING = 10;
+        private const int PADDING = DialogService.RIGHT_PANE_PADDING;
 
         private Control _control;
         private PanelControl panelHeader;
