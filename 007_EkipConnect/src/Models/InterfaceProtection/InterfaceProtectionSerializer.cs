@@ -120,10 +120,10 @@ namespace EkipConnect.Models.InterfaceProtection
                 {
                     // SlaveId 168 maps to EkipUpPlus and 143 to EkipUp. Any other value, including
                     // an unknown device, falls back to EkipTouch rather than failing.
-                    case 168:
+                    case DeviceFamily.EKIP_UP_PLUS:
                         provider = new EkipUpPlus();
                         break;
-                    case 143:
+                    case DeviceFamily.EKIP_UP:
                         provider = new EkipUp();
                         break;
                     default:
