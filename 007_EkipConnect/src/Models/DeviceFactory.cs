@@ -197,7 +197,7 @@ namespace EkipConnect.Models
                     // Code 162 is shared by two products, so the product id has to be read through
                     // the protocol. If the id is neither 0 nor 1, execution falls through to the
                     // final null.
-                    switch (DeviceFamily.Dictionary[162].GetProductId(protocol))
+                    switch (DeviceFamily.Dictionary[DeviceFamily.XT7_EKIP_TOUCH_M4].GetProductId(protocol))
                     {
                         case DeviceFamily.XT7_ID:
                             return new XT7();
@@ -252,7 +252,7 @@ namespace EkipConnect.Models
                 case DeviceFamily.M4M_20:
                     // Code 286 covers several variants, and the protocol's product id picks the
                     // concrete class. Ids outside the listed set fall through to the final null.
-                    int id = DeviceFamily.Dictionary[286].GetProductId(protocol);
+                    int id = DeviceFamily.Dictionary[DeviceFamily.M4M_20].GetProductId(protocol);
                     switch (id)
                     {
                         case DeviceFamily.M4M20_MODBUS_ID:
@@ -272,7 +272,7 @@ namespace EkipConnect.Models
                 case DeviceFamily.M4M_30:
                     // Same scheme as code 286, but with its own id range (7 to 28). The two ranges
                     // do not overlap.
-                    int id2 = DeviceFamily.Dictionary[287].GetProductId(protocol);
+                    int id2 = DeviceFamily.Dictionary[DeviceFamily.M4M_30].GetProductId(protocol);
                     switch (id2)
                     {
                         case DeviceFamily.M4M30_MODBUS_ID:
@@ -290,7 +290,7 @@ namespace EkipConnect.Models
                     }
                     break;
                 case DeviceFamily.M4M_2X:
-                    int id3 = DeviceFamily.Dictionary[287].GetProductId(protocol);
+                    int id3 = DeviceFamily.Dictionary[DeviceFamily.M4M_30].GetProductId(protocol);
                     switch (id3)
                     {
                         case DeviceFamily.M4M2X_RTU:
