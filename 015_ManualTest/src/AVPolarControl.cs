@@ -69,14 +69,12 @@ namespace ManualTest
 
         private void CenterZoom()
         {
-            // This value is read and then overwritten before it is used.
-            double polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
             double polarMaxRangeY = this.m_pChannelSet.PolarMaxRangeY;
-            double b = Math.Max(this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Current), this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Voltage));
+            double maxDefaultAmplitude = Math.Max(this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Current), this.m_pChannelSet.getMaxDefaultAmplitude(AVChannel.AVChannelType.AVChannelType_Voltage));
             // The range is fitted to the largest default amplitude of the current and voltage
             // channels plus 10%, rounded up. For example, an amplitude of 6.3 gives ceil(6.93) =
             // 7. The result is then kept between 1 and PolarMaxRangeY.
-            polarActualRangeY = Math.Ceiling((double) (b * 1.1));
+            double polarActualRangeY = Math.Ceiling(maxDefaultAmplitude * 1.1);
             if (polarActualRangeY < 1.0)
             {
                 polarActualRangeY = 1.0;
@@ -113,8 +111,7 @@ namespace ManualTest
 
         private void chartControl1_MouseDown(object sender, MouseEventArgs e)
         {
-            SeriesPoint seriesPoint = null;
-            seriesPoint = this.chartControl1.CalcHitInfo(e.Location).SeriesPoint;
+            SeriesPoint seriesPoint = this.chartControl1.CalcHitInfo(e.Location).SeriesPoint;
             // Only the "Arrow" point of each series can be dragged. Hits on the "Origin" point or
             // on empty space cancel any drag state.
             if ((seriesPoint != null) && (seriesPoint.Tag == "Arrow"))
@@ -127,19 +124,19 @@ namespace ManualTest
                 // The arrow's starting position is converted from polar form (amplitude, angle in
                 // degrees) to Cartesian diagram units, so each later mouse move can be applied as
                 // a straight offset.
-                this.m_dOldPoint_DiagramCoordinate_X = seriesPoint.Values[0] * Math.Cos((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
-                this.m_dOldPoint_DiagramCoordinate_Y = seriesPoint.Values[0] * Math.Sin((seriesPoint.NumericalArgument * 3.1415926535897931) / 180.0);
-                ControlCoordinates coordinates = this.m_pDiagram.DiagramToPoint(0.0, 0.0);
-                ControlCoordinates coordinates2 = this.m_pDiagram.DiagramToPoint(0.0, (double) this.m_pDiagram.AxisY.Range.MaxValue);
+                this.m_dOldPoint_DiagramCoordinate_X = seriesPoint.Values[0] * Math.Cos((seriesPoint.NumericalArgument * Math.PI) / 180.0);
+                this.m_dOldPoint_DiagramCoordinate_Y = seriesPoint.Values[0] * Math.Sin((seriesPoint.NumericalArgument * Math.PI) / 180.0);
+                ControlCoordinates centre = this.m_pDiagram.DiagramToPoint(0.0, 0.0);
+                ControlCoordinates edge = this.m_pDiagram.DiagramToPoint(0.0, (double) this.m_pDiagram.AxisY.Range.MaxValue);
                 // Scale is taken from the horizontal pixel distance between the centre and the
                 // point at the maximum radius. It depends on the angle that DiagramToPoint gives
                 // to that point, and it is only recalculated when a drag begins, so it goes stale
                 // if the range changes during the drag.
-                int num = coordinates2.Point.X - coordinates.Point.X;
+                int pixels = edge.Point.X - centre.Point.X;
                 // Example: a maximum range of 10 spread over 200 pixels gives 0.05 diagram units
                 // per pixel. If that horizontal distance is zero, the division gives infinity or
                 // NaN.
-                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / ((double) num);
+                this.m_dScale = ((double) this.m_pDiagram.AxisY.Range.MaxValue) / pixels;
             }
             else
             {
@@ -161,37 +158,37 @@ namespace ManualTest
                 // subtracted; the X delta is added unchanged. With a scale of 0.05 units per
                 // pixel, a move of 10 pixels right and 4 pixels down turns the old point (2, 1)
                 // into (2.5, 0.8).
-                double num = this.m_dOldPoint_DiagramCoordinate_X + (this.m_dScale * (e.X - this.m_dOldPoint_WindowsCoordinate_X));
-                double num2 = this.m_dOldPoint_DiagramCoordinate_Y - (this.m_dScale * (e.Y - this.m_dOldPoint_WindowsCoordinate_Y));
+                double x = this.m_dOldPoint_DiagramCoordinate_X + (this.m_dScale * (e.X - this.m_dOldPoint_WindowsCoordinate_X));
+                double y = this.m_dOldPoint_DiagramCoordinate_Y - (this.m_dScale * (e.Y - this.m_dOldPoint_WindowsCoordinate_Y));
                 AVChannel pChannel = this.m_pChannelSet[this.m_pDraggedSeries.Name];
-                double num3 = Math.Sqrt(Math.Pow(num, 2.0) + Math.Pow(num2, 2.0));
+                double amplitude = Math.Sqrt(Math.Pow(x, 2.0) + Math.Pow(y, 2.0));
                 double pPhase = 0.0;
                 // Atan only covers -90 to +90 degrees, so x = 0 is handled on its own to avoid
                 // dividing by zero, and a negative x is moved into the left half-plane by adding
                 // pi. The result lies between -90 and 270 degrees; for example, (-1, -1) gives 45
                 // + 180 = 225 degrees.
-                if (num != 0.0)
+                if (x != 0.0)
                 {
-                    pPhase = Math.Atan(num2 / num);
+                    pPhase = Math.Atan(y / x);
                 }
                 else
                 {
-                    pPhase = (num2 >= 0.0) ? 1.5707963267948966 : -1.5707963267948966;
+                    pPhase = (y >= 0.0) ? Math.PI / 2 : -Math.PI / 2;
                 }
-                if (num < 0.0)
+                if (x < 0.0)
                 {
-                    pPhase += 3.1415926535897931;
+                    pPhase += Math.PI;
                 }
-                pPhase = (pPhase * 180.0) / 3.1415926535897931;
+                pPhase = (pPhase * 180.0) / Math.PI;
                 // The new amplitude and phase are written only to the channel set. The chart point
                 // changes when the update comes back through manageAVDataUpdate.
-                this.m_pChannelSet.updateDB(this.m_pDraggedSeries.Name, num3, pPhase, AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase);
+                this.m_pChannelSet.updateDB(this.m_pDraggedSeries.Name, amplitude, pPhase, AVDataUpdateType.AVDataUpdateType_Amplitude_And_Phase);
                 this.m_dOldPoint_WindowsCoordinate_X = e.X;
                 this.m_dOldPoint_WindowsCoordinate_Y = e.Y;
                 // The reference point moves forward on every move, so the drag builds up step by
                 // step instead of being measured from where it started.
-                this.m_dOldPoint_DiagramCoordinate_X = num;
-                this.m_dOldPoint_DiagramCoordinate_Y = num2;
+                this.m_dOldPoint_DiagramCoordinate_X = x;
+                this.m_dOldPoint_DiagramCoordinate_Y = y;
             }
         }
 
@@ -222,7 +219,7 @@ namespace ManualTest
                 // A null channel name clears the hover. Clearing happens only when something was
                 // highlighted, and the shared state is changed through the channel set, not in
                 // this control.
-                this.m_pChannelSet.updateDB((string) null, AVDataUpdateType.AVDataUpdateType_Hover);
+                this.m_pChannelSet.updateDB(null, AVDataUpdateType.AVDataUpdateType_Hover);
             }
         }
 
@@ -234,7 +231,7 @@ namespace ManualTest
 
         public void manageAVDataUpdate(object sender, AVDataUpdateArgs e)
         {
-            bool flag = false;
+            bool refresh = false;
             AVChannel channel = null;
             Series series = null;
             SeriesPoint point = null;
@@ -247,15 +244,15 @@ namespace ManualTest
                 {
                     if (e.m_pCollection.Count > 0)
                     {
-                        AVChannel channel2 = e.m_pCollection[0];
-                        Series series2 = this.chartControl1.Series[channel2.Name];
-                        if (series2 != null)
+                        AVChannel hoveredChannel = e.m_pCollection[0];
+                        Series hoveredSeries = this.chartControl1.Series[hoveredChannel.Name];
+                        if (hoveredSeries != null)
                         {
                             // Points[1] is always the "Arrow" point, because setData adds "Origin"
                             // first. Changing that order would break hover and value updates.
-                            this.m_pHotTrackedSeriesPoint = series2.Points[1];
+                            this.m_pHotTrackedSeriesPoint = hoveredSeries.Points[1];
                             this.chartControl1.Invalidate();
-                            flag = false;
+                            refresh = false;
                         }
                         return;
                     }
@@ -263,7 +260,7 @@ namespace ManualTest
                     {
                         this.m_pHotTrackedSeriesPoint = null;
                         this.chartControl1.Invalidate();
-                        flag = false;
+                        refresh = false;
                     }
                     return;
                 }
@@ -277,26 +274,26 @@ namespace ManualTest
                     {
                         series.Visible = channel.IsVisible;
                     }
-                    flag = false;
+                    refresh = false;
                 }
             }
             else
             {
-                foreach (AVChannel channel4 in e.m_pCollection)
+                foreach (AVChannel changedChannel in e.m_pCollection)
                 {
-                    series = this.chartControl1.Series[channel4.Name];
+                    series = this.chartControl1.Series[changedChannel.Name];
                     if (series != null)
                     {
                         point = series.Points[1];
                         // The argument is set as a string of the phase in degrees, which the
                         // numerical argument scale reads back as a number.
-                        point.Argument = Convert.ToString(channel4.getMainShift());
-                        point.Values[0] = channel4.getMainAmplitude();
-                        flag = true;
+                        point.Argument = Convert.ToString(changedChannel.getMainShift());
+                        point.Values[0] = changedChannel.getMainAmplitude();
+                        refresh = true;
                     }
                 }
             }
-            if (flag)
+            if (refresh)
             {
                 this.chartControl1.RefreshData();
                 this.chartControl1.Refresh();
@@ -305,15 +302,12 @@ namespace ManualTest
 
         private void Zoom(int nValue)
         {
-            double polarActualRangeY;
             // Any positive wheel delta or a zoom-in click shrinks the range by exactly one unit,
             // whatever the delta's size. Zero or a negative value widens it by one. The range
             // always stays between 1 and PolarMaxRangeY.
             if (nValue > 0)
             {
-                polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
-                polarActualRangeY -= 1.0;
-                this.m_pChannelSet.PolarActualRangeY = polarActualRangeY;
+                this.m_pChannelSet.PolarActualRangeY -= 1.0;
                 if (this.m_pChannelSet.PolarActualRangeY < 1.0)
                 {
                     this.m_pChannelSet.PolarActualRangeY = 1.0;
@@ -321,9 +315,7 @@ namespace ManualTest
             }
             else
             {
-                polarActualRangeY = this.m_pChannelSet.PolarActualRangeY;
-                polarActualRangeY += 1.0;
-                this.m_pChannelSet.PolarActualRangeY = polarActualRangeY;
+                this.m_pChannelSet.PolarActualRangeY += 1.0;
                 if (this.m_pChannelSet.PolarActualRangeY > this.m_pChannelSet.PolarMaxRangeY)
                 {
                     this.m_pChannelSet.PolarActualRangeY = this.m_pChannelSet.PolarMaxRangeY;
@@ -362,26 +354,21 @@ namespace ManualTest
             if (this.m_pDiagram != null)
             {
                 this.m_pDiagram.FillStyle.FillMode = FillMode.Solid;
-                Color color = Color.FromArgb(0, 0, 0);
-                this.m_pDiagram.BackColor = color;
+                this.m_pDiagram.BackColor = Color.FromArgb(0, 0, 0);
                 this.m_pDiagram.BorderVisible = false;
-                Color color2 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.BorderColor = color2;
+                this.m_pDiagram.BorderColor = Color.FromArgb(0x27, 0x27, 0x27);
                 // A start angle of 270 degrees sets where 0 degrees is drawn. Drag maths assumes
                 // the standard counter-clockwise orientation.
                 this.m_pDiagram.StartAngleInDegrees = 270.0;
                 this.m_pDiagram.AxisX.GridLines.Visible = true;
-                Color color3 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.AxisX.GridLines.Color = color3;
+                this.m_pDiagram.AxisX.GridLines.Color = Color.FromArgb(0x27, 0x27, 0x27);
                 this.m_pDiagram.AxisY.GridSpacing = 1.0;
                 this.m_pDiagram.AxisY.GridSpacingAuto = false;
                 this.m_pDiagram.AxisY.Interlaced = true;
-                Color color4 = Color.FromArgb(0, 0, 0);
-                this.m_pDiagram.AxisY.InterlacedColor = color4;
+                this.m_pDiagram.AxisY.InterlacedColor = Color.FromArgb(0, 0, 0);
                 this.m_pDiagram.AxisY.GridLines.Visible = true;
                 this.m_pDiagram.AxisY.GridLines.MinorVisible = false;
-                Color color5 = Color.FromArgb(0x27, 0x27, 0x27);
-                this.m_pDiagram.AxisY.GridLines.Color = color5;
+                this.m_pDiagram.AxisY.GridLines.Color = Color.FromArgb(0x27, 0x27, 0x27);
                 // The axis runs from 0 to the shared actual range. Auto is turned off so the chart
                 // does not rescale on its own when arrows are dragged.
                 this.m_pDiagram.AxisY.Range.SetMinMaxValues(0, Convert.ToString(this.m_pChannelSet.PolarActualRangeY));
@@ -398,8 +385,7 @@ namespace ManualTest
 
         public void updateSettings()
         {
-            PolarDiagram diagram = null;
-            diagram = this.chartControl1.Diagram as PolarDiagram;
+            PolarDiagram diagram = this.chartControl1.Diagram as PolarDiagram;
             if (diagram != null)
             {
                 // This re-applies the shared range, for example after another view has changed it.

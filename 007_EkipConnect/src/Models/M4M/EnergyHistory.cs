@@ -27,9 +27,8 @@ namespace EkipConnect.Models.M4M
 
         public EnergyHistory(M4MBase m4m)
         {
-            // Sized as MAX_BLOCKS times MAX_CHANNELS; the literal 730 must stay equal to
-            // MAX_BLOCKS or the index math in the read loops runs past the end.
-            _history = ArrayHelper.InitializeArray<EnergyEntry>(730 * MAX_CHANNELS);
+            // Sized as MAX_BLOCKS times MAX_CHANNELS.
+            _history = ArrayHelper.InitializeArray<EnergyEntry>(MAX_BLOCKS * MAX_CHANNELS);
             DataBlocks = ArrayHelper.InitializeArray<EnergyDataBlock>(MAX_DATABLOCK_IN_MAP);
             _orderedIndexes = ArrayHelper.InitializeArray<ObisMeasure>(MAX_CHANNELS);
             _m4m = m4m;
@@ -144,7 +143,7 @@ namespace EkipConnect.Models.M4M
                             //copy only OBIS codes from whitelist - if error parsing, get the next
                             if (_obisDictionary.Contains(db[channel].ObisCode))
                             {
-                                // #657 - add timestamp from "parent" bindable
+                                // Add timestamp from "parent" bindable
                                 db[channel].Timestamp = db.TimeStamp;
                                 // Board 1, channel 3, step 5 lands at (8 + 3) * 730 + 5 = 8035;
                                 // the stride is always MAX_BLOCKS even for a recent read, so
@@ -227,7 +226,7 @@ namespace EkipConnect.Models.M4M
                 readSuccessful = readSuccessful && entry.ReadProperties();
                 entry.SyncProperties();
 
-                // #657 - add timestamp from "parent" bindable
+                // Add timestamp from "parent" bindable
                 entry.Timestamp = db.TimeStamp;
 
                 // Uses the same channel-major layout as the full read, so a single-channel read

@@ -193,7 +193,7 @@ namespace EkipConnect.Modules.SmartVision
 			DataBinder.SetBinding(lblInsertHubActivationCode, "Text", _viewModel, nameof(HubDiscoveryViewModel.Hub), BindingType.OneWay, h => {
                 var hub = h as IHub;
                 string text = SmartVisionLocals.InsertEkipHubActivationCode + Environment.NewLine;
-                if (hub != null && hub.NetworkAdapterSlaveId == 75)
+                if (hub != null && hub.NetworkAdapterSlaveId == DeviceFamily.EKIP_COM_HUB)
                 {
                     text += SmartVisionLocals.ActivationCodeRetrieve;
                 }
@@ -272,8 +272,7 @@ namespace EkipConnect.Modules.SmartVision
 		/// </summary>
 		private HubViewModel rowHandleToHub(int rowHandle)
 		{
-			var v = tileViewDevices.GetRow(rowHandle) as HubViewModel;
-			return v;
+			return tileViewDevices.GetRow(rowHandle) as HubViewModel;
 		}
 
 		/// <summary>
@@ -282,8 +281,7 @@ namespace EkipConnect.Modules.SmartVision
 		/// </summary>
 		private int hubToRowHandle(HubViewModel hub)
 		{
-			int r = tileViewDevices.FindRow(hub);
-			return r;
+			return tileViewDevices.FindRow(hub);
 		}
 
 		private void gridViewEvents_RowCountChanged(object sender, EventArgs e)
