@@ -237,7 +237,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// The slave id is always 257 for this model, whatever base class setting is in place.
         /// </summary>
-        public override int SlaveId => 257;
+        public override int SlaveId => DeviceFamily.REF542;
     }
 
     public static class DeviceBindingHelper

@@ -9,7 +9,7 @@ namespace EkipConnect.Models
     public class CMS700 : Device, IMbusTcpNode
     {
         #region Device parameters
-        public override int SlaveId => 256;
+        public override int SlaveId => DeviceFamily.CMS700;
         #endregion
 
         #region IMbusTcpNode Implementation

@@ -9,7 +9,7 @@ namespace EkipConnect.Models
         {
             get
             {
-                return 199;
+                return DeviceFamily.CSU_2;
             }
         }
     }

@@ -9,7 +9,7 @@ namespace EkipConnect.Models
     {
         const int SYSTEM_MAP_OFFSET = 800;
 
-        public override int SlaveId => 310;
+        public override int SlaveId => DeviceFamily.ELIS;
 
         private bool isSystemUps()
         {

@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class ELSP : UPS
     {
-        public override int SlaveId => 311;
+        public override int SlaveId => DeviceFamily.ELSP;
     }
 }

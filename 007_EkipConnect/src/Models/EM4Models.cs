@@ -6,7 +6,7 @@ namespace EkipConnect.Models
     /// </summary>
     public class EM400 : Device, IMbusTcpNode
     {
-        public override int SlaveId => 72;
+        public override int SlaveId => DeviceFamily.EM400;
 
         /// <summary>
         /// Explicit implementation, so these values are visible only through the interface.
@@ -77,6 +77,6 @@ namespace EkipConnect.Models
     }
     public class EQMeter : Device
     {
-        public override int SlaveId => 258;
+        public override int SlaveId => DeviceFamily.EQMETER;
     }
 }

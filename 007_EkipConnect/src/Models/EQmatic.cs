@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         #region Overrides
 
-        public override int SlaveId => 273;
+        public override int SlaveId => DeviceFamily.EQMATIC;
 
         #endregion
 

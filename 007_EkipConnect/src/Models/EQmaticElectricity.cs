@@ -7,7 +7,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Must match the id the factory uses for the Electricity type.
         /// </summary>
-        public override int SlaveId => 277;
+        public override int SlaveId => DeviceFamily.EQMATIC_ELECTRICITY;
 
         #endregion
     }

@@ -7,7 +7,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Must match the id the factory uses for the Gas type.
         /// </summary>
-        public override int SlaveId => 279;
+        public override int SlaveId => DeviceFamily.EQMATIC_GAS;
 
         #endregion
     }

@@ -7,7 +7,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Must match the id the factory uses for the Heat type.
         /// </summary>
-        public override int SlaveId => 280;
+        public override int SlaveId => DeviceFamily.EQMATIC_HEAT;
 
         #endregion
     }

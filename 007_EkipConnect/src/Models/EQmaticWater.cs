@@ -7,7 +7,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Must match the id the factory uses for the Water type.
         /// </summary>
-        public override int SlaveId => 278;
+        public override int SlaveId => DeviceFamily.EQMATIC_WATER;
 
         #endregion
     }

@@ -22,7 +22,7 @@ namespace EkipConnect.Models
         /// </summary>
         public override int SlaveId
         {
-            get { return 130; }
+            get { return DeviceFamily.EKIP_DIP; }
         }
 
         public override Image LargeImage

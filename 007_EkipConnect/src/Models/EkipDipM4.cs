@@ -14,7 +14,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 160; }
+            get { return DeviceFamily.EKIP_DIP_M4; }
         }
         #endregion
     }

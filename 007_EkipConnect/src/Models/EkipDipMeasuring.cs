@@ -8,7 +8,7 @@ namespace EkipConnect.Models
         {
             get
             {
-                return 159;
+                return DeviceFamily.EKIP_DIP_MEASURING;
             }
         }
 

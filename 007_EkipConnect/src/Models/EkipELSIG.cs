@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 18; }
+            get { return DeviceFamily.EKIP_ELSIG; }
         }
         public override Image LargeImage
         {
@@ -95,7 +95,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 27; }
+            get { return DeviceFamily.EKIP_ELSIG_TMAX; }
         }
         #endregion
     }

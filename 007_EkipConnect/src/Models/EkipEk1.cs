@@ -16,7 +16,7 @@ namespace EkipConnect.Models
         private readonly EkipEk1ReservedInformation _reservedInformation = new EkipEk1ReservedInformation();
         private readonly EkipEk1ReservedConfiguration _reservedConfiguration = new EkipEk1ReservedConfiguration();
 
-        public override int SlaveId => 134;
+        public override int SlaveId => DeviceFamily.EKIP_EK1;
 
         protected override void initMeasures()
         {

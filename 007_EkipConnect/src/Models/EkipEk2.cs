@@ -18,7 +18,7 @@ namespace EkipConnect.Models
         private readonly EkipEk2ReservedInformation _reservedInformation = new EkipEk2ReservedInformation();
         private readonly EkipEk2ReservedConfiguration _reservedConfiguration = new EkipEk2ReservedConfiguration();
 
-        public override int SlaveId => 135;
+        public override int SlaveId => DeviceFamily.EKIP_EK2;
 
         /// <summary>
         /// Created lazily and cached in the base field, so the base getter never builds its own

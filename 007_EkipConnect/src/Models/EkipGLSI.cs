@@ -21,7 +21,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 7; }
+            get { return DeviceFamily.EKIP_GLS_I; }
         }
         public override Image LargeImage
         {

@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 5; }
+            get { return DeviceFamily.EKIP_I; }
         }
         public override Image LargeImage
         {

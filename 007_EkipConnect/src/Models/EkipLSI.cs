@@ -21,7 +21,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 10; }
+            get { return DeviceFamily.EKIP_LSI; }
         }
         public override Image LargeImage
         {

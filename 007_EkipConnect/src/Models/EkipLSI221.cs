@@ -27,7 +27,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 4; }
+            get { return DeviceFamily.EKIP_LS_I; }
         }
         public override Image LargeImage
         {

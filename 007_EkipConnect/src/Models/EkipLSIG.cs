@@ -23,7 +23,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 9; }
+            get { return DeviceFamily.EKIP_LSIG; }
         }
         public override Image LargeImage
         {

@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 35; }
+            get { return DeviceFamily.EKIP_LSIG_STEP; }
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 131; }
+            get { return DeviceFamily.EKIP_LCD; }
         }
 
         public override Image LargeImage

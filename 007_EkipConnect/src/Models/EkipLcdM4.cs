@@ -15,7 +15,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 161; }
+            get { return DeviceFamily.EKIP_LCD_M4; }
         }
         #endregion
 

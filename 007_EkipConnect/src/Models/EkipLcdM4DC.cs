@@ -6,7 +6,7 @@ namespace EkipConnect.Models
     /// </summary>
     public class EkipLcdM4DC : Emax2
     {
-        public override int SlaveId => 166;
+        public override int SlaveId => DeviceFamily.EKIP_LCD_M4_DC;
 
         protected override Emax2Configuration getEmax2Configuration()
         {

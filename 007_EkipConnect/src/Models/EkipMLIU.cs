@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 8; }
+            get { return DeviceFamily.EKIP_MLIU; }
         }
         public override Image LargeImage
         {

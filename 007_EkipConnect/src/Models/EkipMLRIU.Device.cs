@@ -25,7 +25,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 11; }
+            get { return DeviceFamily.EKIP_MLRIU; }
         }
         public override Image LargeImage
         {
@@ -93,7 +93,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 21; }
+            get { return DeviceFamily.EKIP_MLRIU_TMAX; }
         }
 
         #endregion

@@ -6,7 +6,7 @@ namespace EkipConnect.Models
     {
         private GardetixUpdater _firmwareUpdater;
 
-        public override int SlaveId => 133;
+        public override int SlaveId => DeviceFamily.EKIP_MULTIMETER;
 
         /// <summary>
         /// Built on first use and then reused, so all callers share one updater for this device.

@@ -24,7 +24,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 6; }
+            get { return DeviceFamily.EKIP_NLS_I; }
         }
         public override Image LargeImage
         {

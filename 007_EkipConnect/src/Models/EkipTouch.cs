@@ -13,7 +13,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Bus address used when talking to this model.
         /// </summary>
-        public override int SlaveId => 132;
+        public override int SlaveId => DeviceFamily.EKIP_TOUCH;
         
         public override Image LargeImage => ImageHelper.GetImageFromResources("Device.EkipTouchLarge.png");
 

@@ -21,7 +21,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 162; }
+            get { return DeviceFamily.XT7_EKIP_TOUCH_M4; }
         }
 
         /// <summary>

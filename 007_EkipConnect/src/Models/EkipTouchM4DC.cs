@@ -9,7 +9,7 @@ namespace EkipConnect.Models
     {
         #region override properties
 
-        public override int SlaveId => 167;
+        public override int SlaveId => DeviceFamily.EKIP_TOUCH_M4_DC;
         #endregion
 
         #region protected methods

@@ -18,7 +18,7 @@ namespace EkipConnect.Models
         /// <summary>
         /// Fixed slave id that identifies this model on the bus.
         /// </summary>
-        public override int SlaveId => 143;
+        public override int SlaveId => DeviceFamily.EKIP_UP;
         public override Image LargeImage => ImageHelper.GetImageFromResources("Device.EkipUpLarge.png");
         public override Image SmallImage => ImageHelper.GetImageFromResources("Device.EkipUpSmall.png");
 

@@ -11,7 +11,7 @@ namespace EkipConnect.Models
     /// </summary>
     public class EkipUpPlus : EkipUp
     {
-        public override int SlaveId => 168;
+        public override int SlaveId => DeviceFamily.EKIP_UP_PLUS;
 
         public override Image LargeImage => ImageHelper.GetImageFromResources("Device.EkipUpPlusLarge.png");
 

@@ -23,7 +23,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 19; }
+            get { return DeviceFamily.EKIP_LS; }
         }
         #endregion
 

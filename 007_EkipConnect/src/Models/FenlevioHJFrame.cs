@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class FenlevioHJFrame : XT24
     {
-        public override int SlaveId => 188;
+        public override int SlaveId => DeviceFamily.FENLEVIO_HJ_FRAME;
     }
 }

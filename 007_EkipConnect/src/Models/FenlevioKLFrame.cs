@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class FenlevioKLFrame : XT5
     {
-        public override int SlaveId => 186;
+        public override int SlaveId => DeviceFamily.FENLEVIO_KL_FRAME;
     }
 }

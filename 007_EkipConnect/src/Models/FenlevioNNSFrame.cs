@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class FenlevioNNSFrame : XT7
     {
-        public override int SlaveId => 187;
+        public override int SlaveId => DeviceFamily.FENLEVIO_NNS_FRAME;
     }
 }

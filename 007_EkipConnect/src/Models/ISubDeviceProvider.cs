@@ -26,7 +26,7 @@ namespace EkipConnect.Models
         }
         public override int SlaveId
         {
-            get { return 267; }
+            get { return DeviceFamily.PM556; }
         }
 
         public IEnumerable<SubDeviceInfo> SubDeviceInfoCollection => _subDeviceInfoCollection;
@@ -112,35 +112,35 @@ namespace EkipConnect.Models
     {
         public override int SlaveId
         {
-            get { return 269; }
+            get { return DeviceFamily.PM556_BREAKER; }
         }
     }
     public class Pm556DigitalInput : Pm556SubDevice
     {
         public override int SlaveId
         {
-            get { return 270; }
+            get { return DeviceFamily.PM556_DI; }
         }
     }
     public class Pm556DigitalOutput : Pm556SubDevice
     {
         public override int SlaveId
         {
-            get { return 271; }
+            get { return DeviceFamily.PM556_DO; }
         }
     }
     public class Pm556Meter : Pm556SubDevice
     {
         public override int SlaveId
         {
-            get { return 268; }
+            get { return DeviceFamily.PM556_METER; }
         }
     }
     public class Pm556MixedInput : Pm556SubDevice
     {
         public override int SlaveId
         {
-            get { return 272; }
+            get { return DeviceFamily.PM556_MI; }
         }
     }
 }

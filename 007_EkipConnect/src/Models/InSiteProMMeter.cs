@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class InSiteProMMeter : InSiteProMSubDevice
     {
-        public override int SlaveId => 285;
+        public override int SlaveId => DeviceFamily.IN_SITE_PROM_METER;
     }
 }

@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class InSiteProMModule : InSiteProMSubDevice
     {
-        public override int SlaveId => 284;
+        public override int SlaveId => DeviceFamily.IN_SITE_PROM_IO_MODULE;
     }
 }

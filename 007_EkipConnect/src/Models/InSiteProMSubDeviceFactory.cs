@@ -14,11 +14,11 @@ namespace EkipConnect.Models
             {
                 case InSiteProMSubDeviceType.IOModule:
                     // Id 284 matches the SlaveId of InSiteProMModule.
-                    subDevice = DeviceFactory.Build(284);
+                    subDevice = DeviceFactory.Build(DeviceFamily.IN_SITE_PROM_IO_MODULE);
                     break;
                 case InSiteProMSubDeviceType.Meter:
                     // Id 285 matches the SlaveId of InSiteProMMeter.
-                    subDevice = DeviceFactory.Build(285);
+                    subDevice = DeviceFactory.Build(DeviceFamily.IN_SITE_PROM_METER);
                     break;
                 default:
                     subDevice = null;

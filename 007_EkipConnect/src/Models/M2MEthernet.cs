@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class M2MEthernet : Device
     {
-        public override int SlaveId => 71;
+        public override int SlaveId => DeviceFamily.M2M_ETHERNET;
     }
 }

@@ -6,6 +6,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class M2MRTU : Device
     {
-        public override int SlaveId => 57;
+        public override int SlaveId => DeviceFamily.M2M_RTU;
     }
 }

@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PCS100AVC : Device
     {
-        public override int SlaveId => 283;
+        public override int SlaveId => DeviceFamily.PCS100AVC;
     }
 }

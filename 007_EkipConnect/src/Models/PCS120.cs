@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PCS120 : UPS
     {
-        public override int SlaveId => 316;
+        public override int SlaveId => DeviceFamily.PCS120;
     }
 }

@@ -29,7 +29,7 @@ namespace EkipConnect.Models
         /// </summary>
         private const int MAP_METER_TYPE_START = 100;
 
-        public override int SlaveId => 318;
+        public override int SlaveId => DeviceFamily.PDU;
         
         private readonly List<PDUMeterInfo> _subDeviceInfoCollection = new List<PDUMeterInfo>();
 
@@ -138,7 +138,7 @@ namespace EkipConnect.Models
                 {
                     // Id 317 matches the SlaveId of PDUTriPhaseMeter; a device of another type
                     // would fail here as null.
-                    var subDevice = DeviceFactory.Build(317) as PDUTriPhaseMeter;
+                    var subDevice = DeviceFactory.Build(DeviceFamily.PDU_TRIPHASE_METER) as PDUTriPhaseMeter;
 
                     subDevice.MainDevice = this;
                     // Each meter gets its own TCP protocol to this unit's address, slave 1, with

@@ -8,6 +8,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PDUTriPhaseMeter : PDUMeter
     {
-        public override int SlaveId => 317;
+        public override int SlaveId => DeviceFamily.PDU_TRIPHASE_METER;
     }
 }

@@ -23,7 +23,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 80; }
+            get { return DeviceFamily.PR121; }
         }
 
         #endregion

@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PR121HF : PR121
     {
-        public override int SlaveId => 13;
+        public override int SlaveId => DeviceFamily.PR121HF;
     }
 }

@@ -19,7 +19,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 81;
+        public override int SlaveId => DeviceFamily.PR122;
 
         public TestManager TestManager
         {

@@ -17,7 +17,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 89;
+        public override int SlaveId => DeviceFamily.PR122DC;
 
         public TestManager TestManager
         {

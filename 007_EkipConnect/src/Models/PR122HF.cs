@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PR122HF : PR122
     {
-        public override int SlaveId => 14;
+        public override int SlaveId => DeviceFamily.PR122HF;
     }
 }

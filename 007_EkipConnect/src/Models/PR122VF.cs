@@ -14,7 +14,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 17;
+        public override int SlaveId => DeviceFamily.PR122VF;
 
         public TestManager TestManager
         {

@@ -14,7 +14,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 82;
+        public override int SlaveId => DeviceFamily.PR123;
 
         public TestManager TestManager
         {

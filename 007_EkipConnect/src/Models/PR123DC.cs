@@ -17,7 +17,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 88;
+        public override int SlaveId => DeviceFamily.PR123DC;
 
         public TestManager TestManager
         {

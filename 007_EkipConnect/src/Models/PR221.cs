@@ -10,7 +10,7 @@ namespace EkipConnect.Models
     {
         private TestManager _testManager;
         private PR221Updater _firmwareUpdater;
-        public override int SlaveId => 20;
+        public override int SlaveId => DeviceFamily.PR221;
 
         public TestManager TestManager
         {

@@ -22,7 +22,7 @@ namespace EkipConnect.Models
             initProtections();
         }
 
-        public override int SlaveId => 67;
+        public override int SlaveId => DeviceFamily.PR222;
 
         public TestManager TestManager
         {

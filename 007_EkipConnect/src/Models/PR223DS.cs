@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PR223DS : PR223EF
     {
-        public override int SlaveId => 65;
+        public override int SlaveId => DeviceFamily.PR223DS;
     }
 }

@@ -15,7 +15,7 @@ namespace EkipConnect.Models
             initProtections();
         }
 
-        public override int SlaveId => 66;
+        public override int SlaveId => DeviceFamily.PR223EF;
 
         public TestManager TestManager
         {

@@ -13,7 +13,7 @@ namespace EkipConnect.Models
             initProtections();
         }
 
-        public override int SlaveId => 87;
+        public override int SlaveId => DeviceFamily.PR231;
 
         private void initProtections()
         {

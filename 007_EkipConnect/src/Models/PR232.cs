@@ -15,7 +15,7 @@ namespace EkipConnect.Models
             initProtections();
         }
 
-        public override int SlaveId => 83;
+        public override int SlaveId => DeviceFamily.PR232;
 
         public TestManager TestManager
         {

@@ -22,7 +22,7 @@ namespace EkipConnect.Models
             ProtectionSets.Add(setA);
         }
 
-        public override int SlaveId => 84;
+        public override int SlaveId => DeviceFamily.PR331;
 
         public TestManager TestManager
         {

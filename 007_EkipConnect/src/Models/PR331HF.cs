@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PR331HF : PR331
     {
-        public override int SlaveId => 15;
+        public override int SlaveId => DeviceFamily.PR331HF;
     }
 }

@@ -14,7 +14,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 85;
+        public override int SlaveId => DeviceFamily.PR332;
 
         public TestManager TestManager
         {

@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PR332HF : PR332
     {
-        public override int SlaveId => 16;
+        public override int SlaveId => DeviceFamily.PR332HF;
     }
 }

@@ -14,7 +14,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 37;
+        public override int SlaveId => DeviceFamily.PR332MM;
 
         public TestManager TestManager
         {

@@ -14,7 +14,7 @@ namespace EkipConnect.Models
             initDataLogger();
         }
 
-        public override int SlaveId => 86;
+        public override int SlaveId => DeviceFamily.PR333;
 
         public TestManager TestManager
         {

@@ -12,19 +12,19 @@ namespace EkipConnect.Models
             switch (deviceType)
             {
                 case Pm556SubDeviceType.Meter:
-                    subDevice = DeviceFactory.Build(268);
+                    subDevice = DeviceFactory.Build(DeviceFamily.PM556_METER);
                     break;
                 case Pm556SubDeviceType.Breaker:
-                    subDevice = DeviceFactory.Build(269);
+                    subDevice = DeviceFactory.Build(DeviceFamily.PM556_BREAKER);
                     break;
                 case Pm556SubDeviceType.DigitalInput:
-                    subDevice = DeviceFactory.Build(270);
+                    subDevice = DeviceFactory.Build(DeviceFamily.PM556_DI);
                     break;
                 case Pm556SubDeviceType.DigitalOutput:
-                    subDevice = DeviceFactory.Build(271);
+                    subDevice = DeviceFactory.Build(DeviceFamily.PM556_DO);
                     break;
                 case Pm556SubDeviceType.MixedInput:
-                    subDevice = DeviceFactory.Build(272);
+                    subDevice = DeviceFactory.Build(DeviceFamily.PM556_MI);
                     break;
                 // Unknown kinds give null, as does a built device that is not a Pm556SubDevice.
                 default:

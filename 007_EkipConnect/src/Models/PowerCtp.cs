@@ -443,7 +443,7 @@ namespace EkipConnect.Models
 
         protected XT5ReservedConfiguration _reservedConfiguration = new XT5ReservedConfiguration();
 
-        public override int SlaveId => 137;
+        public override int SlaveId => DeviceFamily.XT5;
 
         public override System.Drawing.Image LargeImage => EkipConnect.Helpers.ImageHelper.GetImageFromResources("Device.XT5Large.png");
 

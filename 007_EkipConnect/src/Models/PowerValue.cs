@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class PowerValue : UPS
     {
-        public override int SlaveId => 274;
+        public override int SlaveId => DeviceFamily.POWERVALUE;
     }
 }

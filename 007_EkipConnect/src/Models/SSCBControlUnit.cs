@@ -4,7 +4,7 @@ namespace EkipConnect.Models
     {
         private readonly SSCBControlUnitConfiguration _configuration = new SSCBControlUnitConfiguration();
 
-        public override int SlaveId => 111;
+        public override int SlaveId => DeviceFamily.SSCB_CONTROL_UNIT;
 
         protected override Emax2Configuration getEmax2Configuration()
         {

@@ -4,7 +4,7 @@ namespace EkipConnect.Models
     {
         private readonly SSCBTripUnitConfiguration _configuration = new SSCBTripUnitConfiguration();
 
-        public override int SlaveId => 110;
+        public override int SlaveId => DeviceFamily.SSCB_TRIP_UNIT;
 
         protected override Emax2Configuration getEmax2Configuration()
         {

@@ -6,6 +6,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class Signalling10K : Device
     {
-        public override int SlaveId => 24;
+        public override int SlaveId => DeviceFamily.SIGNALLING_10K;
     }
 }

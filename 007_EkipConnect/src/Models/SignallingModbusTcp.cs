@@ -6,6 +6,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class SignallingModbusTcp : Device
     {
-        public override int SlaveId => 28;
+        public override int SlaveId => DeviceFamily.SIGNALLING_MODBUSTCP;
     }
 }

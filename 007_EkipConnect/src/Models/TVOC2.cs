@@ -9,7 +9,7 @@ namespace EkipConnect.Models
         {
             get
             {
-                return 200;
+                return DeviceFamily.TVOC_2;
             }
         }
     }

@@ -5,15 +5,15 @@ namespace EkipConnect.Models
     /// </summary>
     public class CompactNsx : Device
     {
-        public override int SlaveId => 1028;
+        public override int SlaveId => DeviceFamily.COMPACT_NSX;
     }
     public class GeEntelliGuardG : Device
     {
-        public override int SlaveId => 1030;
+        public override int SlaveId => DeviceFamily.GE_ENTELLIGUARD_G;
     }
 
     public class NemoD4 : Device
     {
-        public override int SlaveId => 1029;
+        public override int SlaveId => DeviceFamily.NEMO_D4;
     }
 }

@@ -23,7 +23,7 @@ namespace EkipConnect.Models
             // Called from the constructor, so both loggers exist before any write hook runs.
             initDataloggers();
         }
-        public override int SlaveId => 192;
+        public override int SlaveId => DeviceFamily.TITAN;
 
         /// <summary>
         /// No product id is reported for this device.

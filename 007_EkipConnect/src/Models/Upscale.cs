@@ -5,6 +5,6 @@ namespace EkipConnect.Models
     /// </summary>
     public class UPScale : UPS
     {
-        public override int SlaveId => 275;
+        public override int SlaveId => DeviceFamily.UPSCALE;
     }
 }

@@ -19,7 +19,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 139; }
+            get { return DeviceFamily.XT2_4; }
         }
 
         public override System.Drawing.Image LargeImage

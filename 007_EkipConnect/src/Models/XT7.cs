@@ -18,7 +18,7 @@ namespace EkipConnect.Models
 
         public override int SlaveId
         {
-            get { return 162; }
+            get { return DeviceFamily.XT7_EKIP_TOUCH_M4; }
         }
 
         public override Nullable<int> ProductId

@@ -13,7 +13,7 @@ namespace EkipConnect.Models
         {
         }
 
-        public override int SlaveId => 74;
+        public override int SlaveId => DeviceFamily.EKIP_EHUB_1;
 
         public new EkipEHub1Configuration Configuration => (EkipEHub1Configuration)base.Configuration;
 

@@ -16,7 +16,7 @@ namespace EkipConnect.Models
             Modules.AddRange(new Module[] { new EHub2IOModule(ANALOG_INPUTS, DIGITAL_INPUTS), new LoRaModule() });
         }
 
-        public override int SlaveId => 73;
+        public override int SlaveId => DeviceFamily.EKIP_EHUB_2;
 
         public new EkipEHub2Configuration Configuration => (EkipEHub2Configuration)base.Configuration;
 

@@ -6,6 +6,6 @@ namespace EkipConnect.Models.Ekit
     /// </summary>
     public class EkitBase : Device
     {
-        public override int SlaveId => 355;
+        public override int SlaveId => DeviceFamily.EKIT;
     }
 }

@@ -10,7 +10,7 @@ namespace EkipConnect.Models.ITS2
     {
         private FirmwareUpdater _firmwareUpdater;
 
-        public override int SlaveId => 30;
+        public override int SlaveId => DeviceFamily.ITS2;
 
         public MeasureCollectionBase MeasureCollection { get; } = new MeasureCollection();
 

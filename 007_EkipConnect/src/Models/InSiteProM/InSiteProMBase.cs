@@ -9,7 +9,7 @@ namespace EkipConnect.Models.InSiteProM
         private int _numberOfConnectedModules;
         private int _numberOfConnectedMeters;
 
-        public override int SlaveId => 288;
+        public override int SlaveId => DeviceFamily.IN_SITE_PROM;
 
         public int NumberOfConnectedModules { get => _numberOfConnectedModules; set => SetProperty(ref _numberOfConnectedModules, value); }
 

@@ -9,7 +9,7 @@ namespace EkipConnect.Models.M4M
     /// </summary>
     public abstract class M4M20 : M4MBase
     {
-        public override int SlaveId => 286;
+        public override int SlaveId => DeviceFamily.M4M_20;
 
         public override Image LargeImage => ImageHelper.GetImageFromResources("Device.M4M20Large.png");
         public override Image SmallImage => ImageHelper.GetImageFromResources("Device.M4M20Small.png");

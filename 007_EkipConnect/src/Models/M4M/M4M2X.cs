@@ -10,7 +10,7 @@ namespace EkipConnect.Models.M4M
         /// <summary>
         /// The same fixed slave id is used by every M4M 2X variant.
         /// </summary>
-        public override int SlaveId => 289;	// Fissa
+        public override int SlaveId => DeviceFamily.M4M_2X;	// Fissa
 
         public override Image LargeImage => ImageHelper.GetImageFromResources("Device.M4M20Large.png");
         public override Image SmallImage => ImageHelper.GetImageFromResources("Device.M4M20Small.png");

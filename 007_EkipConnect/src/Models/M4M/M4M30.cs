@@ -27,7 +27,7 @@ namespace EkipConnect.Models.M4M
                 Harmonics.Add(new HarmonicsCollection(name, HarmonicsCount));
         }
 
-        public override int SlaveId => 287;
+        public override int SlaveId => DeviceFamily.M4M_30;
 
         public override int HarmonicsCount => HARMONICS_COUNT;
 

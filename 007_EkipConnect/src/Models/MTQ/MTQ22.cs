@@ -22,7 +22,7 @@ namespace EkipConnect.Models.MTQ
         private PortStatus _portStatus3 = PortStatus.None;
         private PortStatus _portStatus4 = PortStatus.None;
 
-        public override int SlaveId => 307;
+        public override int SlaveId => DeviceFamily.MTQ22;
 
         public PortStatus PortStatus1
         {

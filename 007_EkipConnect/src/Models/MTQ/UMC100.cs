@@ -6,6 +6,6 @@ namespace EkipConnect.Models.MTQ
     /// </summary>
     public class UMC100 : MTQSubDevice
     {
-        public override int SlaveId => 306;
+        public override int SlaveId => DeviceFamily.UMC100;
     }
 }

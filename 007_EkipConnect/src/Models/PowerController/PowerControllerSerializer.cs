@@ -28,7 +28,7 @@ namespace EkipConnect.Models.PowerController
             var root = new XElement("PowerController");
             // Without a parent device, SlaveId 132 is written so the file can still be loaded,
             // since loading needs a SlaveId to create the device.
-            root.Add(new XElement("SlaveId", powerController.ParentDevice?.SlaveId ?? 132));
+            root.Add(new XElement("SlaveId", powerController.ParentDevice?.SlaveId ?? DeviceFamily.EKIP_TOUCH));
             root.Add(new XElement("Enabled", powerController.Enabled));
             root.Add(new XElement("ControlledLoads", powerController.ControlledLoads));
             root.Add(new XElement("ExternalSync", powerController.ExternalSync));

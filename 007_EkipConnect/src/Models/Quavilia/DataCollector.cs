@@ -6,7 +6,7 @@ namespace EkipConnect.Models.Quavilia
     /// </summary>
     public class DataCollector : Device
     {
-        public override int SlaveId => 348;
+        public override int SlaveId => DeviceFamily.QUAVILIA_DATA_COLLECTOR;
 
         public new DataCollectorConfiguration Configuration { get; } = new DataCollectorConfiguration();
 

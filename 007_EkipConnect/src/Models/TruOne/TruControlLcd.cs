@@ -6,7 +6,7 @@ namespace EkipConnect.Models.TruOne
         /// <summary>
         /// Fixed slave id for this variant; it must stay distinct from the other variants' ids.
         /// </summary>
-        public override int SlaveId => 174;
+        public override int SlaveId => DeviceFamily.TRUCONTROL_LCD;
         #endregion
     }
 }

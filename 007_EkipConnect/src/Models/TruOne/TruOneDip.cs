@@ -6,6 +6,6 @@ namespace EkipConnect.Models.TruOne
     /// </summary>
     public class TruOneDip : TruOneBase
     {
-        public override int SlaveId => 170;
+        public override int SlaveId => DeviceFamily.TRUONE_DIP;
     }
 }

@@ -6,6 +6,6 @@ namespace EkipConnect.Models.TruOne
     /// </summary>
     public class TruOneLcd : TruOneBase
     {
-        public override int SlaveId => 171;
+        public override int SlaveId => DeviceFamily.TRUONE_LCD;
     }
 }

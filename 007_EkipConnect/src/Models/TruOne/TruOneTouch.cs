@@ -9,6 +9,6 @@ namespace EkipConnect.Models.TruOne
         /// <summary>
         /// Fixed per variant. Changing it changes which device address this model talks to.
         /// </summary>
-        public override int SlaveId => 0xAC;
+        public override int SlaveId => DeviceFamily.TRUONE_TOUCH;
     }
 }

@@ -28,11 +28,11 @@ namespace EkipConnect.Models.EmbeddedAts.MainGeneratorOpen
             Name = AtsLocals.GenBreaker;
             SettingsFiles = new ReadOnlyCollection<SettingsFileInfo>(new[]
             {
-                new SettingsFileInfo { SlaveId = 132, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 0, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 1, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
-                new SettingsFileInfo { SlaveId = 137, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
-                new SettingsFileInfo { SlaveId = 139, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" }
+                new SettingsFileInfo { SlaveId = DeviceFamily.EKIP_TOUCH, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.EKIP_TOUCH_M4_ID, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.XT7_ID, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT5, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT2_4, FilePath = "MainGeneratorOpenTransition", FileId = "GeneratorBreaker" }
             });
         }
 

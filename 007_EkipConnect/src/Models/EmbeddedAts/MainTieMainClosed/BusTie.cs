@@ -25,11 +25,11 @@ namespace EkipConnect.Models.EmbeddedAts.MainTieMainClosed
             // to the BusTie file.
             SettingsFiles = new ReadOnlyCollection<SettingsFileInfo>(new[]
             {
-                new SettingsFileInfo { SlaveId = 132, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 0, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 1, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
-                new SettingsFileInfo { SlaveId = 137, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
-                new SettingsFileInfo { SlaveId = 139, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" }
+                new SettingsFileInfo { SlaveId = DeviceFamily.EKIP_TOUCH, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.EKIP_TOUCH_M4_ID, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.XT7_ID, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT5, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT2_4, FilePath = "MainTieMainClosedTransition", FileId = "BusTie" }
             });
             // Sets the fields directly, so no change notification is raised for the defaults.
             setDefaultValues();

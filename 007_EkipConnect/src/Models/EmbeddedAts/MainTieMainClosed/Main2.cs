@@ -25,11 +25,11 @@ namespace EkipConnect.Models.EmbeddedAts.MainTieMainClosed
             // 0 and 1, and every entry points to the same Main2 file.
             SettingsFiles = new ReadOnlyCollection<SettingsFileInfo>(new[]
             {
-                new SettingsFileInfo { SlaveId = 132, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 0, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
-                new SettingsFileInfo { SlaveId = 162, ProductId = 1, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
-                new SettingsFileInfo { SlaveId = 137, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
-                new SettingsFileInfo { SlaveId = 139, FilePath = "MainTieMainClosedTransition", FileId = "Main2" }
+                new SettingsFileInfo { SlaveId = DeviceFamily.EKIP_TOUCH, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.EKIP_TOUCH_M4_ID, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT7_EKIP_TOUCH_M4, ProductId = DeviceFamily.XT7_ID, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT5, FilePath = "MainTieMainClosedTransition", FileId = "Main2" },
+                new SettingsFileInfo { SlaveId = DeviceFamily.XT2_4, FilePath = "MainTieMainClosedTransition", FileId = "Main2" }
             });
             // Runs last in the constructor and sets the fields directly, so no property change
             // notification is raised for the defaults.
