@@ -129,14 +129,14 @@ namespace EkipConnect.Services.Style
 
         /// <summary>
         /// A new array is made on each read, so callers can change it freely. Each integer is a
-        /// packed RGB value with alpha 0, so these colors are fully transparent unless the alpha is
-        /// set again; for example 2895406 is 0x2C2E2E, which gives R=44, G=46, B=46, A=0.
+        /// packed RGB value, made opaque; for example 2895406 is 0x2C2E2E, which gives R=44, G=46,
+        /// B=46, A=255.
         /// </summary>
         public static Color[] AllColors
         {
             get
             {
-                return new[] { Color.FromArgb(2895406),
+                return System.Array.ConvertAll(new[] { Color.FromArgb(2895406),
                 Color.FromArgb(6909294),
                 Color.FromArgb(8483708),
                 Color.FromArgb(11513539),
@@ -184,7 +184,7 @@ namespace EkipConnect.Services.Style
                 Color.FromArgb(14227568),
                 Color.FromArgb(15755155),
                 Color.FromArgb(16095922)
-            };
+            }, rgb => Color.FromArgb(255, rgb));
             }
         }
     }
