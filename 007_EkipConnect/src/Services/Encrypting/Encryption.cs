@@ -35,7 +35,9 @@ namespace EkipConnect.Services.Encrypting
             CryptoStream cs = new CryptoStream(new MemoryStream(encrypted), decryptor, CryptoStreamMode.Read);
 
             byte[] decrypted = new byte[encrypted.Length];
-            cs.Read(decrypted, 0, decrypted.Length);
+            int total = 0, read;
+            while ((read = cs.Read(decrypted, total, decrypted.Length - total)) > 0)
+                total += read;
 
             return decrypted;
         }
