@@ -147,8 +147,8 @@ namespace InstallerCustomActions
                 }
 
 
-                dsAccessRules.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), 
-                                                                                                   System.Security.AccessControl.FileSystemRights.FullControl,
+                dsAccessRules.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), 
+                                                                                                   System.Security.AccessControl.FileSystemRights.Modify,
                                                                                                     InheritanceFlags.ContainerInherit|InheritanceFlags.ObjectInherit,
                                                                                                    PropagationFlags.InheritOnly,
                                                                                                    AccessControlType.Allow));
