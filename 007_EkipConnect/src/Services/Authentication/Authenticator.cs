@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
 namespace EkipConnect.Services.Authentication
@@ -23,6 +24,8 @@ namespace EkipConnect.Services.Authentication
                 {
                     ChainPolicy =
                         {
+                            // Code signing (id-kp-codeSigning).
+                            ApplicationPolicy = { new Oid("1.3.6.1.5.5.7.3.3") },
                             RevocationMode = X509RevocationMode.Online,
                             RevocationFlag = X509RevocationFlag.ExcludeRoot,
                             UrlRetrievalTimeout = new TimeSpan(0, 1, 0),
