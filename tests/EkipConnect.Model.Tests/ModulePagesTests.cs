@@ -194,6 +194,21 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_FahrenheitHysteresisIsTheCelsiusHysteresisScaledWithoutTheOffset()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var viewModel = Assert.IsAssignableFrom<_3TViewModel>(ModulesViewModelFactory.Create(ekipTouch(slave)).Children["3T1"]);
+                var metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(viewModel);
+                new _3TMetadataProvider().BuildMetadata(metadata);
+                // The °C hysteresis is 0..20 °C: a difference of 0..36 °F.
+                var range = metadata.GetAttribute<DataAnnotation.Attributes.RangeAttribute>(nameof(_3TViewModel.T1SensorThresholdAHysteresis) + Models.Breakers.Signalling._3TThreshold.HysteresisMinV310F);
+                Assert.Equal(0, range.Min, 6);
+                Assert.Equal(36, range.Max, 6);
+            }
+        }
+
+        [Fact]
         public void Signalling3T_ThresholdsAfterAUnitChangeWhileConnectedAreTheDevicesAndApplyWritesThem()
         {
             using (var slave = new TestModbusSlave())

@@ -59,8 +59,8 @@ namespace EkipConnect.Modules
             // the two together when editing.
             var rangeT1SensorThresholdAHysteresis2 =    instance.Module.Inputs[1].SetAThresholds[0].GetRange(x => x.Hysteresis, nameof(_3TThreshold.HysteresisMinV310C));
 
-            // These are the Celsius-to-Fahrenheit scale factor and offset. They are shared by the
-            // two derived °F ranges below, so both stay consistent if either constant changes.
+            // These are the Celsius-to-Fahrenheit scale factor and offset. The scale factor is
+            // shared by the two derived °F ranges below; the offset applies to the value range only.
             double multiplier = 1.8;
             double sum = 32.0;
 
@@ -71,11 +71,11 @@ namespace EkipConnect.Modules
             // temperature. The format string "{{0:F{0}}} {1}" expands to "{0:F2} °F", so the
             // slider shows two decimals and the unit.
             var rangeT1SensorThresholdAValue5 =         new EkipConnect.DataAnnotation.Attributes.RangeAttribute(rangeT1SensorThresholdAValue2.Min * multiplier + sum, rangeT1SensorThresholdAValue2.Max * multiplier + sum, rangeT1SensorThresholdAValue2.Step * multiplier, String.Format("{{0:F{0}}} {1}", 2, "°F"));
-            // The Fahrenheit hysteresis range applies the same multiplier and offset to the
-            // Celsius hysteresis range (rangeT1SensorThresholdAHysteresis2). It uses the same
-            // two-decimal "°F" display format as the value range. Any change to the conversion
-            // constants affects both ranges together.
-            var rangeT1SensorThresholdAHysteresis3 =    new EkipConnect.DataAnnotation.Attributes.RangeAttribute(rangeT1SensorThresholdAHysteresis2.Min * multiplier + sum, rangeT1SensorThresholdAHysteresis2.Max * multiplier + sum, rangeT1SensorThresholdAHysteresis2.Step * multiplier, String.Format("{{0:F{0}}} {1}", 2, "°F"));
+            // The Fahrenheit hysteresis range applies the same multiplier, but not the offset, to
+            // the Celsius hysteresis range (rangeT1SensorThresholdAHysteresis2): a hysteresis is a
+            // difference between two temperatures, like the step. It uses the same two-decimal
+            // "°F" display format as the value range.
+            var rangeT1SensorThresholdAHysteresis3 =    new EkipConnect.DataAnnotation.Attributes.RangeAttribute(rangeT1SensorThresholdAHysteresis2.Min * multiplier, rangeT1SensorThresholdAHysteresis2.Max * multiplier, rangeT1SensorThresholdAHysteresis2.Step * multiplier, String.Format("{{0:F{0}}} {1}", 2, "°F"));
 
             // Each variant property below is tied to one of these validity accessors, so only the
             // editor whose variant applies to the connected device is shown or accepted. All three
