@@ -570,6 +570,24 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void EHubInformation_SaveAndCancelAfterTheViewModelIsTakenAwayDoNothing()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                var view = Assert.IsType<Modules.EHub.InformationView>(InformationViewFactory.CreateView(hub));
+                view.ViewModel = Assert.IsType<Modules.EHub.InformationViewModel>(InformationViewModelFactory.CreateViewModel(hub));
+                view.ViewModel = null;
+                // Save and Cancel of the tag name, the user data, the clock and the installation date.
+                var labels = view.GetAllControls().Where(x => x.Name == "lblSave" || x.Name == "lblCancel").ToList();
+                Assert.Equal(8, labels.Count);
+                var click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (var label in labels)
+                    click.Invoke(label, new object[] { EventArgs.Empty });
+            }
+        }
+
+        [Fact]
         public void LoRa_SerialNumberFollowsTheDeviceWhilePolled()
         {
             using (var slave = new TestModbusSlave())

@@ -247,19 +247,19 @@ namespace EkipConnect.Modules.EHub {
                 DataSourceUpdateMode.OnPropertyChanged);
 
             //TextEdit commands
-            tesTagName.SaveClick += (s, e) => { _viewModel.Write("TagName"); _viewModel.Read("TagName"); };
+            tesTagName.SaveClick += (s, e) => { _viewModel?.Write("TagName"); _viewModel?.Read("TagName"); };
             // Each handler reads the _viewModel field when the button is clicked, so it always
-            // acts on the current view model. The property name string must match what Write and
-            // Read accept.
-            tesUserData.SaveClick += (s, e) => { _viewModel.Write("UserData"); _viewModel.Read("UserData"); };
-            tesTimeSettings.SaveClick += (s, e) => _viewModel.Write("TimeSettings");
-            tesDateOfInstallation.SaveClick += (s, e) => _viewModel.Write("DateOfInstallation");
+            // acts on the current view model, and does nothing once it was set to null. The
+            // property name string must match what Write and Read accept.
+            tesUserData.SaveClick += (s, e) => { _viewModel?.Write("UserData"); _viewModel?.Read("UserData"); };
+            tesTimeSettings.SaveClick += (s, e) => _viewModel?.Write("TimeSettings");
+            tesDateOfInstallation.SaveClick += (s, e) => _viewModel?.Write("DateOfInstallation");
             // Cancel reads the value back through the view model, which replaces the unsaved edit
             // shown in the control.
-            tesTagName.CancelClick += (s, e) => _viewModel.Read("TagName");
-            tesUserData.CancelClick += (s, e) => _viewModel.Read("UserData");
-            tesTimeSettings.CancelClick += (s, e) => _viewModel.Read("TimeSettings");
-            tesDateOfInstallation.CancelClick += (s, e) => _viewModel.Read("DateOfInstallation");
+            tesTagName.CancelClick += (s, e) => _viewModel?.Read("TagName");
+            tesUserData.CancelClick += (s, e) => _viewModel?.Read("UserData");
+            tesTimeSettings.CancelClick += (s, e) => _viewModel?.Read("TimeSettings");
+            tesDateOfInstallation.CancelClick += (s, e) => _viewModel?.Read("DateOfInstallation");
 
             // The three tables are redrawn together on every InformationChanged event, whichever
             // list changed.
