@@ -223,6 +223,39 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void A_record_without_a_production_date_after_one_with_it_takes_a_date_before_the_first_ones()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var produced = new DeviceMaintenance { CBProductionDate = new DateTime(2025, 6, 1), Timestamp = new DateTime(2026, 3, 1) };
+            var unknown = new DeviceMaintenance { Timestamp = new DateTime(2026, 3, 1) };
+            maintenance.DeviceMaintenances.Add(produced);
+            maintenance.DeviceMaintenances.Add(unknown);
+            var viewModel = new GeneralInfoViewModel { DeviceMaintenance = produced };
+
+            using (var form = new Form())
+            {
+                var view = new GeneralInfoView { Dock = DockStyle.Fill, ViewModel = viewModel };
+                var other = new TextBox { Dock = DockStyle.Top };
+                form.Controls.Add(view);
+                form.Controls.Add(other);
+                form.Show();
+                viewModel.DeviceMaintenance = unknown;
+
+                // A date before the first record's production date, typed and left, is taken.
+                var date = (DevExpress.XtraEditors.DateEdit)view.Controls.Find("dateEditMaintenanceDate", true).Single();
+                date.Focus();
+                Application.DoEvents();
+                date.SelectAll();
+                date.MaskBox.SelectedText = new DateTime(2025, 1, 10).ToString();
+                other.Focus();
+                Application.DoEvents();
+                Assert.Equal(new DateTime(2025, 1, 10), unknown.Timestamp);
+            }
+        }
+
+        [Fact]
         public void The_calendar_of_a_maintenance_dated_today_opens_at_its_time_and_OK_keeps_it()
         {
             var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };

@@ -94,6 +94,11 @@ namespace EkipConnect.Modules.Service.Diana
                     // breaker production date through today, when that date is known.
                     this.dateEditMaintenanceDate.Properties.MinValue = this._viewModel.DeviceMaintenance.CBProductionDate.Value;
                 }
+                else
+                {
+                    // Without it, no earlier record's production date limits the date.
+                    this.dateEditMaintenanceDate.Properties.MinValue = DateTime.MinValue;
+                }
             }
 
             this.updateUploadButton();
