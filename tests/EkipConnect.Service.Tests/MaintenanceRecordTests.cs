@@ -256,6 +256,28 @@ namespace EkipConnect.Service.Tests
         }
 
         [Fact]
+        public void The_photo_upload_of_a_general_info_page_whose_view_model_was_taken_away_does_nothing()
+        {
+            var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };
+            var maintenance = new Maintenance();
+            plant.Maintenances.Add(maintenance);
+            var record = new DeviceMaintenance();
+            maintenance.DeviceMaintenances.Add(record);
+
+            using (var form = new Form())
+            {
+                var view = new GeneralInfoView { Dock = DockStyle.Fill, ViewModel = new GeneralInfoViewModel { DeviceMaintenance = record } };
+                form.Controls.Add(view);
+                form.Show();
+                view.ViewModel = null;
+
+                var upload = (DevExpress.XtraEditors.SimpleButton)view.Controls.Find("btnUploadPhoto", true).Single();
+                Assert.True(upload.Enabled);
+                ((IButtonControl)upload).PerformClick();
+            }
+        }
+
+        [Fact]
         public void The_calendar_of_a_maintenance_dated_today_opens_at_its_time_and_OK_keeps_it()
         {
             var plant = new PlantInfo { Id = "P1", Name = "North Substation", DeviceHealthConditions = new System.Collections.Generic.List<DeviceHealthConditionsDetail>() };

@@ -129,29 +129,30 @@ namespace EkipConnect.Modules.Service.Diana
                 x => ((bool)x)? 0: 1, x => ((int)x == 0), DataSourceUpdateMode.OnPropertyChanged);
 
             // Button and photo handlers are attached once for the control's lifetime and read
-            // _viewModel when clicked, so they follow a replaced view model.
+            // _viewModel when clicked, so they follow a replaced view model and do nothing once it
+            // was set to null.
             if (!_controlEventsHooked)
             {
                 _controlEventsHooked = true;
 
                 this.btnUploadPhoto.Click += (s, e) =>
                 {
-                    _viewModel.UploadPhoto();
+                    _viewModel?.UploadPhoto();
                 };
 
                 this.photoControl1.RemoveClick += (s, e) =>
                 {
-                    _viewModel.RemovePhoto(this.photoControl1.Photo);
+                    _viewModel?.RemovePhoto(this.photoControl1.Photo);
                 };
 
                 this.photoControl2.RemoveClick += (s, e) =>
                 {
-                    _viewModel.RemovePhoto(this.photoControl2.Photo);
+                    _viewModel?.RemovePhoto(this.photoControl2.Photo);
                 };
 
                 this.photoControl3.RemoveClick += (s, e) =>
                 {
-                    _viewModel.RemovePhoto(this.photoControl3.Photo);
+                    _viewModel?.RemovePhoto(this.photoControl3.Photo);
                 };
             }
 
