@@ -194,6 +194,21 @@ namespace EkipConnect.Tests
         }
 
         [Fact]
+        public void Signalling3T_FahrenheitHysteresisIsTheCelsiusHysteresisScaledWithoutTheOffset()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var viewModel = Assert.IsAssignableFrom<_3TViewModel>(ModulesViewModelFactory.Create(ekipTouch(slave)).Children["3T1"]);
+                var metadata = new DataAnnotation.MetadataBuilder<_3TViewModel>(viewModel);
+                new _3TMetadataProvider().BuildMetadata(metadata);
+                // The °C hysteresis is 0..20 °C: a difference of 0..36 °F.
+                var range = metadata.GetAttribute<DataAnnotation.Attributes.RangeAttribute>(nameof(_3TViewModel.T1SensorThresholdAHysteresis) + Models.Breakers.Signalling._3TThreshold.HysteresisMinV310F);
+                Assert.Equal(0, range.Min, 6);
+                Assert.Equal(36, range.Max, 6);
+            }
+        }
+
+        [Fact]
         public void Signalling3T_ThresholdsAfterAUnitChangeWhileConnectedAreTheDevicesAndApplyWritesThem()
         {
             using (var slave = new TestModbusSlave())
@@ -551,6 +566,24 @@ namespace EkipConnect.Tests
                 {
                     hub.StopPoll();
                 }
+            }
+        }
+
+        [Fact]
+        public void EHubInformation_SaveAndCancelAfterTheViewModelIsTakenAwayDoNothing()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var hub = Assert.IsType<EkipEHub2>(DevicePagesTests.device(slave, 73, "EkipEHub2.xml"));
+                var view = Assert.IsType<Modules.EHub.InformationView>(InformationViewFactory.CreateView(hub));
+                view.ViewModel = Assert.IsType<Modules.EHub.InformationViewModel>(InformationViewModelFactory.CreateViewModel(hub));
+                view.ViewModel = null;
+                // Save and Cancel of the tag name, the user data, the clock and the installation date.
+                var labels = view.GetAllControls().Where(x => x.Name == "lblSave" || x.Name == "lblCancel").ToList();
+                Assert.Equal(8, labels.Count);
+                var click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (var label in labels)
+                    click.Invoke(label, new object[] { EventArgs.Empty });
             }
         }
 
