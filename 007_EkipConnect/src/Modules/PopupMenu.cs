@@ -23,7 +23,7 @@ namespace EkipConnect.Modules
             initHandlers();
         }
 
-        private IBaseButton CopyButton => windowsUIButtonPanel1.Buttons.FirstOrDefault(x => (string)x.Properties.Tag == "btnTagCopy");
+        private IBaseButton CopyButton => windowsUIButtonPanel1.Buttons.FirstOrDefault(x => (string)x.Properties.Tag == "btnTagCopyAll");
 
         /// <summary>
         /// Buttons are found by the Tag strings set in the designer. If a tag is renamed there, the
