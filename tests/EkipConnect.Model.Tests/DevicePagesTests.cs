@@ -776,5 +776,37 @@ namespace EkipConnect.Tests
                 Assert.Equal(new short[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, item.Registers);
             }
         }
+
+        /// <summary>
+        /// A page exported to Excel with a shown group whose variables are all hidden (kept for
+        /// the developer role): the group's title row keeps its title colour, and so does the next
+        /// group's.
+        /// </summary>
+        [Fact]
+        public void ExcelExportKeepsTheTitleColourOfAGroupWithNoShownVariables()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                var device = ekipTouch(slave);
+                var page = device.ModbusMap.Pages.OfType<ParamsPage>().First(x => x.VariableGroups.Count(g => g.Visible && g.Variables.Any(v => v.Visible)) > 1);
+                var shown = page.VariableGroups.Where(g => g.Visible).ToList();
+                foreach (var variable in shown[0].Variables)
+                    variable.Protection = EkipConnect.Services.Profiling.RoleType.Develop;
+                Assert.True(shown[0].Visible);
+
+                var export = typeof(ParamsPageViewModel).GetMethod("getWorkbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                var book = (DevExpress.Spreadsheet.Workbook)export.Invoke(new ParamsPageViewModel(device, page), new object[] { page, null, null });
+
+                // The file as saved. Row 1 holds the headers, row 2 the page name, row 3 the emptied
+                // group's title and row 4 the next group's.
+                var file = new MemoryStream();
+                book.SaveDocument(file, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
+                var sheet = new ClosedXML.Excel.XLWorkbook(file).Worksheet(1);
+                Assert.Equal(shown[1].Name, sheet.Cell(4, 2).GetString());
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 153).ToArgb(), sheet.Cell(3, 1).Style.Fill.BackgroundColor.Color.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 153).ToArgb(), sheet.Cell(4, 1).Style.Fill.BackgroundColor.Color.ToArgb());
+                Assert.Equal(1, sheet.Row(3).OutlineLevel);
+            }
+        }
     }
 }

@@ -179,12 +179,15 @@ namespace EkipConnect.Modules
                     row++;
                 }
 
-                // A group with no matching variables gives lastGroupRow = firstGroupRow - 1, so
-                // the outline and fill ranges are then backwards.
+                // A group with no matching variables has no rows below its title, so it gets no
+                // outline and no fill.
                 int lastGroupRow = row - 1;
-                ws.Rows.Group(firstGroupRow, lastGroupRow, false);
+                if (lastGroupRow >= firstGroupRow)
+                {
+                    ws.Rows.Group(firstGroupRow, lastGroupRow, false);
 
-                ws.Range.FromLTRB(0, firstGroupRow, 4, lastGroupRow).FillColor = Color.FromArgb(204, 255, 204);
+                    ws.Range.FromLTRB(0, firstGroupRow, 4, lastGroupRow).FillColor = Color.FromArgb(204, 255, 204);
+                }
             }
 
             var usedRng = ws.GetUsedRange();
