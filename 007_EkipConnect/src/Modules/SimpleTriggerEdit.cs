@@ -257,9 +257,10 @@ namespace EkipConnect.Modules
 
         private void initByteEditor()
         {
-            // Without AllowZero the byte editor permits at most one cleared bit, matching
-            // getvalue, which encodes a cleared bit only when it is the sole chosen bit.
-            byteEditor1.Constraint = _allowZero ? ByteEdit.ConstraintType.None : ByteEdit.ConstraintType.NoMoreThanOneZero;
+            // The byte editor permits at most one cleared bit, also with AllowZero, matching
+            // getvalue: the one register word holds a cleared bit only when it is the sole chosen
+            // bit, and several chosen bits as the set-bit mask.
+            byteEditor1.Constraint = ByteEdit.ConstraintType.NoMoreThanOneZero;
         }
 
         private void initTxtRegisterValue()
