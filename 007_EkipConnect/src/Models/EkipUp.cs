@@ -36,7 +36,7 @@ namespace EkipConnect.Models
         public EkipUpReservedInformation ReservedInformation => _reservedInformation;
 
         protected EkipUpReservedConfiguration _reservedConfiguration = new EkipUpReservedConfiguration();
-        public EkipUpReservedConfiguration ReservedConfiguration => _reservedConfiguration;
+        public EkipUpReservedConfiguration ReservedConfiguration => (EkipUpReservedConfiguration)getEmax2ReservedConfiguration();
 
         /// <summary>
         /// Exact, case-sensitive match on the trip unit type string; any other value, including

@@ -4,7 +4,7 @@ namespace EkipConnect.Models
     /// Reserved settings for this device, adding two flags to the Emax2 reserved set that each hold
     /// a single boolean.
     /// </summary>
-    public class EkipUpPlusReservedConfiguration : Emax2ReservedConfiguration
+    public class EkipUpPlusReservedConfiguration : EkipUpReservedConfiguration
     {
         private bool _motorProtectionMinV300;
 
