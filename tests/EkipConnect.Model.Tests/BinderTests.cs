@@ -33,5 +33,37 @@ namespace EkipConnect.Tests
                 Assert.True(touch.ReservedConfiguration.Protection59S1Active);
             }
         }
+
+        [Fact]
+        public void EkipGLSI_ManualGProtectionReadsItsStatusThresholdAndTime()
+        {
+            // The Ekip I descriptor with its Manual I group made the G group an Ekip G-LS/I has.
+            var descriptor = Path.GetTempFileName();
+            File.WriteAllText(descriptor, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipI.xml"))
+                .Replace("<name>Protection I</name><id>ProtectionI</id>", "<name>Protection G</name><id>ProtectionG</id>")
+                .Replace("<unsigned_number><length>1</length></unsigned_number></variable></variablegroup></page>",
+                    "<unsigned_number><length>1</length></unsigned_number></variable><variable><name>Time</name><id>Time</id><readAddressSTD>12290</readAddressSTD><writeAddressSTD>12290</writeAddressSTD><reg_type>HOLDING</reg_type><unsigned_number><length>1</length></unsigned_number></variable></variablegroup></page>"));
+            try
+            {
+                using (var slave = new TestModbusSlave())
+                {
+                    slave.Holding[12288] = 1;
+                    slave.Holding[12289] = 40;
+                    slave.Holding[12290] = 200;
+                    var glsi = Assert.IsType<EkipGLSI>(DevicePagesTests.device(slave, DeviceFamily.EKIP_GLS_I, descriptor));
+                    var g = Assert.IsType<ekipProtectionG>(glsi.ProtectionSets["Manual"].Protections["G"]);
+
+                    Assert.True(g.ReadProperties());
+
+                    Assert.True(g.Enabled);
+                    Assert.Equal(40, g.Threshold);
+                    Assert.Equal(200, g.Time);
+                }
+            }
+            finally
+            {
+                File.Delete(descriptor);
+            }
+        }
     }
 }

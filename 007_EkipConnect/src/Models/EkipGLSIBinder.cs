@@ -23,10 +23,12 @@ namespace EkipConnect.Models
             ekipProtectionL MLProt = (_ekipGLSI.ProtectionSets["Manual"].Protections["L"] as ekipProtectionL);
             ekipProtectionS MSProt = (_ekipGLSI.ProtectionSets["Manual"].Protections["S"] as ekipProtectionS);
             ekipProtectionI MIProt = (_ekipGLSI.ProtectionSets["Manual"].Protections["I"] as ekipProtectionI);
+            ekipProtectionG MGProt = (_ekipGLSI.ProtectionSets["Manual"].Protections["G"] as ekipProtectionG);
 
             DeviceBindingHelper.SetBinding(MLProt, "IsValid", _map.GetValidityRuleById("ManualSettings.ProtectionL"));
             DeviceBindingHelper.SetBinding(MSProt, "IsValid", _map.GetValidityRuleById("ManualSettings.ProtectionS"));
             DeviceBindingHelper.SetBinding(MIProt, "IsValid", _map.GetValidityRuleById("ManualSettings.ProtectionI"));
+            DeviceBindingHelper.SetBinding(MGProt, "IsValid", _map.GetValidityRuleById("ManualSettings.ProtectionG"));
 
             DeviceBindingHelper.SetBinding(MLProt, "Threshold", _map.GetVariableById("ManualSettings.ProtectionL.Threshold"));
             DeviceBindingHelper.SetBinding(MLProt, "Time", _map.GetVariableById("ManualSettings.ProtectionL.Time"));
@@ -40,6 +42,10 @@ namespace EkipConnect.Models
 
             DeviceBindingHelper.SetBinding(MIProt, "Threshold", _map.GetVariableById("ManualSettings.ProtectionI.Threshold"));
             DeviceBindingHelper.SetBinding(MIProt, "Enabled", _map.GetVariableById("ManualSettings.ProtectionI.Status"));
+
+            DeviceBindingHelper.SetBinding(MGProt, "Threshold", _map.GetVariableById("ManualSettings.ProtectionG.Threshold"));
+            DeviceBindingHelper.SetBinding(MGProt, "Time", _map.GetVariableById("ManualSettings.ProtectionG.Time"));
+            DeviceBindingHelper.SetBinding(MGProt, "Enabled", _map.GetVariableById("ManualSettings.ProtectionG.Status"));
         }
     }
 }
