@@ -65,5 +65,30 @@ namespace EkipConnect.Tests
                 File.Delete(descriptor);
             }
         }
+
+        [Fact]
+        public void CollectionBinding_ReadsEverySubPropertyOfEachRow()
+        {
+            using (var slave = new TestModbusSlave())
+            {
+                slave.Holding[13218] = 3;
+                slave.Holding[13219] = 7;
+                slave.Holding[13218 + 34] = 4;
+                slave.Holding[13219 + 34] = 8;
+                var touch = DevicePagesTests.device(slave, DeviceFamily.EKIP_TOUCH, "EkipTouch.xml");
+                var history = new PowerControllerHistory();
+                DeviceBindingHelper.SetBinding<PowerControllerRecord>(history, nameof(history.PowerControllerRecords), (HistoryPage)touch.ModbusMap.Pages["TripHistory"]);
+                DeviceBindingHelper.SetSubBinding<PowerControllerRecord>(history, nameof(history.PowerControllerRecords), nameof(PowerControllerRecord.MeanPower), "NOfTrip");
+                DeviceBindingHelper.SetSubBinding<PowerControllerRecord>(history, nameof(history.PowerControllerRecords), nameof(PowerControllerRecord.PowerLimit), "TripType");
+                var rows = history.CollectionBindings.Single();
+
+                rows.Read();
+                rows.SyncCollection();
+
+                Assert.Equal(new[] { 3.0, 4.0 }, history.PowerControllerRecords.Take(2).Select(r => r.MeanPower));
+                Assert.Equal(new[] { 7.0, 8.0 }, history.PowerControllerRecords.Take(2).Select(r => r.PowerLimit));
+                Assert.Equal(20, rows.SubBindings.Count);
+            }
+        }
     }
 }

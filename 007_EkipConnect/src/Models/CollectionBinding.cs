@@ -5,20 +5,19 @@ using System.Reflection;
 namespace EkipConnect.Models
 {
   /// <summary>
-  /// Binds a history page as one collection of row bindings, one per row.
+  /// Binds a history page as one collection of row bindings, one per bound sub-property of each row.
   /// </summary>
   public class CollectionBinding : DeviceBinding 
   {
-    private readonly VariableBinding[] _subBindings;
+    private readonly List<VariableBinding> _subBindings;
 
     public CollectionBinding(string propertyName, HistoryPage page) : base(page)
     {
       this.PropertyName = propertyName;
       this.HistoryPage = page;
 
-      // The array is sized by the page row count; slots stay null until insertBinding fills them,
-      // and the loops below assume every slot is filled.
-      _subBindings = new VariableBinding[this.HistoryPage.RowCount];
+      // Filled by insertBinding: one binding for each bound sub-property of each row.
+      _subBindings = new List<VariableBinding>(this.HistoryPage.RowCount);
     }
 
     /// <summary>
@@ -29,7 +28,7 @@ namespace EkipConnect.Models
     public HistoryPage HistoryPage { get; }
 
     /// <summary>
-    /// Returns a new list copy of the array, so adding to it does not change the bindings.
+    /// Returns a new list copy, so adding to it does not change the bindings.
     /// </summary>
     public List<VariableBinding> SubBindings => _subBindings.ToList();
 
@@ -52,8 +51,9 @@ namespace EkipConnect.Models
 
     protected void insertBinding(VariableBinding binding, int index)
     {
-      // The index must be below the row count, or the array access throws.
-      _subBindings[index] = binding;
+      // Each sub-property of each row keeps its own binding; one already held is not added again.
+      if (!_subBindings.Contains(binding))
+        _subBindings.Add(binding);
     }
 
     #region IPollingDevice
