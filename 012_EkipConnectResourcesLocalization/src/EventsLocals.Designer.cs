@@ -959,6 +959,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string OF2AlarmBlockedTripOn {
+            get {
+                return ResourceManager.GetString("OF2AlarmBlockedTripOn", resourceCulture);
+            }
+        }
+        
         public static string OFAlarmBlockedTripOff {
             get {
                 return ResourceManager.GetString("OFAlarmBlockedTripOff", resourceCulture);
@@ -986,6 +992,12 @@ namespace EkipConnect.Resources.Localization {
         public static string OV2AlarmBlockedTripOff {
             get {
                 return ResourceManager.GetString("OV2AlarmBlockedTripOff", resourceCulture);
+            }
+        }
+        
+        public static string OV2AlarmBlockedTripOn {
+            get {
+                return ResourceManager.GetString("OV2AlarmBlockedTripOn", resourceCulture);
             }
         }
         
@@ -1514,6 +1526,12 @@ namespace EkipConnect.Resources.Localization {
         public static string UF2AlarmBlockedTripOff {
             get {
                 return ResourceManager.GetString("UF2AlarmBlockedTripOff", resourceCulture);
+            }
+        }
+        
+        public static string UF2AlarmBlockedTripOn {
+            get {
+                return ResourceManager.GetString("UF2AlarmBlockedTripOn", resourceCulture);
             }
         }
         

@@ -90,5 +90,18 @@ namespace EkipConnect.Tests
                 Assert.Equal(20, rows.SubBindings.Count);
             }
         }
+
+        [Fact]
+        public void Emax2EventLog_NamesTheProtectionOfEachSecondThresholdBlockedTripAlarm()
+        {
+            var log = new EkipTouch().EventLog;
+            string description(int code) => log.EventInfos.Single(e => e.EventCode == code).Description;
+
+            Assert.Equal(EventsLocals.UV2AlarmBlockedTripOn, description(10266));
+            Assert.Equal(EventsLocals.OV2AlarmBlockedTripOn, description(10267));
+            Assert.Equal(EventsLocals.UF2AlarmBlockedTripOn, description(10268));
+            Assert.Equal(EventsLocals.OF2AlarmBlockedTripOn, description(10269));
+            Assert.Equal("OV2 alarm blocked trip on", description(10267));
+        }
     }
 }

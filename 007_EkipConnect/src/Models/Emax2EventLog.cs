@@ -1709,19 +1709,19 @@ namespace EkipConnect.Models
                 new EventInfo
                 {
                     EventCode = 10267,
-                    Description = EventsLocals.UV2AlarmBlockedTripOn,
+                    Description = EventsLocals.OV2AlarmBlockedTripOn,
                     EventKind = EventKind.AlarmOn
                 },
                 new EventInfo
                 {
                     EventCode = 10268,
-                    Description = EventsLocals.UV2AlarmBlockedTripOn,
+                    Description = EventsLocals.UF2AlarmBlockedTripOn,
                     EventKind = EventKind.AlarmOn
                 },
                 new EventInfo
                 {
                     EventCode = 10269,
-                    Description = EventsLocals.UV2AlarmBlockedTripOn,
+                    Description = EventsLocals.OF2AlarmBlockedTripOn,
                     EventKind = EventKind.AlarmOn
                 },
                 new EventInfo
