@@ -1199,6 +1199,12 @@ namespace EkipConnect.Resources.Localization {
             }
         }
         
+        public static string ROCOFAlarmBlockedTripOff {
+            get {
+                return ResourceManager.GetString("ROCOFAlarmBlockedTripOff", resourceCulture);
+            }
+        }
+        
         public static string ROCOFAlarmBlockedTripOn {
             get {
                 return ResourceManager.GetString("ROCOFAlarmBlockedTripOn", resourceCulture);

@@ -103,5 +103,17 @@ namespace EkipConnect.Tests
             Assert.Equal(EventsLocals.OF2AlarmBlockedTripOn, description(10269));
             Assert.Equal("OV2 alarm blocked trip on", description(10267));
         }
+
+        [Fact]
+        public void Emax2EventLog_EndsEachBlockedTripAlarmWithTheProtectionItsStartNames()
+        {
+            var log = new EkipTouch().EventLog;
+            string description(int code) => log.EventInfos.Single(e => e.EventCode == code).Description;
+
+            Assert.Equal(EventsLocals.ROCOFAlarmBlockedTripOff, description(252));
+            Assert.Equal(EventsLocals.SVAlarmBlockedTripOff, description(253));
+            Assert.Equal(EventsLocals.S2VAlarmBlockedTripOff, description(254));
+            Assert.Equal("ROCOF alarm blocked trip off", description(252));
+        }
     }
 }

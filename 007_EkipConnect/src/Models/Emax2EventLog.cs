@@ -652,13 +652,13 @@ namespace EkipConnect.Models
                 new EventInfo()
                 {
                     EventCode = 252,
-                    Description = EventsLocals.SVAlarmBlockedTripOff,
+                    Description = EventsLocals.ROCOFAlarmBlockedTripOff,
                     EventKind = EventKind.AlarmOff
                 },
                 new EventInfo()
                 {
                     EventCode = 253,
-                    Description = EventsLocals.S2VAlarmBlockedTripOff,
+                    Description = EventsLocals.SVAlarmBlockedTripOff,
                     EventKind = EventKind.AlarmOff
                 },
                 new EventInfo()
