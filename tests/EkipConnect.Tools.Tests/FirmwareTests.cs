@@ -11,6 +11,7 @@ using EkipConnect.Models;
 using EkipConnect.Models.Firmware;
 using EkipConnect.Models.M4M;
 using EkipConnect.Modules.Tools.Firmware;
+using EkipConnect.Resources.Localization;
 using EkipConnect.Services.Communication;
 using EkipConnect.Services.Dialogs;
 using EkipConnect.Services.Parsing;
@@ -184,6 +185,63 @@ namespace EkipConnect.Tools.Tests
                 await viewModel.Update();
                 return viewModel.CompletionInfo;
             });
+        }
+
+        /// <summary>
+        /// SYSTEM UPDATE of an Ekip Touch given a second mainboard module and a second trip unit,
+        /// all four older than their files in the firmware folder: only the checked modules are
+        /// updated, in each group. The run is cancelled before it flashes anything.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateLeavesTheUncheckedModulesOut()
+        {
+            string folder = Path.Combine(PathHelper.FirmwarePath, "Emax2");
+            Directory.CreateDirectory(folder);
+            string properties(string name, int address) =>
+                $"<variablegroup><name>{name} properties</name><id>{name.Replace(" ", "")}Properties</id><variable><name>SW version</name><id>{name.Replace(" ", "")}SWVersion</id>" +
+                $"<readAddressSTD>{address}</readAddressSTD><reg_type>HOLDING</reg_type><list>{string.Concat(Enumerable.Repeat("<label>CHAR</label>", 8))}</list></variable></variablegroup>";
+            const string swupdate = "<swupdate><name>Firmware</name><id>Firmware</id>";
+            string descriptor = Path.Combine(Path.GetTempPath(), "EkipTouch" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(descriptor, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDescriptors", "EkipTouch.xml")).Replace(swupdate, swupdate +
+                "<cores><core><name>Second board</name><fwidentifier>EkipTouchSecondBoard</fwidentifier></core></cores>" +
+                "<hmis><hmi><name>Second unit</name><fwidentifier>EkipTouchSecondUnit</fwidentifier></hmi></hmis>" +
+                properties("Second board", 8219) + properties("Second unit", 8243)));
+            var files = new[] { "EkipTouchMainboard", "EkipTouchSecondBoard", "EkipTouchTripUnit", "EkipTouchSecondUnit" }
+                .Select(x => Path.Combine(folder, x + "_v02_25_00_CRC_0000.hex")).ToArray();
+            var slave = new ModbusSlave { TypeCode = 132 };
+            RegisterMap.Load(slave, descriptor);
+            var server = new TcpServer(slave);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
+            try
+            {
+                foreach (var file in files)
+                    File.WriteAllText(file, ":00000001FF\n");
+                var device = DeviceFactory.Create(132, protocol);
+                device.ModbusMap.Protocol = protocol;
+                device.ModbusMap.Parse(File.ReadAllText(descriptor));
+                device.BindModbusMap();
+                var updater = ((IFirmwareUpdatable)device).FirmwareUpdater;
+                await updater.RefreshUpdateInfos();
+                Assert.All(updater.ModuleUpdaterCollection, x => Assert.Equal(ModuleUpdateStatus.NeedUpdate, x.ModuleUpdateStatus));
+                updater.ModuleUpdaterCollection["Second board"].IsSelected = false;
+                updater.ModuleUpdaterCollection["Trip unit"].IsSelected = false;
+
+                using (var cancel = new CancellationTokenSource())
+                {
+                    cancel.Cancel();
+                    await Assert.ThrowsAnyAsync<Exception>(() => updater.UpdateSystem(cancel.Token));
+                }
+
+                Assert.Equal(new[] { "Mainboard", "Second unit" }.Select(x => string.Format(FirmwareUpdateLocals.ModuleFwUpdate, x)),
+                    updater.UpdateActions.OfType<ModuleUpdateAction>().Select(x => x.Name));
+            }
+            finally
+            {
+                server.Stop();
+                File.Delete(descriptor);
+                foreach (var file in files)
+                    File.Delete(file);
+            }
         }
 
         /// <summary>

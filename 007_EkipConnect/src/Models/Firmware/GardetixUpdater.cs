@@ -225,10 +225,7 @@ namespace EkipConnect.Models.Firmware
 
             if (mainboardUpdateEnabled)
             {
-                // The loop does not filter on IsSelected. Once any mainboard module is selected,
-                // every valid mainboard module that needs an update is flashed. The HMI loop works
-                // the same way.
-                foreach (var module in ModuleUpdaterCollection.MainboardModules.Where(x => x.IsValid && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
+                foreach (var module in ModuleUpdaterCollection.MainboardModules.Where(x => x.IsValid && x.IsSelected && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
                 {
                     _updateActions.Add(
                        new ModuleUpdateAction(updateModule,
@@ -256,7 +253,7 @@ namespace EkipConnect.Models.Firmware
 
             if (hmiUpdateEnabled)
             {
-                foreach (var module in ModuleUpdaterCollection.HmiModules.Where(x => x.IsValid && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
+                foreach (var module in ModuleUpdaterCollection.HmiModules.Where(x => x.IsValid && x.IsSelected && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
                 {
                     _updateActions.Add(
                        new ModuleUpdateAction(updateModule,
