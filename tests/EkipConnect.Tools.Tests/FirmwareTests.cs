@@ -245,6 +245,17 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
+        /// An update step whose Modbus command fails ends in error, which stops the update.
+        /// </summary>
+        [Fact]
+        public async Task AFailedModbusStepFailsTheUpdate()
+        {
+            var action = new ModbusAction("Pre actions", () => false);
+            await Assert.ThrowsAsync<InvalidOperationException>(() => action.Execute(CancellationToken.None));
+            Assert.Equal(UpdateActionStatus.Error, action.Status);
+        }
+
+        /// <summary>
         /// Writes a HEX file of 211 lines (blocks of two, a last block of one) for the module that
         /// fwidentifier names in folder, and runs the update on a device of that type whose stand-in
         /// (from the shipped descriptor) is at the other end of a socat pair: it completes without a

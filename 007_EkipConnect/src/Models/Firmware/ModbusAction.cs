@@ -36,10 +36,14 @@ namespace EkipConnect.Models.Firmware
                 Text = string.Format(string.Format(FirmwareUpdateLocals.DoingAction, Name));
                 Progress = 0;
                 Status = UpdateActionStatus.Doing;
-                // A false result still ends in Done status; only the error text tells failure
-                // apart. Exceptions set Error and propagate.
-                Text = _action() ? string.Format(FirmwareUpdateLocals.DoneAction, Name) :
-                                  string.Format(FirmwareUpdateLocals.ErrorDoingAction, _name);
+                // A false result fails the step like an exception: Error status, and the update
+                // stops.
+                if (!_action())
+                {
+                    Text = string.Format(FirmwareUpdateLocals.ErrorDoingAction, _name);
+                    throw new InvalidOperationException(Text);
+                }
+                Text = string.Format(FirmwareUpdateLocals.DoneAction, Name);
                 Progress = 100;
                 Status = UpdateActionStatus.Done;
             }
