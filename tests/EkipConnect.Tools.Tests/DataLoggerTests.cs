@@ -164,6 +164,43 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        /// <summary>
+        /// A download reads every sample of its range up to the last, also when the range is a
+        /// whole number of queries, and its progress ends at 100.
+        /// </summary>
+        [Theory]
+        [InlineData(32, 1)]
+        [InlineData(1, 121)]
+        public async Task DownloadReadsTheLastSampleAndEndsAt100Percent(short registersInSample, int samples)
+        {
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = selectEkipTouch(slave);
+            try
+            {
+                slave.SetRegisters(slave.DataLogger.RegistersInSample, registersInSample);
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                var reports = new Reports();
+                await channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = samples }, reports, CancellationToken.None);
+
+                Assert.Equal(samples, channel.Samples.Count);
+                Assert.Equal(100, reports.Values.Max());
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        private class Reports : IProgress<int>
+        {
+            public List<int> Values { get; } = new List<int>();
+
+            public void Report(int value) => Values.Add(value);
+        }
+
         [Fact]
         public void DescriptorDownloadChannelActionOpensTheWizardOfItsChannel()
         {

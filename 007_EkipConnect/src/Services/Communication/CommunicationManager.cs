@@ -522,14 +522,14 @@ namespace EkipConnect.Services.Communication
 
                     // Addresses are absolute across files of 65536 registers each. Example:
                     // absolute address 70000 is file 1, register 4464.
-                    for (int address = startAbsoluteAddress; address < stopAbsoluteAddress; address += maxRegistersInQuery)
+                    for (int address = startAbsoluteAddress; address <= stopAbsoluteAddress; address += maxRegistersInQuery)
                     {
                         //FileNumber may have max value 65535, with this record we have 65536 files
                         int fileNumber = address / 65536;
                         int startAddress = address % 65536;
 
-                        // The +1 lets the last query reach stopAbsoluteAddress itself, so the
-                        // final chunk can be one register longer than the remaining span.
+                        // stopAbsoluteAddress is the last register read, so the last query ends
+                        // on it.
                         int registersToRead = Math.Min(stopAbsoluteAddress - address + 1, maxRegistersInQuery);
                         // A query that would cross the end of a file is split: the part beyond
                         // register 65535 is read from the start of the next file. Example: start
@@ -563,7 +563,7 @@ namespace EkipConnect.Services.Communication
 
                         // Progress is reported only when the whole-number percentage changes. The
                         // short sleep gives the UI thread a chance to process the report.
-                        var newPercentage = (int)((address + registersToRead - startAbsoluteAddress) * 100.0 / (stopAbsoluteAddress - startAbsoluteAddress));
+                        var newPercentage = (int)((address + registersToRead - startAbsoluteAddress) * 100.0 / (stopAbsoluteAddress - startAbsoluteAddress + 1));
                         if (needNotifyProgress(percentage, newPercentage))
                         {
                             percentage = newPercentage;
