@@ -194,11 +194,44 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        /// <summary>
+        /// A query the device does not answer fails the download, keeping only the samples read
+        /// before it.
+        /// </summary>
+        [Fact]
+        public async Task DownloadFailsWhenTheDeviceFailsAQuery()
+        {
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = selectEkipTouch(slave);
+            try
+            {
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                // The device stops answering after the first query (3 samples of 32 registers).
+                var reports = new Reports { OnReport = x => { if (x > 0) slave.SlaveAddress = 1; } };
+                await Assert.ThrowsAsync<InvalidOperationException>(() =>
+                    channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = 9 }, reports, CancellationToken.None));
+
+                Assert.Equal(3, channel.Samples.Count);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
         private class Reports : IProgress<int>
         {
             public List<int> Values { get; } = new List<int>();
+            public Action<int> OnReport { get; set; }
 
-            public void Report(int value) => Values.Add(value);
+            public void Report(int value)
+            {
+                Values.Add(value);
+                OnReport?.Invoke(value);
+            }
         }
 
         [Fact]

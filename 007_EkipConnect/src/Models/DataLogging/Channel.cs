@@ -295,12 +295,16 @@ namespace EkipConnect.Models.DataLogging
             int stopAbsoluteAddress = minAbsoluteAddress + (options.MaxSampleIndex) * DataLogger.RegistersInSample - 1;
             // Cleared first so a new download never appends to previous samples.
             _samples.Clear();
-            await Task.Run(() =>
+            var result = await Task.Run(() =>
                 CommunicationManager.ReadFile(DataLogger.ParentDevice.ModbusMap.Protocol, startAbsoluteAddress, stopAbsoluteAddress, maxRegistersInQuery, (buffer, length) =>
                 {
                     // Any trailing registers short of a full sample in a chunk are dropped.
                     _samples.AddRange(Enumerable.Range(0, length / DataLogger.RegistersInSample).Select(i => new Sample(buffer.Skip(i * DataLogger.RegistersInSample).Take(DataLogger.RegistersInSample).ToArray())));
                 }, progress, token)).ConfigureAwait(false);
+            // A read the device failed ends the download with an error, so no partial file is
+            // written as a complete one.
+            if (result != commErr.Success)
+                throw new InvalidOperationException(Resources.Localization.SharedLocals.CommunicationError);
         }
 
         public void Serialize(string fileName)

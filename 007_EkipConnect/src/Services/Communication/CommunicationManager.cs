@@ -538,12 +538,13 @@ namespace EkipConnect.Services.Communication
                         int residuals = Math.Max(0, startAddress + registersToRead - 65536);
                         Log.Information($"Sending read extended registers. Params: File = {fileNumber}, Address = {startAddress}, Length = {registersToRead - residuals}.", LogSender.Communication);
 
-                        // A failed read is only logged; the action still receives the buffer,
-                        // which then holds whatever the previous query left in it.
+                        // A failed read ends the reading with an error; the action never receives
+                        // a buffer that the query did not fill.
                         modbusErr = master.ReadExtendedRegisters(protocol.SlaveAddress, fileNumber, startAddress, buffer, registersToRead - residuals);
                         if (modbusErr != MbusErr.Success)
                         {
                             Log.Error($"Read extended registers failed. Params: Error = {modbusErr.ToDescription()}", LogSender.Communication);
+                            return commErr.ModbusError;
                         }
                         action.Invoke(buffer, registersToRead - residuals);
 
@@ -556,6 +557,7 @@ namespace EkipConnect.Services.Communication
                             if (modbusErr != MbusErr.Success)
                             {
                                 Log.Debug($"Read extended registers failed. Params: {modbusErr.ToDescription()}.", LogSender.Communication);
+                                return commErr.ModbusError;
                             }
 
                             action.Invoke(buffer2, residuals);
