@@ -222,6 +222,32 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        /// <summary>
+        /// A download stopped after its first query ends as stopped, not as a complete download.
+        /// </summary>
+        [Fact]
+        public async Task DownloadStoppedPartWayIsNotComplete()
+        {
+            var device = selectEkipTouch();
+            try
+            {
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                using (var stop = new CancellationTokenSource())
+                {
+                    var reports = new Reports { OnReport = x => { if (x > 0) stop.Cancel(); } };
+                    await Assert.ThrowsAnyAsync<OperationCanceledException>(() =>
+                        channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = 9 }, reports, stop.Token));
+                }
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
         private class Reports : IProgress<int>
         {
             public List<int> Values { get; } = new List<int>();

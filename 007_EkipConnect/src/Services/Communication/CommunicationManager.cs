@@ -574,11 +574,11 @@ namespace EkipConnect.Services.Communication
                         }
 
                         // Cancellation is checked only after each complete query. The resulting
-                        // exception is caught and logged below, so the caller still sees Success.
+                        // exception reaches the caller, so a stopped read never reads as Success.
                         token.ThrowIfCancellationRequested();
                     }
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is OperationCanceledException))
                 {
                     Log.Error($"Exception {ex.Message}", LogSender.Communication);
                 }
