@@ -245,6 +245,40 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
+        /// SYSTEM UPDATE of an M4M 30 whose module is unchecked does not update it. The run is
+        /// cancelled before it flashes anything.
+        /// </summary>
+        [Fact]
+        public async Task SystemUpdateLeavesAnUncheckedM4MModuleOut()
+        {
+            var slave = new ModbusSlave { TypeCode = 287 };
+            RegisterMap.Load(slave, Descriptor);
+            slave.SetRegisters(0x8910, 7);
+            var server = new TcpServer(slave);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
+            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
+            device.BindModbusMap();
+            try
+            {
+                var updater = device.FirmwareUpdater;
+                updater.ModuleUpdaterCollection.Single().IsSelected = false;
+                using (var cancel = new CancellationTokenSource())
+                {
+                    cancel.Cancel();
+                    await Assert.ThrowsAnyAsync<Exception>(() => updater.UpdateSystem(cancel.Token));
+                }
+
+                Assert.Empty(updater.UpdateActions.OfType<ModuleUpdateAction>());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        /// <summary>
         /// An update step whose Modbus command fails ends in error, which stops the update.
         /// </summary>
         [Fact]

@@ -204,7 +204,7 @@ namespace EkipConnect.Models.Firmware
             // The "before" backup is taken ahead of any flashing, so the settings can later be
             // restored from it.
             _updateActions.Add(new SaveSettingsAction(_m4m, _filenameBefore));
-            foreach (MainboardModuleUpdater moduleUpdater in ModuleUpdaterCollection.MainboardModules)
+            foreach (MainboardModuleUpdater moduleUpdater in ModuleUpdaterCollection.MainboardModules.Where(x => x.IsSelected))
             {
                 _updateActions.Add(new ModuleUpdateAction(updateModule, new UpdateModuleOptions { FileName = moduleUpdater.RepositoryFileName, ModuleName = moduleUpdater.Name, AckChecking = moduleUpdater.AckChecking, AckTimeout = moduleUpdater.AckTimeout, BlockLines = moduleUpdater.BlockLines }));
             }
@@ -513,7 +513,7 @@ namespace EkipConnect.Models.Firmware
                 Log.Information(SharedLocals.Device + " = " + _m4m.Name, LogSender.FirmwareUpdate);
 
                 // Only valid modules marked NeedUpdate are logged, but initSystemUpdateActions
-                // adds every mainboard module.
+                // adds every checked mainboard module.
                 foreach (ModuleUpdater moduleInfo in ModuleUpdaterCollection.Where(x => x.IsValid && x.ModuleUpdateStatus == ModuleUpdateStatus.NeedUpdate))
                     Log.Information($"{SharedLocals.Module} = {moduleInfo.Name,-30}{SharedLocals.HardwareVersion} = {moduleInfo.HardwareVersion,-30}{SharedLocals.BootVersion} = {moduleInfo.BootVersion,-30}{SharedLocals.SoftwareVersion} = {moduleInfo.SoftwareVersion,-30}{SharedLocals.File} = {moduleInfo.RepositoryFileName,-30}.", LogSender.FirmwareUpdate);
 
