@@ -164,6 +164,102 @@ namespace EkipConnect.Tools.Tests
             }
         }
 
+        /// <summary>
+        /// A download reads every sample of its range up to the last, also when the range is a
+        /// whole number of queries, and its progress ends at 100.
+        /// </summary>
+        [Theory]
+        [InlineData(32, 1)]
+        [InlineData(1, 121)]
+        public async Task DownloadReadsTheLastSampleAndEndsAt100Percent(short registersInSample, int samples)
+        {
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = selectEkipTouch(slave);
+            try
+            {
+                slave.SetRegisters(slave.DataLogger.RegistersInSample, registersInSample);
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                var reports = new Reports();
+                await channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = samples }, reports, CancellationToken.None);
+
+                Assert.Equal(samples, channel.Samples.Count);
+                Assert.Equal(100, reports.Values.Max());
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        /// <summary>
+        /// A query the device does not answer fails the download, keeping only the samples read
+        /// before it.
+        /// </summary>
+        [Fact]
+        public async Task DownloadFailsWhenTheDeviceFailsAQuery()
+        {
+            var slave = new ModbusSlave { TypeCode = 132 };
+            var device = selectEkipTouch(slave);
+            try
+            {
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                // The device stops answering after the first query (3 samples of 32 registers).
+                var reports = new Reports { OnReport = x => { if (x > 0) slave.SlaveAddress = 1; } };
+                await Assert.ThrowsAsync<InvalidOperationException>(() =>
+                    channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = 9 }, reports, CancellationToken.None));
+
+                Assert.Equal(3, channel.Samples.Count);
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        /// <summary>
+        /// A download stopped after its first query ends as stopped, not as a complete download.
+        /// </summary>
+        [Fact]
+        public async Task DownloadStoppedPartWayIsNotComplete()
+        {
+            var device = selectEkipTouch();
+            try
+            {
+                var channel = ((IDataLoggerProvider)device).DataLogger.Channels[0];
+                channel.DataLogger.ReadProperties();
+                channel.ReadProperties();
+                using (var stop = new CancellationTokenSource())
+                {
+                    var reports = new Reports { OnReport = x => { if (x > 0) stop.Cancel(); } };
+                    await Assert.ThrowsAnyAsync<OperationCanceledException>(() =>
+                        channel.Download(new DownloadOptions { MinSampleIndex = 0, MaxSampleIndex = 9 }, reports, stop.Token));
+                }
+            }
+            finally
+            {
+                Session.Devices.SelectedDevice = null;
+                Session.Devices.Remove(device);
+            }
+        }
+
+        private class Reports : IProgress<int>
+        {
+            public List<int> Values { get; } = new List<int>();
+            public Action<int> OnReport { get; set; }
+
+            public void Report(int value)
+            {
+                Values.Add(value);
+                OnReport?.Invoke(value);
+            }
+        }
+
         [Fact]
         public void DescriptorDownloadChannelActionOpensTheWizardOfItsChannel()
         {

@@ -522,14 +522,14 @@ namespace EkipConnect.Services.Communication
 
                     // Addresses are absolute across files of 65536 registers each. Example:
                     // absolute address 70000 is file 1, register 4464.
-                    for (int address = startAbsoluteAddress; address < stopAbsoluteAddress; address += maxRegistersInQuery)
+                    for (int address = startAbsoluteAddress; address <= stopAbsoluteAddress; address += maxRegistersInQuery)
                     {
                         //FileNumber may have max value 65535, with this record we have 65536 files
                         int fileNumber = address / 65536;
                         int startAddress = address % 65536;
 
-                        // The +1 lets the last query reach stopAbsoluteAddress itself, so the
-                        // final chunk can be one register longer than the remaining span.
+                        // stopAbsoluteAddress is the last register read, so the last query ends
+                        // on it.
                         int registersToRead = Math.Min(stopAbsoluteAddress - address + 1, maxRegistersInQuery);
                         // A query that would cross the end of a file is split: the part beyond
                         // register 65535 is read from the start of the next file. Example: start
@@ -538,12 +538,13 @@ namespace EkipConnect.Services.Communication
                         int residuals = Math.Max(0, startAddress + registersToRead - 65536);
                         Log.Information($"Sending read extended registers. Params: File = {fileNumber}, Address = {startAddress}, Length = {registersToRead - residuals}.", LogSender.Communication);
 
-                        // A failed read is only logged; the action still receives the buffer,
-                        // which then holds whatever the previous query left in it.
+                        // A failed read ends the reading with an error; the action never receives
+                        // a buffer that the query did not fill.
                         modbusErr = master.ReadExtendedRegisters(protocol.SlaveAddress, fileNumber, startAddress, buffer, registersToRead - residuals);
                         if (modbusErr != MbusErr.Success)
                         {
                             Log.Error($"Read extended registers failed. Params: Error = {modbusErr.ToDescription()}", LogSender.Communication);
+                            return commErr.ModbusError;
                         }
                         action.Invoke(buffer, registersToRead - residuals);
 
@@ -556,6 +557,7 @@ namespace EkipConnect.Services.Communication
                             if (modbusErr != MbusErr.Success)
                             {
                                 Log.Debug($"Read extended registers failed. Params: {modbusErr.ToDescription()}.", LogSender.Communication);
+                                return commErr.ModbusError;
                             }
 
                             action.Invoke(buffer2, residuals);
@@ -563,7 +565,7 @@ namespace EkipConnect.Services.Communication
 
                         // Progress is reported only when the whole-number percentage changes. The
                         // short sleep gives the UI thread a chance to process the report.
-                        var newPercentage = (int)((address + registersToRead - startAbsoluteAddress) * 100.0 / (stopAbsoluteAddress - startAbsoluteAddress));
+                        var newPercentage = (int)((address + registersToRead - startAbsoluteAddress) * 100.0 / (stopAbsoluteAddress - startAbsoluteAddress + 1));
                         if (needNotifyProgress(percentage, newPercentage))
                         {
                             percentage = newPercentage;
@@ -572,11 +574,11 @@ namespace EkipConnect.Services.Communication
                         }
 
                         // Cancellation is checked only after each complete query. The resulting
-                        // exception is caught and logged below, so the caller still sees Success.
+                        // exception reaches the caller, so a stopped read never reads as Success.
                         token.ThrowIfCancellationRequested();
                     }
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is OperationCanceledException))
                 {
                     Log.Error($"Exception {ex.Message}", LogSender.Communication);
                 }
