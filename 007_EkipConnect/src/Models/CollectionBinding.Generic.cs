@@ -40,7 +40,7 @@ namespace EkipConnect.Models
                 // bindings, no row binding is inserted.
                 if (itemModel.VariableBindings.Any())
                 {
-                    insertBinding(itemModel.VariableBindings.Last(), i);
+                    insertBinding(itemModel.VariableBindings.Last());
                 }
             }
         }
@@ -55,7 +55,7 @@ namespace EkipConnect.Models
                 DeviceBindingHelper.SetBinding(itemModel, subPropertyName, HistoryPage.VariableGroups[i].FindVariableById(variableId), device2Model, model2Device, bindingName);
                 if (itemModel.VariableBindings.Any())
                 {
-                    insertBinding(itemModel.VariableBindings.Last(), i);
+                    insertBinding(itemModel.VariableBindings.Last());
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace EkipConnect.Models
                 DeviceBindingHelper.SetBinding(itemModel, subPropertyName, HistoryPage.VariableGroups[i].FindVariableById(variableId), device2Model, model2Device, bindingName);
                 if (itemModel.VariableBindings.Any())
                 {
-                    insertBinding(itemModel.VariableBindings.Last(), i);
+                    insertBinding(itemModel.VariableBindings.Last());
                 }
             }
         }

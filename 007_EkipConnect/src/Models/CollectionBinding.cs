@@ -49,7 +49,7 @@ namespace EkipConnect.Models
 
     public override string BindingName => null;
 
-    protected void insertBinding(VariableBinding binding, int index)
+    protected void insertBinding(VariableBinding binding)
     {
       // Each sub-property of each row keeps its own binding; one already held is not added again.
       if (!_subBindings.Contains(binding))
