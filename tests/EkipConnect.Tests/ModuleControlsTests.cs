@@ -1,7 +1,7 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010;
+using EkipConnect.Helpers;
 using EkipConnect.Models;
 using EkipConnect.Modules;
 using EkipConnect.Resources.Localization;
@@ -11,9 +11,6 @@ namespace EkipConnect.Tests
 {
 	public class ModuleControlsTests
 	{
-		private static IEnumerable<Control> all(Control control) =>
-			control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
-
 		/// <summary>
 		/// The page menu's copy button (Copy All) is hidden and shown again through CopyButtonVisible.
 		/// </summary>
@@ -21,7 +18,7 @@ namespace EkipConnect.Tests
 		public void PopupMenuCopyButtonVisibleHidesAndShowsTheCopyButton()
 		{
 			var menu = new PopupMenu();
-			var copyAll = all(menu).OfType<WindowsUIButtonPanel>().Single().Buttons.Single(x => (string)x.Properties.Tag == "btnTagCopyAll");
+			var copyAll = menu.GetAllControls().OfType<WindowsUIButtonPanel>().Single().Buttons.Single(x => (string)x.Properties.Tag == "btnTagCopyAll");
 			Assert.True(menu.CopyButtonVisible);
 
 			menu.CopyButtonVisible = false;
@@ -51,14 +48,14 @@ namespace EkipConnect.Tests
 		public void CustomTriggerWithAllowZeroKeepsTheClearedBitsItShows()
 		{
 			var editor = triggerEdit(SharedLocals.Custom + " 0x0100");
-			var byteEdit = all(editor).OfType<ByteEdit>().Single();
-			var bits = all(byteEdit).OfType<BitCheck>().ToDictionary(x => (int)x.Tag);
+			var byteEdit = editor.GetAllControls().OfType<ByteEdit>().Single();
+			var bits = byteEdit.GetAllControls().OfType<BitCheck>().ToDictionary(x => (int)x.Tag);
 
 			// The user marks events 0 and 1 as cleared.
 			bits[0].CheckState = CheckState.Unchecked;
 			bits[1].CheckState = CheckState.Unchecked;
 
-			var reopened = all(triggerEdit(editor.Trigger)).OfType<ByteEdit>().Single();
+			var reopened = triggerEdit(editor.Trigger).GetAllControls().OfType<ByteEdit>().Single();
 			Assert.NotEqual(0, byteEdit.ZeroMask);
 			Assert.Equal(byteEdit.ZeroMask, reopened.ZeroMask);
 			Assert.Equal(byteEdit.OneMask, reopened.OneMask);

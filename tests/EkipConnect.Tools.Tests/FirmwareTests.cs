@@ -77,6 +77,24 @@ namespace EkipConnect.Tools.Tests
         }
 
         /// <summary>
+        /// An M4M 30 made by the device factory and bound to its descriptor, talking to a stand-in
+        /// served on a free port of this machine (server), which the caller stops.
+        /// </summary>
+        private static M4MBase m4m(out TcpServer server)
+        {
+            var slave = new ModbusSlave { TypeCode = 287 };
+            RegisterMap.Load(slave, Descriptor);
+            slave.SetRegisters(0x8910, 7);
+            server = new TcpServer(slave);
+            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
+            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
+            device.ModbusMap.Protocol = protocol;
+            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
+            device.BindModbusMap();
+            return device;
+        }
+
+        /// <summary>
         /// Runs the module update of one M4M 30 stand-in the given number of times, each with a
         /// file of its own that the stand-in must keep whole.
         /// </summary>
@@ -137,15 +155,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public async Task SystemUpdateRestoresTheSettingsOfAnM4M()
         {
-            var slave = new ModbusSlave { TypeCode = 287 };
-            RegisterMap.Load(slave, Descriptor);
-            slave.SetRegisters(0x8910, 7);
-            var server = new TcpServer(slave);
-            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
-            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
-            device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
-            device.BindModbusMap();
+            var device = m4m(out var server);
             try
             {
                 await new SaveSettingsAction(device, PathHelper.SettingsPath + "\\ecfub.enc").Execute(CancellationToken.None);
@@ -251,15 +261,7 @@ namespace EkipConnect.Tools.Tests
         [Fact]
         public async Task SystemUpdateLeavesAnUncheckedM4MModuleOut()
         {
-            var slave = new ModbusSlave { TypeCode = 287 };
-            RegisterMap.Load(slave, Descriptor);
-            slave.SetRegisters(0x8910, 7);
-            var server = new TcpServer(slave);
-            var protocol = new ModbusTcpProtocol { HostName = "127.0.0.1:" + server.Start(IPAddress.Loopback, 0), SlaveAddress = 247, Timeout = 1000 };
-            var device = Assert.IsAssignableFrom<M4MBase>(DeviceFactory.Create(287, protocol));
-            device.ModbusMap.Protocol = protocol;
-            device.ModbusMap.Parse(File.ReadAllText(Descriptor));
-            device.BindModbusMap();
+            var device = m4m(out var server);
             try
             {
                 var updater = device.FirmwareUpdater;
