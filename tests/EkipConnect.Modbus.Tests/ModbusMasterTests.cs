@@ -133,6 +133,31 @@ namespace EkipConnect.Modbus.Tests
         }
 
         /// <summary>
+        /// A block holding a masked item is not written when the device does not answer the read
+        /// before the write: the other bits of its register would be stale.
+        /// </summary>
+        [Fact]
+        public void BlockWithAMaskedItemIsNotWrittenWhenItsReadBeforeWriteFails()
+        {
+            Program.MainForm = Program.MainForm ?? new System.Windows.Forms.Form();
+            _device.SetRegisters(0x20, 0x0103);
+            var curve = new UnsignedVariable { Name = "Curve" };
+            curve.MapItem.Address = 0x20;
+            curve.MapItem.Access = AccessType.ReadWrite;
+            curve.MapItem.RegisterType = RegisterType.HoldingRegister;
+            curve.MapItem.Mask = 0x00F0;
+            curve.MapItem.Value = 2;
+            // The device misses the read and answers again by the time of the write.
+            _device.SlaveAddress = 5;
+            curve.MapItem.BeforeWriteAction = () => _device.SlaveAddress = SLAVE;
+            var protocol = new ModbusTcpProtocol { HostName = _host, SlaveAddress = SLAVE, Timeout = 150 };
+
+            Assert.NotEqual(commErr.Success, CommunicationManager.WriteBlock(protocol, new[] { curve.MapItem }));
+            Assert.Equal(commErr.Success, protocol.Read(curve.MapItem));
+            Assert.Equal(0x0103, curve.MapItem.Registers[0]);
+        }
+
+        /// <summary>
         /// The test plays the device on the far end of a socat pseudo-terminal pair. The frames
         /// are the textbook ones: read 2 registers of slave 1 from address 0.
         /// </summary>

@@ -367,13 +367,12 @@ namespace EkipConnect.Services.Communication
 
                 var itemNames = string.Join(", ", writableMapItems.Select(x => x.Parent as Variable != null ? x.Parent.NamePath + " = " + (x.Parent as Variable).Display : x.Parent.NamePath ?? ""));
                 Log.Verbose($"Write. Params: Address = {address}, Length = {registerCount}, Items = {itemNames}.", LogSender.Communication);
-                // modbusErr still holds the result of the last unmasked refresh, so only a failure
-                // on the final masked item is reported again here before the block is written
-                // anyway.
-                if (modbusErr != MbusErr.Success)
+                // The block is one write, so when the read before write of any masked item failed
+                // (already notified above) nothing is written rather than stale surrounding bits.
+                if (communicationResult != commErr.Success)
                 {
-                    communicationResult = commErr.ModbusError;
-                    NotificationService.ShowNotification(modbusErr.ToDescription(), NotificationType.Error);
+                    master.close(protocol);
+                    return communicationResult;
                 }
 
                 modbusErr = master.WriteMultipleRegisters(slaveAddress, address, writableMapItemsRegisters.ToArray(), registerCount);
