@@ -580,6 +580,7 @@ namespace EkipConnect.Services.Communication
                 catch (Exception ex) when (!(ex is OperationCanceledException))
                 {
                     Log.Error($"Exception {ex.Message}", LogSender.Communication);
+                    communicationResult = commErr.ModbusError;
                 }
                 finally
                 {
