@@ -158,6 +158,31 @@ namespace EkipConnect.Modbus.Tests
         }
 
         /// <summary>
+        /// A block written to a simulated device lands in its simulation file, as a plain write does.
+        /// </summary>
+        [Fact]
+        public void BlockWrittenToASimulatedDeviceLandsInItsFile()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                new SimulationSerializer().Serialize(new SimulatedDevice(), file);
+                var baudrate = new UnsignedVariable { Name = "Baudrate" };
+                baudrate.MapItem.Address = 8192;
+                baudrate.MapItem.Access = AccessType.ReadWrite;
+                baudrate.MapItem.Registers[0] = 5;
+                var protocol = new ModbusTcpProtocol { HostName = "simulated", SimulationMode = true, SimulationFilename = file };
+
+                Assert.Equal(commErr.Success, CommunicationManager.WriteBlock(protocol, new[] { baudrate.MapItem }));
+                Assert.Equal(5, new SimulationSerializer().Deserialize(file).ModbusMap[8192]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
         /// The test plays the device on the far end of a socat pseudo-terminal pair. The frames
         /// are the textbook ones: read 2 registers of slave 1 from address 0.
         /// </summary>

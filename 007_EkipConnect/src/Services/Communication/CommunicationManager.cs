@@ -315,6 +315,12 @@ namespace EkipConnect.Services.Communication
                 return commErr.Success;
             if (!preConditions(protocol)) return commErr.PreconditionsNotSatisfied;
 
+            if (protocol.SimulationMode)
+            {
+                simulatedWrite(protocol.SimulationFilename, mapItems);
+                return commErr.Success;
+            }
+
             var master = _masters[protocol.MasterId];
 
             var writableMapItems = mapItems.Where(x => x.Access == AccessType.ReadWrite || x.Access == AccessType.WriteOnly);
