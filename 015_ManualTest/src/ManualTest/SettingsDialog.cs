@@ -78,7 +78,7 @@ namespace ManualTest.ManualTest
         {
             int iConst_1 = 1;
 
-            if (m_pParent.DeviceType == DeviceTypeEnum.AVDevice)
+            if (m_pParent.DeviceType == DeviceTypeEnum.acDevice)
             {
                 // Einstellungen Genaral
                 // Frequenz
