@@ -106,6 +106,7 @@ namespace ManualTest
                     numericUpDownFrequency.Enabled = false;
                     labelFrequency.Enabled = false;
                     labelFrequencyDetails.Visible = false;
+                    numericUpDownFrequency.Maximum = System.Convert.ToDecimal(m_pParent.ChannelSet.FrequencyActual);
                 }
                 numericUpDownFrequency.Value = System.Convert.ToDecimal(m_pParent.ChannelSet.FrequencyActual);
 

@@ -246,6 +246,15 @@ namespace ManualTest.Tests
         }
 
         [Fact]
+        public void SettingsDialogOpensOnAFixedFrequencyAbove100Hz()
+        {
+            var form = new ManualTestForm(DeviceTypeEnum.acDevice);
+            form.ChannelSet.setVariableFrequencyInfo(300, 300, 0, 4.0);
+            using (var dlg = new SettingsDialog(form))
+                Assert.Equal(300m, ((NumericUpDown)dlg.Controls.Find("numericUpDownFrequency", true)[0]).Value);
+        }
+
+        [Fact]
         public void AChannelHiddenFromTheTableCanStillBeHovered()
         {
             var form = new ManualTestForm(DeviceTypeEnum.acDevice);

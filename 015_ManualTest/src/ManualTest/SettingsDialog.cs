@@ -87,6 +87,7 @@ namespace ManualTest.ManualTest
                     numericUpDownFrequency.Enabled = false;
                     labelFrequency.Enabled = false;
                     labelFrequencyDetails.Visible = false;
+                    numericUpDownFrequency.Maximum = System.Convert.ToDecimal(m_pParent.ChannelSet.FrequencyActual);
                 }
                 else
                 {
