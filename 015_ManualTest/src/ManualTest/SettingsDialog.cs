@@ -78,7 +78,7 @@ namespace ManualTest.ManualTest
         {
             int iConst_1 = 1;
 
-            if (m_pParent.DeviceType == DeviceTypeEnum.AVDevice)
+            if (m_pParent.DeviceType == DeviceTypeEnum.acDevice)
             {
                 // Einstellungen Genaral
                 // Frequenz
@@ -87,6 +87,7 @@ namespace ManualTest.ManualTest
                     numericUpDownFrequency.Enabled = false;
                     labelFrequency.Enabled = false;
                     labelFrequencyDetails.Visible = false;
+                    numericUpDownFrequency.Maximum = System.Convert.ToDecimal(m_pParent.ChannelSet.FrequencyActual);
                 }
                 else
                 {
